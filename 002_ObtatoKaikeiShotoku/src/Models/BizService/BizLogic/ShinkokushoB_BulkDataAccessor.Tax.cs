@@ -1,0 +1,3 @@
+namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
+{
+}

@@ -1,0 +1,28 @@
+using Obtato.Kaikei.Shotoku.Data;
+using Obtato.Kaikei.Shotoku.Library.UI.SlidingBoard;
+
+namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.BunriKazeiHaitouShotokuSlidingBoard
+{
+    /// <summary>
+    /// 分離課税の配当所得金額の計算 Presenterインターフェース
+    /// </summary>
+    public interface IBunriKazeiHaitouShotokuPresenter : IBasePresenter
+    {
+        /// <summary>
+        /// バインドデータ
+        /// </summary>
+        分離課税の上場株式等の配当所得金額の計算 BindData { set; get; }
+        /// <summary>
+        /// 保存処理
+        /// </summary>
+        bool Save();
+        /// <summary>
+        /// 計算処理
+        /// </summary>
+        void Calculate();
+        /// <summary>
+        /// ヘルプ表示処理
+        /// </summary>
+        void ShowHelp();
+    }
+}

@@ -1,0 +1,16 @@
+namespace std
+{
+    using System.Runtime.CompilerServices;
+    using Microsoft.VisualC;
+
+    [DebugInfoInPDB, MiscellaneousBits(0x40), NativeCppClass]
+    internal struct CppCopyable
+    {
+        [SpecialName]
+        public unsafe static void CopyFrom(CppCopyable* self, CppCopyable* other)
+        {
+            // Copy assignment for the native type, delegated to the native routine qn.
+            Module1.qn(self, other);
+        }
+    }
+}

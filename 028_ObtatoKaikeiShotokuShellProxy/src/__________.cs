@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel.Composition;
+using System.Security.Principal;
+using Obtato.Kaikei.Plugin.Contract;
+
+namespace Obtato.Kaikei.Shotoku.ShellProxy
+{
+	/// <summary>
+	/// Shared factory whose windows boot the shell on BOOT_MODULE.Aoshin_Ippan.
+	/// </summary>
+	[Export(typeof(IFrameWindowFactory))]
+	[ExportMetadata("Type", typeof(青色申告決算書一般用))]
+	[PartCreationPolicy(CreationPolicy.Shared)]
+	public class 青色申告決算書一般用 : ShellFactory
+	{
+		public 青色申告決算書一般用()
+			: base(BOOT_MODULE.Aoshin_Ippan)
+		{ }
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel.Composition;
+using System.Security.Principal;
+using Obtato.Kaikei.Plugin.Contract;
+
+namespace Obtato.Kaikei.Shotoku.ShellProxy
+{
+	/// <summary>
+	/// Shared factory whose windows boot the shell on BOOT_MODULE.Uchiwakesho_Fudosan.
+	/// </summary>
+	[Export(typeof(IFrameWindowFactory))]
+	[ExportMetadata("Type", typeof(収支内訳書不動産所得用))]
+	[PartCreationPolicy(CreationPolicy.Shared)]
+	public class 収支内訳書不動産所得用 : ShellFactory
+	{
+		public 収支内訳書不動産所得用()
+			: base(BOOT_MODULE.Uchiwakesho_Fudosan)
+		{ }
+	}
+}

@@ -1,0 +1,16 @@
+using Obtato.Kaikei.Shotoku.Library.UI.SlidingBoard;
+using Microsoft.Practices.Composite.Presentation.Events;
+
+namespace Obtato.Kaikei.Shotoku.Library.Infrastructure.Events
+{
+    /// <summary>
+    /// アニメーション実施・非実施を切り替える
+    /// </summary>
+    /// <history>
+    /// 2020/01/13 13616331 軽-2019-03-01-06_文律第566号（軽課税） 消費税軽減税率対応（令和元年１０月１日以降用） Ver.24.0.0
+    /// </history>
+    public class NaviAnimationEvent : CompositePresentationEvent<bool>
+    {
+
+    }
+}

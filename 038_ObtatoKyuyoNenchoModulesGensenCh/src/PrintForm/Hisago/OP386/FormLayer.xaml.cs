@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.Hisago.OP386 {
+    /// <summary>
+    /// FormLayer.xaml の相互作用ロジック
+    /// </summary>
+    public partial class FormLayer {
+        /// <summary>
+        /// The form layer for OP386 paper is empty in markup.
+        /// </summary>
+        public FormLayer() {
+            InitializeComponent();
+        }
+    }
+}

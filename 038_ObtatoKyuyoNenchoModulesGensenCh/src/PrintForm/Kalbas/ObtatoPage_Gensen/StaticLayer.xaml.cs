@@ -1,0 +1,18 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.Kalbas.ObtatoPage_Gensen
+{
+    /// <summary>
+    /// StaticLayer.xaml の相互作用ロジック
+    /// </summary>
+    public partial class StaticLayer : UserControl
+    {
+
+        public StaticLayer()
+        {
+            InitializeComponent();
+        }
+
+    }
+}

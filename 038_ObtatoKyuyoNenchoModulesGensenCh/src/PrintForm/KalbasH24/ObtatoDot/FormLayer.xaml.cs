@@ -1,0 +1,12 @@
+namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.KalbasH24.ObtatoDot {
+    
+    public partial class FormLayer : System.Windows.Controls.UserControl {
+        /// <summary>
+        /// FormLayer コンストラクタ
+        /// </summary>
+        public FormLayer() {
+            // Builds the layer's controls from its XAML before the page hosting it uses them.
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+
+namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.NihonHorei.MC_3_A4_Gensen
+{
+    public partial class FormLayer : UserControl
+    {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public FormLayer()
+        {
+            // Loads the XAML, which holds no content, so this layer currently draws nothing.
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.NihonHoreiH24.MC_3
+{
+    /// <summary>
+    /// FormLayer.xaml の相互作用ロジック
+    /// </summary>
+    public partial class FormLayer : UserControl
+    {
+        /// <summary>
+        /// Empty layer; the XAML defines no form artwork.
+        /// </summary>
+        public FormLayer()
+        {
+            InitializeComponent();
+        }
+    }
+}

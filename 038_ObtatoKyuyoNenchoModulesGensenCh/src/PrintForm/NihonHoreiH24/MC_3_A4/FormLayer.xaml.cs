@@ -1,0 +1,15 @@
+namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.NihonHoreiH24.MC_3_A4 {
+    
+    /// <summary>
+    /// FormLayer
+    /// </summary>
+    public partial class FormLayer : System.Windows.Controls.UserControl {
+        /// <summary>
+        /// FormLayer コンストラクタ
+        /// </summary>
+        public FormLayer() {
+            // Builds the layer's controls from its XAML before the page hosting it uses them.
+            this.InitializeComponent();
+        }
+    }
+}

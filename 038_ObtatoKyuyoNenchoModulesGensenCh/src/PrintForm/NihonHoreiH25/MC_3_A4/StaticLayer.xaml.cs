@@ -1,0 +1,16 @@
+namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.NihonHoreiH25.MC_3_A4 {
+    
+    /// <summary>
+    /// StaticLayer
+    /// </summary>
+    public partial class StaticLayer : System.Windows.Controls.UserControl {
+        
+        /// <summary>
+        /// StaticLayer コンストラクタ
+        /// </summary>
+        public StaticLayer() {
+            // Builds the layer's controls from its XAML before the page hosting it uses them.
+            this.InitializeComponent();
+        }
+    }
+}

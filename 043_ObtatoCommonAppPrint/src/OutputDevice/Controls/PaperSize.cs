@@ -1,0 +1,23 @@
+namespace Obtato.CommonApp.Print.OutputDevice.Controls
+{
+    /// <summary>
+    /// The values are stored as numbers, so they must stay fixed. B4, B5 and their rotated forms
+    /// are aliases of the JIS members.
+    /// </summary>
+    public enum PaperSize
+    {
+        Custom = 0,
+        A3 = 1,
+        A4 = 2,
+        A3Rotated = 3,
+        A4Rotated = 4,
+        B4_JIS = 5,
+        B4_JISRotated = 6,
+        B5_JIS = 7,
+        B5_JISRotated = 8,
+        B4 = B4_JIS,
+        B4Rotated = B4_JISRotated,
+        B5 = B5_JIS,
+        B5Rotated = B5_JISRotated,
+    }
+}

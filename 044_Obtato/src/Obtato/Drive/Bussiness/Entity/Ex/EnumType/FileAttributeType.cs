@@ -1,0 +1,30 @@
+using System;
+
+namespace Obtato.Drive.Bussiness.Entity.Ex.EnumType {
+    /// <summary>
+    /// 属性種別
+    /// </summary>
+    [Serializable]
+    public enum FileAttributeType:byte {
+        /// <summary>
+        /// ルートコンテナ
+        /// </summary>
+        Root = 0,
+        /// <summary>
+        /// 通常の共有フォルダ
+        /// </summary>
+        Folder = 1,
+        /// <summary>
+        /// 通常の共有ファイル
+        /// </summary>
+        File = 2,
+        /// <summary>
+        /// 履歴
+        /// </summary>
+        History = 3,
+        /// <summary>
+        /// システム使用
+        /// </summary>
+        System = 4
+    }
+}

@@ -1,0 +1,229 @@
+namespace Obtato.Kaikei.Shotoku.Data {
+    using System.Runtime.Serialization;
+    using System;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.4.4.17605")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlRootAttribute("申告書B_ダイアログ医療費控除", Namespace="", IsNullable=true)]
+    [DataContract(Name="申告書B_ダイアログ医療費控除")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class 申告書B_ダイアログ医療費控除 : System.ComponentModel.INotifyPropertyChanged {
+        
+        private System.Nullable<decimal> 支払済医療費Field;
+        
+        private System.Nullable<decimal> 補てん額Field;
+        
+        private System.Nullable<decimal> 計算処理_01Field;
+        
+        private System.Nullable<decimal> 所得金額合計Field;
+        
+        private System.Nullable<decimal> 計算処理_02Field;
+        
+        private System.Nullable<decimal> 計算処理_03Field;
+        
+        private System.Nullable<decimal> 医療費控除額Field;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        [DataMember]
+        public System.Nullable<decimal> 支払済医療費 {
+            get {
+                return this.支払済医療費Field;
+            }
+            set {
+                if ((this.支払済医療費Field.Equals(value) != true)) {
+                    this.支払済医療費Field = value;
+                    this.OnPropertyChanged("支払済医療費");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        [DataMember]
+        public System.Nullable<decimal> 補てん額 {
+            get {
+                return this.補てん額Field;
+            }
+            set {
+                if ((this.補てん額Field.Equals(value) != true)) {
+                    this.補てん額Field = value;
+                    this.OnPropertyChanged("補てん額");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        [DataMember]
+        public System.Nullable<decimal> 計算処理_01 {
+            get {
+                return this.計算処理_01Field;
+            }
+            set {
+                if ((this.計算処理_01Field.Equals(value) != true)) {
+                    this.計算処理_01Field = value;
+                    this.OnPropertyChanged("計算処理_01");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        [DataMember]
+        public System.Nullable<decimal> 所得金額合計 {
+            get {
+                return this.所得金額合計Field;
+            }
+            set {
+                if ((this.所得金額合計Field.Equals(value) != true)) {
+                    this.所得金額合計Field = value;
+                    this.OnPropertyChanged("所得金額合計");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        [DataMember]
+        public System.Nullable<decimal> 計算処理_02 {
+            get {
+                return this.計算処理_02Field;
+            }
+            set {
+                if ((this.計算処理_02Field.Equals(value) != true)) {
+                    this.計算処理_02Field = value;
+                    this.OnPropertyChanged("計算処理_02");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        [DataMember]
+        public System.Nullable<decimal> 計算処理_03 {
+            get {
+                return this.計算処理_03Field;
+            }
+            set {
+                if ((this.計算処理_03Field.Equals(value) != true)) {
+                    this.計算処理_03Field = value;
+                    this.OnPropertyChanged("計算処理_03");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        [DataMember]
+        public System.Nullable<decimal> 医療費控除額 {
+            get {
+                return this.医療費控除額Field;
+            }
+            set {
+                if ((this.医療費控除額Field.Equals(value) != true)) {
+                    this.医療費控除額Field = value;
+                    this.OnPropertyChanged("医療費控除額");
+                }
+            }
+        }
+        
+        public virtual int 支払済医療費_totalDigits {
+            get {
+                return 9;
+            }
+        }
+        
+        public virtual int 補てん額_totalDigits {
+            get {
+                return 9;
+            }
+        }
+        
+        public virtual int 計算処理_01_totalDigits {
+            get {
+                return 10;
+            }
+        }
+        
+        public virtual int 所得金額合計_totalDigits {
+            get {
+                return 13;
+            }
+        }
+        
+        public virtual int 計算処理_02_totalDigits {
+            get {
+                return 13;
+            }
+        }
+        
+        public virtual int 計算処理_03_totalDigits {
+            get {
+                return 6;
+            }
+        }
+        
+        public virtual int 医療費控除額_totalDigits {
+            get {
+                return 7;
+            }
+        }
+        
+        public virtual int 支払済医療費_fractionDigits {
+            get {
+                return 0;
+            }
+        }
+        
+        public virtual int 補てん額_fractionDigits {
+            get {
+                return 0;
+            }
+        }
+        
+        public virtual int 計算処理_01_fractionDigits {
+            get {
+                return 0;
+            }
+        }
+        
+        public virtual int 所得金額合計_fractionDigits {
+            get {
+                return 0;
+            }
+        }
+        
+        public virtual int 計算処理_02_fractionDigits {
+            get {
+                return 0;
+            }
+        }
+        
+        public virtual int 計算処理_03_fractionDigits {
+            get {
+                return 0;
+            }
+        }
+        
+        public virtual int 医療費控除額_fractionDigits {
+            get {
+                return 0;
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        public virtual void OnPropertyChanged(string propertyName) 
+        {
+            System.ComponentModel.PropertyChangedEventHandler eh = PropertyChanged;
+            if ((eh != null)) {
+                eh(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+}

@@ -1,0 +1,122 @@
+namespace Obtato.Kaikei.Shotoku.Data
+{
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.4.4.17605")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Runtime.Serialization.DataContractAttribute(Name="青色申告決算書_農業所得用Page3利子割引料")]
+    public class 青色申告決算書_農業所得用Page3利子割引料 : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private 住所1行Type 住所Field;
+        
+        private 氏名Type 氏名Field;
+        
+        private System.Nullable<decimal> 借入金等の金額Field;
+
+        private System.Nullable<decimal> 利子割引料Field;
+        
+        private System.Nullable<decimal> 必要経費算入額Field;
+        
+        /// <remarks/>
+        public 青色申告決算書_農業所得用Page3利子割引料() {
+            this.氏名Field = new 氏名Type();
+            this.住所Field = new 住所1行Type();
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public 住所1行Type 住所 {
+            get {
+                return this.住所Field;
+            }
+            set {
+                if ((ReferenceEquals(this.住所Field, value) != true)) {
+                    this.住所Field = value;
+                    this.OnPropertyChanged("住所");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public 氏名Type 氏名 {
+            get {
+                return this.氏名Field;
+            }
+            set {
+                if ((ReferenceEquals(this.氏名Field, value) != true)) {
+                    this.氏名Field = value;
+                    this.OnPropertyChanged("氏名");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2, IsNullable=true)]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<decimal> 借入金等の金額 {
+            get {
+                return this.借入金等の金額Field;
+            }
+            set {
+                if ((借入金等の金額Field.Equals(value) != true)) {
+                    this.借入金等の金額Field = value;
+                    this.OnPropertyChanged("借入金等の金額");
+                }
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=3, IsNullable=true)]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<decimal> 利子割引料 {
+            get {
+                return this.利子割引料Field;
+            }
+            set {
+                if ((利子割引料Field.Equals(value) != true)) {
+                    this.利子割引料Field = value;
+                    this.OnPropertyChanged("利子割引料");
+                }
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=4, IsNullable=true)]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<decimal> 必要経費算入額 {
+            get {
+                return this.必要経費算入額Field;
+            }
+            set {
+                if ((必要経費算入額Field.Equals(value) != true)) {
+                    this.必要経費算入額Field = value;
+                    this.OnPropertyChanged("必要経費算入額");
+                }
+            }
+        }
+
+        public virtual int 借入金等の金額_totalDigits { get { return 11; } }
+        public virtual int 利子割引料_totalDigits { get { return 11; } }
+        public virtual int 必要経費算入額_totalDigits { get { return 11; } }
+
+        public virtual int 借入金等の金額_fractionDigits { get { return 0; } }
+        public virtual int 利子割引料_fractionDigits { get { return 0; } }
+        public virtual int 必要経費算入額_fractionDigits { get { return 0; } }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        public virtual void OnPropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler eh = PropertyChanged;
+            if ((eh != null)) {
+                eh(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

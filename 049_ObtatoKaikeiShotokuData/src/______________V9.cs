@@ -1,0 +1,28 @@
+using System;
+using System.Xml.Serialization;
+using System.Xml;
+using System.Runtime.Serialization;
+// ReSharper disable RedundantExtendsListEntry
+// ReSharper disable InconsistentNaming
+// ReSharper disable PartialTypeWithSinglePart
+// ReSharper disable PartialMethodWithSinglePart
+#pragma warning disable 1591,0108,0114
+namespace Obtato.Kaikei.Shotoku.Data
+{
+    [Serializable]
+    [XmlRoot(IsNullable=true)]
+    [DataContract]
+    public  partial class  小規模企業共済等掛金控除額_V9 : 申告書B_ダイアログ小規模企業共済等掛金控除額小規模企業共済等掛金控除額
+    {
+        ///<summary>プロパティ : うち年末調整等以外</summary>
+        private System.Nullable<System.Decimal> _うち年末調整等以外;
+        /// <summary>
+        /// Order 0 ranks only the elements declared in this class. DataContractSerializer ignores
+        /// this Order: it writes base members first, then this class's members sorted by name.
+        /// </summary>
+        [DataMember]
+        [XmlElement(IsNullable = true,Order = 0)]
+        public System.Nullable<System.Decimal> うち年末調整等以外 { get { return this._うち年末調整等以外; } set { if (this._うち年末調整等以外 != value){ this._うち年末調整等以外 = value; OnPropertyChanged("うち年末調整等以外"); } } }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,65 @@
+using System;
+using System.Windows.Data;
+using Obtato.IxroTo.Def;
+
+namespace Obtato.YmUpdate.Controls
+{
+    /// <summary>
+    /// bool → 必須
+    /// </summary>
+    [ValueConversion(typeof(bool), typeof(string))]
+    public class RequiredConverter : IValueConverter
+    {
+        /// <summary>
+        /// bool → 必須
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            // Anything other than a boxed true, including null, gives an empty string.
+            if (value is bool && (bool)value)
+                return "必須";
+
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// bool ← 必須
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            // Only the exact text 必須 maps back to true.
+            return value is string && ((string)value == "必須");
+        }
+        
+    }
+    
+    /// <summary>
+    /// UpdateRequired → 必須
+    /// </summary>
+    [ValueConversion(typeof(UpdateRequired), typeof(string))]
+    public class RequiredConverter2 : IValueConverter
+    {
+        /// <summary>
+        /// UpdateRequired → 必須
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            // Every UpdateRequired value except Discretion shows as required.
+            if (value is UpdateRequired && (UpdateRequired)value != UpdateRequired.Discretion)
+                return "必須";
+
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// UpdateRequired ← 必須
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            // Lossy round trip: any required value comes back as Required, whatever it was before.
+            return value is string && ((string)value == "必須") ?
+                UpdateRequired.Required :
+                UpdateRequired.Discretion;
+        }
+    }
+}

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Obtato.Kyuyo.DataContract
+{
+    /// <summary>
+    /// Saved label and filter definitions. This type has no constructor, so FilteringConditions can
+    /// be null.
+    /// </summary>
+    [DataContract]
+    public class LabelFilterContainerData
+    {
+        [DataMember]
+        public List<FilteringConditionData> FilteringConditions { get; set; }
+
+        [DataContract]
+        public class FilteringConditionData
+        {
+            [DataMember]
+            public Int64 ID { get; set; }
+            /// <summary>
+            /// Whether SystemCode is set per Kind is not checked here.
+            /// </summary>
+            [DataMember]
+            public string SystemCode { get; set; }
+            [DataMember]
+            public ConditionKind Kind { get; set; }
+            [DataMember]
+            public string Name { get; set; }
+
+            [DataMember]
+            public List<FilteringConditionAttachedItemData> FilteringItems { get; set; }
+
+            /// <summary>
+            /// One item placed under a label or filter. ItemKey is read according to Kind, for
+            /// example as an employee ID when Kind is EmployeeID.
+            /// </summary>
+            [DataContract]
+            public class FilteringConditionAttachedItemData
+            {
+                /// <summary>
+                /// Enum members are serialized by name. Renaming a member breaks exchange with
+                /// existing data, while reordering it does not.
+                /// </summary>
+                [DataContract]
+                public enum AttachDestination
+                {
+                    [EnumMember]
+                    Whole,
+                    [EnumMember]
+                    FuyoKojo,
+                    [EnumMember]
+                    HokenryoKojo,
+                    [EnumMember]
+                    Zenshoku,
+                    [EnumMember]
+                    JutakuLoan,
+                    [EnumMember]
+                    NenchoKojinbetsu,
+                    [EnumMember]
+                    HaigushaKojo
+                }
+
+                [DataContract]
+                public enum ItemKind
+                {
+                    [EnumMember]
+                    EmployeeID,
+                    [EnumMember]
+                    DepartmentID,
+                    [EnumMember]
+                    PaymentType,
+                    [EnumMember]
+                    CurrentWorkingStatus
+                }
+
+                /// <summary>
+                /// ItemID and ID are separate keys. Keep the two distinct when mapping.
+                /// </summary>
+                [DataMember]
+                public Int64 ItemID { get; set; }
+                [DataMember]
+                public Int64 ID { get; set; }
+                [DataMember]
+                public AttachDestination Destination { get; set; }
+                [DataMember]
+                public ItemKind Kind { get; set; }
+                [DataMember]
+                public Int64 ItemKey { get; set; }
+                /// <summary>
+                /// This refers to LabelColorData.ID. A missing colour is not detected here.
+                /// </summary>
+                [DataMember]
+                public Int64 ColorId { get; set; }
+                /// <summary>
+                /// The item's stored X/Y position, kept as double.
+                /// </summary>
+                [DataMember]
+                public double PositionX { get; set; }
+                [DataMember]
+                public double PositionY { get; set; }
+
+            }
+
+            [DataContract]
+            public enum ConditionKind
+            {
+                [EnumMember]
+                SystemLabel,
+                [EnumMember]
+                UserLabel,
+                [EnumMember]
+                Filter
+            }
+
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using Obtato.Kyuyo.DataContract;
+
+/// <summary>
+/// 前職情報に関連するアダプターが集約しているクラスです。
+/// </summary>
+public static class ZenshokuAdapter
+{
+    /// <summary>
+    /// Writes through a raw pointer into a native record, so refEmpData must point to a live
+    /// EmployeeTableData for the whole call.
+    /// </summary>
+    private static unsafe void FillEmployeeTableData(EmployeeTableData* refEmpData, ZenshokuInfoContainerData hZenshokuInfoData)
+    {
+        // 計算済みかどうかセット
+        refEmpData->m_bHaveZenshoKou = Convert.ToByte(hZenshokuInfoData.EmployeeEntranceInfo.IsTaxedOnPreviousJob);
+
+        // Only year, month and day are passed on, so any time part of the entrance date is
+        // dropped.
+        DateTime entranceDate = hZenshokuInfoData.EmployeeEntranceInfo.EntranceDate;
+        refEmpData->m_uZenshoNyusha = Module1.EncodeDateValue(entranceDate.Year, entranceDate.Month, entranceDate.Day);
+
+        // 支給金額合計
+        refEmpData->m_dZenshoShikyu = Decimal.ToDouble(hZenshokuInfoData.PreviousJobInfo.TotalPaymentAmount);
+
+        // 社会保険支払額合計
+        refEmpData->m_dZenshoShahoSP = Decimal.ToDouble(hZenshokuInfoData.PreviousJobInfo.TotalSocialInsAmount);
+
+        // 所得税額
+        refEmpData->m_dZenshoZeigaku = Decimal.ToDouble(hZenshokuInfoData.PreviousJobInfo.IncomeTax);
+    }
+}

@@ -1,0 +1,16 @@
+#pragma warning disable 1591
+
+namespace Obtato.NorviTor.OnlineUpdateCompleteServiceRef {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="OnlineUpdateCompleteServiceRef.IOnlineUpdateCompleteService")]
+    public interface IOnlineUpdateCompleteService {
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IOnlineUpdateCompleteService/COUIF04000", ReplyAction="http://tempuri.org/IOnlineUpdateCompleteService/COUIF04000Response")]
+        NorviTor.Transaction.Ocu.COUIF04000.ResContBase COUIF04000(Obtato.NorviTor.Transaction.Ocu.COUIF04000.OnlineUpdateCompleteReq requite);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IOnlineUpdateCompleteService/COUIF04020", ReplyAction="http://tempuri.org/IOnlineUpdateCompleteService/COUIF04020Response")]
+        NorviTor.Transaction.Ocu.COUIF04000.ResContBase COUIF04020(Obtato.NorviTor.Transaction.Ocu.COUIF04000.OnlineUpdateCompleteReq_V2_0 require);
+    }
+}
+
+#pragma warning restore 1591

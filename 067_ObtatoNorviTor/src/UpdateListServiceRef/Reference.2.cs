@@ -1,0 +1,835 @@
+namespace Obtato.NorviTor.UpdateListServiceRef {
+    using System.Runtime.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OnlineUpdateUrlRes_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class OnlineUpdateUrlRes_V2_0 : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ccmif01000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cduif01020Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cduif02000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cduif03000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string clcif01000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string couif01020Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string couif02020Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string couif03020Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string couif04020Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cuaif01000Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ccmif01000 {
+            get {
+                return this.ccmif01000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ccmif01000Field, value) != true)) {
+                    this.ccmif01000Field = value;
+                    this.RaisePropertyChanged("ccmif01000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cduif01020 {
+            get {
+                return this.cduif01020Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cduif01020Field, value) != true)) {
+                    this.cduif01020Field = value;
+                    this.RaisePropertyChanged("cduif01020");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cduif02000 {
+            get {
+                return this.cduif02000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cduif02000Field, value) != true)) {
+                    this.cduif02000Field = value;
+                    this.RaisePropertyChanged("cduif02000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cduif03000 {
+            get {
+                return this.cduif03000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cduif03000Field, value) != true)) {
+                    this.cduif03000Field = value;
+                    this.RaisePropertyChanged("cduif03000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string clcif01000 {
+            get {
+                return this.clcif01000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.clcif01000Field, value) != true)) {
+                    this.clcif01000Field = value;
+                    this.RaisePropertyChanged("clcif01000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string couif01020 {
+            get {
+                return this.couif01020Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.couif01020Field, value) != true)) {
+                    this.couif01020Field = value;
+                    this.RaisePropertyChanged("couif01020");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string couif02020 {
+            get {
+                return this.couif02020Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.couif02020Field, value) != true)) {
+                    this.couif02020Field = value;
+                    this.RaisePropertyChanged("couif02020");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string couif03020 {
+            get {
+                return this.couif03020Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.couif03020Field, value) != true)) {
+                    this.couif03020Field = value;
+                    this.RaisePropertyChanged("couif03020");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string couif04020 {
+            get {
+                return this.couif04020Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.couif04020Field, value) != true)) {
+                    this.couif04020Field = value;
+                    this.RaisePropertyChanged("couif04020");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cuaif01000 {
+            get {
+                return this.cuaif01000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cuaif01000Field, value) != true)) {
+                    this.cuaif01000Field = value;
+                    this.RaisePropertyChanged("cuaif01000");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LicenseAuthUrlRes", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class LicenseAuthUrlRes : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string claif01000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string claif02000Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string claif01000 {
+            get {
+                return this.claif01000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.claif01000Field, value) != true)) {
+                    this.claif01000Field = value;
+                    this.RaisePropertyChanged("claif01000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string claif02000 {
+            get {
+                return this.claif02000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.claif02000Field, value) != true)) {
+                    this.claif02000Field = value;
+                    this.RaisePropertyChanged("claif02000");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LicenseAuthUrlRes_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class LicenseAuthUrlRes_V2_0 : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ccmif01000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string claif01020Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string claif02020Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cuaif02000Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ccmif01000 {
+            get {
+                return this.ccmif01000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ccmif01000Field, value) != true)) {
+                    this.ccmif01000Field = value;
+                    this.RaisePropertyChanged("ccmif01000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string claif01020 {
+            get {
+                return this.claif01020Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.claif01020Field, value) != true)) {
+                    this.claif01020Field = value;
+                    this.RaisePropertyChanged("claif01020");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string claif02020 {
+            get {
+                return this.claif02020Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.claif02020Field, value) != true)) {
+                    this.claif02020Field = value;
+                    this.RaisePropertyChanged("claif02020");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cuaif02000 {
+            get {
+                return this.cuaif02000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cuaif02000Field, value) != true)) {
+                    this.cuaif02000Field = value;
+                    this.RaisePropertyChanged("cuaif02000");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LicenseDeauthUrlRes", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class LicenseDeauthUrlRes : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cldif01000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cldif02000Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cldif01000 {
+            get {
+                return this.cldif01000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cldif01000Field, value) != true)) {
+                    this.cldif01000Field = value;
+                    this.RaisePropertyChanged("cldif01000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cldif02000 {
+            get {
+                return this.cldif02000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cldif02000Field, value) != true)) {
+                    this.cldif02000Field = value;
+                    this.RaisePropertyChanged("cldif02000");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LicenseDeauthUrlRes_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class LicenseDeauthUrlRes_V2_0 : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cldif01020Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cldif02020Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cldif01020 {
+            get {
+                return this.cldif01020Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cldif01020Field, value) != true)) {
+                    this.cldif01020Field = value;
+                    this.RaisePropertyChanged("cldif01020");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cldif02020 {
+            get {
+                return this.cldif02020Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cldif02020Field, value) != true)) {
+                    this.cldif02020Field = value;
+                    this.RaisePropertyChanged("cldif02020");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OnlineUpdateUrlRes", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class OnlineUpdateUrlRes : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cduif01000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cduif02000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cduif03000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string couif01000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string couif02000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string couif03000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string couif04000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cuaif01000Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cduif01000 {
+            get {
+                return this.cduif01000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cduif01000Field, value) != true)) {
+                    this.cduif01000Field = value;
+                    this.RaisePropertyChanged("cduif01000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cduif02000 {
+            get {
+                return this.cduif02000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cduif02000Field, value) != true)) {
+                    this.cduif02000Field = value;
+                    this.RaisePropertyChanged("cduif02000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cduif03000 {
+            get {
+                return this.cduif03000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cduif03000Field, value) != true)) {
+                    this.cduif03000Field = value;
+                    this.RaisePropertyChanged("cduif03000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string couif01000 {
+            get {
+                return this.couif01000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.couif01000Field, value) != true)) {
+                    this.couif01000Field = value;
+                    this.RaisePropertyChanged("couif01000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string couif02000 {
+            get {
+                return this.couif02000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.couif02000Field, value) != true)) {
+                    this.couif02000Field = value;
+                    this.RaisePropertyChanged("couif02000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string couif03000 {
+            get {
+                return this.couif03000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.couif03000Field, value) != true)) {
+                    this.couif03000Field = value;
+                    this.RaisePropertyChanged("couif03000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string couif04000 {
+            get {
+                return this.couif04000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.couif04000Field, value) != true)) {
+                    this.couif04000Field = value;
+                    this.RaisePropertyChanged("couif04000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cuaif01000 {
+            get {
+                return this.cuaif01000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cuaif01000Field, value) != true)) {
+                    this.cuaif01000Field = value;
+                    this.RaisePropertyChanged("cuaif01000");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MajorVersionUpUrlRes_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class MajorVersionUpUrlRes_V2_0 : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ccmif01000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cmaif01000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cmaif02000Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string cmaif03000Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ccmif01000 {
+            get {
+                return this.ccmif01000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ccmif01000Field, value) != true)) {
+                    this.ccmif01000Field = value;
+                    this.RaisePropertyChanged("ccmif01000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cmaif01000 {
+            get {
+                return this.cmaif01000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cmaif01000Field, value) != true)) {
+                    this.cmaif01000Field = value;
+                    this.RaisePropertyChanged("cmaif01000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cmaif02000 {
+            get {
+                return this.cmaif02000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cmaif02000Field, value) != true)) {
+                    this.cmaif02000Field = value;
+                    this.RaisePropertyChanged("cmaif02000");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string cmaif03000 {
+            get {
+                return this.cmaif03000Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.cmaif03000Field, value) != true)) {
+                    this.cmaif03000Field = value;
+                    this.RaisePropertyChanged("cmaif03000");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LicenseAuthRes", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(LicenseAuthRes_V2_0))]
+    public class LicenseAuthRes : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string id1Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string id2Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string id3Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string id1 {
+            get {
+                return this.id1Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.id1Field, value) != true)) {
+                    this.id1Field = value;
+                    this.RaisePropertyChanged("id1");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string id2 {
+            get {
+                return this.id2Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.id2Field, value) != true)) {
+                    this.id2Field = value;
+                    this.RaisePropertyChanged("id2");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string id3 {
+            get {
+                return this.id3Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.id3Field, value) != true)) {
+                    this.id3Field = value;
+                    this.RaisePropertyChanged("id3");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LicenseDeauthRes", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(LicenseDeauthRes_V2_0))]
+    public class LicenseDeauthRes : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string id1Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string id2Field;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string id3Field;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string id1 {
+            get {
+                return this.id1Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.id1Field, value) != true)) {
+                    this.id1Field = value;
+                    this.RaisePropertyChanged("id1");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string id2 {
+            get {
+                return this.id2Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.id2Field, value) != true)) {
+                    this.id2Field = value;
+                    this.RaisePropertyChanged("id2");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string id3 {
+            get {
+                return this.id3Field;
+            }
+            set {
+                if ((object.ReferenceEquals(this.id3Field, value) != true)) {
+                    this.id3Field = value;
+                    this.RaisePropertyChanged("id3");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="UserAuthRes", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class UserAuthRes : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int account_numField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string end_dateField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string segmentField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string start_dateField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int support_flgField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string upper_segmentField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int account_num {
+            get {
+                return this.account_numField;
+            }
+            set {
+                if ((this.account_numField.Equals(value) != true)) {
+                    this.account_numField = value;
+                    this.RaisePropertyChanged("account_num");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string end_date {
+            get {
+                return this.end_dateField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.end_dateField, value) != true)) {
+                    this.end_dateField = value;
+                    this.RaisePropertyChanged("end_date");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string segment {
+            get {
+                return this.segmentField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.segmentField, value) != true)) {
+                    this.segmentField = value;
+                    this.RaisePropertyChanged("segment");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string start_date {
+            get {
+                return this.start_dateField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.start_dateField, value) != true)) {
+                    this.start_dateField = value;
+                    this.RaisePropertyChanged("start_date");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int support_flg {
+            get {
+                return this.support_flgField;
+            }
+            set {
+                if ((this.support_flgField.Equals(value) != true)) {
+                    this.support_flgField = value;
+                    this.RaisePropertyChanged("support_flg");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string upper_segment {
+            get {
+                return this.upper_segmentField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.upper_segmentField, value) != true)) {
+                    this.upper_segmentField = value;
+                    this.RaisePropertyChanged("upper_segment");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="UserAuthErrRes", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class UserAuthErrRes : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int account_numField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string new_passwordField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string old_passwordField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int account_num {
+            get {
+                return this.account_numField;
+            }
+            set {
+                if ((this.account_numField.Equals(value) != true)) {
+                    this.account_numField = value;
+                    this.RaisePropertyChanged("account_num");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string new_password {
+            get {
+                return this.new_passwordField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.new_passwordField, value) != true)) {
+                    this.new_passwordField = value;
+                    this.RaisePropertyChanged("new_password");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string old_password {
+            get {
+                return this.old_passwordField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.old_passwordField, value) != true)) {
+                    this.old_passwordField = value;
+                    this.RaisePropertyChanged("old_password");
+                }
+            }
+        }
+    }
+}

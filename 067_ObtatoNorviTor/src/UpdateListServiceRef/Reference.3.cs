@@ -1,0 +1,1098 @@
+namespace Obtato.NorviTor.UpdateListServiceRef {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="IdDecodeRes", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(IdDecodeRes_V2_0))]
+    public class IdDecodeRes : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string basic_item_cdField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string comidField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int id_typeField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int license_numField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int product_idField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private long serial_numField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string sub_start_dateField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int sub_update_numField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string basic_item_cd {
+            get {
+                return this.basic_item_cdField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.basic_item_cdField, value) != true)) {
+                    this.basic_item_cdField = value;
+                    this.RaisePropertyChanged("basic_item_cd");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string comid {
+            get {
+                return this.comidField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.comidField, value) != true)) {
+                    this.comidField = value;
+                    this.RaisePropertyChanged("comid");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int id_type {
+            get {
+                return this.id_typeField;
+            }
+            set {
+                if ((this.id_typeField.Equals(value) != true)) {
+                    this.id_typeField = value;
+                    this.RaisePropertyChanged("id_type");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int license_num {
+            get {
+                return this.license_numField;
+            }
+            set {
+                if ((this.license_numField.Equals(value) != true)) {
+                    this.license_numField = value;
+                    this.RaisePropertyChanged("license_num");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int product_id {
+            get {
+                return this.product_idField;
+            }
+            set {
+                if ((this.product_idField.Equals(value) != true)) {
+                    this.product_idField = value;
+                    this.RaisePropertyChanged("product_id");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long serial_num {
+            get {
+                return this.serial_numField;
+            }
+            set {
+                if ((this.serial_numField.Equals(value) != true)) {
+                    this.serial_numField = value;
+                    this.RaisePropertyChanged("serial_num");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string sub_start_date {
+            get {
+                return this.sub_start_dateField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.sub_start_dateField, value) != true)) {
+                    this.sub_start_dateField = value;
+                    this.RaisePropertyChanged("sub_start_date");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int sub_update_num {
+            get {
+                return this.sub_update_numField;
+            }
+            set {
+                if ((this.sub_update_numField.Equals(value) != true)) {
+                    this.sub_update_numField = value;
+                    this.RaisePropertyChanged("sub_update_num");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="IdDecodeRes_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class IdDecodeRes_V2_0 : IdDecodeRes {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string com_id_dateField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string com_id_date {
+            get {
+                return this.com_id_dateField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.com_id_dateField, value) != true)) {
+                    this.com_id_dateField = value;
+                    this.RaisePropertyChanged("com_id_date");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ValidSysDateRes_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class ValidSysDateRes_V2_0 : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string server_dateField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string server_date {
+            get {
+                return this.server_dateField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.server_dateField, value) != true)) {
+                    this.server_dateField = value;
+                    this.RaisePropertyChanged("server_date");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="InvalidSysDateRes_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class InvalidSysDateRes_V2_0 : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string server_dateField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string server_date {
+            get {
+                return this.server_dateField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.server_dateField, value) != true)) {
+                    this.server_dateField = value;
+                    this.RaisePropertyChanged("server_date");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="InstallationNumStatusCheckRes_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class InstallationNumStatusCheckRes_V2_0 : ResContBase {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="AccountInstNumRes_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class AccountInstNumRes_V2_0 : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private AccountInstNumRes_V2_0.InstrationNumber[] instration_number_listField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public AccountInstNumRes_V2_0.InstrationNumber[] instration_number_list {
+            get {
+                return this.instration_number_listField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.instration_number_listField, value) != true)) {
+                    this.instration_number_listField = value;
+                    this.RaisePropertyChanged("instration_number_list");
+                }
+            }
+        }
+        
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+        [System.SerializableAttribute()]
+        [System.Diagnostics.DebuggerStepThroughAttribute()]
+        [System.Runtime.Serialization.DataContractAttribute(Name="AccountInstNumRes_V2_0.InstrationNumber", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+        public class InstrationNumber : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+            
+            [System.NonSerializedAttribute()]
+            private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string instration_numberField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private int licence_countField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private int product_gradeField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string product_grade_nameField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private int product_mverField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string product_mver_nameField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private int product_typeField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string product_type_nameField;
+            
+            public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+                get {
+                    return this.extensionDataField;
+                }
+                set {
+                    this.extensionDataField = value;
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string instration_number {
+                get {
+                    return this.instration_numberField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.instration_numberField, value) != true)) {
+                        this.instration_numberField = value;
+                        this.RaisePropertyChanged("instration_number");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public int licence_count {
+                get {
+                    return this.licence_countField;
+                }
+                set {
+                    if ((this.licence_countField.Equals(value) != true)) {
+                        this.licence_countField = value;
+                        this.RaisePropertyChanged("licence_count");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public int product_grade {
+                get {
+                    return this.product_gradeField;
+                }
+                set {
+                    if ((this.product_gradeField.Equals(value) != true)) {
+                        this.product_gradeField = value;
+                        this.RaisePropertyChanged("product_grade");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string product_grade_name {
+                get {
+                    return this.product_grade_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.product_grade_nameField, value) != true)) {
+                        this.product_grade_nameField = value;
+                        this.RaisePropertyChanged("product_grade_name");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public int product_mver {
+                get {
+                    return this.product_mverField;
+                }
+                set {
+                    if ((this.product_mverField.Equals(value) != true)) {
+                        this.product_mverField = value;
+                        this.RaisePropertyChanged("product_mver");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string product_mver_name {
+                get {
+                    return this.product_mver_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.product_mver_nameField, value) != true)) {
+                        this.product_mver_nameField = value;
+                        this.RaisePropertyChanged("product_mver_name");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public int product_type {
+                get {
+                    return this.product_typeField;
+                }
+                set {
+                    if ((this.product_typeField.Equals(value) != true)) {
+                        this.product_typeField = value;
+                        this.RaisePropertyChanged("product_type");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string product_type_name {
+                get {
+                    return this.product_type_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.product_type_nameField, value) != true)) {
+                        this.product_type_nameField = value;
+                        this.RaisePropertyChanged("product_type_name");
+                    }
+                }
+            }
+            
+            public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+            
+            protected void RaisePropertyChanged(string propertyName) {
+                System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+                if ((propertyChanged != null)) {
+                    propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OnlineUpdateHistoryRes_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class OnlineUpdateHistoryRes_V2_0 : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int countField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private OnlineUpdateHistoryRes_V2_0.OnLineUpDateHistoryInfo[] listField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int count {
+            get {
+                return this.countField;
+            }
+            set {
+                if ((this.countField.Equals(value) != true)) {
+                    this.countField = value;
+                    this.RaisePropertyChanged("count");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OnlineUpdateHistoryRes_V2_0.OnLineUpDateHistoryInfo[] list {
+            get {
+                return this.listField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.listField, value) != true)) {
+                    this.listField = value;
+                    this.RaisePropertyChanged("list");
+                }
+            }
+        }
+        
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+        [System.SerializableAttribute()]
+        [System.Diagnostics.DebuggerStepThroughAttribute()]
+        [System.Runtime.Serialization.DataContractAttribute(Name="OnlineUpdateHistoryRes_V2_0.OnLineUpDateHistoryInfo", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+        public class OnLineUpDateHistoryInfo : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+            
+            [System.NonSerializedAttribute()]
+            private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private int account_numField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string com_id_dateField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string com_id_numberField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string computer_nameField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string inst_stateField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string inst_state_nameField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string inst_state_updateField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private long module_idField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string module_nameField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string module_updateField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private int product_gradeField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string product_grade_nameField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private int product_mverField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string product_mver_nameField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private int product_typeField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string product_type_nameField;
+            
+            public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+                get {
+                    return this.extensionDataField;
+                }
+                set {
+                    this.extensionDataField = value;
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public int account_num {
+                get {
+                    return this.account_numField;
+                }
+                set {
+                    if ((this.account_numField.Equals(value) != true)) {
+                        this.account_numField = value;
+                        this.RaisePropertyChanged("account_num");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string com_id_date {
+                get {
+                    return this.com_id_dateField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.com_id_dateField, value) != true)) {
+                        this.com_id_dateField = value;
+                        this.RaisePropertyChanged("com_id_date");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string com_id_number {
+                get {
+                    return this.com_id_numberField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.com_id_numberField, value) != true)) {
+                        this.com_id_numberField = value;
+                        this.RaisePropertyChanged("com_id_number");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string computer_name {
+                get {
+                    return this.computer_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.computer_nameField, value) != true)) {
+                        this.computer_nameField = value;
+                        this.RaisePropertyChanged("computer_name");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string inst_state {
+                get {
+                    return this.inst_stateField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.inst_stateField, value) != true)) {
+                        this.inst_stateField = value;
+                        this.RaisePropertyChanged("inst_state");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string inst_state_name {
+                get {
+                    return this.inst_state_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.inst_state_nameField, value) != true)) {
+                        this.inst_state_nameField = value;
+                        this.RaisePropertyChanged("inst_state_name");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string inst_state_update {
+                get {
+                    return this.inst_state_updateField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.inst_state_updateField, value) != true)) {
+                        this.inst_state_updateField = value;
+                        this.RaisePropertyChanged("inst_state_update");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public long module_id {
+                get {
+                    return this.module_idField;
+                }
+                set {
+                    if ((this.module_idField.Equals(value) != true)) {
+                        this.module_idField = value;
+                        this.RaisePropertyChanged("module_id");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string module_name {
+                get {
+                    return this.module_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.module_nameField, value) != true)) {
+                        this.module_nameField = value;
+                        this.RaisePropertyChanged("module_name");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string module_update {
+                get {
+                    return this.module_updateField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.module_updateField, value) != true)) {
+                        this.module_updateField = value;
+                        this.RaisePropertyChanged("module_update");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public int product_grade {
+                get {
+                    return this.product_gradeField;
+                }
+                set {
+                    if ((this.product_gradeField.Equals(value) != true)) {
+                        this.product_gradeField = value;
+                        this.RaisePropertyChanged("product_grade");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string product_grade_name {
+                get {
+                    return this.product_grade_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.product_grade_nameField, value) != true)) {
+                        this.product_grade_nameField = value;
+                        this.RaisePropertyChanged("product_grade_name");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public int product_mver {
+                get {
+                    return this.product_mverField;
+                }
+                set {
+                    if ((this.product_mverField.Equals(value) != true)) {
+                        this.product_mverField = value;
+                        this.RaisePropertyChanged("product_mver");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string product_mver_name {
+                get {
+                    return this.product_mver_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.product_mver_nameField, value) != true)) {
+                        this.product_mver_nameField = value;
+                        this.RaisePropertyChanged("product_mver_name");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public int product_type {
+                get {
+                    return this.product_typeField;
+                }
+                set {
+                    if ((this.product_typeField.Equals(value) != true)) {
+                        this.product_typeField = value;
+                        this.RaisePropertyChanged("product_type");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string product_type_name {
+                get {
+                    return this.product_type_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.product_type_nameField, value) != true)) {
+                        this.product_type_nameField = value;
+                        this.RaisePropertyChanged("product_type_name");
+                    }
+                }
+            }
+            
+            public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+            
+            protected void RaisePropertyChanged(string propertyName) {
+                System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+                if ((propertyChanged != null)) {
+                    propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MajorVersionUpHistoryRes_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class MajorVersionUpHistoryRes_V2_0 : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int countField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private MajorVersionUpHistoryRes_V2_0.MajorVersionUpHistoryInfo[] listField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int count {
+            get {
+                return this.countField;
+            }
+            set {
+                if ((this.countField.Equals(value) != true)) {
+                    this.countField = value;
+                    this.RaisePropertyChanged("count");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public MajorVersionUpHistoryRes_V2_0.MajorVersionUpHistoryInfo[] list {
+            get {
+                return this.listField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.listField, value) != true)) {
+                    this.listField = value;
+                    this.RaisePropertyChanged("list");
+                }
+            }
+        }
+        
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+        [System.SerializableAttribute()]
+        [System.Diagnostics.DebuggerStepThroughAttribute()]
+        [System.Runtime.Serialization.DataContractAttribute(Name="MajorVersionUpHistoryRes_V2_0.MajorVersionUpHistoryInfo", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+        public class MajorVersionUpHistoryInfo : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+            
+            [System.NonSerializedAttribute()]
+            private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private int account_numField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string com_id_dateField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string com_id_numberField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string computer_nameField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string inst_stateField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string inst_state_nameField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string inst_state_updateField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private long module_idField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string module_nameField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string module_updateField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private int product_gradeField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string product_grade_nameField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private int product_mverField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string product_mver_nameField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private int product_typeField;
+            
+            [System.Runtime.Serialization.OptionalFieldAttribute()]
+            private string product_type_nameField;
+            
+            public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+                get {
+                    return this.extensionDataField;
+                }
+                set {
+                    this.extensionDataField = value;
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public int account_num {
+                get {
+                    return this.account_numField;
+                }
+                set {
+                    if ((this.account_numField.Equals(value) != true)) {
+                        this.account_numField = value;
+                        this.RaisePropertyChanged("account_num");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string com_id_date {
+                get {
+                    return this.com_id_dateField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.com_id_dateField, value) != true)) {
+                        this.com_id_dateField = value;
+                        this.RaisePropertyChanged("com_id_date");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string com_id_number {
+                get {
+                    return this.com_id_numberField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.com_id_numberField, value) != true)) {
+                        this.com_id_numberField = value;
+                        this.RaisePropertyChanged("com_id_number");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string computer_name {
+                get {
+                    return this.computer_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.computer_nameField, value) != true)) {
+                        this.computer_nameField = value;
+                        this.RaisePropertyChanged("computer_name");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string inst_state {
+                get {
+                    return this.inst_stateField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.inst_stateField, value) != true)) {
+                        this.inst_stateField = value;
+                        this.RaisePropertyChanged("inst_state");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string inst_state_name {
+                get {
+                    return this.inst_state_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.inst_state_nameField, value) != true)) {
+                        this.inst_state_nameField = value;
+                        this.RaisePropertyChanged("inst_state_name");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string inst_state_update {
+                get {
+                    return this.inst_state_updateField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.inst_state_updateField, value) != true)) {
+                        this.inst_state_updateField = value;
+                        this.RaisePropertyChanged("inst_state_update");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public long module_id {
+                get {
+                    return this.module_idField;
+                }
+                set {
+                    if ((this.module_idField.Equals(value) != true)) {
+                        this.module_idField = value;
+                        this.RaisePropertyChanged("module_id");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string module_name {
+                get {
+                    return this.module_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.module_nameField, value) != true)) {
+                        this.module_nameField = value;
+                        this.RaisePropertyChanged("module_name");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string module_update {
+                get {
+                    return this.module_updateField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.module_updateField, value) != true)) {
+                        this.module_updateField = value;
+                        this.RaisePropertyChanged("module_update");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public int product_grade {
+                get {
+                    return this.product_gradeField;
+                }
+                set {
+                    if ((this.product_gradeField.Equals(value) != true)) {
+                        this.product_gradeField = value;
+                        this.RaisePropertyChanged("product_grade");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string product_grade_name {
+                get {
+                    return this.product_grade_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.product_grade_nameField, value) != true)) {
+                        this.product_grade_nameField = value;
+                        this.RaisePropertyChanged("product_grade_name");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public int product_mver {
+                get {
+                    return this.product_mverField;
+                }
+                set {
+                    if ((this.product_mverField.Equals(value) != true)) {
+                        this.product_mverField = value;
+                        this.RaisePropertyChanged("product_mver");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string product_mver_name {
+                get {
+                    return this.product_mver_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.product_mver_nameField, value) != true)) {
+                        this.product_mver_nameField = value;
+                        this.RaisePropertyChanged("product_mver_name");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public int product_type {
+                get {
+                    return this.product_typeField;
+                }
+                set {
+                    if ((this.product_typeField.Equals(value) != true)) {
+                        this.product_typeField = value;
+                        this.RaisePropertyChanged("product_type");
+                    }
+                }
+            }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string product_type_name {
+                get {
+                    return this.product_type_nameField;
+                }
+                set {
+                    if ((object.ReferenceEquals(this.product_type_nameField, value) != true)) {
+                        this.product_type_nameField = value;
+                        this.RaisePropertyChanged("product_type_name");
+                    }
+                }
+            }
+            
+            public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+            
+            protected void RaisePropertyChanged(string propertyName) {
+                System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+                if ((propertyChanged != null)) {
+                    propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ComIDRes_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class ComIDRes_V2_0 : ResContBase {
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string com_id_dateField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string com_id_numberField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string com_id_date {
+            get {
+                return this.com_id_dateField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.com_id_dateField, value) != true)) {
+                    this.com_id_dateField = value;
+                    this.RaisePropertyChanged("com_id_date");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string com_id_number {
+            get {
+                return this.com_id_numberField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.com_id_numberField, value) != true)) {
+                    this.com_id_numberField = value;
+                    this.RaisePropertyChanged("com_id_number");
+                }
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="UserAuthResLA_V2_0", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class UserAuthResLA_V2_0 : ResContBase {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="InstNumberRelationRes", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class InstNumberRelationRes : ResContBase {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="InstNumberDisRelationRes", Namespace="http://schemas.datacontract.org/2004/07/Obtato.ACUService")]
+    public class InstNumberDisRelationRes : ResContBase {
+    }
+}

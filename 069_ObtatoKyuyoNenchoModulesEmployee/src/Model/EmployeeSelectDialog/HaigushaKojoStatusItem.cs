@@ -1,0 +1,39 @@
+using System;
+using System.Text;
+using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
+using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;
+using Obtato.Kyuyo.Nencho.BizService.Util;
+using Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData;
+
+namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
+{
+    /// <summary>
+    /// Check item for one declaration status in the HaigushaKojoStatusFilter.
+    /// </summary>
+    public class HaigushaKojoStatusItem : CheckableFilterItemBase<HaigushaKojoStatusFilter, ShinkokushoStatus>
+    {
+        public HaigushaKojoStatusItem(ShinkokushoStatus targetType, IEmployeeSelector selector)
+            : base(targetType, selector)
+        {
+
+        }
+
+        public override string Name
+        {
+            get { return ShinkokushoStatusConverter.Convert( this.RelatedData ); }
+        }
+
+        /// <summary>
+        /// Fills the filter with all four statuses so that every choice counts as selected.
+        /// </summary>
+        protected override void SetAllFilter()
+        {
+            HaigushaKojoStatusFilter filter = _selector.GetFilter<HaigushaKojoStatusFilter>(true);
+
+            filter.Statuses.Add(ShinkokushoStatus.Nashi);
+            filter.Statuses.Add(ShinkokushoStatus.Mishinkoku_Hoshu);
+            filter.Statuses.Add(ShinkokushoStatus.Mishinkoku_Shitei);
+            filter.Statuses.Add(ShinkokushoStatus.Shinkoku);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace Obtato.Kyuyo.Navi.ViewModels {
+    /// <summary>
+    /// 【新規の方はこちら】メニュー
+    /// </summary>
+    internal class DonyuViewModel : NaviViewModelBase {
+        /// <summary>
+        /// 親ウィンドウハンドル
+        /// </summary>
+        private IntPtr _parent;
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        internal DonyuViewModel() { }
+
+        /// <summary>
+        /// 親ウィンドウハンドル
+        /// </summary>
+        public IntPtr parentWnd {
+            get { return this._parent; }
+            set {
+                // The change notice is raised on every set, even when the handle is unchanged, so
+                // bound views always refresh.
+                this._parent = value;
+                this.NotifyPropertyChanged("parentWnd");
+            }
+        }
+    }
+}

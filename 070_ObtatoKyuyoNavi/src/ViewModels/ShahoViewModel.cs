@@ -1,0 +1,32 @@
+using System;
+
+
+namespace Obtato.Kyuyo.Navi.ViewModels {
+    /// <summary>
+    /// 【社会保険の届出】メニュー
+    /// </summary>
+    internal class ShahoViewModel : NaviViewModelBase {
+        /// <summary>
+        /// 親ウィンドウハンドル
+        /// </summary>
+        private IntPtr _parent;
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        internal ShahoViewModel() { }
+
+        /// <summary>
+        /// 親ウィンドウハンドル
+        /// </summary>
+        public IntPtr parentWnd {
+            get { return this._parent; }
+            set {
+                // The change notice is raised on every set, even when the handle is unchanged, so
+                // bound views always refresh.
+                this._parent = value;
+                this.NotifyPropertyChanged("parentWnd");
+            }
+        }
+    }
+}

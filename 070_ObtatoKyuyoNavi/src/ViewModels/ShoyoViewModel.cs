@@ -1,0 +1,31 @@
+using System;
+
+namespace Obtato.Kyuyo.Navi.ViewModels {
+    /// <summary>
+    /// 【賞与の計算】メニュー
+    /// </summary>
+    internal class ShoyoViewModel : NaviViewModelBase {
+        /// <summary>
+        /// 親ウィンドウハンドル
+        /// </summary>
+        private IntPtr _parent;
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        internal ShoyoViewModel() { }
+
+        /// <summary>
+        /// 親ウィンドウハンドル
+        /// </summary>
+        public IntPtr parentWnd {
+            get { return this._parent; }
+            set {
+                // The change notice is raised on every set, even when the handle is unchanged, so
+                // bound views always refresh.
+                this._parent = value;
+                this.NotifyPropertyChanged("parentWnd");
+            }
+        }
+    }
+}

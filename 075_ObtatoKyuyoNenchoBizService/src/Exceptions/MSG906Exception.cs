@@ -1,0 +1,16 @@
+using System;
+
+namespace Obtato.Kyuyo.Nencho.BizService.Exceptions
+{
+    /// <summary>
+    /// The message is empty; the type name alone identifies which user message to show, and the
+    /// cause is kept in InnerException.
+    /// </summary>
+    public class MSG906Exception : Exception
+    {
+        public MSG906Exception(Exception innerException)
+            : base("", innerException)
+        {
+        }
+    }
+}

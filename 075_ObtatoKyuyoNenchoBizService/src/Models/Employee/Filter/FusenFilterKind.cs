@@ -1,0 +1,12 @@
+namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
+{
+    public enum FusenFilterKind
+    {
+        /// <summary>
+        /// Selects which note attribute the filter matches on.
+        /// </summary>
+        Color = 0,
+        SystemCode = 1,
+        Name = 2,
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using Obtato.Kokyaku.Navi.ViewModels;
+using Obtato.CommonApp.Navi;
+using Obtato.CommonApp.Navi.Controls;
+
+namespace Obtato.Kokyaku.Navi.Controls
+{
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public partial class RirekiYoteiControl : System.Windows.Controls.UserControl
+    {
+        RirekiYoteiViewModel _viewModel;
+
+        /// <summary>
+        /// parent is the window that receives the action message of every menu button in this
+        /// control.
+        /// </summary>
+        public RirekiYoteiControl(IntPtr parent)
+        {
+            InitializeComponent();
+
+            _viewModel = new RirekiYoteiViewModel();
+
+            this.DataContext = _viewModel;
+            _viewModel.parentWnd = parent;
+        }
+
+         /// <summary>
+         /// Wired to menu buttons through the styles and directly in XAML. sender must be a
+         /// BaseNaviItemButton, because the as-cast gives null otherwise.
+         /// </summary>
+         void RirekiYoteiControl_Click(object sender, RoutedEventArgs e)
+        {
+            var model = sender as BaseNaviItemButton;
+
+            NaviAction.SendToParent(_viewModel.parentWnd, model.ActionMessage);
+        }
+    }
+}

@@ -1,0 +1,33 @@
+#region using
+using System;
+using System.Windows;
+using System.Windows.Controls;
+#endregion
+
+namespace Obtato.Kokyaku.Navi.ViewModels
+{
+    /// <summary>
+    /// Holds the native window handle that this menu's clicks are sent to.
+    /// </summary>
+    internal class RirekiYoteiViewModel : NaviViewModelBase
+    {
+        private IntPtr _parent;
+
+        internal RirekiYoteiViewModel()
+        {
+        }
+
+        public IntPtr parentWnd
+        {
+            get
+            {
+                return _parent;
+            }
+            set
+            {
+                _parent = value;
+                NotifyPropertyChanged("parentWnd");
+            }
+        }
+    }
+}

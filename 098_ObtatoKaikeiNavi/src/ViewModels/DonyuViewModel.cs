@@ -1,0 +1,29 @@
+using System;
+
+namespace Obtato.Kaikei.Navi.ViewModels
+{
+    /// <summary>
+    /// Binding source whose parentWnd is the window that button action messages are sent to.
+    /// </summary>
+    class DonyuViewModel : NaviViewModelBase
+    {
+        private IntPtr _parent;
+
+        internal DonyuViewModel()
+        {
+        }
+
+        public IntPtr parentWnd
+        {
+            get
+            {
+                return _parent;
+            }
+            set
+            {
+                _parent = value;
+                this.NotifyPropertyChanged("parentWnd");
+            }
+        }
+    }
+}

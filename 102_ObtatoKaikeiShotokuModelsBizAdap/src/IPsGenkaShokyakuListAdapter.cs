@@ -1,0 +1,17 @@
+using System;
+using KessanshoRec;
+
+
+namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
+{
+    public interface IPsGenkaShokyakuListAdapter : IDisposable
+    {
+        /// <summary>
+        /// QueryCount gives the number of rows, and GetTotal returns their summed record.
+        /// </summary>
+        int QueryCount();
+        PsGenkaShokyakuRecord[] QueryArray();
+        PsGenkaShokyakuRecord GetTotal();
+        void ReloadCache();
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using KessanshoRec;
+
+namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
+{
+    /// <summary>
+    /// Reads items keyed by id and saves changes to a record.
+    /// </summary>
+    public interface IPsKessanShoItemAdapter : IDisposable
+    {
+        IDictionary<int, PsKessanShoItemRecord> Query();
+        bool Modify(PsKessanShoItemRecord rec);
+    }
+}

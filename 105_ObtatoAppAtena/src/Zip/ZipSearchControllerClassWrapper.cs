@@ -1,0 +1,67 @@
+using YAYOIZIPLib;
+
+namespace Obtato.App.Atena.Zip
+{
+    /// <summary>
+    /// Thin pass-through over the ZipSearchController COM object so callers depend on an interface.
+    /// Initialize must run before Execute.
+    /// </summary>
+    public class ZipSearchControllerClassWrapper : IZipSearchControllerClassWrapper
+    {
+        private ZipSearchController _zip;
+
+        public int ResultsetCount
+        {
+            get { return _zip.ResultsetCount; }
+        }
+
+        public string State
+        {
+            get { return _zip.State; }
+        }
+
+        public string City
+        {
+            get { return _zip.City; }
+        }
+
+        public string Town
+        {
+            get { return _zip.Town; }
+        }
+
+        public string ZipCode
+        {
+            get { return _zip.ZipCode; }
+        }
+
+        public ZipSearchControllerClassWrapper()
+        {
+            _zip = new ZipSearchController();
+        }
+        public void Initialize(string zipDicPath)
+        {
+            _zip.Initialize(zipDicPath);
+        }
+
+        public void Execute(string zipCode)
+        {
+            // A null or empty code skips the search, so ResultsetCount and the address fields keep
+            // their previous values.
+            if(string.IsNullOrEmpty(zipCode))
+            {
+                return;
+            }
+
+            _zip.Execute(zipCode);
+        }
+
+        /// <summary>
+        /// Selects which result the State, City and Town properties read from.
+        /// </summary>
+        public void MoveResultset(int index)
+        {
+            _zip.MoveResultset(index);
+        }
+    }
+}

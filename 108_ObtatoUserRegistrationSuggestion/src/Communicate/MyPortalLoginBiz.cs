@@ -1,0 +1,45 @@
+using System.Windows;
+using System.Windows.Interop;
+using Obtato.CommonApp.CCProxy.Communication.Communicate;
+using Obtato.CommonApp.CCProxy.Communication.Login.UI.View;
+using Obtato.UserRegistration.Suggestion.OpeLog;
+
+namespace Obtato.UserRegistration.Suggestion.Communicate
+{
+	/// <summary>
+	/// ログイン後の処理
+	/// </summary>
+	internal class MyPortalLoginBiz
+	{
+		/// <summary>
+		/// 実行
+		/// </summary>
+		public bool Execute(string obtatoID, string password, bool savePass, Window parent)
+		{
+			// 未入力チェックを徹底している前提のため、MessageDialogによるメッセージの表示は行わない
+			MCUserManagerSigleton.Instance.ObtatoID = obtatoID;
+			// The credentials go into the shared user manager before the dialog opens, because the
+			// progress dialog reads them from there rather than taking them as arguments.
+			MCUserManagerSigleton.Instance.Password = password;
+			MCUserManagerSigleton.Instance.SavePassword = savePass;
+
+			// ポータルへログイン        
+			var parentHandle = new WindowInteropHelper(parent);
+			// Show blocks on the parent window's handle, so Result is only read after the login
+			// attempt has finished.
+			var login = new ProgressDialogManager();
+			login.Show(parentHandle.Handle);
+
+			// ログイン成功時、ログ出力。
+			if (login.Result)
+			{
+				// Log flags are written only on success; a failed login leaves whatever values the
+				// log item already held.
+				LogOutputContents.Instance.Item.IsSuccessLogin = 1;
+				LogOutputContents.Instance.Item.IsSaveLoginStatus = savePass ? 1 : 0;
+			}
+
+			return login.Result;
+		}
+	}
+}
