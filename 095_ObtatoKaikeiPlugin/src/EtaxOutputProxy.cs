@@ -154,6 +154,15 @@ namespace Obtato.Kaikei.Plugin
             return result;
         }
 
+        /// <summary>
+        /// The proxy holds no fiscal year, as with TatsujinJrOutputProxy; callers take it from the
+        /// module.
+        /// </summary>
+        public int GetNendo()
+        {
+            throw new NotSupportedException();
+        }
+
         public bool ShowSoshinhyoSettei(IntPtr hParent)
         {
             bool alreadyLock;

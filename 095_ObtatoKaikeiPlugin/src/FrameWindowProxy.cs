@@ -186,6 +186,15 @@ namespace Obtato.Kaikei.Plugin
             });
         }
 
+        /// <summary>
+        /// The proxy holds no fiscal year, as with TatsujinJrOutputProxy; callers take it from the
+        /// module.
+        /// </summary>
+        public int GetNendo()
+        {
+            throw new NotSupportedException();
+        }
+
         public bool IsWindow()
         {
             return _real != null && _real.IsWindow;

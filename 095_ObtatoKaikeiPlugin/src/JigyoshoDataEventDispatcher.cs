@@ -78,7 +78,7 @@ namespace Obtato.Kaikei.Plugin
             return;
         }
 
-        public void OnBaseInfoChanged(BaseInfoType baseInfoType)
+        public void OnBaseInfoChanged(Proxy.BaseInfoType baseInfoType)
         {
             ExceptionWrapper.Execute(() =>
             {
@@ -91,7 +91,7 @@ namespace Obtato.Kaikei.Plugin
                 {
                     Array.ForEach(_handlers, handler =>
                     {
-                        handler.OnBaseInfoChanged(baseInfoType);
+                        handler.OnBaseInfoChanged((Contract.BaseInfoType)baseInfoType);
                     });
                 }
             });

@@ -569,6 +569,11 @@ namespace Obtato.Kaikei.Plugin
 		        // This comparison is culture-sensitive on FullName, and other must not be null.
 		        return this.FullName.CompareTo(other.FullName);
 		    }
+
+		    int IComparable<Contract.IModuleName>.CompareTo(Contract.IModuleName other)
+		    {
+		        return this.FullName.CompareTo(other.FullName);
+		    }
 		}
 
 	}
