@@ -52,7 +52,7 @@ namespace Obtato.Kaikei.Shotoku.ProcessActivator
         protected static extern bool AllowSetForegroundWindow(int dwProcessId);
 
         protected readonly ProcessParam _param;
-        private readonly EventWaitHandle[] _event;
+        private readonly NamedEvent[] _event;
         private Mutex _lockState;
 
         protected string ActivatorName
@@ -76,7 +76,7 @@ namespace Obtato.Kaikei.Shotoku.ProcessActivator
             _event = Enum.GetValues(typeof(ProcessState))
                 .Cast<ProcessState>()
                 .Select(ps => string.Format("ProcessBase_Event_{0}_{1}", ps, _param.SessionID))
-                .Select(evtName => new EventWaitHandle(false, EventResetMode.ManualReset, evtName))
+                .Select(evtName => new NamedEvent(evtName))
                 .ToArray();
 
             State = initialiState;

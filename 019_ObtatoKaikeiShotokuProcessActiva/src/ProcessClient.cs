@@ -52,7 +52,12 @@ namespace Obtato.Kaikei.Shotoku.ProcessActivator
         {
             var assemblyDir = Path.GetDirectoryName(typeof(ProcessClient).Assembly.Location);
 
-            using (var ps = new AnonymousPipeServerStream(PipeDirection.Out, HandleInheritability.Inheritable))
+            // Mono (Unix) closes inherited handles in the child, so the host is given "-1" and
+            // reads its parameters from the named pipe instead (HardProcessRunner.Run).
+            bool named = Environment.OSVersion.Platform == PlatformID.Unix;
+            using (var ps = named
+                ? (PipeStream)new NamedPipeServerStream(ProcessParam.PipeName, PipeDirection.Out)
+                : new AnonymousPipeServerStream(PipeDirection.Out, HandleInheritability.Inheritable))
             {
                 var client = new Process
                 {
@@ -63,7 +68,7 @@ namespace Obtato.Kaikei.Shotoku.ProcessActivator
                         UseShellExecute = false,
                         ErrorDialog = false,
                         WorkingDirectory = assemblyDir,
-                        Arguments = String.Format("{0} {1}", ps.GetClientHandleAsString(), KaikeiMajorVersionMgr.Version.ToString())
+                        Arguments = String.Format("{0} {1}", named ? "-1" : ((AnonymousPipeServerStream)ps).GetClientHandleAsString(), KaikeiMajorVersionMgr.Version.ToString())
                     }
                 };
                 SetProcessExitEvent(client);
@@ -82,6 +87,10 @@ namespace Obtato.Kaikei.Shotoku.ProcessActivator
                     throw new StartProcessFailedException("プロセスを起動できませんでした。", e);
                 }
 
+                if (named && !((NamedPipeServerStream)ps).WaitForConnectionAsync().Wait(1000 * 15))
+                {
+                    throw new StartProcessFailedException("プロセスの起動情報の受け渡しに失敗しました。");
+                }
                 SendProcessParam(ps);
             }
 

@@ -18,7 +18,8 @@ namespace Obtato.Kaikei.Shotoku.ProcessActivator
         public Type EntryPointType = typeof(NullEntryPoint);
         public object[] EntryPointArgs = new object[0];
         public bool ExitOnParentExited = true;
-        public bool AllowSetForegroundWindow = true;
+        // user32 (AllowSetForegroundWindow) has no counterpart on Mono (Unix).
+        public bool AllowSetForegroundWindow = Environment.OSVersion.Platform != PlatformID.Unix;
 
         /// <summary>
         /// ProcessParamを生成します。
