@@ -126,7 +126,11 @@ namespace Obtato.Kyuyo.DataContract
         /// 賞与未登録
         /// </summary>
         [EnumMember]
-        NO_BONUS_AVAILABLE
+        NO_BONUS_AVAILABLE,
+        /// <summary>
+        /// The callers' name for SUCCEEDED.
+        /// </summary>
+        Success = SUCCEEDED,
     }
 
     /// <summary>
