@@ -436,7 +436,7 @@ namespace Obtato.CommonApp.Navi.Controls
 
 
         public static readonly DependencyProperty DisplayNameModeProperty
-            = DependencyProperty.Register("DisplayNameMode ", typeof(DisplayNameMode), typeof(MenuItemView_s),
+            = DependencyProperty.Register("DisplayNameMode", typeof(DisplayNameMode), typeof(MenuItemView_s),
             new FrameworkPropertyMetadata(DisplayNameMode.Normal,
                 FrameworkPropertyMetadataOptions.AffectsMeasure | FrameworkPropertyMetadataOptions.AffectsParentMeasure | FrameworkPropertyMetadataOptions.AffectsRender));
 

@@ -1,0 +1,4 @@
+using System.Windows;
+
+// 既定スタイル（Themes/Generic.xaml）はこのアセンブリにある
+[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]
