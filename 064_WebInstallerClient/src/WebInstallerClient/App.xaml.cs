@@ -28,13 +28,7 @@ namespace WebInstallerClient {
         /// <summary>
         /// 会計ソフトから渡されたコマンドライン引数ただひとつ
         /// </summary>
-        public string commandLine { get; private set; }
-        public string moduleURL { get; set; }
-        public string moduleID { get; set; }
-        public uint fileSize { get; set; }
-        public string latestModuleListPath { get; set; }
-        public bool bParamSingle { get; set; }
-        
+        public CommandLineParameter param { get; private set; }
 
         private void Application_Startup(object sender, StartupEventArgs e) {
             SetupLog4Net();
@@ -42,39 +36,8 @@ namespace WebInstallerClient {
             var logger = log4net.LogManager.GetLogger(System.Reflection.Assembly.GetExecutingAssembly().FullName);
             logger.Info("起動");
 
-            if (e.Args.Length == 0) {
-                logger.Error("コマンドライン引数なし");
-                Environment.ExitCode = -1;
-                this.Shutdown(Environment.ExitCode);
-                return;
-            }
-
-            commandLine = e.Args[0].ToString();
-            var cmdsplit = commandLine.Split(',');
-            if(cmdsplit.Length == 3) {
-                bParamSingle = false;
-                moduleURL = cmdsplit[0].Trim();
-                moduleID = cmdsplit[1].Trim();
-                if (moduleID.Length != 10) {
-                    logger.ErrorFormat("ModuleID不正:{0}", moduleID);
-                    Environment.ExitCode = -1;
-                    this.Shutdown(Environment.ExitCode);
-                    return;
-                }
-                uint fileSize_;
-                if (UInt32.TryParse(cmdsplit[2].Trim(), out fileSize_)) {
-                    this.fileSize = fileSize_;
-                } else {
-                    logger.ErrorFormat("ファイルサイズ不正:{0}", cmdsplit[2]);
-                    Environment.ExitCode = -1;
-                    this.Shutdown(Environment.ExitCode);
-                    return;
-                }
-            }else if(cmdsplit.Length == 1){
-                bParamSingle = true;
-                latestModuleListPath = cmdsplit[0].Trim();
-            } else {
-                logger.ErrorFormat("コマンドライン引数不正:{0}", commandLine);
+            param = new CommandLineParameter();
+            if (!param.Parse(e.Args)) {
                 Environment.ExitCode = -1;
                 this.Shutdown(Environment.ExitCode);
                 return;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Net;
-using System.Windows;
 using System.IO;
 using log4net;
 
@@ -10,12 +9,14 @@ namespace WebInstallerClient {
     /// URLからのダウンロード
     /// </summary>
     public class Downloader : IDisposable {
-        private App currentApp;
+        private IDownloadBar mainBar;
+        private CommandLineParameter param;
         private WebClient client;
         private String temporaryFilename;
 
-        public Downloader() {
-            currentApp = Application.Current as App;
+        public Downloader(IDownloadBar mainBar, CommandLineParameter param) {
+            this.mainBar = mainBar;
+            this.param = param;
             client = new System.Net.WebClient();
             client.DownloadFileCompleted += DownloadFileCompleted;
             client.DownloadProgressChanged += DownloadProgressChanged;
@@ -39,7 +40,7 @@ namespace WebInstallerClient {
             if (e.Cancelled) {
                 logger.Info("モジュールのダウンロードキャンセル");
                 DeleteFile(temporaryFilename);
-                currentApp.mainBar.DownloadCancel();
+                mainBar.DownloadCancel();
                 return;
             }
             logger.Info("モジュールのダウンロード完了");
@@ -47,22 +48,22 @@ namespace WebInstallerClient {
                 // ダウンロードファイルを一時ファイルからアーカイブ先へ移動
                 string downloadfilename = "";
                 try {
-                    currentApp.mainBar.DownloadComplete();
+                    mainBar.DownloadComplete();
 
-                    if (currentApp.bParamSingle) {
-                        downloadfilename = currentApp.latestModuleListPath + "\\LatestModuleList.zip";
+                    if (param.bParamSingle) {
+                        downloadfilename = param.latestModuleListPath + "\\LatestModuleList.zip";
                         FilePath.MoveArchiveFolder(temporaryFilename, downloadfilename);
                         DeleteFile(temporaryFilename);
                         FilePath.ExtractZip(downloadfilename);
                     }else {
-                        string dir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Obtato\Archive\Module" + currentApp.moduleID.ToString();
+                        string dir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Obtato\Archive\Module" + param.moduleID.ToString();
                         System.IO.Directory.CreateDirectory(dir);
                         
-                        downloadfilename = dir + @"\" + currentApp.moduleID.ToString() + ".zip";
+                        downloadfilename = dir + @"\" + param.moduleID.ToString() + ".zip";
                         FilePath.MoveArchiveFolder(temporaryFilename, downloadfilename);
                         DeleteFile(temporaryFilename);//tempファイル削除
 
-                        if (FilePath.CheckFileSize(downloadfilename, currentApp.fileSize)) {
+                        if (FilePath.CheckFileSize(downloadfilename, param.fileSize)) {
                             FilePath.ExtractZip(downloadfilename);
                         }
                         else {
@@ -78,12 +79,12 @@ namespace WebInstallerClient {
                     if (downloadfilename != null) {
                         DeleteFile(downloadfilename);//保存したarchiveファイル削除
                     }
-                    currentApp.mainBar.DownloadError();
+                    mainBar.DownloadError();
                     return;
                 }
             } else {
                 logger.Error("モジュールのダウンロード失敗", e.Error);
-                currentApp.mainBar.DownloadError();
+                mainBar.DownloadError();
                 return;
             }
         }
@@ -92,7 +93,7 @@ namespace WebInstallerClient {
         /// 「1.通信状況を更新するとき」が終わる時点で発生するイベント http://msdn.microsoft.com/ja-jp/library/system.net.webclient.downloadprogresschanged.aspx
         /// </summary>
         private void DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e){
-            currentApp.mainBar.UpdateDispProgressBar((int)(e.BytesReceived * (long)100 / e.TotalBytesToReceive));
+            mainBar.UpdateDispProgressBar((int)(e.BytesReceived * (long)100 / e.TotalBytesToReceive));
         }
 
         /// <summary>

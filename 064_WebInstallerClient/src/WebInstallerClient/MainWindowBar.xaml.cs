@@ -11,7 +11,7 @@ namespace WebInstallerClient {
     /// <summary>
     /// MainWindowBar.xaml の相互作用ロジック
     /// </summary>
-    public partial class MainWindowBar : Window {
+    public partial class MainWindowBar : Window, IDownloadBar {
         private const String LatestModuleListUrlHonban = @"https://inst-cdn.example/config/LatestModuleList.zip";
 
         private Downloader _downloader;
@@ -31,9 +31,9 @@ namespace WebInstallerClient {
 
             // Appクラスにこのインスタンスを登録して別のクラスから操作しやすいように 
             currentApp.mainBar = this;
-            this._downloader = new Downloader();            
+            this._downloader = new Downloader(this, currentApp.param);            
             Activate();
-            if (currentApp.bParamSingle) {
+            if (currentApp.param.bParamSingle) {
                 //LatestModuleListのURL取得
                 logger.Info("モジュールリストのダウンロート元取得");
                 String url;
@@ -64,7 +64,7 @@ namespace WebInstallerClient {
                     DownloadError();
                 }
             } else {
-                if (!this._downloader.ExecuteDownload(currentApp.moduleURL)) {
+                if (!this._downloader.ExecuteDownload(currentApp.param.moduleURL)) {
                     DownloadError();
                 }
             }
