@@ -6,10 +6,10 @@ namespace Obtato.NorviTor.OnlineUpdateCompleteServiceRef {
     public interface IOnlineUpdateCompleteService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IOnlineUpdateCompleteService/COUIF04000", ReplyAction="http://tempuri.org/IOnlineUpdateCompleteService/COUIF04000Response")]
-        NorviTor.Transaction.Ocu.COUIF04000.ResContBase COUIF04000(Obtato.NorviTor.Transaction.Ocu.COUIF04000.OnlineUpdateCompleteReq requite);
+        ResContBase COUIF04000(OnlineUpdateCompleteReq requite);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IOnlineUpdateCompleteService/COUIF04020", ReplyAction="http://tempuri.org/IOnlineUpdateCompleteService/COUIF04020Response")]
-        NorviTor.Transaction.Ocu.COUIF04000.ResContBase COUIF04020(Obtato.NorviTor.Transaction.Ocu.COUIF04000.OnlineUpdateCompleteReq_V2_0 require);
+        ResContBase COUIF04020(OnlineUpdateCompleteReq_V2_0 require);
     }
 }
 

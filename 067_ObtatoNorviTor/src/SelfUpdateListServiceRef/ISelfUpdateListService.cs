@@ -6,10 +6,10 @@ namespace Obtato.NorviTor.SelfUpdateListServiceRef {
     public interface ISelfUpdateListService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISelfUpdateListService/CDUIF01000", ReplyAction="http://tempuri.org/ISelfUpdateListService/CDUIF01000Response")]
-        NorviTor.Transaction.Sudc.CDUIF01000.ResContBase CDUIF01000(Obtato.NorviTor.Transaction.Sudc.CDUIF01000.SelfUpdateListReq require);
+        ResContBase CDUIF01000(SelfUpdateListReq require);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISelfUpdateListService/CDUIF01020", ReplyAction="http://tempuri.org/ISelfUpdateListService/CDUIF01020Response")]
-        NorviTor.Transaction.Sudc.CDUIF01000.ResContBase CDUIF01020(Obtato.NorviTor.Transaction.Sudc.CDUIF01000.SelfUpdateListReq_V2_0 require);
+        ResContBase CDUIF01020(SelfUpdateListReq_V2_0 require);
     }
 }
 

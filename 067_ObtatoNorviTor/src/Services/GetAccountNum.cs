@@ -3,7 +3,6 @@ using Obtato.IxroTo;
 using Obtato.IxroTo.Workflow;
 using Obtato.YmUtil;
 using ACUNUM = Obtato.NorviTor.ACU_GetAccountNumServiceRef;
-using UD = Obtato.YmUtil.Data;
 using Obtato.IxroTo.Log;
 
 namespace Obtato.NorviTor.Services

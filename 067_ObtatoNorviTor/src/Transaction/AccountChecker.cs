@@ -4,7 +4,6 @@ using Obtato.IxroTo.BizLogic.Client;
 using Obtato.IxroTo.BizLogic.ProductApp;
 using Obtato.IxroTo.Protect;
 using Obtato.NorviTor.Services.Activation;
-using Obtato.NorviTor.Util;
 
 namespace Obtato.NorviTor.Transaction
 {

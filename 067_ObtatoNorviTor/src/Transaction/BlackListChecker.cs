@@ -3,7 +3,6 @@ using Obtato.IxroTo;
 using Obtato.IxroTo.BizLogic.Client;
 using Obtato.IxroTo.BizLogic.ProductApp;
 using Obtato.IxroTo.Protect;
-using Obtato.NorviTor.Util;
 
 namespace Obtato.NorviTor.Transaction
 {

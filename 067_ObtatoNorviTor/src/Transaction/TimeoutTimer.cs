@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using Obtato.IxroTo;
 using Obtato.IxroTo.BizLogic.Procedures;
-using Obtato.NorviTor.Util;
 
 namespace Obtato.NorviTor.Transaction
 {

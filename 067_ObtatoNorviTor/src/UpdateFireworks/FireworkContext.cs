@@ -15,7 +15,7 @@ using Obtato.YmUtil;
 using Obtato.YmUtil.Toolkit;
 using Obtato.NorviTor.Services;
 using Obtato.NorviTor.Services.Update;
-using Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
+using static Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
 
 namespace Obtato.NorviTor.UpdateFireworks
 {

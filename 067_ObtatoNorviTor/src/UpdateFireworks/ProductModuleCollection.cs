@@ -6,8 +6,8 @@ using Obtato.IxroTo.BizLogic.OnlineUpdate;
 using Obtato.IxroTo.BizLogic.ProductApp;
 using Obtato.IxroTo.Def;
 using Obtato.YmUtil;
-using Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
-using Obtato.NorviTor.Util;
+using static Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
+using Obtato.NorviTor.Downloader;
 
 namespace Obtato.NorviTor.UpdateFireworks
 {

@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 using Obtato.IxroTo;
 using Obtato.NorviTor.Downloader;
 using Obtato.NorviTor.SelfUpdateListServiceRef;
-using Obtato.NorviTor.Util;
 
 namespace Obtato.NorviTor.UpdateFireworks
 {

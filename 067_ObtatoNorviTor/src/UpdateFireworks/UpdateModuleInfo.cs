@@ -8,7 +8,7 @@ using Obtato.IxroTo;
 using Obtato.IxroTo.BizLogic.OnlineUpdate;
 using Obtato.IxroTo.Controls;
 using Obtato.NorviTor.Downloader;
-using Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
+using static Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
 
 namespace Obtato.NorviTor.UpdateFireworks
 {

@@ -6,10 +6,10 @@ namespace Obtato.NorviTor.UpdateListServiceRef {
     public interface IUpdateListService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IUpdateListService/COUIF01000", ReplyAction="http://tempuri.org/IUpdateListService/COUIF01000Response")]
-        NorviTor.Transaction.Udc.COUIF01000.ResContBase COUIF01000(NorviTor.Transaction.Udc.COUIF01000.UpdateListReq requite);
+        ResContBase COUIF01000(UpdateListReq requite);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IUpdateListService/COUIF01020", ReplyAction="http://tempuri.org/IUpdateListService/COUIF01020Response")]
-        NorviTor.Transaction.Udc.COUIF01000.ResContBase COUIF01020(NorviTor.Transaction.Udc.COUIF01000.UpdateListReq_V2_0 requite);
+        ResContBase COUIF01020(UpdateListReq_V2_0 requite);
     }
 }
 

@@ -5,7 +5,6 @@ using GWS = Obtato.NorviTor.ACU_GetUserSegmentServiceRef;
 using Obtato.IxroTo.BizLogic.OnlineUpdate;
 using Obtato.IxroTo.Log;
 using Obtato.IxroTo.Protect;
-using Obtato.IxroTo.Tracer;
 using Obtato.YmUtil;
 
 namespace Obtato.NorviTor.Services.Update

@@ -10,7 +10,6 @@ using Obtato.IxroTo.BizLogic;
 using Obtato.IxroTo.BizLogic.Client;
 using Obtato.IxroTo.Log;
 using Obtato.IxroTo.Protect;
-using Obtato.IxroTo.Tracer;
 using Obtato.YmUtil;
 
 namespace Obtato.NorviTor.Services.Update

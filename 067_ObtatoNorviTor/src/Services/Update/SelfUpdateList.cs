@@ -9,7 +9,6 @@ using GWS = Obtato.NorviTor.SelfUpdateListServiceRef;
 using Obtato.IxroTo.BizLogic.Client;
 using Obtato.IxroTo.Log;
 using Obtato.IxroTo.Protect;
-using Obtato.IxroTo.Tracer;
 using Obtato.YmUtil;
 
 namespace Obtato.NorviTor.Services.Update

@@ -6,7 +6,6 @@ using System.ServiceModel;
 using Obtato.IxroTo.BizLogic.Client;
 using Obtato.IxroTo.Log;
 using Obtato.IxroTo.Protect;
-using Obtato.IxroTo.Tracer;
 using Obtato.YmUtil;
 
 namespace Obtato.NorviTor.Services.Update

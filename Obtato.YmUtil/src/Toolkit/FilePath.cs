@@ -1,0 +1,23 @@
+using System;
+using System.IO;
+
+namespace Obtato.YmUtil.Toolkit
+{
+    /// <summary>
+    /// 製品が使うフォルダーのパスです。
+    /// </summary>
+    public static class FilePath
+    {
+        /// <summary>
+        /// 共通アプリケーションデータの Obtato フォルダーの下のフォルダーを返します。なければ作ります。
+        /// </summary>
+        public static string GetObtatoAppDataDir(string subDirectory)
+        {
+            string dir = Path.Combine(
+                Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Obtato"),
+                subDirectory);
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+    }
+}
