@@ -7,6 +7,10 @@ namespace Obtato.Drive.Bussiness.Entity.Ex.EnumType {
     [Serializable]
     public enum AuthenticationType : byte {
         /// <summary>
+        /// 未設定(既定値)
+        /// </summary>
+        DefaultMSAccount = 0,
+        /// <summary>
         /// 端末固有ID
         /// </summary>
         [Obsolete( "下位互換のため残しています。使用しないでください" )]

@@ -97,6 +97,80 @@ namespace Obtato.Drive.Bussiness.Entity.Ex.EnumType {
         /// <summary>
         /// 逆から逆から
         /// </summary>
-        Reverse
+        Reverse,
+
+        // Modes the drive client sends; the service reads them from FileInfoBase.ExecMode.
+        /// <summary>読込(既定)</summary>
+        Read,
+        /// <summary>管理者として</summary>
+        Admin,
+        /// <summary>末端(対象)に子を加える更新</summary>
+        UpdateTerminal,
+        /// <summary>末端の情報を転送する</summary>
+        TransferTerminalInfo,
+        /// <summary>開く前のファイル情報確認</summary>
+        DLFileOpenCheck,
+        /// <summary>一覧(ファイル)</summary>
+        List_File,
+        /// <summary>一覧(全体)</summary>
+        List_Overall,
+        /// <summary>一覧(通常)</summary>
+        List_Normal,
+        /// <summary>一覧(お客様)</summary>
+        List_Customer,
+        /// <summary>共有情報の詳細</summary>
+        CommonDetail,
+        /// <summary>お客様共有情報の詳細</summary>
+        CustomerCommonDetail,
+        /// <summary>共有情報の取得</summary>
+        GetCommonInfo,
+        /// <summary>フォルダを全て洗い替え</summary>
+        RefreshAllFile,
+        /// <summary>履歴を全て洗い替え</summary>
+        RefreshAllHistory,
+        /// <summary>ファイルとフォルダを洗い替え</summary>
+        UpdateSubVersion,
+        /// <summary>ルート情報の再取得</summary>
+        RefreshRoot,
+        /// <summary>操作権限の設定</summary>
+        SetFileOperationPermissions,
+        /// <summary>アクセス要素の更新</summary>
+        UpdateAccessElement,
+        /// <summary>名前変更の事前確認</summary>
+        FileRenameCheck,
+        /// <summary>移動の事前確認</summary>
+        FileMovePreCheck,
+        /// <summary>移動の事後確認</summary>
+        FileMoveAfterCheck,
+        /// <summary>名前から逆引き</summary>
+        GetNameReverse,
+        /// <summary>エンティティの整合</summary>
+        EntityBAL,
+        /// <summary>追加操作</summary>
+        AddOperation,
+        /// <summary>マージ操作</summary>
+        MergeOperation,
+
+        // Modes the communication center (CCProxy) sends.
+        /// <summary>ファイルロックの取得</summary>
+        GET_FILELOCK,
+        /// <summary>開く(ロックして取得)</summary>
+        OPEN,
+        /// <summary>開かずに取得</summary>
+        NO_OPEN,
+        /// <summary>ロック中でも開かずに取得</summary>
+        NO_OPEN_FORCE,
+        /// <summary>ロックを確認して取得</summary>
+        CHECK_WITH_LOCK,
+        /// <summary>新規登録</summary>
+        Insert,
+        /// <summary>再送信</summary>
+        ReSend,
+        /// <summary>名前の変更</summary>
+        Rename,
+        /// <summary>読取り専用で開く</summary>
+        OpenReadOnly,
+        /// <summary>ロックの強制解除</summary>
+        ForceFree
     }
 }

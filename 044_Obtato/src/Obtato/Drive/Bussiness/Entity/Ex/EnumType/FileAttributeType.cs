@@ -25,6 +25,26 @@ namespace Obtato.Drive.Bussiness.Entity.Ex.EnumType {
         /// <summary>
         /// システム使用
         /// </summary>
-        System = 4
+        System = 4,
+        /// <summary>
+        /// ごみ箱
+        /// </summary>
+        Recycle = 5,
+        /// <summary>
+        /// ボリューム
+        /// </summary>
+        Volume = 6,
+        /// <summary>
+        /// 上位フォルダ
+        /// </summary>
+        Superior = 7,
+        /// <summary>
+        /// マイドキュメント(個人の領域)
+        /// </summary>
+        Mydocument = 8,
+        /// <summary>
+        /// パートナーとの共有領域
+        /// </summary>
+        Partnership = 9
     }
 }
