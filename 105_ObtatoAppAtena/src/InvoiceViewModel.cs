@@ -205,8 +205,8 @@ namespace Obtato.App.Atena
             set
             {
                 this._s_InvoiceKind = value;
-                // The pay-kind row is shown only for COLLECTONDELIVERY.
-                if (this._s_InvoiceKind == enumS_InvoiceKind.COLLECTONDELIVERY)
+                // The pay-kind row is shown only for PARCELSERVICE, the kind whose CSV row carries it.
+                if (this._s_InvoiceKind == enumS_InvoiceKind.PARCELSERVICE)
                 {
                     S_InvoiceKindVisibility = Visibility.Visible;
                 }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 
-using Obtato.App.Atena.Common;
 using Obtato.App.Atena.Model;
 
 namespace Obtato.App.Atena

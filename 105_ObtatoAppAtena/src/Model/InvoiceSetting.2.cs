@@ -34,6 +34,8 @@ namespace Obtato.App.Atena.Model
         AFTERPAY = 2
     }
 
+    // enumY_InvoiceKind and enumY_CoolKind of another version: the fuller copies in Y_EnumDef.cs are built.
+#if OTHER_VERSION_Y_ENUMS
     public enum enumY_InvoiceKind
     {
         [LocalizableDescription("PAYMENT", typeof(Resources))]
@@ -54,6 +56,8 @@ namespace Obtato.App.Atena.Model
         [LocalizableDescription("COMPACTCOLLECT", typeof(Resources))]
         COMPACTCOLLECT = 3,
     }
+
+#endif
 
     /// <summary>
     /// Values 1 and 3 are explicit; renumbering changes what an existing integer maps to.

@@ -54,9 +54,9 @@ namespace Obtato.App.Atena.Model
 		/// Explicit numbers fix the stored value of the last courier used, so reordering members
 		/// must keep them.
 		/// </summary>
-		Galdenex=0,
-		Sagawa=1,
-		Seino=2,
-		Japanpost=3
+		GALDENEX=0,
+		SAGAWA=1,
+		SEINO=2,
+		NIHONYUBIN=3
 	};
 }
