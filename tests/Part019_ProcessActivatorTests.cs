@@ -22,7 +22,15 @@ namespace Obtato.Tests
                 {
                     client.Start();
                     Assert.True(client.WaitFor(ProcessState.Ready, 10000));
-                    client.Shutdown(5);
+                    try
+                    {
+                        client.Shutdown(5);
+                    }
+                    catch (System.Runtime.Remoting.RemotingException)
+                    {
+                        // The host ends as soon as its entry point returns, at times before the
+                        // reply to Shutdown has reached the client.
+                    }
                     Assert.True(client.WaitFor(ProcessState.Exited, 10000));
                     Assert.Equal(5, client.ExitCode);
                 }

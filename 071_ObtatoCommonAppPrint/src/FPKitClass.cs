@@ -14,6 +14,7 @@ using PrintSystemJobInfo = System.Printing.PrintSystemJobInfo;
 
 namespace Obtato.CommonApp.Print
 {
+	using Obtato.CommonApp.Print.Framework;
 	/// <summary>
 	/// Holds at most one form, device and writer at a time. Each output call replaces them, and
 	/// only display output keeps them afterwards for paging and hit-testing.
@@ -48,7 +49,7 @@ namespace Obtato.CommonApp.Print
 
 		private ReportWriter pRw;
 		private Frame.Form pForm;
-		private OutputDevice pDevice;
+		private Device.OutputDevice pDevice;
 		private RFDHeaderReader pHReader;
 		public FPKitClass()
 		{
@@ -227,7 +228,7 @@ namespace Obtato.CommonApp.Print
 		/// A failure while setting up text output is logged and falls through to the next choice.
 		/// info must be non-null here.
 		/// </summary>
-		protected OutputDevice getOutputDevice(IntPtr hWnd, string rfdname, RW.ReportWriterInfo info, canceldlg.CancelDialogManager cancelDlg)
+		protected Device.OutputDevice getOutputDevice(IntPtr hWnd, string rfdname, RW.ReportWriterInfo info, canceldlg.CancelDialogManager cancelDlg)
 		{
 			try
 			{

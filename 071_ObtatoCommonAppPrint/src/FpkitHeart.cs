@@ -15,7 +15,7 @@ namespace Obtato.CommonApp.Print
         /// <summary>
         /// プリント出力を司る機器
         /// </summary>
-        public OutputDevice TargetDevice { get; set; }
+        public Device.OutputDevice TargetDevice { get; set; }
 		/// <summary>
 		/// レイアウトの読み書きを行うコントローラー
 		/// </summary>

@@ -118,7 +118,7 @@ namespace Obtato.CommonApp.Print.OutputDevice
     /// <summary>
     /// ダイアログの親を取得。
     /// </summary>
-    protected virtual Window DialogOwner
+    protected virtual System.Windows.Window DialogOwner
     {
       // Without a WPF application there is no owner and the dialog opens unowned.
       get { return Application.Current == null ? null : Application.Current.MainWindow; }

@@ -215,7 +215,16 @@ namespace Obtato.CommonApp.Print.Window
             /// <summary>
             /// 標準スタイル
             /// </summary>
-            Standard
+            Standard,
+            /// <summary>
+            /// Styles the payroll print screens set and test on their own controls.
+            /// </summary>
+            Simple,
+            PaperSizeOnly,
+            Portrate,
+            Editable,
+            Model,
+            IndexPart
         }
 
         /// <summary>

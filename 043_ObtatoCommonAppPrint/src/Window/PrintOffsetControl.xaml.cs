@@ -158,9 +158,9 @@ namespace Obtato.CommonApp.Print.Window
             var box = sender as TextBox;
             if (box != null)
             {
-                // In the Obtato style the box is invisible while not focused. GotFocus makes it
+                // In the KaikeiShinkoku style the box is invisible while not focused. GotFocus makes it
                 // visible again.
-                if (this.ControlStyle == ControlStyle.Obtato)
+                if (this.ControlStyle == ControlStyleMode.KaikeiShinkoku)
                 {
                     box.Opacity = 0;
                 }
@@ -221,7 +221,7 @@ namespace Obtato.CommonApp.Print.Window
 
             Brush bgNormal;
 
-            if (this.ControlStyle == ControlStyle.Obtato)
+            if (this.ControlStyle == ControlStyleMode.KaikeiShinkoku)
             {
                 bgNormal = NumBoxBrush;
             }

@@ -357,7 +357,7 @@ namespace Obtato.CommonApp.Print.Window
 			ComboBox combo = sender as ComboBox;
 			if (combo != null)
 			{
-				if (ControlStyle == ControlStyleMode.Win)
+				if (ControlStyle == ControlStyleMode.KaikeiShinkoku)
 				{
 					combo.Opacity = 0;
 				}

@@ -609,12 +609,12 @@ namespace Obtato.CommonApp.Print.Device {
     }
 
     /// <summary>
-    /// Horizontal text is limited by frame width and vertical text by frame height. Default counts
-    /// as horizontal.
+    /// Horizontal text (either direction) is limited by frame width and vertical text by frame
+    /// height.
     /// </summary>
     private int GetLimitStringSize(frTextProperty prop, FrameRectangle frameRect)
     {
-      if (prop.direction == frTextDirection.Default || prop.direction == frTextDirection.HORIZONTAL_R_TO_L)
+      if (prop.direction == frTextDirection.HORIZONTAL_L_TO_R || prop.direction == frTextDirection.HORIZONTAL_R_TO_L)
       {
         return frameRect.Width;
       }
@@ -628,7 +628,7 @@ namespace Obtato.CommonApp.Print.Device {
     private void AdjustFontSizeToRect(ref HFONT.LOGFONT lf, frTextProperty prop, FrameRectangle frameRect)
     {
       var limitSize = 1;
-      if (prop.direction == frTextDirection.Default || prop.direction == frTextDirection.HORIZONTAL_R_TO_L)
+      if (prop.direction == frTextDirection.HORIZONTAL_L_TO_R || prop.direction == frTextDirection.HORIZONTAL_R_TO_L)
       {
         limitSize = frameRect.Height;
       }

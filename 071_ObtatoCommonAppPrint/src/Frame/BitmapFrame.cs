@@ -4,14 +4,13 @@ using System.IO;
 using Obtato.CommonApp.Print.rfd;
 using System.Windows.Media;
 using Obtato.CommonApp.Print.Framework.Resolver;
-using Obtato.CommonApp.Print.Compatible;
 
 namespace Obtato.CommonApp.Print.Frame
 {
     /// <summary>
     /// A box that also renders a picture through a view model; the outline comes from BoxFrame.
     /// </summary>
-    public class BitmapFrame : BoxFrame, Framework.IViewFrame<Visual>
+    public class BitmapFrame : BoxFrame, IViewFrame<Visual>
     {
         protected string bitmapname;
         public PrintMode fitFrame;

@@ -1,4 +1,3 @@
-using Obtato.CommonApp.Print.Compatible;
 using Obtato.CommonApp.Print.rfd;
 
 namespace Obtato.CommonApp.Print.Frame

@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Obtato.CommonApp.Print.provider;
 using System.Drawing;
-using Obtato.CommonApp.Print.Emboss;
 using System.IO;
 using System.Diagnostics;
 

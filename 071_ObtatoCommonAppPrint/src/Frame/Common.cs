@@ -33,7 +33,11 @@ namespace Obtato.CommonApp.Print.Frame
 		/// <summary>
 		/// 紙面の高さを判断する場合に使用する
 		/// </summary>
-		CalcPageHeight
+		CalcPageHeight,
+		/// <summary>
+		/// この要素には切り替えない (stops the search; the default element is shown)
+		/// </summary>
+		FixedNever
 	};
 
 	/// <summary>

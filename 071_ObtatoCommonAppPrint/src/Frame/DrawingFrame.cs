@@ -5,16 +5,15 @@ using System.IO;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Obtato.CommonApp.Print.Framework.Resolver;
-using Obtato.CommonApp.Print.Utility;
 using Obtato.CommonApp.Print.Device;
 using Obtato.CommonApp.Print.Win32Wrapper;
 using Obtato.CommonApp.Print;
-using Obtato.CommonApp.Print.Resources;
 
 using Obtato.CommonApp.Print.Framework;
 
 namespace Obtato.CommonApp.Print.Frame
 {
+	using OutputDevice = Obtato.CommonApp.Print.Device.OutputDevice;
 	/// <summary>
 	/// Leaf frame that can draw itself; a hit search ends at the first drawing frame reached.
 	/// </summary>

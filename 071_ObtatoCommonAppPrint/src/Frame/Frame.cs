@@ -13,6 +13,7 @@ using Obtato.CommonApp.Print.Log;
 
 namespace Obtato.CommonApp.Print.Frame
 {
+    using OutputDevice = Obtato.CommonApp.Print.Device.OutputDevice;
     /// <summary>
     /// Node of the layout tree. Positions are relative to the parent, and sizes can be fixed,
     /// inherited from the parent or computed from the children.

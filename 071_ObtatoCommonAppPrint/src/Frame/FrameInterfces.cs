@@ -1,4 +1,3 @@
-using Obtato.CommonApp.Print.Drawing;
 using Obtato.CommonApp.Print.Framework;
 using Obtato.CommonApp.Print.xml;
 

@@ -10,7 +10,6 @@ using System.Media;
 using System.Printing;
 using System.Windows;
 using SWM = System.Windows.Media;
-using Obtato.CommonApp.Print.Utility;
 
 namespace Obtato.CommonApp.Print.Frame
 {

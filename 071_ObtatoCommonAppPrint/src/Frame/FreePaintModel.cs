@@ -4,7 +4,6 @@ using System.Windows.Media;
 using System.Windows;
 using System.Windows.Controls;
 using Obtato.CommonApp.Print.provider;
-using Obtato.CommonApp.Print.Emboss;
 
 namespace Obtato.CommonApp.Print.Frame
 {

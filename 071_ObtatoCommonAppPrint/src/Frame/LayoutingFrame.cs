@@ -1,20 +1,16 @@
 using System;
 using System.Linq;
 using Obtato.CommonApp.Print.rfd;
-using Obtato.CommonApp.Print.Frame.UI;
 using System.Windows;
-using Obtato.CommonApp.Print.Resource.Image;
 using System.Windows.Threading;
 using System.Windows.Controls.Primitives;
 using Obtato.CommonApp.Print.Win32Wrapper;
 using Obtato.CommonApp.Print.Device;
-using Obtato.CommonApp.Print.UI.ML.MulLang;
 using System.Windows.Forms;
 using KeyEventArgs = System.Windows.Input.KeyEventArgs;
 using KeyEventHandler = System.Windows.Input.KeyEventHandler;
 using Obtato.CommonApp.Print.Frame;
 using Obtato.CommonApp.Print.Framework;
-using Obtato.CommonApp.Print.Compatible;
 
 
 namespace Obtato.CommonApp.Print.Frame
@@ -24,7 +20,7 @@ namespace Obtato.CommonApp.Print.Frame
     //  LayoutingFrame
     //
     //--------------------------------------------------------------------------
-    public class LayoutingFrame : Frame, Compatible.IFrameCompatible
+    public class LayoutingFrame : Frame, IFrameCompatible
     {
         
         /// <summary>

@@ -7,6 +7,7 @@ using Obtato.CommonApp.Print.Win32Wrapper;
 
 namespace Obtato.CommonApp.Print.Frame
 {
+    using OutputDevice = Obtato.CommonApp.Print.Device.OutputDevice;
     /// <summary>
     /// 入力項目を繰り返し配置するとき、最初の要素のサイズで繰り返し作成するフレームクラスです。
     /// </summary>

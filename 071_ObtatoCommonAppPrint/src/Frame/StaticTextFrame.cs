@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using Obtato.CommonApp.Print.Device;
 using Obtato.CommonApp.Print.rfd;
-using Obtato.CommonApp.Print.OracleLike;
-using Obtato.CommonApp.Print.DB;
 using Obtato.CommonApp.Print.Log;
-using Obtato.CommonApp.Print.Other;
 
 namespace Obtato.CommonApp.Print.Frame
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Obtato.CommonApp.Print.rfd;
-using Obtato.CommonApp.Print.Frame.UI;
 using Obtato.CommonApp.Print.Win32Wrapper;
 using Obtato.CommonApp.Print.Device;
 using System.Windows.Forms;
@@ -9,6 +8,7 @@ using Obtato.CommonApp.Print.Frame;
 
 namespace Obtato.CommonApp.Print.Frame
 {
+    using OutputDevice = Obtato.CommonApp.Print.Device.OutputDevice;
     //------------------------------------------------------------------------------
     //
     //SwitchFrame

@@ -3,7 +3,6 @@ using System.Windows.Media;
 using System.Windows.Controls;
 
 
-using Obtato.CommonApp.Print.Misc;
 
 namespace Obtato.CommonApp.Print.Frame
 {
@@ -232,6 +231,9 @@ namespace Obtato.CommonApp.Print.Frame
         UNIFORM,
     }
 
+    // A second frFontProperty (font/size/bold/...) stood here; the one in PrintDataStruct.cs
+    // (family/size/isBold/...) is the one the devices and the reader use, so this copy stays out.
+#if FRDRAWUTIL_FONTPROPERTY
     /// <summary>
     ///                文字プロパティ        
     /// </summary>
@@ -249,6 +251,7 @@ namespace Obtato.CommonApp.Print.Frame
         public bool strike;
     }
 
+#endif
     /// <summary>
     /// Wraps a single short so the style can be passed and stored as its own type.
     /// </summary>

@@ -7,7 +7,7 @@ namespace Obtato.CommonApp.Print.Framework
     /// <summary>
     /// 印刷プロセスに関する機能を表します
     /// </summary>
-    public interface IModel : IDisposable
+    public interface IModel
     {
     }
 

@@ -491,12 +491,12 @@ namespace Obtato.CommonApp.Print.Layouter
         {
             if (layoutingFrame != null)
             {
-                if (layoutingFrame.HSizeProperty != ObjectSizeProperty.@fixed
+                if (layoutingFrame.HSizeProperty != SizeProperty.spFix
                     && point.X - layoutOffset.X > layoutedWidth)
                 {
                     this.layoutedWidth = point.X - layoutOffset.X;
                 }
-                if (layoutingFrame.VSizeProperty != ObjectSizeProperty.@fixed
+                if (layoutingFrame.VSizeProperty != SizeProperty.spFix
                     && point.Y - layoutOffset.Y > layoutedHeight)
                 {
                     this.layoutedHeight = point.Y - layoutOffset.Y;
@@ -580,7 +580,7 @@ namespace Obtato.CommonApp.Print.Layouter
             if (layoutingFrame != null)
             {
                 // A fixed axis reports the frame's own size, whatever the layout reached.
-                if (layoutingFrame.VSizeProperty == ObjectSizeProperty.@fixed)
+                if (layoutingFrame.VSizeProperty == SizeProperty.spFix)
                 {
                     return layoutingFrame.Height;
                 }
@@ -596,7 +596,7 @@ namespace Obtato.CommonApp.Print.Layouter
         {
             if (layoutingFrame != null)
             {
-                if (layoutingFrame.HSizeProperty == ObjectSizeProperty.@fixed)
+                if (layoutingFrame.HSizeProperty == SizeProperty.spFix)
                 {
                     return layoutingFrame.Width;
                 }

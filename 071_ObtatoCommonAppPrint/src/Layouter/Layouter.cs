@@ -4,6 +4,7 @@ using Obtato.CommonApp.Print.Frame;
 
 namespace Obtato.CommonApp.Print.Layouter
 {
+    using OutputDevice = Obtato.CommonApp.Print.Device.OutputDevice;
     /// <summary>
     /// Base for layouters; shared print state comes from the heart, and each accessor returns a
     /// neutral value when the heart is null.

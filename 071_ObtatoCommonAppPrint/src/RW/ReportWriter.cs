@@ -12,6 +12,7 @@ using Obtato.CommonApp.Print.Device;
 
 namespace Obtato.CommonApp.Print.RW
 {
+    using OutputDevice = Obtato.CommonApp.Print.Device.OutputDevice;
     //Report Writer
     public class ReportWriter
     {

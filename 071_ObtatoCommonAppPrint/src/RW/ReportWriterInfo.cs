@@ -148,7 +148,7 @@ namespace Obtato.CommonApp.Print.RW
             marginWidth = 0;
             marginHeight = 0;
             printername = null;
-            printerorientation = Orientation.Normal;
+            printerorientation = Orientation.DMORIENT_PORTRAIT;
             colorprint = true;
             ghostmode = false;
             devicedata = null;

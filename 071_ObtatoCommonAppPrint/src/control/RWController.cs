@@ -9,6 +9,8 @@ using Obtato.CommonApp.Print.provider;
 
 namespace Obtato.CommonApp.Print.control
 {
+    using Frame = Obtato.CommonApp.Print.Frame.Frame;
+    using OutputDevice = Obtato.CommonApp.Print.Device.OutputDevice;
     /// <summary>
     /// Drives one document's layout. Each step goes first to the data provider and then to an
     /// overridable notify hook. In auto-control mode it replays what was recorded on the normal

@@ -119,7 +119,7 @@ namespace Obtato.CommonApp.Print.control
                 // List order decides which entry wins. FixLineRepeat uses a 1-based line number:
                 // with line=3 it matches linecnt 2, 5, 8. A line of 0 would throw a divide-by-zero
                 // exception.
-                if (((contents.condition == SwitchFrameCondition.FixedThis) || ((contents.condition == SwitchFrameCondition.FixLineRepeat) && (((linecnt + 1) % contents.line) == 0))) || (((contents.condition == SwitchFrameCondition.FirstPage) && (pstatus == PageStatus.firstPage)) || ((contents.condition == SwitchFrameCondition.DataEndPage) && (pstatus == PageStatus.layuoutLastPage))))
+                if (((contents.condition == SwitchFrameCondition.FixedThis) || ((contents.condition == SwitchFrameCondition.FixLineRepeat) && (((linecnt + 1) % contents.line) == 0))) || (((contents.condition == SwitchFrameCondition.FirstPage) && (pstatus == PageStatus.layuoutFirstPage)) || ((contents.condition == SwitchFrameCondition.DataEndPage) && (pstatus == PageStatus.layuoutLastPage))))
                 {
                     hid = contents.ID;
                     break;

@@ -5,6 +5,7 @@ using Obtato.CommonApp.Print.Win32Wrapper;
 using HDC = Obtato.CommonApp.Print.Win32Wrapper.HDC;
 
 namespace Obtato.CommonApp.Print.provider {
+	using OutputDevice = Obtato.CommonApp.Print.Device.OutputDevice;
 	/// <summary>
 	/// 帳票出力において各種情報取得を代行するプロバイダクラスです.
 	/// <para>

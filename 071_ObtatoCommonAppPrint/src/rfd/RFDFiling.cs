@@ -8,7 +8,7 @@ using System.Text;
 using System.Linq;
 using System.Collections.Generic;
 using Obtato.CommonApp.Print.Log;
-using Obtato.CommonApp.Print.Win32Wrapper.OLEWrapper;
+using static Obtato.CommonApp.Print.Win32Wrapper.OLEWrapper;
 
 namespace Obtato.CommonApp.Print.rfd
 {

@@ -7,6 +7,8 @@ namespace Obtato.CommonApp.Print.OutputDevice.Controls
     public enum PaperSize
     {
         Custom = 0,
+        /// <summary>No paper named: the page takes its size from its content.</summary>
+        NotSpecified = Custom,
         A3 = 1,
         A4 = 2,
         A3Rotated = 3,

@@ -6,6 +6,8 @@ namespace Obtato.CommonApp.Print.OutputDevice.Controls
     public enum ScalingType
     {
         All,
-        GridOnly
+        GridOnly,
+        /// <summary>Header and footer keep their proportion to the grid: they scale with it, as in All.</summary>
+        Invariable = All
     }
 }

@@ -9,6 +9,7 @@ using System.Windows.Documents;
 using Obtato.CommonApp.Print.Win32Wrapper;
 using System.Xml.Linq;
 using System.Windows;
+using Obtato.CommonApp.Print.OutputDevice.Controls;
 
 namespace Obtato.CommonApp.Print.OutputDevice.Xps
 {

@@ -146,7 +146,7 @@ namespace Obtato.CommonApp.Print.OutputDevice.Xps
                 // The ticket goes through a DEVMODE because the native printer dialog works on
                 // DEVMODE; the edited result is turned back into a ticket.
                 var pDevMode = DEVMODE.ConvertFromPrintTicket(this._printQueue, this._ticekt.InternalObject as PrintTicket);
-                Obtato.CommonApp.Print.Win32Wrapper.PrinterUtility.OpenPrinterDialog(this._printQueue, ref pDevMode);
+                PrinterUtility.OpenPrinterDialog(this._printQueue, ref pDevMode);
                 // The ticket is replaced only if the dialog and conversion succeed; on an
                 // exception the old settings stay.
                 this._ticekt.InternalObject = pDevMode.GetPrintTicket(this._printQueue.FullName);
@@ -163,7 +163,7 @@ namespace Obtato.CommonApp.Print.OutputDevice.Xps
             try
             {
                 var pDevMode = DEVMODE.ConvertFromPrintTicket(this._printQueue, this._ticekt.InternalObject as PrintTicket);
-                Obtato.CommonApp.Print.Win32Wrapper.PrinterUtility.OpenPrinterDialog(this._printQueue, ref pDevMode, hWnd);
+                PrinterUtility.OpenPrinterDialog(this._printQueue, ref pDevMode, hWnd);
                 this._ticekt.InternalObject = pDevMode.GetPrintTicket(this._printQueue.FullName);
             }
             catch (Exception exception)
