@@ -110,7 +110,7 @@ namespace Obtato.Kaikei.SmartRelation
 
                 // 設定モード以外ではワークフロー開始処理
                 if (settingMode != SmartSettingMode.SSM_Settei &&
-                    new SmartStartup().Execute(ParentHandle, isInitialStartup).Result.ResultType != ResultType.NORMAL)
+                    new SmartStartup().Execute(ParentHandle, isInitialStartup).Result.ResultType != ResultType.Success)
                 {
                     return false;
                 }
@@ -123,13 +123,13 @@ namespace Obtato.Kaikei.SmartRelation
                     kamokuList,
                     option,
                     bumonList);
-                if (result.Result.ResultType != ResultType.NORMAL)
+                if (result.Result.ResultType != ResultType.Success)
                 {
                     return false;
                 }
                 // CallSmartOperation has already renewed the company token in this case. The pass
                 // stops here without importing anything.
-                if (result.Result.ResultType == ResultType.NORMAL && result.ChangeDSGuid)
+                if (result.Result.ResultType == ResultType.Success && result.ChangeDSGuid)
                 {
                     // 事業所トークンを更新したのでそのまま終了
                     return false;
@@ -475,7 +475,7 @@ namespace Obtato.Kaikei.SmartRelation
             #region オプション情報構築2
 
             // 年度情報を追加
-            if (_option.smart_mode == (int)SmartRelationMode.SRMode_Setting)
+            if (_option.setting_mode == (int)SmartSettingMode.SSM_Settei)
             {
                 // The fiscal-year list is sent only in setting mode. In every other mode
                 // year_array stays null.
@@ -870,7 +870,7 @@ namespace Obtato.Kaikei.SmartRelation
 
                 // The loop retries only while the call succeeds but reports a token error. Each
                 // retry first renews the token.
-                if (result.Result.ResultType != ResultType.NORMAL ||
+                if (result.Result.ResultType != ResultType.Success ||
                     result.DSGuidError == false)
                 {
                     break;
@@ -884,7 +884,7 @@ namespace Obtato.Kaikei.SmartRelation
             }
             // A successful call that asks for a token change renews the token once more. Execute
             // then ends the pass without importing.
-            if (result.Result.ResultType == ResultType.NORMAL && result.ChangeDSGuid)
+            if (result.Result.ResultType == ResultType.Success && result.ChangeDSGuid)
             {
                 UpdateJigyoshoToken(UpdateJigyoshoTokenTrigger.ChangeDSGuid);
             }

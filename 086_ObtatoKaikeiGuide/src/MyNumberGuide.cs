@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Interop;
-using Obtato.Kaikei.Common.General;
 using Obtato.Kaikei.Common.UI.DummyWindow;
 
 namespace Obtato.Kaikei.Guide {

@@ -9,7 +9,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
     /// <summary>
     /// アクセストークン有効期限チェックビジネスクラス
     /// </summary>
-    public class AtExpireCheckBiz : Obtato.CommonApp.CCProxy.Communication.Communicate.WebHttp.WebHttpComBase, IAtExpireCheckBiz
+    public class AtExpireCheckBiz : IAtExpireCheckBiz
     {
         /// <summary>
         /// 有効期限チェック

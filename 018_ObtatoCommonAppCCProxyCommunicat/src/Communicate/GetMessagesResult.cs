@@ -1,5 +1,4 @@
 using Obtato.CommonApp.CCProxy.Communication.DataDef;
-using Obtato.CommonApp.CCProxy.Communication.WebHttp.CDNotifyMessageService;
 
 namespace Obtato.CommonApp.CCProxy.Communication.Communicate
 {

@@ -11,7 +11,11 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
         MCM_OSHIRASENUI = 80003,
         MCM_MPUSERINFO = 80004,
         MCM_KIDOKU = 80005,
-        MCM_SENDOPELOG = 80006
+        MCM_SENDOPELOG = 80006,
+        Logout = 80007,
+        AppModel = 80008,
+        GetUinfoMyPortalBiz = 80009,
+        CollectorBiz = 80010
     }
 
     /// <summary>
@@ -31,6 +35,14 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
         MCS_ProgressDoWork = 14,
         MCS_ProgressComp = 15,
         MCS_SendQueue = 16,
-        MCS_SendWarn = 17
+        MCS_SendWarn = 17,
+        Start = MCS_Start,
+        SucceedEnd = MCS_Finish,
+        Fail = 18,
+        Error = 19,
+        Exception = 20,
+        Unknown = 21,
+        MCS_DATA = 22,
+        MCS_UI = 23
     }
 }

@@ -179,6 +179,14 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
         }
 
         /// <summary>
+        /// ログ出力、Error(列挙型のコード)
+        /// </summary>
+        public static void Error(MCodeMain mainCode, MCodeSub subCode,
+            string message, System.Exception ex = null)
+        {
+            Error((int)mainCode, (int)subCode, message, ex);
+        }
+        /// <summary>
         /// ログ出力、Warn（リトライ可能なエラー・ユーザーにエラー通知を表示したり、エラーログを記録する場合）
         /// </summary>
         /// <param name="mainCode">

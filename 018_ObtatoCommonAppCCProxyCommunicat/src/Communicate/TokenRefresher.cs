@@ -78,7 +78,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
         UniIDAuthInfo uniIDAuthInfo;
         switch (checkResult)
         {
-          case ExpireCheckResultType.NotExpired:
+          case ExpireCheckResultType.AccessTokenWithInExpireDate:
             {
               // ユーザー認証が成功
               uniIDAuthInfo = new UniIDAuthInfo()
@@ -102,8 +102,8 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
 
           // Both kinds of expiry try the refresh token. The server's answer decides whether the
           // result is Renewal or Error.
-          case ExpireCheckResultType.AccessTokenIsExpired:
-          case ExpireCheckResultType.RefreshTokenIsExpired:
+          case ExpireCheckResultType.AccessTokenExpired:
+          case ExpireCheckResultType.RefreshTokenExpired:
             {
               return this.GetAccessToken();
             }

@@ -17,7 +17,6 @@ using Obtato.CommonApp.CCProxy.Communication.Properties;
 using Obtato.CommonApp.CCProxy.Communication.Util;
 using Obtato.CommonApp.CCProxy.ModuleLoader;
 using Obtato.CommonApp.CCProxy.ModuleLoader.Utils;
-using YmStartupProxy;
 using System.Diagnostics;
 using System.Management;
 using System.Threading;
@@ -29,6 +28,17 @@ using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTYD
 {
+    using LoginInfo = Obtato.CommonApp.CCProxy.Communication.DataDef.LoginInfo;
+
+    /// <summary>
+    /// The kind of data list written to OLYDDataList.Kind (the interface DTO carries it as a byte).
+    /// </summary>
+    internal enum OLYDDataListKind : byte
+    {
+        MyDocument = 0,
+        PartnershipDoc = 1,
+    }
+
     /// <summary>
     /// DT要認証への依存関数郡
     /// </summary>
@@ -974,11 +984,11 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
             Root.BusinessGroupName = null;
             if (target.FileAttribute == FileAttributeType.Mydocument)
             {
-                Root.Kind = (byte)OLYDDataList.DataListKind.MyDocument;
+                Root.Kind = (byte)OLYDDataListKind.MyDocument;
             }
             else if (target.FileAttribute == FileAttributeType.Partnership)
             {
-                Root.Kind = (byte)OLYDDataList.DataListKind.PartnershipDoc;
+                Root.Kind = (byte)OLYDDataListKind.PartnershipDoc;
             }
 
             ChildInfo.FileId = terminal.FileId.ToString();
@@ -1067,7 +1077,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
             byte commonState = 0;
 
             // 共有の場合は、共有フォルダとして加算する
-            if (target.CommonStatus == ShareStateType.Sheared)
+            if (target.CommonStatus == ShareStateType.Common)
             {
                 commonState++;
             }
@@ -1241,98 +1251,98 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
             {
                 if (!isOutSid) 
                 {
-                    return Resources.MSG1040;
+                    return Properties.Resources.MSG1040;
                 }
-                return Resources.MSG1021;
+                return Properties.Resources.MSG1021;
             }
             else if (e is Obtato.Drive.Bussiness.Entity.Ex.Exception.ArgumentNullException)
             {
                 if (!isOutSid)
                 {
-                    return Resources.MSG1041;
+                    return Properties.Resources.MSG1041;
                 }
-                return Resources.MSG1021;
+                return Properties.Resources.MSG1021;
             }
             else if (e is Obtato.Drive.Bussiness.Entity.Ex.Exception.CommonStatusException)
             {
                 if (!isOutSid)
                 {
-                    return Resources.MSG1042;
+                    return Properties.Resources.MSG1042;
                 }
-                return Resources.MSG1022;
+                return Properties.Resources.MSG1022;
             }
             else if (e is Obtato.Drive.Bussiness.Entity.Ex.Exception.DirectoryNotFoundException)
             {
                 if (!isOutSid)
                 {
-                    return Resources.MSG1043;
+                    return Properties.Resources.MSG1043;
                 }
-                return Resources.MSG1021;
+                return Properties.Resources.MSG1021;
             }
             else if (e is Obtato.Drive.Bussiness.Entity.Ex.Exception.FileLockException)
             {
                 if (!isOutSid)
                 {
-                    return Resources.MSG1044;
+                    return Properties.Resources.MSG1044;
                 }
-                return Resources.MSG1023;
+                return Properties.Resources.MSG1023;
             }
             else if (e is Obtato.Drive.Bussiness.Entity.Ex.Exception.FileNotFoundException)
             {
                 if (!isOutSid)
                 {
-                    return Resources.MSG1045;
+                    return Properties.Resources.MSG1045;
                 }
-                return Resources.MSG1021;
+                return Properties.Resources.MSG1021;
             }
             else if (e is Obtato.Drive.Bussiness.Entity.Ex.Exception.InvalidOperationException)
             {
                 if (!isOutSid)
                 {
-                    return Resources.MSG1046;
+                    return Properties.Resources.MSG1046;
                 }
-                return Resources.MSG1024;
+                return Properties.Resources.MSG1024;
             }
             else if (e is Obtato.Drive.Bussiness.Entity.Ex.Exception.OperationLockException)
             {
                 if (!isOutSid)
                 {
-                    return Resources.MSG1047;
+                    return Properties.Resources.MSG1047;
                 }
-                return Resources.MSG1025;
+                return Properties.Resources.MSG1025;
             }
             else if (e is Obtato.Drive.Bussiness.Entity.Ex.Exception.OverSizeException)
             {
                 if (!isOutSid)
                 {
-                    return Resources.MSG1048;
+                    return Properties.Resources.MSG1048;
                 }
-                return Resources.MSG1026;
+                return Properties.Resources.MSG1026;
             }
             else if (e is Obtato.Drive.Bussiness.Entity.Ex.Exception.DuplicateNameException)
             {
                 if (!isOutSid)
                 {
-                    return Resources.MSG1049;
+                    return Properties.Resources.MSG1049;
                 }
-                return Resources.MSG1027;
+                return Properties.Resources.MSG1027;
             }
             else if (e is Obtato.Drive.Bussiness.Entity.Ex.Exception.NameLengthException)
             {
                 if (!isOutSid) 
                 {
-                    return Resources.MSG1050;
+                    return Properties.Resources.MSG1050;
                 }
-                return Resources.MSG1028;
+                return Properties.Resources.MSG1028;
             }
             else
             {
                 // Unknown exception types fall back to the same messages as ArgumentException.
                 if (!isOutSid)
                 {
-                    return Resources.MSG1040;
+                    return Properties.Resources.MSG1040;
                 }
-                return Resources.MSG1021;
+                return Properties.Resources.MSG1021;
             }
         }
 

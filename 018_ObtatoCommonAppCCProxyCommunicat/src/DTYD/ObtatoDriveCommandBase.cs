@@ -113,7 +113,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
                 //ログインが失敗した場合
                 if (!AppModel.Singleton.IsYDLogin)
                 {
-                    MsgBox.Show(Parent, MessageType.WarnOK, Resources.MSG1008);
+                    MsgBox.Show(Parent, MessageType.WarnOK, Properties.Resources.MSG1008);
                     throw new SeldeNoException(72000);
                 }
 
@@ -252,7 +252,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
             {
                 // エラー内容を表示してリトライを確認
                 if (
-                    !MsgBox.Show(Parent, MessageType.WarnYesNo, Resources.MSG1007)
+                    !MsgBox.Show(Parent, MessageType.WarnYesNo, Properties.Resources.MSG1007)
                     )
                 {
                     // リトライしない場合

@@ -6,9 +6,8 @@ using Obtato.CommonApp.CCProxy.Communication.DataDef.Exceptions;
 using Obtato.CommonApp.CCProxy.Communication.DTYD.Resources.StaticString;
 using Obtato.CommonApp.CCProxy.Communication.DTYD.UI;
 using Obtato.CommonApp.CCProxy.Communication.DTYD.Library;
-using Obtato.CommonApp.CCProxy.Communication.DTYD.Utility.YDStruct;
+using static Obtato.CommonApp.CCProxy.Communication.DTYD.Utility.YDStruct;
 using Obtato.CommonApp.CCProxy.Communication.Properties;
-using Obtato.Drive.Bussiness.Entity.Ex.Serialize;
 using Obtato.Drive.Bussiness.Entity.Ex.Tracking;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTYD

@@ -4,7 +4,6 @@ using System.Linq;
 using Torrera.Transfer.Core;
 using System.ServiceModel;
 using Obtato.CommonApp.CCProxy.Communication.Communicate;
-using Obtato.CommonApp.CCProxy.Communication.Communicate.ExternalData;
 using Obtato.CommonApp.CCProxy.Communication.Communicate.WCF;
 using Obtato.CommonApp.CCProxy.Communication.DataDef;
 using Obtato.CommonApp.CCProxy.Communication.DataDef.Exceptions;
@@ -16,6 +15,8 @@ using Obtato.CommonApp.CCProxy.Communication.Util;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTYD
 {
+    using Logger = Obtato.CommonApp.CCProxy.Communication.Util.Logger;
+
   /// <summary>
   /// Renames a data file on the drive and turns the outcome into a result type, a code from 994 to
   /// 999 and a message.
@@ -85,7 +86,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
           case 72021:
             Result.ResultType = ResultType.Success;
             Result.ResultCode = "994";
-            Result.ResultMessage = string.Format(Resources.MSG1021, ex.ResultCode);
+            Result.ResultMessage = string.Format(Properties.Resources.MSG1021, ex.ResultCode);
             break;
           // 同名称・別データが存在する場合
           case 995:
@@ -97,7 +98,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
           case 72030:
             Result.ResultType = ResultType.Error;
             Result.ResultCode = "997";
-            Result.ResultMessage = Resources.MSG1002;
+            Result.ResultMessage = Properties.Resources.MSG1002;
             break;
           // 通信障害
           case 72020:
@@ -112,19 +113,19 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
           case 73050:
             Result.ResultType = ResultType.Error;
             Result.ResultCode = "998";
-            Result.ResultMessage = string.Format(Resources.MSG1031, ex.ResultCode);
+            Result.ResultMessage = string.Format(Properties.Resources.MSG1031, ex.ResultCode);
             break;
           // その他ドライブ障害
           case 72000:
             Result.ResultType = ResultType.Error;
             Result.ResultCode = "999";
-            Result.ResultMessage = string.Format(Resources.MSG1029, ex.ResultCode);
+            Result.ResultMessage = string.Format(Properties.Resources.MSG1029, ex.ResultCode);
             break;
           // その他障害
           default:
             Result.ResultType = ResultType.Error;
             Result.ResultCode = "999";
-            Result.ResultMessage = string.Format(Resources.MSG1032, ex.ResultCode);
+            Result.ResultMessage = string.Format(Properties.Resources.MSG1032, ex.ResultCode);
             break;
         }
       }

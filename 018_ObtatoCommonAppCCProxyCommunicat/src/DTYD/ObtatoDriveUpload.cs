@@ -14,7 +14,6 @@ using Obtato.CommonApp.CCProxy.Communication.Util;
 using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 using Obtato.Drive.Bussiness.Entity.Ex.Exception;
 using Obtato.Drive.Bussiness.Entity.Ex.Tracking;
-using Obtato.Drive.SeldeNo.Interface.DotNet35;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTYD
 {
@@ -641,7 +640,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
         /// <param name="updateFileInfo">キャッシュの更新情報</param>
         public void CheckLock(FileInfoBase root, UpdateFileInfo updateFileInfo)
         {
-            FileInfoBase parent = root.GetTerminalEntityFolder();
+            FileInfoBase parent = DTYDCommon.GetTerminalParent(root);
             if (parent == null)
             {
                 return;
@@ -688,7 +687,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
                     // 既にUPLOADしたファイルは２回目以降は飛ばす
                     if (!this.UpdateList.Contains(updateFileInfo.FilePath))
                     {
-                        fileUpload.Execute();
+                        fileUpload.Execute(null);
 
                         if (!fileUpload.IsSucceeded)
                         {

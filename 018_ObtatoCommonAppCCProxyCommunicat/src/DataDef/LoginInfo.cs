@@ -10,6 +10,8 @@ namespace Obtato.CommonApp.CCProxy.Communication.DataDef
         /// </summary>
         public TokenInfo TokenInfo { get; set; }
 
+        public AccessTokenInfo AccessTokenInfo { get; set; }
+
         /// <summary>
         /// ユーザID
         /// </summary>

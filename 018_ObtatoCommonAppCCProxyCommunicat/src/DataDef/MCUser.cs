@@ -34,6 +34,9 @@ namespace Obtato.CommonApp.CCProxy.Communication.DataDef
         /// <summary>
         /// 復号化済みのパスワード 
         /// </summary>
+        [DataMember(Name = "SavePassword", Order = 2)]
+        public bool SavePassword { get; set; }
+
         [XmlIgnore]
         public string DecodedPassword
         {
@@ -123,6 +126,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DataDef
             // Copying through DecodedPassword decrypts from src and re-encrypts into dst, so the
             // stored form is never encrypted twice.
             dst.ObtatoID = src.ObtatoID;
+            dst.SavePassword = src.SavePassword;
             dst.DecodedPassword = src.DecodedPassword;
         }
 
@@ -135,6 +139,18 @@ namespace Obtato.CommonApp.CCProxy.Communication.DataDef
             // The file is read into a new instance, falling back to Default, then copied into data
             // so the caller's reference keeps its identity.
             XMLDataContrctUtility.Load( MCUser.FileName, MCUser.Default ).CopyTo( data );
+        }
+
+        public static void Save( MCUser data )
+        {
+            Directory.CreateDirectory( Path.GetDirectoryName( MCUser.FileName ) );
+            XMLDataContrctUtility.Save( MCUser.FileName, data );
+        }
+
+        public static void SetYDPassword( MCUser data, string ydPassword )
+        {
+            // The drive keeps the password in the same encrypted form as this file.
+            data.Password = ydPassword;
         }
     }
 }

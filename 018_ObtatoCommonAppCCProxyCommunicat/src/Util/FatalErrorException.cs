@@ -8,6 +8,10 @@ namespace Obtato.CommonApp.CCProxy.Communication.Util
 FatalErrorException
 : System.Exception
 {
+        public FatalErrorException(string message) : base(message)
+        {
+        }
+
         public
 FatalErrorException(string message, System.Exception innner) :
 

@@ -8,7 +8,6 @@ using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 using Obtato.Drive.Bussiness.Entity.Ex.Plain;
 using Obtato.Drive.Bussiness.Entity.Ex.Tracking;
 using Obtato.Drive.Client.Common;
-using Obtato.Drive.Client.Common.Exceptions;
 using Obtato.Drive.Client.Common.Logging;
 using Obtato.Drive.Client.Model.Presentation;
 
@@ -250,7 +249,7 @@ namespace Obtato.Drive.Client.Model.Command
         }
 
         /// <summary> ファイル幕の種類（ポータル or お客様）に見合ったプロキシを取得します。 </summary>
-        public IServiceBase GetProxy(RootInfoBaseModel root)
+        public IServiceBase GetProxy(RootInfoBaseModel root = null)
         {
             // Foreground work always uses the foreground proxy, whatever the root is.
             if (!_isBackground)

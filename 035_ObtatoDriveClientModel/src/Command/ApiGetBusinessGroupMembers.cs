@@ -25,7 +25,7 @@ namespace Obtato.Drive.Client.Model.Command
 			ResBusinessGroupMembers res = ExecuteApi();
 			// Every member gets the group id and name from the response itself; the name is last
 			// name, a full-width space, then first name.
-			List<ShMgUserInfo> userList = res.MembersList.ConvertAll((ResBusinessGroupMember entity) => new ShMgUserInfo("", -1L, "", isOpenWindow: false, isUpdateInfo: false, isMailLicenseGroup: false)
+			List<ShMgUserInfo> userList = res.MembersList.ConvertAll((ResBusinessGroupMember entity) => new ShMgUserInfo("", -1L, "")
 			{
 				UserKey = entity.UserKey,
 				ObtatoId = entity.ObtatoId,

@@ -28,7 +28,7 @@ namespace Obtato.Drive.Client.Model.Command
 			// A copy is changed and merged so that the entity itself is not edited before the
 			// merge.
 			FileInfoBase fileInfo = _target.Entity.Copy();
-			fileInfo.LockState = LockStateType.UnLocked;
+			fileInfo.LockState = LockStateType.None;
 			fileInfo.FileLockId = Guid.Empty;
 			fileInfo.LockUser = "";
 			// Lock id, user and time are reset to empty, blank and DateTime.MinValue as the

@@ -1,7 +1,6 @@
 using System.Linq;
 using Obtato.Drive.Client.Common;
 using Obtato.Drive.Client.Model.Presentation.Managements;
-using Obtato.Drive.Bussiness.Entity.Ex.Plain.Management;
 using Obtato.Drive.Management.Interface;
 
 using Obtato.Drive.Management.Interface.DTO;

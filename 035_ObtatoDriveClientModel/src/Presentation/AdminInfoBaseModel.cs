@@ -1,7 +1,6 @@
 using System.Linq.Expressions;
 using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 using Obtato.Drive.Client.Common;
-using Obtato.Drive.Management.Interface.Message;
 
 namespace Obtato.Drive.Client.Model.Presentation
 {

@@ -60,7 +60,7 @@ namespace Obtato.Drive.Client.Model.Presentation {
                 FileVersion = 0,
                 FullPath = string.Empty,
                 LockState = LockStateType.None,
-                CommonStatus = ShareStateType.NotShared,
+                CommonStatus = ShareStateType.None,
                 Comment = string.Empty,
                 CreateDateTime = DateTime.UtcNow,
                 CreateUserId = string.Empty,

@@ -36,6 +36,17 @@ namespace Obtato.Drive.Client.Model.Presentation {
         /// コンストラクタ
         /// </summary>
         /// <param name="root"></param>
+        /// <summary>
+        /// ログイン結果(サポート先)からお客様ルートを作る。ごみ箱の子はごみ箱モデルに登録する。
+        /// </summary>
+        public CustomerRootModel(AuthResultModel authResult, RecycleModel recycleModel)
+            : base(new RootFileInfo { FileId = authResult.FileId, FileName = authResult.CustomerNo, FileAttribute = FileAttributeType.Root }) {
+            _recycleModel = recycleModel;
+            this.CustomerInfo = new CustomerInfoModel();
+            this.UpdateCustomerInfo(authResult);
+            this.Children.CollectionChanged += Children_CollectionChanged;
+        }
+
         public CustomerRootModel(CustomerRootModel root)
             : base(root.Entity.Copy(), root) {
             // The copy starts without a recycle model, so the collection handler below would fail

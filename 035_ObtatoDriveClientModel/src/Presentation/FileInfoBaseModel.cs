@@ -515,12 +515,12 @@ namespace Obtato.Drive.Client.Model.Presentation
         {
             if (this.Root.CommonInfo.Count > 0)
             {
-                // Only the first CommonInfo on Root is used. An empty list maps to Invalid, which
+                // Only the first CommonInfo on Root is used. An empty list maps to None, which
                 // is then converted.
                 return this.Root.CommonInfo[0].Authority;
             }
             else
-                return AuthorityType.Invalid;
+                return AuthorityType.None;
         }
 
         /// <summary>

@@ -184,8 +184,8 @@ namespace Obtato.Drive.Client.Model.Presentation
 
                 // The fields are updated one by one. If the proxy throws first, the previous
                 // values stay.
-                this.activateInfo.Status = info.Status;
-                this.activateInfo.Grade = info.Grade;
+                this.activateInfo.Status = (CustomActivateStatus)info.Status;
+                this.activateInfo.Grade = (CustomProductGrade)info.Grade;
                 this.activateInfo.ProductId = (int)info.ProductID;
 
                 return true;

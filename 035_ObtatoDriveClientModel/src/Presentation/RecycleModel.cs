@@ -16,6 +16,15 @@ namespace Obtato.Drive.Client.Model.Presentation
 
 		public List<FileInfoBaseModel> RecycleList { get; private set; }
 
+		/// <summary>
+		/// 各お客様ルートのごみ箱をまとめて表示するルート(FileIdはRecycleId)
+		/// </summary>
+		public RecycleModel()
+			: base(new RootFileInfo { FileId = RecycleId, FileName = "ゴミ箱", FileAttribute = FileAttributeType.Recycle })
+		{
+			RecycleList = new List<FileInfoBaseModel>();
+		}
+
 		public void RegistRecycle(FileInfoBaseModel recycle)
 		{
 			RecycleList.Add(recycle);

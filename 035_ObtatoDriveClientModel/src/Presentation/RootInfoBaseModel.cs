@@ -232,7 +232,7 @@ namespace Obtato.Drive.Client.Model.Presentation
 				// この「返却されない」事は、非常に重要な設計である。
 				// 削除などにより、再度同エンティティを取得した時、ロックが解除され、さらにロックIDがなくなっていると、
 				// 再度ロックし直すことが可能になるためだ。
-				if (oldEntity.LockState == LockStateType.Lock && tmp.LockState == LockStateType.Lock)
+				if (oldEntity.LockState == LockStateType.Locked && tmp.LockState == LockStateType.Locked)
 				{
 					// Keeps the known lock id and user while the item stays locked, since replies
 					// may omit them.

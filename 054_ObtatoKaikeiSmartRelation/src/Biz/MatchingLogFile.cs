@@ -85,9 +85,9 @@ namespace Obtato.Kaikei.SmartRelation.Biz {
 
       // Header values are read before the file is created, so a failure here leaves no empty log
       // file on the desktop.
-      var name = ComUtil.GetValue<string>(() => smartManager.GetJigyoshoName());
-      var bop = ComUtil.GetValue<DateTime>(() => smartManager.GetBOP());
-      var eop = ComUtil.GetValue<DateTime>(() => smartManager.GetEOP());
+      var name = ComUtil.GetValue<string>(smartManager.GetJigyoshoName);
+      var bop = ComUtil.GetValue<DateTime>(smartManager.GetBOP);
+      var eop = ComUtil.GetValue<DateTime>(smartManager.GetEOP);
       var dataSource = GetStringFromHKCU(string.Format(StaticString.Registry_Data, Constants.RegistryMajorVersion), StaticString.DataKey_DataSource);
 
       // ログ情報そのもの

@@ -51,7 +51,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz {
     /// </summary>
     private static void ValidateOverwriteShonin(ISmartManager smartManager, Guid id) {
       // 仕訳承認を使うか使わないか
-      if (!ComUtil.GetValue<bool>(() => smartManager.IsUseShiwakeShonin())) {
+      if (!ComUtil.GetValue<bool>(smartManager.IsUseShiwakeShonin)) {
         // When approval is not in use, entries are never rejected for it.
         return;
       }
@@ -68,13 +68,13 @@ namespace Obtato.Kaikei.SmartRelation.Biz {
     private static void ValidateNyuryokuSeigenDate(ISmartManager smartManager, DateTime date) {
       Log.DebugFormat("Date:{0}", date);
 
-      var restricted = ComUtil.GetValue<bool>(() => smartManager.IsShiwakeInputRestricted());
+      var restricted = ComUtil.GetValue<bool>(smartManager.IsShiwakeInputRestricted);
       Log.DebugFormat("IsShiwakeInputRestricted:{0}", restricted);
       if (!restricted) {
         return;
       }
 
-      var ristrictedDate = ComUtil.GetValue<DateTime>(() => smartManager.GetShiwakeRestrictDate());
+      var ristrictedDate = ComUtil.GetValue<DateTime>(smartManager.GetShiwakeRestrictDate);
       Log.DebugFormat("ristrictedDate:{0}", ristrictedDate);
       // Dates are compared without time, and the lock date itself is locked: with a lock date of
       // 3/31, an entry on 3/31 is rejected and one on 4/1 passes.
@@ -87,8 +87,8 @@ namespace Obtato.Kaikei.SmartRelation.Biz {
     /// 会計期間内文
     /// </summary>
     private static void ValidateKaikeiKikian(ISmartManager smartManager, DateTime date) {
-      var bop = ComUtil.GetValue<DateTime>(() => smartManager.GetBOP());
-      var eop = ComUtil.GetValue<DateTime>(() => smartManager.GetEOP());
+      var bop = ComUtil.GetValue<DateTime>(smartManager.GetBOP);
+      var eop = ComUtil.GetValue<DateTime>(smartManager.GetEOP);
 
       Log.DebugFormat("Date:{0}", date);
       Log.DebugFormat("Date:{0}", bop);
@@ -105,7 +105,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz {
     /// 対象の処理区分は「未処理」「仕訳書き出し」「ユーザー区分」「根拠付き試算」のいずれかであること
     /// </summary>
     private static void ValidateDealingKind(TorihikiDataContract data) {
-      if (data.DealingKind != SmartDealingKind.SDK_Undefined
+      if (data.DealingKind != SmartDealingKind.SDK_Manual
          && data.DealingKind != SmartDealingKind.SDK_Shiwakegata
          && data.DealingKind != SmartDealingKind.SDK_ChangedByUser
          && data.DealingKind != SmartDealingKind.SDK_Reasoning

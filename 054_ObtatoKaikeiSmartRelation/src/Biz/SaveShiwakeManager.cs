@@ -238,12 +238,12 @@ namespace Obtato.Kaikei.SmartRelation.Biz
             side.zeiAmount = this._smartTaxInfoManager.AdjustZeiAmount(dealingDate, meisai, kanjo, hojo);
 
             side.zeiId = this._smartTaxInfoManager.ConvertZeiId(dealingDate, (SmartZeiKbn)meisai.TaxType, (SmartZeiRate)meisai.TaxRateType, meisai.TaxAmount, kanjo, hojo);
-            // Except for tax-free or non-taxable classes, a tax code with no calculation method or
+            // Except for the unspecified (standard) class, a tax code with no calculation method or
             // a separate-tax method gets no tax amount.
-            if (side.zeiId.zeiKBN.kazeiKBN != KazeiKBN.KZKBN_MuToku)
+            if (side.zeiId.zeiKBN.kazeiKBN != KazeiKBN.ZID_K_None)
             {
                 var provisoryZeiKeisanKBN = side.zeiId.zeiKeisanKBN;
-                if (provisoryZeiKeisanKBN == ZeiKeisanKBN.ZID_KeisanKBN_None ||
+                if (provisoryZeiKeisanKBN == ZeiKeisanKBN.ZID_C_None ||
                     provisoryZeiKeisanKBN == ZeiKeisanKBN.ZID_C_Bekki) side.zeiAmount = 0;
             }
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Obtato.CommonApp.CCProxy;
-using Obtato.Kaikei.Common.Pater;
-using Obtato.Kaikei.SmartRelation.DataAccess;
 using Obtato.Kaikei.SmartRelation.DataDef;
 using Obtato.Kaikei.SmartRelation.Interop;
 using Obtato.Kaikei.SmartRelation.Utility;

@@ -132,7 +132,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
 	// 表示状態を示す数字
 	public enum StatusFlg : byte
 	{
-		Delete = 0,
+		Deleted = 0,
 		Modify,
 		Active,
 	}

@@ -28,7 +28,7 @@ namespace Obtato.Kaikei.SmartRelation.Interop
 		/// the offsets that follow.
 		/// </summary>
 		public bool isKanjo;
-		public byte statusFlg;
+		public StatusFlg statusFlg;
 		public int userId;
 		public Guid dsGUID;
 		public byte useType;
@@ -100,7 +100,7 @@ namespace Obtato.Kaikei.SmartRelation.Interop
 		public Int32 kanjoId;
 		public Int32 hojoId;
 		public bool isKanjo;
-		public Byte statusFlg;
+		public StatusFlg statusFlg;
 		public Int32 userId;
 		public Guid dsGUID;
 		[MarshalAs(UnmanagedType.ByValTStr, SizeConst = 25)]

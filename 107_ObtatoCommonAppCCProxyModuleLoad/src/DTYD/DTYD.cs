@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel.Composition;
-using Obtato.Common.Log;
-using Obtato.CommonApp.CCProxy.ModuleLoader.UI.WPF;
 using Obtato.CommonApp.CCProxy.ModuleLoader.Utils;
 using Obtato.CommonApp.CCProxy.ModuleLoader.DTYD.DataDef;
 using System.Runtime.Serialization.Json;

@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel.Composition;
-using Obtato.Common.Log;
-using Obtato.CommonApp.CCProxy.ModuleLoader.UI.WPF;
 using Obtato.CommonApp.CCProxy.ModuleLoader.Utils;
 
 namespace Obtato.CommonApp.CCProxy.ModuleLoader.OLDT

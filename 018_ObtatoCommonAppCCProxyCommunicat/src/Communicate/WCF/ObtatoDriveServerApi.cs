@@ -49,7 +49,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.WCF
 
 			authInfo.Registration = accessToken;
 			authInfo.Identification = (string)null;
-            authInfo.AuthType = AuthenticationType.ACCESS_TOKEN;
+            authInfo.AuthType = AuthenticationType.UniID;
 			// The executing assembly's version is sent so the server sees which client build is
 			// signing in.
 			authInfo.Version = Assembly.GetExecutingAssembly().GetName().Version;
@@ -212,7 +212,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.WCF
 		{
 			FileInfoBase fileInfo = DTYDCommon.GetTerminalEntity(target);
 
-			fileInfo.ExecMode = ExecModeType.DOWNLOAD;
+			fileInfo.ExecMode = ExecModeType.Download;
 			if (fileInfo.FileSize >= DTYDCommon.GetBinaryBufferLimit())
 			{
 				return FileInfoMsgComponent(target, out destStream, accessToken);
@@ -390,7 +390,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.WCF
 		/// <returns></returns>
 		public static FileInfoBase Rename(FileInfoBase target, string accessToken = "")
 		{
-			DTYDCommon.GetTerminalEntity(target).ExecMode = ExecModeType.RENAME;
+			DTYDCommon.GetTerminalEntity(target).ExecMode = ExecModeType.Rename;
 
 			RequestContainer<FileInfoBase> request = new RequestContainer<FileInfoBase>()
 			{

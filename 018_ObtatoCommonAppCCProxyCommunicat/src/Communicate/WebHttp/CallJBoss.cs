@@ -22,6 +22,9 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.WebHttp
         {
             // ドメインのセットアップ
             AppDomainSetup ads = new AppDomainSetup();
+            // The worker loads this assembly, so it probes where the creating domain does (a runtime
+            // may otherwise fall back to the process's first domain).
+            ads.ApplicationBase = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             // 作業用ドメインを作る
             // セキュリティは、今のドメインから引き継ぐ
             Evidence ev = AppDomain.CurrentDomain.Evidence;

@@ -8,7 +8,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.WebHttp
     /// <summary>
     /// Sets up sharing of one business dataset for a company.
     /// </summary>
-    public class ShareSetting : WebHttpComBase
+    public class ShareSetting : WebHttpComBase, IShareSetting
     {
         #region コンストラクタ
 

@@ -1,6 +1,7 @@
 using Obtato.CommonApp.CCProxy.Communication.Communicate.WebHttp;
 using Obtato.CommonApp.CCProxy.Communication.DataDef;
 using Obtato.CommonApp.CCProxy.Communication.DTSmart.Model;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart.UI;
 using Obtato.CommonApp.CCProxy.Communication.DTSmart.UI.View;
 using Obtato.CommonApp.CCProxy.Communication.ExternalExecute.Common;
 using Obtato.CommonApp.CCProxy.Communication.Util;

@@ -10,6 +10,8 @@ using Obtato.CommonApp.CCProxy.Communication.Util;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Biz
 {
+    using Resources = Obtato.CommonApp.CCProxy.Communication.Properties.Resources;
+
     /// <summary>
     /// Static helpers for the SmartFeedback.xml upload queue; callers are expected to hold the
     /// Begin/End mutex around a Load, edit and Save sequence.

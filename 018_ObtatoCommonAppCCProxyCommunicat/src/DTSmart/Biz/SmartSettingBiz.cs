@@ -11,6 +11,8 @@ using Obtato.CommonApp.CCProxy.Communication.Util;
 using Obtato.CommonApp.CCProxy.ModuleLoader.Utils;
 namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Biz
 {
+    using Logger = Obtato.CommonApp.CCProxy.Communication.DTSmart.Utility.Logger;
+
     /// <summary>
     /// スマート設定処理のビジネスロジック実装
     /// </summary>

@@ -9,6 +9,8 @@ using Obtato.CommonApp.CCProxy.Communication.Util;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Biz
 {
+    using Resources = Obtato.CommonApp.CCProxy.Communication.Properties.Resources;
+
     /// <summary>
     /// ビューアー共通クラス
     /// </summary>

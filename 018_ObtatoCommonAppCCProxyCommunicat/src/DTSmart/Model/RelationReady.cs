@@ -3,9 +3,6 @@ using System;
 using CCPCommon = Obtato.CommonApp.CCProxy.Communication;
 using CCPUtil = Obtato.CommonApp.CCProxy.Communication.Util;
 using CCPCmnDef = Obtato.CommonApp.CCProxy.Communication.DataDef;
-using YMCommCommon = Obtato.CommonApp.CCProxy.Communication.YMComm.CommonDef;
-using YMCommDataDef = Obtato.CommonApp.CCProxy.Communication.YMComm.DataDef;
-using YMCommComm = Obtato.CommonApp.CCProxy.Communication.YMComm.Communicate;
 using CCPModuleLoader = Obtato.CommonApp.CCProxy.ModuleLoader;
 using CCPUtils = Obtato.CommonApp.CCProxy.ModuleLoader.Utils;
 

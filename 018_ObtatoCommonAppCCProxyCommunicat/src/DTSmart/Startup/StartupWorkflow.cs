@@ -1,11 +1,14 @@
 using System;
 using Obtato.CommonApp.CCProxy.Communication.DTSmart.Utility;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart.UI;
 using Obtato.CommonApp.CCProxy.Communication.DTSmart.UI.View;
 using CCPCommon = Obtato.CommonApp.CCProxy.Communication;
 using CCPUtil = Obtato.CommonApp.CCProxy.Communication.Util;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Startup
 {
+    using Resources = Obtato.CommonApp.CCProxy.Communication.Properties.Resources;
+
     public class StartupWorkflow
     {
         /// <summary>

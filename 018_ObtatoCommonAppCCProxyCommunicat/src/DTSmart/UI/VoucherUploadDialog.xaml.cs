@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Windows.Controls;
 using Obtato.CommonApp.CCProxy.Communication.DataDef;
 using Obtato.CommonApp.CCProxy.Communication.DTSmart.UI.ViewModel;
-using Obtato.CommonApp.CCProxy.Communication.DTSmart.UI.CustomControl;
 using System.Data.Linq;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.UI

@@ -11,6 +11,8 @@ using System.Web;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Utility
 {
+    using Resources = Obtato.CommonApp.CCProxy.Communication.Properties.Resources;
+
     internal class ConnectPollingServer : WebHttpComBase, IConnectPollingServer
     {
         #region メンバー変数

@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Obtato.CommonApp.CCProxy.Communication.DTSmart.Biz;
 using Obtato.CommonApp.CCProxy.Communication.DTSmart.Resources.StaticString;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart.UI;
 using Obtato.CommonApp.CCProxy.Communication.DTSmart.UI.View;
 using Obtato.CommonApp.CCProxy.Communication.DTSmart.Utility;
 using Obtato.CommonApp.CCProxy.Communication.DataDef;
@@ -17,6 +18,8 @@ using Obtato.YmActivateProxy.Managed;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Waiting
 {
+    using Logger = Obtato.CommonApp.CCProxy.Communication.DTSmart.Utility.Logger;
+
     /// <summary>
     /// 待機処理ワークフロー
     /// </summary>

@@ -5,6 +5,8 @@ using Obtato.CommonApp.CCProxy.Communication.Util;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTYD.StatusChecker
 {
+    using Resources = Obtato.CommonApp.CCProxy.Communication.Properties.Resources;
+
     /// <summary>
     /// ドライブの利用チェック処理
     /// </summary>

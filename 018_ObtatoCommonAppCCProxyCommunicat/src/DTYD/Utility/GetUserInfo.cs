@@ -6,6 +6,8 @@ using Obtato.CommonApp.CCProxy.Communication.Util;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTYD.Utility
 {
+    using Resources = Obtato.CommonApp.CCProxy.Communication.Properties.Resources;
+
     /// <summary>
     /// ユーザー情報取得
     /// </summary>

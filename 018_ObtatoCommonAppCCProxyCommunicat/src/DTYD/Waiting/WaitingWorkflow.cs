@@ -11,7 +11,6 @@ using Obtato.CommonApp.CCProxy.Communication.DTYD.Utility;
 using Obtato.CommonApp.CCProxy.Communication.DTYD.UI.View;
 using Obtato.CommonApp.CCProxy.Communication.Util;
 using Obtato.CommonApp.CCProxy.Communication.Properties;
-using YmStartupProxy;
 using Logger = Obtato.CommonApp.CCProxy.Communication.Util.Logger;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTYD.Waiting

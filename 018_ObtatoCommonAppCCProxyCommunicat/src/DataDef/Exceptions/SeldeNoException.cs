@@ -3,7 +3,7 @@ using System;
 namespace Obtato.CommonApp.CCProxy.Communication.DataDef.Exceptions
 {
     [Serializable]
-    public class SeldeNoException : System.Exception
+    public partial class SeldeNoException : System.Exception
     {
         public int ResultCode { get; set; }
 

@@ -1,10 +1,6 @@
 using Obtato.CommonApp.CCProxy.Communication.Communicate;
-using Obtato.CommonApp.CCProxy.Communication.Communicate.Command;
-using Obtato.CommonApp.CCProxy.Communication.Communicate.Command.Arg;
 using Obtato.CommonApp.CCProxy.Communication.Communicate.SharedMemory;
 using Obtato.CommonApp.CCProxy.Communication.DataDef;
-using Obtato.CommonApp.CCProxy.Communication.Log;
-using Obtato.CtmArgList.OLRenkei.Login;
 
 namespace Obtato.CommonApp.CCProxy.Communication.ExternalExecute.DTYD
 {

@@ -1,7 +1,7 @@
 namespace Obtato.Kaikei.SmartRelation.UI.Utility
 {
 	/// <summary>
-	/// Identifiers get implicit values 0 to 11 in declaration order, so inserting a member
+	/// Identifiers get implicit values 0 to 12 in declaration order, so inserting a member
 	/// renumbers all that follow.
 	/// </summary>
 	public enum ErrMsgID
@@ -17,6 +17,7 @@ namespace Obtato.Kaikei.SmartRelation.UI.Utility
 		MSG022,
 		MSG023,
 		MSG024,
-		MSG999
+		MSG999,
+		DISABLE
 	}
 }

@@ -218,7 +218,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.UI.ViewModel
                 // Read from HKLM on every access. The resource default is used when the key or
                 // value is absent.
                 string myPageURL = manager.GetFromHKLM<String>(
-                    keyName: Properties.Resources.RegistryKey_DebugServiceURL,
+                    key: Properties.Resources.RegistryKey_DebugServiceURL,
                     valueName: Properties.Resources.Registry_MyPageURL,
                     defaultValue: Properties.Resources.MyPageURL);
 

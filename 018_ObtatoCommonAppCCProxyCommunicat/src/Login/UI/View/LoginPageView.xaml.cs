@@ -140,9 +140,9 @@ namespace Obtato.CommonApp.CCProxy.Communication.Login.UI.View
 
             // リダイレクトURLを取得できるか確認する。
             if (LoginPageBiz.ExecuteCaptureRedirectURL(
-                                            redirectedUrl: redirectedUrl,
-                                            login: Login,
-                                            closeWindow: CloseWindow
+                                            uri: redirectedUrl,
+                                            successAct: Login,
+                                            errorAct: CloseWindow
                                         ))
             {
                 // リダイレクトURLを取得できる場合、ログインを実行する。
@@ -187,8 +187,8 @@ namespace Obtato.CommonApp.CCProxy.Communication.Login.UI.View
 
             // 画面を初期化する。
             LoginPageBiz.InitDisp(
-                                webBrowser: webBrowser,
-                                obtatoId: ViewModel.InputObtatoID,
+                                wb: webBrowser,
+                                obtatoID: ViewModel.InputObtatoID,
                                 password: ViewModel.InputPassword
                             );
 

@@ -51,7 +51,7 @@ namespace Obtato.Drive.Client.Model.Presentation.Managements.Enums
         /// <summary>
         /// DBの権限を表す文字列をenumに変換する
         /// </summary>
-        public static ObtatoDriveAccessRight ConvertFromDBToEnum(string dbCode)
+        public static ObtatoDriveAccessRight ConvertFromDBToEnum(this string dbCode)
         {
             if (string.IsNullOrWhiteSpace(dbCode))
                 return ObtatoDriveAccessRight.None;
@@ -68,7 +68,7 @@ namespace Obtato.Drive.Client.Model.Presentation.Managements.Enums
         /// <summary>
         /// enumをDBに格納する文字列に変換する
         /// </summary>
-        public static string ConvertFromEnumToDB(ObtatoDriveAccessRight enumCode)
+        public static string ConvertFromEnumToDB(this ObtatoDriveAccessRight enumCode)
         {
             if (enumCode == ObtatoDriveAccessRight.None)
                 return string.Empty;

@@ -1,0 +1,32 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Input;
+
+namespace Obtato.CommonApp.CCProxy.Communication.DTVouchers.UI.Command
+{
+    /// <summary>
+    /// ハイパーリンクのURI(コマンドパラメーター)を既定のブラウザーで開きます。
+    /// </summary>
+    public class LinkNavigateCommand : ICommand
+    {
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return parameter != null;
+        }
+
+        public void Execute(object parameter)
+        {
+            var uri = parameter as Uri;
+            var target = uri != null ? uri.AbsoluteUri : parameter.ToString();
+            using (Process.Start(new ProcessStartInfo(target) { UseShellExecute = true }))
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Microsoft.Win32;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart.Biz;
+using Obtato.CommonApp.CCProxy.Communication.DataDef;
+using Obtato.CommonApp.CCProxy.Communication.Util;
+using System;
+
+namespace Obtato.CommonApp.CCProxy.Communication.ExternalExecute.DTSmart
+{
+    /// <summary>
+    /// GetEvidenceImage2 の公開メンバーを表すインターフェースです。
+    /// </summary>
+    public interface IGetEvidenceImage2 : IDisposable
+    {
+        string Execute(IntPtr parent, string jsonData);
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for the drive web service: runs the loopback server until Enter is pressed.
+// Usage: Obtato.Drive.StandInServer.exe [port] [storage folder]
+using System;
+using System.IO;
+
+namespace Obtato.Drive.StandInServer
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            int port = args.Length > 0 ? int.Parse(args[0]) : 0;
+            string folder = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "ObtatoDriveStandIn");
+            using (var server = new DriveStandInServer(folder, port))
+            {
+                server.Start();
+                Console.WriteLine("ServiceUrl=" + server.ServiceUrl);
+                Console.WriteLine("CommunicationCenterRoot=" + server.CommunicationCenterRoot);
+                Console.WriteLine("UserRegistrationRoot=http://127.0.0.1:" + server.Port + UserRegistrationApi.PathPrefix);
+                Console.ReadLine();
+            }
+        }
+    }
+}

@@ -1,0 +1,416 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using System.Text;
+using Obtato.Kaikei.SmartRelation;
+using Obtato.Kaikei.SmartRelation.Biz;
+using Obtato.Kaikei.SmartRelation.DataDef;
+using Obtato.Kaikei.SmartRelation.Interop;
+using Obtato.Kaikei.SmartRelation.Resources.Message;
+using Obtato.Kaikei.SmartRelation.Resources.StaticString;
+using Obtato.Kaikei.SmartRelation.UI.Utility;
+using Xunit;
+
+namespace Obtato.Tests
+{
+    /// <summary>
+    /// The import's steps (chart of accounts sent up, received files read, checked, matched to the
+    /// ledger, taxes converted, matching log) and the feedback sent back, run against an in-memory
+    /// ledger in place of the accounting program's native engine.
+    /// </summary>
+    public class Part054_SmartRelationTests : IDisposable
+    {
+        private static readonly Guid Genkin = new Guid("11111111-0000-0000-0000-000000000001");
+        private static readonly Guid Uriage = new Guid("11111111-0000-0000-0000-000000000002");
+        private static readonly Guid OwnerKari = new Guid("11111111-0000-0000-0000-000000000003");
+        private static readonly Guid Karibarai = new Guid("11111111-0000-0000-0000-000000000004");
+        private static readonly Guid Shiire = new Guid("11111111-0000-0000-0000-000000000005");
+
+        private readonly Ledger ledger = new Ledger();
+        private readonly List<string> files = new List<string>();
+
+        public Part054_SmartRelationTests()
+        {
+            KamokuCache.Clear();
+            ledger.Add(1, Genkin, "現金", DC_Side.Debit);
+            ledger.Add(2, Uriage, "売上高", DC_Side.Credit);
+            ledger.Add(3, OwnerKari, "事業主借", DC_Side.Credit, kotei: KoteiKamokuType.JigyoNushi_Kari);
+            ledger.Add(4, Karibarai, "仮払消費税", DC_Side.Debit);
+            ledger.Add(5, Shiire, "仕入高", DC_Side.Debit, zeiKeisan: ZeiKeisanKBN.ZID_C_Bekki);
+            ledger.Add(200, Guid.NewGuid(), "流動負債", DC_Side.Credit, type: KamokuType.ChuKBN);
+        }
+
+        public void Dispose()
+        {
+            KamokuCache.Clear();
+            foreach (var f in files)
+            {
+                File.Delete(f);
+            }
+        }
+
+        [Fact]
+        public void ChartSentUpCarriesCompanyPeriodAndServiceIdsForOwnerAccounts()
+        {
+            KamokuCache.Instance.Resync(ledger, KamokuCache.KamokuResyncTarget.Latest, false);
+
+            var list = KamokuList.Create(ledger, new KoteiKanjoManager());
+            string json = Read(list.Dump());
+
+            Assert.Contains("\"company_token\":\"" + ledger.Token + "\"", json);
+            Assert.Contains("\"date_from\":\"2024-01-01T00:00:00\"", json);
+            // No import yet: the fixed fallback; the lock date goes date-only.
+            Assert.Contains("\"last_torikomi_date\":\"1872-12-31T15:00:00\"", json);
+            Assert.Contains("\"restrict_import_dealing_date_to\":\"2024-03-31\"", json);
+            // The owner's account goes up under the service's fixed id, not the ledger's.
+            Assert.Contains(new Guid(StaticString.GUID_JigyoNushiKari).ToString(), json);
+            Assert.DoesNotContain(OwnerKari.ToString(), json);
+            Assert.Contains(Genkin.ToString(), json);
+        }
+
+        [Fact]
+        public void ReceivedFilesAreJoinedAndAMalformedOneIsRefused()
+        {
+            var first = Write("{\"token\":\"t1\",\"last_import_date\":\"x\",\"company_id\":\"c1\",\"result\":{\"dealing_array\":[" + Dealing("A") + "," + Dealing("B") + "]}}");
+            var second = Write("{\"token\":\"t2\",\"last_import_date\":\"x\",\"company_id\":\"c2\",\"result\":{\"dealing_array\":[" + Dealing("C") + "]}}");
+
+            var data = ShiwakeRelationDataContract.FromFiles(new[] { first, second });
+
+            Assert.Equal("t1", data.Token);
+            Assert.Equal(new[] { "A", "B", "C" }, data.Result.DealingArray.Select(d => d.DealinglId));
+            Assert.Equal(1100m, data.Result.DealingArray[2].DealingDetailArray[0].Amount);
+
+            // A dealing without its required date is not read.
+            var bad = Write("{\"token\":\"t\",\"last_import_date\":\"x\",\"company_id\":\"c\",\"result\":{\"dealing_array\":[" + Dealing("D").Replace("\"dealing_date\":\"2024-03-05\",", "") + "]}}");
+            Assert.Throws<SerializationException>(() => ShiwakeRelationDataContract.FromFiles(new[] { bad }));
+        }
+
+        [Fact]
+        public void CheckedEntryGetsTheLedgersOwnerAccountBack()
+        {
+            var kotei = new KoteiKanjoManager();
+            kotei.SetupList(KoteiKamokuType.JigyoNushi_Kari, OwnerKari);
+            var data = Received(Entry("2024-05-01", StaticString.GUID_JigyoNushiKari.ToLower(), "事業主借"));
+
+            RecieveDataValidator.Validate(ledger, kotei, data);
+
+            Assert.Equal(OwnerKari.ToString().ToUpper(), data.Result.DealingArray[0].DealingDetailArray[0].KanjoId);
+        }
+
+        [Fact]
+        public void CheckRefusesEntriesOutsideThePeriodOnOrBeforeTheLockOrAlreadyApproved()
+        {
+            var kotei = new KoteiKanjoManager();
+            Func<TorihikiDataContract, ErrMsgID> refused = d =>
+                Assert.Throws<BizException>(() => RecieveDataValidator.Validate(ledger, kotei, Received(d))).ErrMsgID;
+
+            Assert.Equal(ErrMsgID.MSG999, refused(Entry("2023-12-31", Genkin.ToString(), "現金")));
+            Assert.Equal(ErrMsgID.MSG999, refused(Entry("2025-01-01", Genkin.ToString(), "現金")));
+            // The lock date itself is locked; the day after passes.
+            Assert.Equal(ErrMsgID.MSG018, refused(Entry("2024-03-31", Genkin.ToString(), "現金")));
+            RecieveDataValidator.Validate(ledger, kotei, Received(Entry("2024-04-01", Genkin.ToString(), "現金")));
+            RecieveDataValidator.Validate(ledger, kotei, Received(Entry("2024-12-31", Genkin.ToString(), "現金")));
+
+            var approved = Entry("2024-05-01", Genkin.ToString(), "現金");
+            ledger.Approved.Add(new Guid(approved.DealinglId));
+            Assert.Equal(ErrMsgID.MSG024, refused(approved));
+            ledger.UseShonin = false;
+            RecieveDataValidator.Validate(ledger, kotei, Received(approved));
+
+            var unknownKind = Entry("2024-05-01", Genkin.ToString(), "現金");
+            unknownKind.DealingKind = (SmartDealingKind)9;
+            Assert.Equal(ErrMsgID.MSG999, refused(unknownKind));
+        }
+
+        [Fact]
+        public void MatchingNamesAccountsAndAddsACardAccountAsPayable()
+        {
+            var byName = Entry("2024-05-01", null, "現金");
+            var card = Entry("2024-05-02", null, "クレジットカード");
+            card.DealingSummary = "文具\u0007" + new string('あ', 40);
+            var data = Received(byName, card);
+
+            var engine = new KamkuMatchingEngine();
+            engine.Execute(ledger, data);
+
+            Assert.Equal(Genkin.ToString(), byName.DealingDetailArray[0].KanjoId);
+            var added = Assert.Single(engine.AdditionalKanjoList);
+            Assert.Equal(StaticString.Kamoku_Mibaraikin, added.Name);
+            Assert.Equal(added.Id, card.DealingDetailArray[0].KanjoId);
+            var appended = Assert.Single(ledger.Appended);
+            Assert.Equal(StaticString.Kamoku_Mibaraikin, appended.name);
+            Assert.Equal(200, appended.oyaKanjoId);
+            Assert.Equal(DC_Side.Credit, appended.dcSide);
+            Assert.True(engine.IsNeedToOutputLog());
+            // The summary loses its control character and fits 64 bytes (2 per full-width letter).
+            Assert.Equal("文具" + new string('あ', 30), card.DealingSummary);
+        }
+
+        [Fact]
+        public void MatchingStopsOnAnAccountItCannotCreate()
+        {
+            var engine = new KamkuMatchingEngine();
+            var ex = Assert.Throws<Exception>(() => engine.Execute(ledger, Received(Entry("2024-05-01", null, "雑費"))));
+            Assert.Equal(Message.Exception_AddKanjo, ex.Message);
+            Assert.Empty(ledger.Appended);
+        }
+
+        [Fact]
+        public void MatchingLogNamesTheAddedAccountUnderItsParentInANewDesktopFile()
+        {
+            var engine = new KamkuMatchingEngine();
+            engine.Execute(ledger, Received(Entry("2024-05-02", null, "クレジットカード")));
+            var bumon = new BumonMatchingEngine();
+            var log = new MatchingLogFile();
+            // Windows always has one; a bare test machine may not.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+
+            log.OutputLog(ledger, engine, bumon);
+            var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), log.LogFileName);
+            files.Add(path);
+            var second = new MatchingLogFile();
+            second.OutputLog(ledger, engine, bumon);
+            files.Add(Path.Combine(Path.GetDirectoryName(path), second.LogFileName));
+
+            Assert.NotEqual(log.LogFileName, second.LogFileName);
+            string text = File.ReadAllText(path);
+            Assert.Contains(string.Format(StaticString.Log_Head_DataName, ledger.Name), text);
+            Assert.Contains(string.Format(StaticString.Log_Body_Kamoku, StaticString.Kamoku_Kanjo, "流動負債", StaticString.Kamoku_Mibaraikin), text);
+        }
+
+        [Fact]
+        public void TaxTypeFromTheServiceBecomesTheLedgersTaxCode()
+        {
+            var manager = new SmartTaxInfoManager(ledger);
+            var genkin = ledger.Current.First(k => k.dsGUID == Genkin);
+
+            var zei = manager.ConvertZeiId(new DateTime(2024, 5, 1), SmartZeiKbn.KazeiUriageKani3, SmartZeiRate.ParcentKeigen8, 0m, genkin, null);
+
+            Assert.Equal(KazeiKBN.ZID_K_KazeiUri_T, zei.zeiKBN.kazeiKBN);
+            Assert.Equal(JigyoKBN.ZID_J_3, zei.zeiKBN.jigyoKBN);
+            Assert.Equal(RateKBN.ZID_R_K8Per, zei.zeiKBN.rateKBN);
+            // The account has no calculation method, so the ledger's default applies.
+            Assert.Equal(ZeiKeisanKBN.ZID_C_Uchizei, zei.zeiKeisanKBN);
+        }
+
+        [Fact]
+        public void TaxCodeRulesForUnknownInvalidSuspenseAndInvoicePurchases()
+        {
+            var manager = new SmartTaxInfoManager(ledger);
+            var date = new DateTime(2024, 5, 1);
+            Func<Guid, SmartKanjoRecord> kanjo = id => ledger.Current.First(k => k.dsGUID == id);
+
+            Assert.Equal(KazeiKBN.ZID_K_Fumei, manager.ConvertZeiId(date, (SmartZeiKbn)99, SmartZeiRate.None, 0m, kanjo(Genkin), null).zeiKBN.kazeiKBN);
+            // A rate with no row for the tax type is unknown too.
+            Assert.Equal(KazeiKBN.ZID_K_Fumei, manager.ConvertZeiId(date, SmartZeiKbn.KazeiUriage, SmartZeiRate.Parcent3, 0m, kanjo(Genkin), null).zeiKBN.kazeiKBN);
+            // No rate on the line or the account: the rate in force on the date.
+            Assert.Equal(RateKBN.ZID_R_10Per, manager.ConvertZeiId(date, SmartZeiKbn.KazeiUriage, SmartZeiRate.None, 0m, kanjo(Uriage), null).zeiKBN.rateKBN);
+            // A blank tax type is the null code with the line's rate.
+            var blank = manager.ConvertZeiId(date, SmartZeiKbn.None, SmartZeiRate.Parcent8, 0m, kanjo(Genkin), null);
+            Assert.Equal(KazeiKBN.ZID_K_None, blank.zeiKBN.kazeiKBN);
+            Assert.Equal(RateKBN.ZID_R_8Per, blank.zeiKBN.rateKBN);
+            // Suspense consumption tax is always bekki; an invoice purchase on a bekki account goes sotozei.
+            Assert.Equal(ZeiKeisanKBN.ZID_C_Bekki, manager.ConvertZeiId(date, SmartZeiKbn.KazeitaiouShiire, SmartZeiRate.Parcent10, 0m, kanjo(Karibarai), null).zeiKeisanKBN);
+            Assert.Equal(ZeiKeisanKBN.ZID_C_Sotozei, manager.ConvertZeiId(date, SmartZeiKbn.KazeitaiouShiire, SmartZeiRate.Parcent10, 0m, kanjo(Shiire), null).zeiKeisanKBN);
+            // A combination the ledger refuses is unknown.
+            ledger.ValidZei = false;
+            Assert.Equal(KazeiKBN.ZID_K_Fumei, manager.ConvertZeiId(date, SmartZeiKbn.KazeitaiouShiire, SmartZeiRate.Parcent10, 0m, kanjo(Shiire), null).zeiKBN.kazeiKBN);
+        }
+
+        [Fact]
+        public void TaxAmountIsWorkedOutFromTheGrossOnlyWhenTheLineHasNone()
+        {
+            KamokuCache.Instance.Resync(ledger, KamokuCache.KamokuResyncTarget.Current, true);
+            var manager = new SmartTaxInfoManager(ledger);
+            var genkin = ledger.Current.First(k => k.dsGUID == Genkin);
+            Func<decimal, decimal, int, double> tax = (amount, given, type) =>
+                manager.AdjustZeiAmount(new DateTime(2024, 5, 1), new TorihikiMeisaiDataContract()
+                {
+                    KanjoId = Genkin.ToString(), Amount = amount, TaxAmount = given,
+                    TaxType = type, TaxRateType = (int)SmartZeiRate.Parcent10,
+                }, genkin, null);
+
+            Assert.Equal(100.0, tax(1100m, 0m, (int)SmartZeiKbn.KazeiUriage));
+            // 1000 * 10 / 110 = 90.9...; the account leaves rounding to the ledger's default (up).
+            Assert.Equal(91.0, tax(1000m, 0m, (int)SmartZeiKbn.KazeiUriage));
+            Assert.Equal(55.0, tax(1100m, 55m, (int)SmartZeiKbn.KazeiUriage));
+            Assert.Equal(0.0, tax(1100m, 0m, (int)SmartZeiKbn.HikazeiUriage));
+        }
+
+        [Fact]
+        public void FeedbackGoesUpWithServiceIdsAndTheServicesTaxCodes()
+        {
+            var kotei = new KoteiKanjoManager();
+            kotei.SetupList(KoteiKamokuType.JigyoNushi_Kari, OwnerKari);
+            var item = new FeedbackItem(new FeedbackRecord()
+            {
+                dsGUID = Guid.NewGuid(),
+                torihikiDate = new DateTime(2024, 3, 5),
+                tekiyo = "",
+                debitKanjoId = Genkin, debitKazeiKBN = 2, debitJigyoKBN = 3, debitRateKBN = 4, debitAmount = 1100,
+                creditKanjoId = OwnerKari, creditKazeiKBN = 1, creditAmount = 1100,
+            });
+            var dto = new FeedbackDto() { CompanyToken = ledger.Token, Items = new List<FeedbackItem>() { item } };
+
+            kotei.SetFixedToKamokuList(dto);
+            string json = Read(dto.Dump());
+
+            Assert.Contains("\"dealing_date\":\"2024-03-05\"", json);
+            Assert.Contains("\"dealing_summary\":null", json);
+            Assert.Contains("{\"amount\":1100,\"debit_credit_flag\":1,\"hojo_id\":null,\"kanjo_id\":\"" + Genkin + "\",\"tax_rate_type\":4,\"tax_type\":6}", json);
+            Assert.Contains("\"kanjo_id\":\"" + new Guid(StaticString.GUID_JigyoNushiKari) + "\",\"tax_rate_type\":0,\"tax_type\":1}", json);
+            // A tax code the service has no match for is not sent.
+            Assert.Throws<KeyNotFoundException>(() => new FeedbackItem(new FeedbackRecord() { debitKanjoId = Genkin, debitKazeiKBN = 2, debitRateKBN = 1 }));
+        }
+
+        [Fact]
+        public void FeedbackIsNotCountedAsSentWhenThereIsNothingOrTheServiceFails()
+        {
+            var workflow = new FeedbackWorkflow();
+
+            Assert.False(workflow.Send(ledger));
+            Assert.Equal(0, ledger.CounterCalls);
+
+            ledger.Feedback.Add(new FeedbackRecord() { dsGUID = Guid.NewGuid(), torihikiDate = new DateTime(2024, 3, 5), debitKanjoId = Genkin, debitKazeiKBN = 1 });
+            Assert.False(workflow.Send(ledger));
+            Assert.Equal(0, ledger.CounterCalls);
+        }
+
+        private string Write(string json)
+        {
+            var path = Path.GetTempFileName();
+            files.Add(path);
+            File.WriteAllText(path, json);
+            return path;
+        }
+
+        private string Read(string path)
+        {
+            files.Add(path);
+            return File.ReadAllText(path, Encoding.UTF8);
+        }
+
+        private static string Dealing(string id)
+        {
+            return "{\"dealing_id\":\"" + id + "\",\"dealing_date\":\"2024-03-05\",\"dealing_summary\":\"s\",\"has_image\":false,"
+                + "\"dealing_service_cooperation_id\":0,\"dealing_kind\":0,\"uncertain_dealing_flag\":false,\"dealing_error_kind\":0,"
+                + "\"dealing_detail_array\":[{\"dealing_detail_id\":\"1\",\"debit_credit_flag\":1,\"display_order\":1,\"kanjo_id\":\"k\","
+                + "\"kanjo_name\":\"n\",\"amount\":1100,\"tax_amount\":0,\"error_kind\":0}]}";
+        }
+
+        private static TorihikiDataContract Entry(string date, string kanjoId, string kanjoName)
+        {
+            var entry = new TorihikiDataContract()
+            {
+                DealinglId = Guid.NewGuid().ToString(),
+                DealingDate = date,
+                DealingSummary = "摘要",
+                DealingKind = SmartDealingKind.SDK_Reasoning,
+            };
+            entry.DealingDetailArray.Add(new TorihikiMeisaiDataContract() { DebitCreditFlag = 1, KanjoId = kanjoId, KanjoName = kanjoName, Amount = 1100m });
+            return entry;
+        }
+
+        private static ShiwakeRelationDataContract Received(params TorihikiDataContract[] entries)
+        {
+            var data = new ShiwakeRelationDataContract() { Result = new TorihikiDataResult() };
+            data.Result.DealingArray.AddRange(entries);
+            return data;
+        }
+
+        private class Hojos : IHojoCollection
+        {
+            public void Clear() { }
+            public void GetCount(out int value) { value = 0; }
+            public void Add(SmartHojoRecord value) { }
+            public void Get(int index, out SmartHojoRecord value) { throw new ArgumentOutOfRangeException(nameof(index)); }
+        }
+
+        /// <summary>
+        /// The accounting program's engine as far as these steps ask it: a company for 2024 with
+        /// entries locked up to 3/31, approval in use, rounding up, 10% in force.
+        /// </summary>
+        private class Ledger : ISmartManager
+        {
+            public readonly Guid Token = Guid.NewGuid();
+            public readonly string Name = "テスト商店";
+            public readonly List<SmartKanjoRecord> Current = new List<SmartKanjoRecord>();
+            public readonly List<SmartKamokuRecord> Appended = new List<SmartKamokuRecord>();
+            public readonly List<FeedbackRecord> Feedback = new List<FeedbackRecord>();
+            public readonly HashSet<Guid> Approved = new HashSet<Guid>();
+            public bool UseShonin = true;
+            public bool ValidZei = true;
+            public int CounterCalls;
+
+            public void Add(int id, Guid guid, string name, DC_Side dc, KamokuType type = KamokuType.Kamoku,
+                KoteiKamokuType kotei = KoteiKamokuType.None, ZeiKeisanKBN zeiKeisan = ZeiKeisanKBN.ZID_C_None)
+            {
+                Current.Add(new SmartKanjoRecord()
+                {
+                    kanjoId = id, isKanjo = true, statusFlg = StatusFlg.Active, dsGUID = guid, type = (byte)type,
+                    name = name, dcSide = (byte)dc, koteiKanjoId = (int)kotei, zeiKeisanKBN = (int)zeiKeisan,
+                    roundMethod = (int)NUMROUND.RoundNothing, showFlg = true, hojoCollection = new Hojos(),
+                });
+            }
+
+            public void Initialize() { }
+            public void IsHojin(out bool value) { value = false; }
+            public void IsIppan(out bool value) { value = true; }
+            public void IsFudosan(out bool value) { value = false; }
+            public void IsNogyo(out bool value) { value = false; }
+            public void IsFudosanKengyo(out bool value) { value = false; }
+            public void UseSeizoGenka(out bool value) { value = false; }
+            public void GetJigyoshoName(out string value) { value = Name; }
+            public void GetBOP(out DateTime value) { value = new DateTime(2024, 1, 1); }
+            public void GetEOP(out DateTime value) { value = new DateTime(2024, 12, 31); }
+            public void GetNendoCount(out int value) { value = 1; }
+            public void GetBOPByIndex(int index, out DateTime value) { GetBOP(out value); }
+            public void GetEOPByIndex(int index, out DateTime value) { GetEOP(out value); }
+            public void IsCurrentNendo(int index, out bool value) { value = true; }
+            public void GetHyojiNendo(int index, out DateTime value) { GetBOP(out value); }
+            public void GetAffectableDealingDate(out DateTime value) { value = new DateTime(2024, 4, 1); }
+            public void GetKaikeiGrade(out int value) { value = 1; }
+            public void GetKaishaGUID(out Guid value) { value = Token; }
+            public void IsDai6shu(out bool value) { value = false; }
+            public void GetStartDateDai6Shu(out DateTime value) { value = DateTime.MinValue; }
+            public void IsKazei(out bool value) { value = true; }
+            public void IsKani(out bool value) { value = false; }
+            public void GetKaniKazeiJigyoKBN(out int value) { value = 0; }
+            public void GetRoundMethod(out int value) { value = (int)NUMROUND.RoundUp; }
+            public void IsShiwakeInputRestricted(out bool value) { value = true; }
+            public void GetShiwakeRestrictDate(out DateTime value) { value = new DateTime(2024, 3, 31); }
+            public void GetLastTorikomiDate(out DateTime value) { value = new DateTime(1899, 12, 30); }
+            public void SetLastTorikomiDate(DateTime value) { }
+            public void QueryCurrentKanjo(object col, bool includeHistory) { Fill((IKanjoCollection)col); }
+            public void QueryLatestKanjo(object col, bool includeHistory) { Fill((IKanjoCollection)col); }
+            public void GetParentKamokuId(int type, out int value) { value = type * 100; }
+            public void GetKaribaraiId(out int value) { value = 4; }
+            public void GetKarikukeId(out int value) { value = 99; }
+            public void QueryFeedbackData(object col) { Feedback.ForEach(((IFeedbackCollection)col).Add); }
+            public void QueryShiwakeRuleData(object col) { }
+            public void IncreaseCounters(bool bIncFeedbackCounter, bool bIncShwiakeRuleCounter) { CounterCalls++; }
+            public void EntryShiwake(object col) { throw new NotSupportedException(); }
+            public void ZeiFumeiCount(out int value) { value = 0; }
+            public void IsValidZeiKBN(ZeiKBN zeiKBN, out bool value) { value = ValidZei; }
+            public void GetZeiRate(DateTime date, out RateKBN rateKBN) { rateKBN = RateKBN.ZID_R_10Per; }
+            public void IsUseShiwakeShonin(out bool value) { value = UseShonin; }
+            public void IsShiwakeAdmitted(Guid torihikiId, out bool value) { value = Approved.Contains(torihikiId); }
+            public void AppendKamoku(SmartKamokuRecord rec) { Appended.Add(rec); }
+            public void RenewJigyoshoToken(Guid value) { }
+            public void QueryCurrentBumon(object col) { }
+            public void QueryLatestBumon(object col) { }
+            public void AppendBumon(SmartBumonRecord rec) { }
+            public void IsExtFusenSetteiAvailable(out bool value) { value = false; }
+            public void IsExtFusenSuironAvailable(out bool value) { value = false; }
+            public void GetZeiKeisanKBN(out ZeiKeisanKBN value) { value = ZeiKeisanKBN.ZID_C_Uchizei; }
+
+            private void Fill(IKanjoCollection col)
+            {
+                Current.ForEach(col.Add);
+            }
+        }
+    }
+}
