@@ -10,7 +10,7 @@ using Obtato.CommonApp.CCProxy.Communication.ExternalExecute.Common;
 namespace Obtato.CommonApp.CCProxy.Communication.DTSmart
 {
     /// <summary>
-    /// スマート連携(と弥生ドライブ連携)で共通に使う処理です。
+    /// スマート連携(とドライブ連携)で共通に使う処理です。
     /// </summary>
     public static class DTSmartCommon
     {
