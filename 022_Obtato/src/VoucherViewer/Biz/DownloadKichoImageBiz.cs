@@ -4,7 +4,7 @@ using System.IO;
 using System.Net;
 using Obtato.VoucherViewer.Common;
 using Obtato.VoucherViewer.Common.WebHttp;
-using Obtato.VoucherViewer.Common.Enumerated;
+using static Obtato.VoucherViewer.Common.Enumerated;
 using Obtato.VoucherViewer.Log;
 using Obtato.VoucherViewer.OpeLog;
 

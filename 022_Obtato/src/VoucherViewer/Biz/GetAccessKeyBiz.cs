@@ -11,7 +11,7 @@ using System.Windows;
 using Obtato.CommonApp.CCProxy.Communication.Communicate.WebHttp;
 using Obtato.CommonApp.CCProxy.Communication.Util;
 using Obtato.VoucherViewer.Common;
-using Obtato.VoucherViewer.Files.TemporarySettings;
+using static Obtato.VoucherViewer.Files.TemporarySettings;
 using Obtato.VoucherViewer.Log;
 using Obtato.VoucherViewer.Model;
 using Obtato.VoucherViewer.Model.LpDataModel;

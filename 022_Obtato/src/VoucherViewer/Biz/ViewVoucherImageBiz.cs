@@ -4,7 +4,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using Obtato.VoucherViewer.Biz.Worker;
 using Obtato.VoucherViewer.Common;
-using Obtato.VoucherViewer.Common.Enumerated;
+using static Obtato.VoucherViewer.Common.Enumerated;
 using Obtato.VoucherViewer.Log;
 using Obtato.VoucherViewer.Model;
 using Obtato.VoucherViewer.Model.LpDataModel;
@@ -715,10 +715,10 @@ namespace Obtato.VoucherViewer.Biz
         {
             switch (ErrorType)
             {
-                // Only login and licence errors carry a shared message. Every other type clears
-                // it.
-                case VoucherViewerConstants.ErrorType.LoginRequired:
-                case VoucherViewerConstants.ErrorType.LicenseRequired:
+                // Only the excluded and type-difference errors carry a shared message. Every
+                // other type clears it.
+                case VoucherViewerConstants.ErrorType.Excluded:
+                case VoucherViewerConstants.ErrorType.TypeDifference:
                     MainWindowViewModel.SharedVM.ErrorTypeMessage = VoucherViewerConstants.VOUCHER_ERROR_TYPE_MESSAGE_DIC[(int)ErrorType];
                     break;
                 default:

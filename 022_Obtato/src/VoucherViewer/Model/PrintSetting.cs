@@ -1,5 +1,5 @@
 using System.Printing;
-using Obtato.VoucherViewer.Common.Enumerated;
+using static Obtato.VoucherViewer.Common.Enumerated;
 
 namespace Obtato.VoucherViewer.Model
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Obtato.VoucherViewer.Common;
-using Obtato.VoucherViewer.Common.Enumerated;
+using static Obtato.VoucherViewer.Common.Enumerated;
 using Obtato.VoucherViewer.Log;
 using Obtato.VoucherViewer.UI.ViewModel;
 using static Obtato.VoucherViewer.Common.CacheUtil;

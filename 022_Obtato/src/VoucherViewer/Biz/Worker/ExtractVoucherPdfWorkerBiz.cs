@@ -4,7 +4,7 @@ using System.IO;
 using Spire.Pdf;
 using Spire.Pdf.Graphics;
 using Obtato.VoucherViewer.Common;
-using Obtato.VoucherViewer.Common.Enumerated;
+using static Obtato.VoucherViewer.Common.Enumerated;
 using Obtato.VoucherViewer.Log;
 using static Obtato.VoucherViewer.Common.CacheUtil;
 

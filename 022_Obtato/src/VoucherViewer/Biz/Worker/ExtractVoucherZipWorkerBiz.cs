@@ -1,6 +1,6 @@
 using System;
 using Obtato.VoucherViewer.Common;
-using Obtato.VoucherViewer.Common.Enumerated;
+using static Obtato.VoucherViewer.Common.Enumerated;
 using Obtato.VoucherViewer.Log;
 using static Obtato.VoucherViewer.Common.CacheUtil;
 

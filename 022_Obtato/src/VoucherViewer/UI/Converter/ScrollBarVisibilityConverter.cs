@@ -1,4 +1,4 @@
-using Obtato.VoucherViewer.Common.Enumerated;
+using static Obtato.VoucherViewer.Common.Enumerated;
 using System;
 using System.Windows.Controls;
 using System.Windows.Data;

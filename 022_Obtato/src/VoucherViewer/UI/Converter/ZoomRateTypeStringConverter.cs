@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using Obtato.VoucherViewer.Common.Enumerated;
+using static Obtato.VoucherViewer.Common.Enumerated;
 
 namespace Obtato.VoucherViewer.UI.Converter
 {

@@ -8,7 +8,7 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Obtato.VoucherViewer.Common;
-using Obtato.VoucherViewer.Common.Enumerated;
+using static Obtato.VoucherViewer.Common.Enumerated;
 using Obtato.VoucherViewer.Model;
 
 namespace Obtato.VoucherViewer.UI.ViewModel
