@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Threading;
 
-using Obtato.UserRegistration.Common.Log;
 using Obtato.UserRegistration.Suggestion.Log;
-using Obtato.UserRegistration.Suggestion.Arguments;
 using Obtato.UserRegistration.View;
 
 using Obtato.UserRegistration.Suggestion;

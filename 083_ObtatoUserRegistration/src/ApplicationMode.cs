@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Runtime.Serialization.Json;
 using Obtato.UserRegistration.Model;
-using Obtato.UserRegistration.Common.Encryption;
 using Obtato.UserRegistration.Common.Communicate.DataDef;
 using Obtato.UserRegistration.Common.Communicate.WebHttp;
 using Obtato.UserRegistration.Common.Communicate;

@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Interop;
 using Obtato.CommonApp.CCProxy.Communication.Communicate;
-using Obtato.CommonApp.CCProxy.Communication.Login.UI.View;
+using Obtato.CommonApp.CCProxy.Communication.Login;
 using Obtato.UserRegistration.Suggestion.OpeLog;
 
 namespace Obtato.UserRegistration.Suggestion.Communicate
@@ -18,20 +18,19 @@ namespace Obtato.UserRegistration.Suggestion.Communicate
 		{
 			// 未入力チェックを徹底している前提のため、MessageDialogによるメッセージの表示は行わない
 			MCUserManagerSigleton.Instance.ObtatoID = obtatoID;
-			// The credentials go into the shared user manager before the dialog opens, because the
-			// progress dialog reads them from there rather than taking them as arguments.
+			// The credentials go into the shared user manager before the sign-in runs; the sign-in
+			// dialog is opened with the ID filled in.
 			MCUserManagerSigleton.Instance.Password = password;
 			MCUserManagerSigleton.Instance.SavePassword = savePass;
 
 			// ポータルへログイン        
 			var parentHandle = new WindowInteropHelper(parent);
-			// Show blocks on the parent window's handle, so Result is only read after the login
-			// attempt has finished.
-			var login = new ProgressDialogManager();
-			login.Show(parentHandle.Handle);
+			// The sign-in (login dialog, then progress dialog) blocks on the parent window's handle.
+			var login = new LoginWorkflow();
+			var result = login.Execute(parentHandle.Handle, obtatoID);
 
 			// ログイン成功時、ログ出力。
-			if (login.Result)
+			if (result)
 			{
 				// Log flags are written only on success; a failed login leaves whatever values the
 				// log item already held.
@@ -39,7 +38,7 @@ namespace Obtato.UserRegistration.Suggestion.Communicate
 				LogOutputContents.Instance.Item.IsSaveLoginStatus = savePass ? 1 : 0;
 			}
 
-			return login.Result;
+			return result;
 		}
 	}
 }

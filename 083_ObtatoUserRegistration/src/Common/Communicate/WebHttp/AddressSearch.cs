@@ -3,7 +3,6 @@ using System;
 using Obtato.CommonApp.CCProxy.Communication.Communicate.WebHttp;
 using Obtato.CommonApp.CCProxy.Communication.Util;
 using Obtato.UserRegistration.Common.Communicate.DataDef;
-using Obtato.UserRegistration.Common.Util.Environment;
 using Obtato.UserRegistration.Properties;
 
 namespace Obtato.UserRegistration.Common.Communicate.WebHttp

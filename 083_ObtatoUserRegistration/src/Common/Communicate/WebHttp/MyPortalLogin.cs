@@ -1,7 +1,7 @@
 using System;
 using Obtato.CommonApp.CCProxy.Communication.Communicate;
 using Obtato.CommonApp.CCProxy.Communication.ExternalExecute.Common;
-using Obtato.CommonApp.CCProxy.Communication.Login.UI.View;
+using Obtato.CommonApp.CCProxy.Communication.Login;
 using Obtato.UserRegistration.Suggestion.Log;
 
 namespace Obtato.UserRegistration.Common.Communicate.WebHttp
@@ -17,7 +17,7 @@ namespace Obtato.UserRegistration.Common.Communicate.WebHttp
         }
 
         /// <summary>
-        /// Returns true on sign-in success and false when the progress dialog reports failure;
+        /// Returns true on sign-in success and false when the sign-in reports failure;
         /// other exceptions propagate to the caller.
         /// </summary>
         public bool Execute(string obtatoID, string password, bool savePass, IntPtr parent)
@@ -32,21 +32,20 @@ namespace Obtato.UserRegistration.Common.Communicate.WebHttp
 
                 using (var getAccessTokenFile = new GetAccessTokenFromMMF())
                 {
-                    // Only when no valid token can be read is the interactive sign-in run through
-                    // the progress dialog, which blocks on the given parent window.
+                    // Only when no valid token can be read is the interactive sign-in run (login
+                    // dialog with the ID filled in, then progress dialog), blocking on the parent.
                     if (getAccessTokenFile.Execute().Status != CommonApp.CCProxy.Communication.DataDef.StatusType.Success)
                     {
-                        var pdManager = new ProgressDialogManager();
-                        pdManager.Show(parent);
+                        var pdManager = new LoginWorkflow();
 
-                        if (pdManager.Result)
+                        if (pdManager.Execute(parent, obtatoID))
                         {
                             Logger.Instance.Info(new MaintenanceCode(61900, 8), "マイポータルログイン 成功", null);
                             return true;
                         }
                         else
                         {
-                            Logger.Instance.Error(new MaintenanceCode(61900, 2007), "マイポータルログイン 失敗", pdManager.InnerException);
+                            Logger.Instance.Error(new MaintenanceCode(61900, 2007), "マイポータルログイン 失敗", pdManager.LoginException);
                             return false;
                         }
                     }

@@ -29,7 +29,7 @@ namespace Obtato.UserRegistration.Common.Communicate.WebHttp
             byte[] json_rise = JsonUtility.ToJsonByteArray<URRequestDto>(request);
 
             // Request json
-            System.Diagnostics.Debug.WriteLine(JsonUtility.FormatJsonString(System.Text.Encoding.Unicode.GetString(json_rise)));
+            System.Diagnostics.Debug.WriteLine(JsonUtility.FormatJsonString(System.Text.Encoding.UTF8.GetString(json_rise)));
 
             try
             {
