@@ -6,7 +6,6 @@ using System.Net;
 using System.ComponentModel;
 using Obtato.NorviTor.Downloader;
 using Obtato.NorviTor.UpdateFireworks;
-using Obtato.YmUpdate.Views;
 
 namespace Obtato.YmUpdate
 {

@@ -4,12 +4,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Effects;
 using System.ComponentModel;
-using Obtato.IxroTo.Models.Update;
-using Obtato.YmUpdate.Downloader;
 using Obtato.NorviTor.UpdateFireworks;
-using Obtato.YmUpdate.Views;
 using Obtato.NorviTor.Downloader;
-using Obtato.YmUpdate.WaitDialog;
 
 namespace Obtato.YmUpdate
 {

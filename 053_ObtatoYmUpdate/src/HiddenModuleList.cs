@@ -1,6 +1,6 @@
 using Obtato.IxroTo.BizLogic.ProductApp;
 using Obtato.YmUtil.Toolkit;
-using Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
+using static Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
 using Obtato.NorviTor.UpdateFireworks;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using Obtato.YmUtil;
-using Obtato.IxroTo.Web;
 using System.Diagnostics;
 using System.Windows.Navigation;
 using System.Windows;

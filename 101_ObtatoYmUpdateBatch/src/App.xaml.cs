@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Threading;
 using Obtato.IxroTo.Log;
+using Obtato.NorviTor.ProcessInterface;
 using Obtato.YmUtil;
 
 namespace Obtato.YmUpdateBatch

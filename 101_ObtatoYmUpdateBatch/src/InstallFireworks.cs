@@ -14,11 +14,10 @@ using Obtato.IxroTo.Log;
 using Obtato.IxroTo.Protect;
 using Obtato.NorviTor;
 using Obtato.NorviTor.Downloader;
-using Obtato.NorviTor.GrpClassify;
 using Obtato.NorviTor.ProcessInterface;
 using Obtato.NorviTor.Services.Update;
 using Obtato.NorviTor.UpdateFireworks;
-using Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
+using static Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
 using UpdateModuleInfo = Obtato.NorviTor.UpdateFireworks.UpdateModuleInfo;
 using Obtato.YmUpdateBatch.Mvvm;
 using Obtato.NorviTor.Services;
@@ -140,7 +139,7 @@ namespace Obtato.YmUpdateBatch
 			}
 
 			// 導入済み情報の取得 ※ ライブラリの挙動の都合上、重複チェックを行っている
-			moduleID = YmUtil.Gathering.GetInstalledModuleList(Owner.Context.Product.ModuleDefInfo.GatheringCategory.ToArray()).Where(m => m.Source != ModuleSource.Invalid).Select(m => m.ModuleId).ToArray();
+			moduleID = YmUtil.Gathering.GetInstalledModuleList(Owner.Context.Product.ModuleDefInfo.GatheringCategory.ToArray()).Where(m => m.Source != UpdateSource.NotInstalled).Select(m => m.ModuleId).ToArray();
 
 			NotifyInstalledComplete(moduleID);
 		}

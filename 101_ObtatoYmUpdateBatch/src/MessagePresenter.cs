@@ -8,9 +8,8 @@ using Obtato.IxroTo.BizLogic.OnlineUpdate;
 using Obtato.YmUtil;
 using Obtato.IxroTo.Controls;
 using Obtato.NorviTor.UpdateFireworks;
-using Obtato.IxroTo.BizLogic.OnlineUpdate.Authorize;
 using Obtato.IxroTo.Protect;
-using Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
+using static Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
 using Obtato.NorviTor.Services.Update;
 using Obtato.YmUpdateBatch.Properties;
 

@@ -11,6 +11,7 @@ using Microsoft.Win32;
 
 using Obtato.YmUtil;
 using Obtato.YmUtil.Toolkit;
+using Obtato.IxroTo;
 using Obtato.IxroTo.BizLogic.Client;
 using Obtato.IxroTo.BizLogic.OnlineUpdate;
 using Obtato.IxroTo.BizLogic.ProductApp;
@@ -18,7 +19,7 @@ using Obtato.IxroTo.Log;
 using Obtato.IxroTo.Protect;
 using Obtato.NorviTor.ProcessInterface;
 using Obtato.NorviTor.UpdateFireworks;
-using Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
+using static Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0;
 using UpdateModuleInfo = Obtato.NorviTor.UpdateFireworks.UpdateModuleInfo;
 
 namespace Obtato.YmUpdateBatch
@@ -137,7 +138,7 @@ namespace Obtato.YmUpdateBatch
 
 				product.ModuleID = ((UpdateModuleInfo_V2_0)Module).module_id;
 				product.RequiredValue = ((UpdateModuleInfo_V2_0)Module).required;
-				product.SourceValue = (int)IxroTo.BizLogic.OnlineUpdate.ModuleSource.OU;
+				product.SourceValue = (int)IxroTo.BizLogic.OnlineUpdate.UpdateSource.OnlineUpdate;
 				product.Segment = ((UpdateModuleInfo_V2_0)Module).segment;
 				product.OUCompletedUrl = Context.UrlList.COUIF04020;
 
@@ -355,7 +356,7 @@ namespace Obtato.YmUpdateBatch
 				reg = Registry.LocalMachine.OpenSubKey(registryKey, true);
 				reg.SetValue("Segment", module.Segment.ToString(), RegistryValueKind.String);
 				reg.SetValue("Required", ((UpdateModuleInfo_V2_0)module).required, RegistryValueKind.DWord);
-				reg.SetValue("Source", (int)IxroTo.BizLogic.OnlineUpdate.ModuleSource.OU, RegistryValueKind.DWord);
+				reg.SetValue("Source", (int)IxroTo.BizLogic.OnlineUpdate.UpdateSource.OnlineUpdate, RegistryValueKind.DWord);
 			}
 			catch
 			{

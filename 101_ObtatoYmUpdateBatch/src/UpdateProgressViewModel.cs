@@ -9,7 +9,7 @@ using Obtato.IxroTo.Log;
 using Obtato.YmUpdateBatch.Mvvm;
 using Obtato.YmUtil;
 using Obtato.NorviTor.Downloader;
-using Obtato.NorviTor.Downloader.MultiDownloader;
+using static Obtato.NorviTor.Downloader.MultiDownloader;
 using Obtato.NorviTor.ProcessInterface;
 using Obtato.NorviTor.UpdateFireworks;
 

@@ -40,6 +40,35 @@ namespace Obtato.YmUtil
             Write("FATAL", code, message, exception);
         }
 
+        public void Fatal(MaintenanceCode code, string message)
+        {
+            Write("FATAL", code, message, null);
+        }
+
+        public void Debug(string message)
+        {
+            Write("DEBUG", null, message, null);
+        }
+
+        public void Debug(MaintenanceCode code, string message)
+        {
+            Write("DEBUG", code, message, null);
+        }
+
+        /// <summary>呼び出し元のモジュール (このライブラリを読み込んだ実行ファイル) のパスとバージョンを記録します。</summary>
+        public void InfoVersionLog()
+        {
+            var entry = System.Reflection.Assembly.GetEntryAssembly() ?? typeof(Logger).Assembly;
+            InfoVersionLog(entry.Location);
+        }
+
+        /// <summary>指定したモジュールのパスとファイルバージョンを記録します。</summary>
+        public void InfoVersionLog(string modulePath)
+        {
+            string version = System.IO.File.Exists(modulePath) ? FileVersionInfo.GetVersionInfo(modulePath).FileVersion : null;
+            Write("INFO", null, string.Format("{0} {1}", modulePath, version), null);
+        }
+
         /// <summary>サーバーへのアクセス (URL と呼び出すメソッド) を記録します。</summary>
         public void ServerAccessLog(string url, string methodName)
         {

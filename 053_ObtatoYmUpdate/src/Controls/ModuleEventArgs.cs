@@ -27,4 +27,9 @@ namespace Obtato.YmUpdate.Controls
         public UpdateModuleInfo Module { get; private set; }
     }
 
+    /// <summary>
+    /// モジュールイベントを処理するメソッド
+    /// </summary>
+    public delegate void ModuleEventHandler(object sender, ModuleEventArgs e);
+
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Data;
-using Obtato.IxroTo.Def;
+using Obtato.IxroTo.BizLogic.OnlineUpdate;
 
 namespace Obtato.YmUpdate.Controls
 {
@@ -34,32 +34,32 @@ namespace Obtato.YmUpdate.Controls
     }
     
     /// <summary>
-    /// UpdateRequired → 必須
+    /// DownloadFlag → 必須
     /// </summary>
-    [ValueConversion(typeof(UpdateRequired), typeof(string))]
+    [ValueConversion(typeof(DownloadFlag), typeof(string))]
     public class RequiredConverter2 : IValueConverter
     {
         /// <summary>
-        /// UpdateRequired → 必須
+        /// DownloadFlag → 必須
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // Every UpdateRequired value except Discretion shows as required.
-            if (value is UpdateRequired && (UpdateRequired)value != UpdateRequired.Discretion)
+            // Every DownloadFlag value except Optional shows as required.
+            if (value is DownloadFlag && (DownloadFlag)value != DownloadFlag.Optional)
                 return "必須";
 
             return string.Empty;
         }
 
         /// <summary>
-        /// UpdateRequired ← 必須
+        /// DownloadFlag ← 必須
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // Lossy round trip: any required value comes back as Required, whatever it was before.
             return value is string && ((string)value == "必須") ?
-                UpdateRequired.Required :
-                UpdateRequired.Discretion;
+                DownloadFlag.Required :
+                DownloadFlag.Optional;
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using Obtato.NorviTor;
-using Obtato.NorviTor.Settings;
 using Obtato.NorviTor.ProcessInterface;
 using Obtato.NorviTor.Services;
 using Obtato.NorviTor.UpdateFireworks;

@@ -89,6 +89,22 @@ namespace Obtato.NorviTor.ProcessInterface
         /// メジャーバージョンアップバンドルの成功コードのみを表す値
         /// </summary>
         MajorVersionUp,
+
+        // 実行処理 (YmUpdateBatch) と選択処理 (YmUpdate) は、同じコードを次の名前で使います。
+        WarnBackground = UAC_Cancelled,
+        Success = OK, Updated = OK,
+        Normal = Skip,
+        RepeatedRun = Error_Mutex,
+        IllegalStartup = Error_CommandParam,
+        DownloadFailed = Error_Download, AutoCancel = Error_Download,
+        UpdateFailed = Error_Install, InstallError = Error_Install,
+        Cancelled = Finish, Canceled = Finish, ForceExit = Finish,
+        Error = Unknown, Abort = Unknown,
+        Unpermitted = Unauthorized, UnauthorizedAccess = Unauthorized,
+        NeedRestart = RebootRequired,
+
+        // 選択処理だけが名前を持つコードです (実行処理は返しません)。
+        NotFixedError = MajorVersionUp + 1, NotExec, AbortAndSelfUpdateFireworks, Terminated,
     }
 
     /// <summary>

@@ -23,6 +23,11 @@ namespace Obtato.NorviTor.UpdateFireworks
         /// <summary>
         /// エラーを含むメッセージ内容であることを表します。
         /// </summary>
-        Error
+        Error,
+
+        /// <summary>
+        /// <see cref="Warning"/> の別名です。
+        /// </summary>
+        Exclamation = Warning,
     }
 }

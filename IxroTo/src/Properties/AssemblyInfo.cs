@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 // ProtectCode is internal; the parts that pass its key to the workflow services see it.
 [assembly: InternalsVisibleTo("Obtato.NorviTor")]
 [assembly: InternalsVisibleTo("Obtato.YmActivate")]
-[assembly: InternalsVisibleTo("Obtato.YmUpdate")]
-[assembly: InternalsVisibleTo("Obtato.YmUpdateAgent")]
-[assembly: InternalsVisibleTo("Obtato.YmUpdateBatch")]
-[assembly: InternalsVisibleTo("Obtato.YmUpdateWorker")]
+[assembly: InternalsVisibleTo("YmUpdate")]
+[assembly: InternalsVisibleTo("YmUpdateAgent")]
+[assembly: InternalsVisibleTo("YmUpdateBatch")]
+[assembly: InternalsVisibleTo("YmUpdateWorker")]

@@ -28,6 +28,42 @@ namespace Obtato.IxroTo.Properties {
             set { resourceCulture = value; }
         }
         
+        public static string ActivateCaption {
+            get { return ResourceManager.GetString("ActivateCaption", resourceCulture); }
+        }
+        
+        public static string CCContact {
+            get { return ResourceManager.GetString("CCContact", resourceCulture); }
+        }
+        
+        public static string M002 {
+            get { return ResourceManager.GetString("M002", resourceCulture); }
+        }
+        
+        public static string M003 {
+            get { return ResourceManager.GetString("M003", resourceCulture); }
+        }
+        
+        public static string M012 {
+            get { return ResourceManager.GetString("M012", resourceCulture); }
+        }
+        
+        public static string M013 {
+            get { return ResourceManager.GetString("M013", resourceCulture); }
+        }
+        
+        public static string M016 {
+            get { return ResourceManager.GetString("M016", resourceCulture); }
+        }
+        
+        public static string M017 {
+            get { return ResourceManager.GetString("M017", resourceCulture); }
+        }
+        
+        public static string M021 {
+            get { return ResourceManager.GetString("M021", resourceCulture); }
+        }
+        
         public static string M001 {
             get { return ResourceManager.GetString("M001", resourceCulture); }
         }
@@ -78,6 +114,30 @@ namespace Obtato.IxroTo.Properties {
         
         public static string M327 {
             get { return ResourceManager.GetString("M327", resourceCulture); }
+        }
+        
+        public static string M101 {
+            get { return ResourceManager.GetString("M101", resourceCulture); }
+        }
+        
+        public static string M325 {
+            get { return ResourceManager.GetString("M325", resourceCulture); }
+        }
+        
+        public static string TLS_MSG_CONTROL_FILE_PATH {
+            get { return ResourceManager.GetString("TLS_MSG_CONTROL_FILE_PATH", resourceCulture); }
+        }
+        
+        public static string TLS_SETTING_SUPPORT_URL {
+            get { return ResourceManager.GetString("TLS_SETTING_SUPPORT_URL", resourceCulture); }
+        }
+        
+        public static string M014_2 {
+            get { return ResourceManager.GetString("M014_2", resourceCulture); }
+        }
+        
+        public static string M328 {
+            get { return ResourceManager.GetString("M328", resourceCulture); }
         }
     }
 }

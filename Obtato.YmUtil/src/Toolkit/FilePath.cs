@@ -19,5 +19,11 @@ namespace Obtato.YmUtil.Toolkit
             Directory.CreateDirectory(dir);
             return dir;
         }
+
+        /// <summary>実行中のプログラムと同じフォルダーにあるファイルのパスを返します。</summary>
+        public static string CombinePathInExecDir(string fileName)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
+        }
     }
 }

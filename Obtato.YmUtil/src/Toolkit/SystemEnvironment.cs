@@ -12,5 +12,14 @@ namespace Obtato.YmUtil.Toolkit
         {
             return Environment.MachineName;
         }
+
+        /// <summary>このプロセスが管理者権限で動いているかどうかを返します。</summary>
+        public static bool IsUserAdministrator()
+        {
+            using (var identity = System.Security.Principal.WindowsIdentity.GetCurrent())
+            {
+                return new System.Security.Principal.WindowsPrincipal(identity).IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator);
+            }
+        }
     }
 }

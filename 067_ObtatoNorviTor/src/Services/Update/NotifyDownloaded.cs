@@ -55,7 +55,7 @@ namespace Obtato.NorviTor.Services.Update
         /// moduleID is accepted but is not placed in the request.
         /// </summary>
         public static NotifyDownloaded ExecuteService(byte[] protect, UrlList urlList,
-            ClientInfo client, int accountNo, long moduleID, string onetimeToken)
+            ClientInfo client, int accountNo, long moduleID, string onetimeToken = null)
         {
             if (!ProtectCode.IsMatch(protect)) throw new ProtectedException();
             // A client ID is issued on first use, and the token from that issuance replaces the

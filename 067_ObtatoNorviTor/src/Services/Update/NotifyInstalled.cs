@@ -52,7 +52,7 @@ namespace Obtato.NorviTor.Services.Update
         /// client ID has to be created first.
         /// </summary>
         public static NotifyInstalled ExecuteService(byte[] protect, UrlList urlList, Version version,
-            ClientInfo client, int productID, int accountNo, long[] moduleID, string onetimeToken)
+            ClientInfo client, int productID, int accountNo, long[] moduleID, string onetimeToken = null)
         {
             // Callers that do not present the matching protect code are rejected before any
             // network or file work.

@@ -21,6 +21,12 @@ namespace Obtato.IxroTo.BizLogic.Client
         /// <summary>オンラインで使うかどうか (未設定は null)</summary>
         public bool? IsOnline { get; set; }
 
+        /// <summary>自動実行でアップデートモジュールを対話なしでインストールするかどうか (未設定は false)</summary>
+        public bool IsAutoInstallUpdater { get; set; }
+
+        /// <summary>自動実行で更新の有無を確認するかどうか (未設定は true)</summary>
+        public bool IsCheckUpdaterExists { get; set; }
+
         /// <summary>ネットワーク設定を読み込みます。</summary>
         public static NetworkSettings Load()
         {
@@ -31,6 +37,8 @@ namespace Obtato.IxroTo.BizLogic.Client
                 UpdateUrlListService = NetworkSettingRegistry.GetString("UpdateUrlListService"),
                 ValidateSysDateService = NetworkSettingRegistry.GetString("ValidateSysDateService"),
                 IsOnline = online.HasValue ? online.Value != 0 : (bool?)null,
+                IsAutoInstallUpdater = (NetworkSettingRegistry.GetInt("AutoInstallUpdater") ?? 0) != 0,
+                IsCheckUpdaterExists = (NetworkSettingRegistry.GetInt("CheckUpdaterExists") ?? 1) != 0,
             };
         }
     }

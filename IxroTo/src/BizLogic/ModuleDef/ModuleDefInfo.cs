@@ -12,7 +12,7 @@ namespace Obtato.IxroTo.BizLogic.ModuleDef
     /// <summary>
     /// 製品の定義です。製品の実行ファイルと同じフォルダーの ModuleDef.xml から読みます。
     /// <code>
-    /// &lt;ModuleDef ID="Kaikei23" Product="Kaikei" MajorVersion="23" CompatibleOS="Windows 10/11"
+    /// &lt;ModuleDef ID="Kaikei23" Product="Kaikei" MajorVersion="23" CompatibleOS="Windows 10/11" ReleaseDate="2023-10-20"
     ///            ApplicationRegkey="SOFTWARE\Obtato\Kaikei23" ApplicationUserRegkey="Software\Obtato\Kaikei23"&gt;
     ///   &lt;Gathering&gt;Kaikei&lt;/Gathering&gt;
     ///   &lt;Grade ID="Standard" ProductID="1001" NeedActivation="true" /&gt;
@@ -36,6 +36,7 @@ namespace Obtato.IxroTo.BizLogic.ModuleDef
             this.ApplicationRegkey = (string)root.Attribute("ApplicationRegkey");
             this.ApplicationUserRegkey = (string)root.Attribute("ApplicationUserRegkey");
             this.compatibleOS = (string)root.Attribute("CompatibleOS");
+            this.ReleaseDate = (DateTime?)root.Attribute("ReleaseDate");
             this.GatheringCategory = root.Elements("Gathering").Select(e => e.Value.Trim()).ToList();
             this.grades = root.Elements("Grade").Select(e => new GradeDefInfo(
                 (Grades)Enum.Parse(typeof(Grades), (string)e.Attribute("ID")),
@@ -61,11 +62,20 @@ namespace Obtato.IxroTo.BizLogic.ModuleDef
 
         public uint MajorVersion { get; private set; }
 
+        /// <summary>製品の世代 (メジャーバージョンと同じ値)</summary>
+        public int Generation
+        {
+            get { return (int)this.MajorVersion; }
+        }
+
         /// <summary>製品の HKEY_LOCAL_MACHINE のキー</summary>
         public string ApplicationRegkey { get; private set; }
 
         /// <summary>製品の HKEY_CURRENT_USER のキー</summary>
         public string ApplicationUserRegkey { get; private set; }
+
+        /// <summary>製品の提供日 (PC の日付がこれより前なら日付が正しくない。指定がなければ null)</summary>
+        public DateTime? ReleaseDate { get; private set; }
 
         /// <summary>導入済みモジュールを集めるたばねカテゴリ</summary>
         public List<string> GatheringCategory { get; private set; }

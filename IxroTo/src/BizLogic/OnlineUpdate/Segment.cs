@@ -76,6 +76,12 @@ namespace Obtato.IxroTo.BizLogic.OnlineUpdate
             return mine < 0 ? this.code : string.Join(",", IppanOrder.Skip(mine));
         }
 
+        /// <summary>区分 (一般の A/B/C、パートナーの E、それ以外)</summary>
+        public Def.UserSegmentGroup Group
+        {
+            get { return GroupOf(this.code) == "Ippan" ? Def.UserSegmentGroup.Ippan : this.code == "E" ? Def.UserSegmentGroup.Pap : Def.UserSegmentGroup.Other; }
+        }
+
         public override string ToString()
         {
             return this.code;

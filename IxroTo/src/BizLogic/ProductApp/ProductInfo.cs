@@ -58,6 +58,42 @@ namespace Obtato.IxroTo.BizLogic.ProductApp
             get { return Path.Combine(this.licenseDirectory, LicenseFileName); }
         }
 
+        /// <summary>製品名 (実行ファイルのバージョン情報の製品名)</summary>
+        public string Caption
+        {
+            get { return FileVersionInfo.GetVersionInfo(this.ModulePath).ProductName; }
+        }
+
+        /// <summary>製品の定義を読み直します。登録と認証の状態は問い合わせのたびに管理ファイルから読みます。</summary>
+        public void Reload()
+        {
+            this.ModuleDefInfo = ModuleDefInfo.Load(this.ModulePath);
+        }
+
+        /// <summary>製品の使用を始める前に、登録と認証の管理ファイルがあることを確かめます。なければ作ります。</summary>
+        public void StartupProduct()
+        {
+            bool isCreated;
+            StartupProduct(out isCreated);
+        }
+
+        /// <param name="isCreateActivationInfo">管理ファイルをここで作ったとき true (まだ認証されたことがない)</param>
+        public void StartupProduct(out bool isCreateActivationInfo)
+        {
+            isCreateActivationInfo = !File.Exists(this.LicenseFilePath);
+            if (isCreateActivationInfo)
+            {
+                new LicenseInfoFile().Write(this.LicenseFilePath);
+            }
+        }
+
+        /// <summary>ライセンスの契約期間の状態を返します。</summary>
+        public AgreementTermInfo GetAgreementTermInfo()
+        {
+            var license = LicenseInfoFile.Read(this.LicenseFilePath);
+            return AgreementTermInfo.Create(license.IsActivated, license.ContractStartDate, license.ContractEndDate, license.LicenseState, DateTime.Today);
+        }
+
         /// <summary>実行ファイルのファイルバージョンを返します。</summary>
         public Version GetProductFileVersion()
         {

@@ -34,6 +34,10 @@ namespace Obtato.IxroTo.BizLogic.Registration
         [DataMember]
         public ulong Sequence { get; internal set; }
 
+        /// <summary>この番号で使えるライセンス数</summary>
+        [DataMember]
+        public uint LicenseCount { get; internal set; }
+
         /// <summary>登録済みユーザー向けの番号かどうか</summary>
         [DataMember]
         public bool ForRegistedUser { get; internal set; }
