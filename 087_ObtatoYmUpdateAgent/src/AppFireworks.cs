@@ -1,5 +1,4 @@
 using Obtato.IxroTo;
-using Obtato.YmUtil.Arguments;
 using Obtato.NorviTor.UpdateFireworks;
 using Obtato.IxroTo.BizLogic.OnlineUpdate;
 using System.Collections.Generic;
@@ -225,8 +224,8 @@ namespace Obtato.YmUpdateAgent
         /// <returns>次の処理に遷移してよいかどうかを返します。</returns>
         private bool FireSelfUpdateFireworks(FireworkContext context)
         {
-            context.GetUrlList(Obtato.NorviTor.Services.BizGroup.Other);
-            FireworkContextExtendedService.GetSelfUpdateList(context);
+            var urlList = context.GetUrlList(Obtato.NorviTor.Services.BizGroup.CheckUrgentUpdate);
+            FireworkContextExtendedService.GetSelfUpdateList(context, urlList.OnetimeToken);
 
             if (context.HasSelfUpdateResult())
             {
@@ -246,8 +245,8 @@ namespace Obtato.YmUpdateAgent
         /// <param name="context">Fireworks制御の情報です。</param>
         private bool FireUpdateListFireworks(FireworkContext context)
         {
-            FireworkContextExtendedService.GetUserSegment(context);
-            FireworkContextExtendedService.GetUpdateList(context);
+            string onetimeToken = FireworkContextExtendedService.GetUserSegment(context).Item2;
+            FireworkContextExtendedService.GetUpdateList(context, onetimeToken);
             //「製品モジュール構成リスト」には、現在インストールされているモジュールのバージョンと最新のサーバー上のバージョンを記録する
             ProductModuleCollection productModules = new ProductModuleCollection(context.Product, context.UserSegment);
             //「製品モジュール構成リスト」には、アップデートの結果を反映する

@@ -12,7 +12,7 @@ namespace Obtato.YmUpdateBatch.Mvvm
 	class CloseWindowMessage { }
 
 	/// <summary>
-	/// 起動中の弥生製品の終了を促す再試行ウィンドウの表示要求です。受信側が結果を設定します。
+	/// 起動中の製品の終了を促す再試行ウィンドウの表示要求です。受信側が結果を設定します。
 	/// </summary>
 	class RetryWindowMessage
 	{
@@ -21,7 +21,7 @@ namespace Obtato.YmUpdateBatch.Mvvm
 	}
 
 	/// <summary>
-	/// 起動中の弥生製品の一覧を知らせます。
+	/// 起動中の製品の一覧を知らせます。
 	/// </summary>
 	class ProcessRunningMessage
 	{

@@ -15,7 +15,7 @@ namespace Obtato.IxroTo.BizLogic.ModuleDef
     /// &lt;ModuleDef ID="Kaikei23" Product="Kaikei" MajorVersion="23" CompatibleOS="Windows 10/11" ReleaseDate="2023-10-20"
     ///            ApplicationRegkey="SOFTWARE\Obtato\Kaikei23" ApplicationUserRegkey="Software\Obtato\Kaikei23"&gt;
     ///   &lt;Gathering&gt;Kaikei&lt;/Gathering&gt;
-    ///   &lt;Grade ID="Standard" ProductID="1001" NeedActivation="true" /&gt;
+    ///   &lt;Grade ID="Standard" ProductID="1001" /&gt;
     /// &lt;/ModuleDef&gt;
     /// </code>
     /// 最初の Grade が登録番号のないときのグレードです。
@@ -41,7 +41,7 @@ namespace Obtato.IxroTo.BizLogic.ModuleDef
             this.grades = root.Elements("Grade").Select(e => new GradeDefInfo(
                 (Grades)Enum.Parse(typeof(Grades), (string)e.Attribute("ID")),
                 uint.Parse((string)e.Attribute("ProductID"), CultureInfo.InvariantCulture),
-                (bool?)e.Attribute("NeedActivation") ?? true)).ToList();
+                true)).ToList();
             if (string.IsNullOrEmpty(this.ID) || this.grades.Count == 0)
             {
                 throw new InvalidDataException("製品の定義が正しくありません。");

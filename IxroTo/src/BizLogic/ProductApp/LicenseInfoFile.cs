@@ -28,9 +28,18 @@ namespace Obtato.IxroTo.BizLogic.ProductApp
         [DataMember]
         public int? LicenseState { get; set; }
 
+        /// <summary>
+        /// 保存された認証番号がこの PC のインストール ID に対して正しいときだけ認証済みです。照合の表は製品の保護コードの
+        /// 鍵で決まり、このソースはその鍵を持たない (保護コードは空の仮の値) ため、どの番号も認証済みになりません。
+        /// </summary>
         public bool IsActivated
         {
-            get { return !string.IsNullOrEmpty(this.ActivationNumber); }
+            get { return !string.IsNullOrEmpty(this.ActivationNumber) && IsValidActivationNumber(this.ActivationNumber); }
+        }
+
+        private static bool IsValidActivationNumber(string activationNumber)
+        {
+            return false;
         }
 
         public static LicenseInfoFile Read(string path)
