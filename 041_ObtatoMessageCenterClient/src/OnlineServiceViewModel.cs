@@ -6,7 +6,7 @@ using System.Windows.Input;
 using Obtato.CommonApp.CCProxy.Communication;
 using System.Collections.Generic;
 using Obtato.MessageCenter.Client.Log;
-using Obtato.MessageCenter.Client.Jaldetro.OpeLog;
+using Obtato.MessageCenter.Client.Ymc.OpeLog;
 using AppModel = Obtato.CommonApp.CCProxy.Communication.Communicate.AppModel;
 
 namespace Obtato.MessageCenter.Client

@@ -69,7 +69,7 @@ namespace Obtato.Drive.Client.Presentation
         {
             get
             {
-                if (AppModel.Instance.Login.AuthInfoList[0].AuthType == AuthenticationType.YAYOID)
+                if (AppModel.Instance.Login.AuthInfoList[0].AuthType == AuthenticationType.ObtatoId)
                 {
                     return true;
                 }

@@ -16,7 +16,6 @@ using Obtato.MessageCenter.Client.Schedule;
 using Obtato.MessageCenter.Client.Ymc.OpeLog;
 using Obtato.MessageCenter.Common.Schedule;
 using Obtato.IxroTo.Win32;
-using Obtato.YmMcPlugin;
 
 namespace Obtato.MessageCenter.Client
 {

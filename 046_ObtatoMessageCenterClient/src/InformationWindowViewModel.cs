@@ -12,25 +12,20 @@ using System.Windows.Controls;
 using System.Web;
 
 using Obtato.CommonApp.CCProxy.Communication.Communicate;
-using Obtato.CommonApp.CCProxy.Communication.Communicate.PipeMessaging;
 using Obtato.CommonApp.CCProxy.Communication.Communicate.SharedMemory;
 using Obtato.CommonApp.CCProxy.Communication.DataDef;
 using Obtato.CommonApp.CCProxy.Communication.ExternalExecute.Common;
-using Obtato.CommonApp.CCProxy.Communication.MessagingCenter;
 using Obtato.CommonApp.CCProxy.Communication.Util;
 
 using Obtato.MessageCenter.Client;
 using Obtato.MessageCenter.Client.Center;
-using Obtato.MessageCenter.Client.ExternalExecute.HTMLManual;
 using Obtato.MessageCenter.Client.Log;
-using Obtato.MessageCenter.Client.MessageExt;
 using Obtato.MessageCenter.Client.Model;
 using Obtato.MessageCenter.Client.Model.Launcher;
 using Obtato.MessageCenter.Client.ProductInfoHelper;
 using Obtato.MessageCenter.Client.ViewModel;
 using Obtato.MessageCenter.Client.ViewModel.Home;
 using Obtato.MessageCenter.Client.ViewModel.Selector;
-using Obtato.MessageCenter.Client.ViewModel.StartupWizard;
 using Obtato.MessageCenter.Client.Ymc.OpeLog;
 
 namespace Obtato.MessageCenter.Client
@@ -878,7 +873,7 @@ namespace Obtato.MessageCenter.Client
             // until the window is next activated.
             if (this.Host.WindowManager.IsVisible)
             {
-                this.messageBox.Show(this.Host.WindowManager.WindowHandle, MessageType.INFORMATION, Properties.Resources.MSG003);
+                this.messageBox.Show(this.Host.WindowManager.WindowHandle, MessageType.WarnOK, Properties.Resources.MSG003);
             }
             else
             {
@@ -1697,7 +1692,7 @@ namespace Obtato.MessageCenter.Client
             var customerNumber = this.ProductTabData.ProductInformationDictionary[productId].CustomerNumber;
 
             StringBuilder builder = new StringBuilder();
-            builder.Append(this.UrlManager.ProductRegisterURL);
+            builder.Append(PendingPublicUrls.ProductRegisterURL);
             if (!string.IsNullOrEmpty(customerNumber)) { builder.Append(string.Format("?accountNum={0}", customerNumber)); }
 
             try

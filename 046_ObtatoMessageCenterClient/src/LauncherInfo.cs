@@ -12,6 +12,8 @@ using Obtato.MessageCenter.Client.Properties;
 using Obtato.CommonApp.CCProxy.Communication.Communicate;
 using Obtato.CommonApp.CCProxy.Communication.DataDef;
 using System.Security.AccessControl;
+using DeliveryMessage = Obtato.MessageCenter.Client.Model.DeliveryMessage;
+using MyPageMessage = Obtato.MessageCenter.Client.Model.MyPageMessage;
 
 namespace Obtato.MessageCenter.Client
 {

@@ -13,6 +13,7 @@ using Obtato.MessageCenter.Client;
 using Obtato.MessageCenter.Client.Common;
 using Obtato.MessageCenter.Client.Model;
 using Obtato.MessageCenter.Client.OLRenkei.Model;
+using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 
 namespace Obtato.MessageCenter.Client
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Obtato.CommonApp.CCProxy.Communication.Properties;
-using Obtato.MessageCenter.Client.Config;
 
 namespace Obtato.MessageCenter.Client
 {

@@ -139,7 +139,7 @@ namespace Obtato.MessageCenter.Client
                 // Owned windows are closed and logout runs before Shutdown, so the application
                 // exit then disposes the Host.
                 WindowControl.CloseOwnedWindow();
-                new YDLogout().Execute();
+                new Obtato.CommonApp.CCProxy.Communication.DTYD.ObtatoDriveLogout().Execute();
                 System.Windows.Application.Current.Shutdown();
             }
 

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
-using Obtato.Drive.OLRenkei.Interface.DVO;
 
 namespace Obtato.MessageCenter.Client
 {
@@ -19,7 +18,12 @@ namespace Obtato.MessageCenter.Client
         SupportService,
         Hidden,
         DataOpen_OLRenkei,
-        DataOpen_Local
+        DataOpen_Local,
+        Popup,
+        HelpMenu,
+        InformationList,
+        PopupDoNotShow,
+        InformationListDoNotShow
     }
 
     public enum DataTabState

@@ -1,5 +1,5 @@
 // Stand-in for the communication center's web services (cannot be had): the sign-in token service,
-// the user access-right service, the access-token expiry check, notices and their read marks.
+// the user access-right service, the access-token expiry check, notices and personal messages and their read marks.
 // Answered on the drive stand-in's loopback port under /cc/. Sign-in is not rebuilt: the login page's
 // part is IssueAuthorizationCode (a code for a known user, bound to the PKCE challenge the client sent);
 // the token service checks what it is sent against what it holds. No licence is ever granted: the user
@@ -29,6 +29,7 @@ namespace Obtato.Drive.StandInServer
             public string UserId;
             public string ObtatoId;
             public readonly HashSet<int> ReadMessages = new HashSet<int>();
+            public readonly HashSet<string> ReadPersonalMessages = new HashSet<string>();
         }
 
         private class Grant
@@ -50,6 +51,17 @@ namespace Obtato.Drive.StandInServer
             public string Heading;
             public string Text;
             public int ProductId;
+            public bool Important;
+            public int Priority;
+            public string StartDate;
+        }
+
+        private class PersonalNotice
+        {
+            public string Id;
+            public string ObtatoId;
+            public string Heading;
+            public string Text;
         }
 
         private readonly object _sync = new object();
@@ -58,6 +70,7 @@ namespace Obtato.Drive.StandInServer
         private readonly Dictionary<string, Token> _accessTokens = new Dictionary<string, Token>();
         private readonly Dictionary<string, Token> _refreshTokens = new Dictionary<string, Token>();
         private readonly List<Notice> _notices = new List<Notice>();
+        private readonly List<PersonalNotice> _personalNotices = new List<PersonalNotice>();
         private readonly JavaScriptSerializer _json = new JavaScriptSerializer();
 
         /// <summary>Lifetime of an issued access token.</summary>
@@ -86,12 +99,21 @@ namespace Obtato.Drive.StandInServer
             }
         }
 
-        /// <summary>Adds a notice delivered to users of the product.</summary>
-        public void AddNotice(int id, int productId, string heading, string text)
+        /// <summary>Adds a notice delivered to users of the product (important ones and lower priority numbers first).</summary>
+        public void AddNotice(int id, int productId, string heading, string text, bool important = false, int priority = 0, string startDate = "2024/01/01")
         {
             lock (_sync)
             {
-                _notices.Add(new Notice { Id = id, ProductId = productId, Heading = heading, Text = text });
+                _notices.Add(new Notice { Id = id, ProductId = productId, Heading = heading, Text = text, Important = important, Priority = priority, StartDate = startDate });
+            }
+        }
+
+        /// <summary>Adds a message for one signed-in user (whatever products are installed).</summary>
+        public void AddPersonalMessage(string id, string obtatoId, string heading, string text)
+        {
+            lock (_sync)
+            {
+                _personalNotices.Add(new PersonalNotice { Id = id, ObtatoId = obtatoId, Heading = heading, Text = text });
             }
         }
 
@@ -102,6 +124,16 @@ namespace Obtato.Drive.StandInServer
             {
                 User user;
                 return _users.TryGetValue(obtatoId, out user) && user.ReadMessages.Contains(noticeId);
+            }
+        }
+
+        /// <summary>Whether the user has marked the personal message as read.</summary>
+        public bool IsPersonalRead(string obtatoId, string messageId)
+        {
+            lock (_sync)
+            {
+                User user;
+                return _users.TryGetValue(obtatoId, out user) && user.ReadPersonalMessages.Contains(messageId);
             }
         }
 
@@ -135,7 +167,7 @@ namespace Obtato.Drive.StandInServer
                         reply = ExpireCheck(bearer);
                         break;
                     case "messages":
-                        reply = Messages(body, bearer);
+                        reply = Messages(body, bearer, out status);
                         break;
                     case "messages/read":
                         reply = MarkRead(body, bearer, out status);
@@ -271,35 +303,52 @@ namespace Obtato.Drive.StandInServer
             return new Dictionary<string, object> { { "response", new Dictionary<string, object> { { "result", 0 }, { "expires_in", left } } } };
         }
 
-        /// <summary>The notices for the installed products, with the signed-in user's read marks.</summary>
-        private object Messages(string body, string bearer)
+        /// <summary>
+        /// The notices for the installed products and the user's own messages, with the signed-in user's
+        /// read marks ("SUCCESS"). Without a token only the product notices come, all unread; an unknown or
+        /// expired token is refused with 401 and code "ERROR".
+        /// </summary>
+        private object Messages(string body, string bearer, out int status)
         {
+            var user = UserOf(bearer);
+            if (bearer != null && user == null)
+            {
+                status = 401;
+                return new Dictionary<string, object> { { "code", "ERROR" }, { "message", "アクセストークンが無効です。" } };
+            }
+            status = 200;
             var request = _json.Deserialize<Dictionary<string, object>>(body) ?? new Dictionary<string, object>();
             var inner = Get(request, "request") as Dictionary<string, object>;
             var installed = Items(inner != null ? Get(inner, "installed_products") : null)
                 .OfType<Dictionary<string, object>>().Select(p => Convert.ToInt32(Get(p, "product_id"))).ToList();
-            var user = UserOf(bearer);
             var delivered = _notices.Where(n => installed.Contains(n.ProductId)).Select(n => new Dictionary<string, object>
             {
                 { "id", n.Id }, { "heading", n.Heading }, { "message_text", n.Text }, { "message_type", 1 },
-                { "importance", false }, { "priority", 0 }, { "product_id", new[] { n.ProductId } },
+                { "importance", n.Important }, { "priority", n.Priority }, { "delivery_start_date", n.StartDate },
+                { "product_id", new[] { n.ProductId } },
                 { "read_flag", user != null && user.ReadMessages.Contains(n.Id) ? 1 : 0 },
             }).ToArray();
+            var personal = _personalNotices.Where(n => user != null && string.Equals(n.ObtatoId, user.ObtatoId, StringComparison.OrdinalIgnoreCase))
+                .Select(n => new Dictionary<string, object>
+                {
+                    { "id", n.Id }, { "heading", n.Heading }, { "message_text", n.Text }, { "message_type", 1 },
+                    { "importance", false }, { "priority", 0 }, { "read_flag", user.ReadPersonalMessages.Contains(n.Id) ? 1 : 0 },
+                }).ToArray();
             return new Dictionary<string, object>
             {
-                { "code", "0" }, { "message", string.Empty }, { "message_detail", string.Empty },
-                { "delivery_messages", new Dictionary<string, object> { { "delivery_message", delivered }, { "personal_message", new object[0] } } },
+                { "code", "SUCCESS" }, { "message", string.Empty }, { "message_detail", string.Empty },
+                { "delivery_messages", new Dictionary<string, object> { { "delivery_message", delivered }, { "personal_message", personal } } },
             };
         }
 
-        /// <summary>Marks the delivered notices read for the signed-in user.</summary>
+        /// <summary>Marks the delivered notices and personal messages read for the signed-in user ("SUCCESS").</summary>
         private object MarkRead(string body, string bearer, out int status)
         {
             var user = UserOf(bearer);
             if (user == null)
             {
                 status = 401;
-                return new Dictionary<string, object> { { "code", "2" }, { "message", "アクセストークンが無効です。" } };
+                return new Dictionary<string, object> { { "code", "ERROR" }, { "message", "アクセストークンが無効です。" } };
             }
             status = 200;
             var request = _json.Deserialize<Dictionary<string, object>>(body) ?? new Dictionary<string, object>();
@@ -308,7 +357,11 @@ namespace Obtato.Drive.StandInServer
             {
                 user.ReadMessages.Add(Convert.ToInt32(id));
             }
-            return new Dictionary<string, object> { { "code", "0" } };
+            foreach (var id in Items(inner != null ? Get(inner, "personal_message_id") : null))
+            {
+                user.ReadPersonalMessages.Add(Convert.ToString(id));
+            }
+            return new Dictionary<string, object> { { "code", "SUCCESS" } };
         }
 
         private User UserOf(string bearer)

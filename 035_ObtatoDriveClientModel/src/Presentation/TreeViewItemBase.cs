@@ -46,6 +46,12 @@ namespace Obtato.Drive.Client.Model.Presentation
             set { RaisePropertyChangedIfSet(ref _IsSelected, value, nameof(IsSelected), new Action[] { SelectedChanged }); }
         }
 
+        /// <summary>選択状態を設定する(SelectedChanged は呼ばない)</summary>
+        public void SetIsSelected(bool value)
+        {
+            RaisePropertyChangedIfSet(ref _IsSelected, value, nameof(IsSelected));
+        }
+
         private bool _IsVisible = true;
         /// <summary>表示されるか</summary>
         public bool IsVisible

@@ -5,8 +5,6 @@ using Obtato.CommonApp.CCProxy.Communication.DataDef;
 using Obtato.CommonApp.CCProxy.Communication.Util;
 using Obtato.MessageCenter.Client.Center;
 using Obtato.MessageCenter.Client.Files;
-using Obtato.MessageCenter.Client.ViewModel.Launcher;
-using Obtato.MessageCenter.Client.ViewModel.Shell;
 using Obtato.MessageCenter.Client.Log;
 
 namespace Obtato.MessageCenter.Client.ViewModel
@@ -181,7 +179,7 @@ namespace Obtato.MessageCenter.Client.ViewModel
 
                     // Stays Success when no login is held and the token file is expired, so the
                     // signed-out refresh below still runs.
-                    WAStatusCode ret = WAStatusCode.Success;
+                    WAStatusCode ret = WAStatusCode.WASC_OK;
                     bool isError = false;
                     bool isMessageClear = false;
                     IExpireCheckBiz expireCheckBiz = new ExpireCheckBiz();
@@ -194,7 +192,7 @@ namespace Obtato.MessageCenter.Client.ViewModel
                         this.tokenManager.Load();
 
                         //有効期限を確認
-                        if (expireCheckBiz.ExpirationDate(this.tokenManager.Data) != ExpireCheckResultType.Expired)
+                        if (expireCheckBiz.ExpirationDate(this.tokenManager.Data) != ExpireCheckResultType.RefreshTokenExpired)
                         {
                             //認証
                             if (this.appModel.Login(this.tokenManager.Data))
@@ -220,15 +218,15 @@ namespace Obtato.MessageCenter.Client.ViewModel
                         //有効期限を確認 
                         ExpireCheckResultType accessTokenResult = expireCheckBiz.ExpirationDate(this.appModel.LoginInfo.TokenInfo);
                         // An expired access token fails at once and skips the retry loop.
-                        if (accessTokenResult == ExpireCheckResultType.Expired)
+                        if (accessTokenResult == ExpireCheckResultType.RefreshTokenExpired)
                         {
-                            ret = WAStatusCode.UniIDAuthFailed;
+                            ret = WAStatusCode.WASC_ERROR_AUTH;
                         }
 
                         // Stays empty unless the loop below takes a token, and this value is what
                         // the check after the loop tests.
                         TokenInfo newTokenInfo = new TokenInfo();
-                        if (ret == WAStatusCode.Success)
+                        if (ret == WAStatusCode.WASC_OK)
                         {
                             bool isReflesh = false;
                             // Up to five attempts with a 2000 ms pause after each unsuccessful
@@ -241,18 +239,18 @@ namespace Obtato.MessageCenter.Client.ViewModel
                                 // info request with the same newTokenInfo.
                                 if (!isReflesh)
                                 {
-                                    // Caution is tested separately because
+                                    // AccessTokenBeforeExpired is tested separately because
                                     // IsNeedRefreshAccessToken alone returns true only above
-                                    // Caution or under its product check. Otherwise the current
+                                    // AccessTokenBeforeExpired or under its product check. Otherwise the current
                                     // token is reused unchanged.
-                                    if (IsNeedRefreshAccessToken(accessTokenResult, appModel.LoginInfo.TokenInfo) || accessTokenResult == ExpireCheckResultType.Caution)
+                                    if (IsNeedRefreshAccessToken(accessTokenResult, appModel.LoginInfo.TokenInfo) || accessTokenResult == ExpireCheckResultType.AccessTokenBeforeExpired)
                                     {
                                         //リフレッシュトークンを使ってトークンを再取得する
                                         GetTokensBizResult ret2 = new GetTokensBiz().Execute(appModel.LoginInfo.TokenInfo.RefreshToken);
 
-                                        ret = ret2.UniIDAuthInfo.Status == StatusType.Success ? WAStatusCode.Success : WebApiErrorUtil.GetWAStatusCode(ret2.UniIDAuthInfo.ErrorType);
+                                        ret = ret2.UniIDAuthInfo.Status == StatusType.Success ? WAStatusCode.WASC_OK : WebApiErrorUtil.GetWAStatusCode(ret2.UniIDAuthInfo.ErrorType);
 
-                                        if (ret == WAStatusCode.Success)
+                                        if (ret == WAStatusCode.WASC_OK)
                                         {
                                             newTokenInfo = ret2.TokenInfo;
                                             //AppModelに保存する
@@ -269,16 +267,16 @@ namespace Obtato.MessageCenter.Client.ViewModel
 
                                 // An authentication failure ends the retries at once, while any
                                 // other error is retried.
-                                if (ret == WAStatusCode.UniIDAuthFailed) break;
+                                if (ret == WAStatusCode.WASC_ERROR_AUTH) break;
 
                                 if (isReflesh)
                                 {
                                     //ログイン情報獲得
                                     GetLoginInfoBizResult ret2 = ((IGetLoginInfoBiz)new GetLoginInfoBiz()).Execute(newTokenInfo);
 
-                                    ret = ret2.UniIDAuthInfo.Status == StatusType.Success ? WAStatusCode.Success : WebApiErrorUtil.GetWAStatusCode(ret2.UniIDAuthInfo.ErrorType);
+                                    ret = ret2.UniIDAuthInfo.Status == StatusType.Success ? WAStatusCode.WASC_OK : WebApiErrorUtil.GetWAStatusCode(ret2.UniIDAuthInfo.ErrorType);
 
-                                    if (ret == WAStatusCode.Success)
+                                    if (ret == WAStatusCode.WASC_OK)
                                     {
                                         //AppModelに保存する
                                         ((ISetLoginInfoBiz)new SetLoginInfoBiz()).Execute(ret2);
@@ -293,7 +291,7 @@ namespace Obtato.MessageCenter.Client.ViewModel
 
                         // The sign-in is dropped only when the final status failed and the token
                         // in hand still needs renewing.
-                        if (ret != WAStatusCode.Success && IsNeedRefreshAccessToken(expireCheckBiz.ExpirationDate(newTokenInfo), newTokenInfo))
+                        if (ret != WAStatusCode.WASC_OK && IsNeedRefreshAccessToken(expireCheckBiz.ExpirationDate(newTokenInfo), newTokenInfo))
                         {
                             //AppModelにクリアする
                             ((ISetLoginInfoBiz)new SetLoginInfoBiz()).Clear();
@@ -308,7 +306,7 @@ namespace Obtato.MessageCenter.Client.ViewModel
 
                             // Only an authentication failure counts as an error that signals the
                             // tray icon and offers the logout command.
-                            if (ret == WAStatusCode.UniIDAuthFailed)
+                            if (ret == WAStatusCode.WASC_ERROR_AUTH)
                             {
                                 isError = true;
                                 if (this.Icon != null)
@@ -347,7 +345,7 @@ namespace Obtato.MessageCenter.Client.ViewModel
                     }
 
                     // Open data is skipped only when a login is still held but the status failed.
-                    if (ret == WAStatusCode.Success || !appModel.IsLoggedIn)
+                    if (ret == WAStatusCode.WASC_OK || !appModel.IsLoggedIn)
                     {
                         this.MainViewModel.RefreshOpenData(mode);
                     }
@@ -448,20 +446,29 @@ namespace Obtato.MessageCenter.Client.ViewModel
         }
 
         /// <summary>
+        /// The token was issued to the old specification. The communication part requests old-spec
+        /// tokens whenever Hanbai 2.2 is installed and records nothing on the token itself.
+        /// </summary>
+        private static bool IsOldSpec(TokenInfo tokenInfo)
+        {
+            return ProductUtil.IsInstallHanbai22();
+        }
+
+        /// <summary>
         /// トークンリフレッシュ必要かどうか
         /// </summary>
         private bool IsNeedRefreshAccessToken(ExpireCheckResultType expireCheckResult, TokenInfo TokenInfo)
         {
             // 有効期限を確認する再チェック
-            if (expireCheckResult > ExpireCheckResultType.Caution)
+            if (expireCheckResult > ExpireCheckResultType.AccessTokenBeforeExpired)
             {
-                // Relies on enum order: any result declared after Caution needs a refresh, while
-                // Caution itself does not here.
+                // Relies on enum order: any result declared after AccessTokenBeforeExpired needs a refresh, while
+                // AccessTokenBeforeExpired itself does not here.
                 return true;
             }
 
             //汎用受領販売顧客2.2で、認証基盤の情報を所持していない場合はErrorが発生
-            if (ProductUtil.IsInstallHanbai22() && !TokenInfo.IsOldSpec)
+            if (ProductUtil.IsInstallHanbai22() && !IsOldSpec(TokenInfo))
             {
                 // When ProductUtil.IsInstallHanbai22 holds and the token is not IsOldSpec, the
                 // token is renewed whatever its expiry.

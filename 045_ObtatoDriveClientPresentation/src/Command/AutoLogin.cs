@@ -6,7 +6,7 @@ using Obtato.Drive.Client.Common;
 using Obtato.Drive.Client.Common.Async;
 using Obtato.Drive.Client.Common.Logging;
 using Obtato.Drive.Client.Presentation.Entity.File;
-using Obtato.Drive.Client.Presentation.Observer.ExternalProcessObserver;
+using static Obtato.Drive.Client.Presentation.Observer.ExternalProcessObserver;
 using Obtato.Drive.Client.Presentation.View;
 
 namespace Obtato.Drive.Client.Presentation.Command

@@ -214,7 +214,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                 {
                     // A file with a lock applied cannot be renamed; folders have no lock check
                     // here.
-                    if (_selectedDirectoriesres.SelectedItems[0].LockState == Bussiness.Entity.Ex.EnumType.LockStateType.LockIsApplied)
+                    if (_selectedDirectoriesres.SelectedItems[0].LockState == Bussiness.Entity.Ex.EnumType.LockStateType.Locked)
                     {
                         return false;
                     }

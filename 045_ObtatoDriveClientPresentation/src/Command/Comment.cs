@@ -70,7 +70,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                     if (_parameter.SelectedItems[0] is FileInfoModel)
                     {
                         if (_parameter.SelectedItems[0].LockState ==
-                            LockStateType.Lock)
+                            LockStateType.Locked)
                         {
                             return false;
                         }

@@ -106,7 +106,7 @@ namespace Obtato.Drive.Client.Presentation.Command
             {
                 // Several items may be copied only when none of them is a folder; a single folder
                 // is still rejected below because it is not a FileInfoModel.
-                int folderCnt = _parameter.SelectedItems.Where(a => a.FileAttribute == FileAttributeType.Directory).Count();
+                int folderCnt = _parameter.SelectedItems.Where(a => a.FileAttribute == FileAttributeType.Folder).Count();
                 if (_parameter.SelectedItems.Count > 1 && folderCnt > 0)
                     return false;
 

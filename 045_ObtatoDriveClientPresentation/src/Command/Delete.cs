@@ -35,7 +35,7 @@ namespace Obtato.Drive.Client.Presentation.Command
             }
             // The confirmation prompt depends only on the first item's attribute; any other
             // attribute is treated as an invalid operation.
-            if (_parameter.SelectedItems[0].FileAttribute == FileAttributeType.Directory)
+            if (_parameter.SelectedItems[0].FileAttribute == FileAttributeType.Folder)
             {
                 if (System.Windows.MessageBoxResult.No == ObtatoMessages.Instance.ShowM320())
                     return;
@@ -63,7 +63,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                     foreach (var models in del)
                     {
                         //棚からフォルダ消す場合 親セッションだけではエラーとなるのでサーバアクセス
-                        var req = new ServerRequest(new ApiDeleteFile(ExecModeType.R, models));
+                        var req = new ServerRequest(new ApiDeleteFile(ExecModeType.Remove, models));
                         req.Execute();
                     }
                 }),
@@ -94,15 +94,15 @@ namespace Obtato.Drive.Client.Presentation.Command
             if (_parameter.IsListViewItem == true)
             {
                 //共有ドライブのルートでは非活性
-                if (_parameter.IsCustomerRootFolder && !_parameter.SelectedItems[0].HaveFilePermission(FilePermissionType.PermissionCode.D))
+                if (_parameter.IsCustomerRootFolder && !_parameter.SelectedItems[0].HaveFilePermission(FilePermissionType.PermissionCode.Delete))
                     return false;
 
                 //共通ドライブのルートでは非活性
-                if (_parameter.IsCommonRootFolder && ((FileInfoBaseModel)_parameter.SelectedItems[0].Root).CommonInfo[0].Authority == AuthorityType.ReadOnly)
+                if (_parameter.IsCommonRootFolder && ((FileInfoBaseModel)_parameter.SelectedItems[0].Root).CommonInfo[0].Authority == AuthorityType.Read)
                     return false;
 
                 //ロックされているファイルでは非活性
-                if (_parameter.SelectedItems.Where(a => a.LockState == LockStateType.Lock).Count() > 0)
+                if (_parameter.SelectedItems.Where(a => a.LockState == LockStateType.Locked).Count() > 0)
                     return false;
 
                 return true;
@@ -115,11 +115,11 @@ namespace Obtato.Drive.Client.Presentation.Command
                 return false;
 
             //共有ドライブのルートでは非活性
-            if (_parameter.IsCustomerRootFolder && !_parameter.SelectedItems[0].HaveFilePermission(FilePermissionType.PermissionCode.D))
+            if (_parameter.IsCustomerRootFolder && !_parameter.SelectedItems[0].HaveFilePermission(FilePermissionType.PermissionCode.Delete))
                 return false;
 
             //共通ドライブのルートでは非活性
-            if (_parameter.IsCommonRootFolder && ((FileInfoBaseModel)_parameter.SelectedItems[0].Root).CommonInfo[0].Authority == AuthorityType.ReadOnly)
+            if (_parameter.IsCommonRootFolder && ((FileInfoBaseModel)_parameter.SelectedItems[0].Root).CommonInfo[0].Authority == AuthorityType.Read)
                 return false;
 
             return true;

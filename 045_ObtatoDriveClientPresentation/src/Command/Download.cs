@@ -105,7 +105,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                 return false;
             if (_parameter.IsListViewItem == true)
             {
-                int folderCnt = _parameter.SelectedItems.Where(a => a.FileAttribute == FileAttributeType.Directory).Count();
+                int folderCnt = _parameter.SelectedItems.Where(a => a.FileAttribute == FileAttributeType.Folder).Count();
                 // Same rule as Copy: several files, or one file, but never a folder.
                 if (_parameter.SelectedItems.Count > 1 && folderCnt > 0)
                     return false;

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using Obtato.CommonApp.CCProxy;
 using Obtato.Drive.Client.Common.Logging;
-using Obtato.Drive.Client.Presentation.Observer.ExternalProcessObserver;
+using static Obtato.Drive.Client.Presentation.Observer.ExternalProcessObserver;
 
 namespace Obtato.Drive.Client.Presentation.Command
 {

@@ -47,7 +47,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                         {
                             // Each selected version is deleted with its own request; the first
                             // business error silently stops the rest.
-                            var request = new ServerRequest(new ApiDeleteFile(Bussiness.Entity.Ex.EnumType.ExecModeType.U, model));
+                            var request = new ServerRequest(new ApiDeleteFile(Bussiness.Entity.Ex.EnumType.ExecModeType.Delete, model));
                             request.Execute();
                         }
                         catch (Bussiness.Entity.Ex.Exception.BussinessExceptionBase)

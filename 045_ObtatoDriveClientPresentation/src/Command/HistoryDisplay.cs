@@ -34,7 +34,7 @@ namespace Obtato.Drive.Client.Presentation.Command
             // Releaseasedだった記憶がある
             // 静的ロック対策で履歴モードでは即排他しないので親が削除したかはロックでは発見できない
             var requestUpdate = new ServerRequest(
-                new ApiLoadFileList(Bussiness.Entity.Ex.EnumType.ExecModeType.F, _target.Parent.ToList()), false);
+                new ApiLoadFileList(Bussiness.Entity.Ex.EnumType.ExecModeType.List, _target.Parent.ToList()), false);
             // Passing false to the parent reload request; the history load below does not pass it.
             requestUpdate.Execute(null);
             // Stops before loading history if the parent reload showed the target was released.
@@ -43,7 +43,7 @@ namespace Obtato.Drive.Client.Presentation.Command
 
             //---- 履歴読み込み ---
             var request = new ServerRequest(
-                new ApiLoadFileList(Bussiness.Entity.Ex.EnumType.ExecModeType.H, _target.ToList()));
+                new ApiLoadFileList(Bussiness.Entity.Ex.EnumType.ExecModeType.RefreshAllHistory, _target.ToList()));
             request.Execute(null);
         }
     }

@@ -111,7 +111,7 @@ namespace Obtato.Drive.Client.Presentation.Command
 					}
 
 					ServerRequest task = new ServerRequest(
-						new ApiLoadFile(ExecModeType.FileReplace, target, stream, false), true);
+						new ApiLoadFile(ExecModeType.History, target, stream, false), true);
 
 					task.Execute(null);
 
@@ -160,7 +160,7 @@ namespace Obtato.Drive.Client.Presentation.Command
 				localLockInfo.End();
 
 				// ロック
-				if (parent.LockState == LockStateType.ManualLock)
+				if (parent.LockState == LockStateType.Locked)
 				{
 					// A local from a using statement is never null, so this branch is not reached;
 					// a missing entry is caught by the FirstOrDefault check below.
@@ -185,7 +185,7 @@ namespace Obtato.Drive.Client.Presentation.Command
 						// file.
 						parent.FileLockId = locakItem.LockID;
 						ServerRequest ServerRequest
-							= new ServerRequest(new ApiLoadFile(ExecModeType.Lock, parent, false));
+							= new ServerRequest(new ApiLoadFile(ExecModeType.Lockonly, parent, false));
 						ServerRequest.Execute();
 					}
 					catch (FileLockException)

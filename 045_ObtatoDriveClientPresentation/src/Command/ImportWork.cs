@@ -266,7 +266,7 @@ namespace Obtato.Drive.Client.Presentation.Command
             if (deleteFile != null)
             {
                 // 存在するファイルをゴミ箱へ
-                new ServerRequest(new ApiDeleteFile(ExecModeType.DeleteFile, deleteFile, true), true).Execute();
+                new ServerRequest(new ApiDeleteFile(ExecModeType.Remove, deleteFile, true), true).Execute();
             }
             // フォルダを作成
             new ServerRequest(new ApiAddFolder(_root, targetPath, true), true).Execute();

@@ -70,7 +70,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                 return;
 
             //最新の情報を読む
-            var request = new ServerRequest(new ApiLoadFileList(ExecModeType.F, _target));
+            var request = new ServerRequest(new ApiLoadFileList(ExecModeType.List, _target));
             request.Execute();
 
             var fileinfos = new List<Bussiness.Entity.Ex.Tracking.FileInfoBase>();
@@ -88,7 +88,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                     {
                         // Each DeleteId is sent as a directory entry so the server can resolve the
                         // path it was deleted from.
-                        fileinfos.Add(new Bussiness.Entity.Ex.Tracking.FolderFileInfo() { FileId = child.DeleteId.Value, FileAttribute = FileAttributeType.Directory });
+                        fileinfos.Add(new Bussiness.Entity.Ex.Tracking.FolderFileInfo() { FileId = child.DeleteId.Value, FileAttribute = FileAttributeType.Folder });
                     }
                 }
             }
@@ -120,7 +120,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                 return;
 
             //最新の情報を読む
-            var request = new ServerRequest(new ApiLoadFileList(ExecModeType.F, _target.ToList()));
+            var request = new ServerRequest(new ApiLoadFileList(ExecModeType.List, _target.ToList()));
             request.Execute();
 
             // Runs after the fresh list is loaded so the cache is synced from current server data.
@@ -141,7 +141,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                 {
                     // An entry matches only if its file is now Free; entries for locked files stay
                     // in the lock store.
-                    LockInfo myLockInfo = lockInfo.LockInfo.FirstOrDefault(i => i.FileID == file.FileId && file.LockState == LockStateType.Free);
+                    Entity.File.LockInfo myLockInfo = lockInfo.LockInfo.FirstOrDefault(i => i.FileID == file.FileId && file.LockState == LockStateType.None);
                     if (myLockInfo != null)
                     {
                         //ロックが外れていればロックDBから削除

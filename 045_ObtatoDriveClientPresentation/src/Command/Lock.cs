@@ -69,14 +69,14 @@ namespace Obtato.Drive.Client.Presentation.Command
                 {
                     // The whole parent folder's lock states are reloaded so the check below sees
                     // the current server state, not the cached one.
-                    var result = new ServerRequest(new ApiLoadFileList(ExecModeType.LoadLockState, this._target.Parent.ToList(), false, false), true);
+                    var result = new ServerRequest(new ApiLoadFileList(ExecModeType.GET_FILELOCK, this._target.Parent.ToList(), false, false), true);
                     result.Execute();
 
                     // ロック状態を再取得したため、再チェック
                     srbmLockTarget.CheckChanged();
 
                     // ロックチェック
-                    if (this._target.LockState == LockStateType.Lock)
+                    if (this._target.LockState == LockStateType.Locked)
                     {
                         // Someone already holds the lock: the user sees a message, IsSuccess stays
                         // false and no lock request is sent.
@@ -86,13 +86,13 @@ namespace Obtato.Drive.Client.Presentation.Command
                 }
 
                 // ロック取得処理
-                var api = new ServerRequest(new ApiLoadFile(ExecModeType.Lock, _target, false), true);
+                var api = new ServerRequest(new ApiLoadFile(ExecModeType.Lockonly, _target, false), true);
                 // After this call, LockState is read again to decide whether a lock was really
                 // taken before anything is written to the file.
                 api.Execute();
 
                 // ファイルを開くを行っている場合はロック情報ファイルを書き込まない
-                if (!_openFileMode && (this._target.LockState == LockStateType.Lock))
+                if (!_openFileMode && (this._target.LockState == LockStateType.Locked))
                 {
                     // ロックIDをファイル出力する。
                     var info = new LockInfo();
@@ -210,7 +210,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                     }
                     if (_parameter.SelectedItems[0] is FileInfoModel)
                     {
-                        if (_parameter.SelectedItems[0].LockState == LockStateType.Lock)
+                        if (_parameter.SelectedItems[0].LockState == LockStateType.Locked)
                         {
                             return false;
                         }

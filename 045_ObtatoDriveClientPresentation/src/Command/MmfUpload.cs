@@ -1,4 +1,5 @@
 using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
+using Obtato.Drive.Client.Common;
 using Obtato.Drive.Client.Common.Async;
 using Obtato.Drive.Client.Model;
 using Obtato.Drive.Client.Model.Presentation;
@@ -54,7 +55,7 @@ namespace Obtato.Drive.Client.Presentation.Command
         {
             get
             {
-                return RootModel != null && RootModel.FileAttribute != FileAttributeType.User; 
+                return RootModel != null && RootModel.FileAttribute != FileAttributeType.Mydocument; 
             }
         }
 
@@ -95,7 +96,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                 // Upload targets the background copy of the folder, not the UI model.
                 TargetModel = manager.GetBackgroundModel(TargetModel);
 
-                var uploader = new Common.FileUpload(TargetModel, new List<string> { FilePath }, IsCommon, isDragDrop: true, isShowMessage: true);
+                var uploader = new Common.FileUpload(TargetModel, new List<string> { FilePath }, IsCommon, isCheck: true, isSkipMessage: false);
 
                 EventHandler<BackgroundResultEventArgs> onBackgroundUploadEnded = (sender, e) =>
                 {
@@ -112,7 +113,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                     }
                 };
 
-                var executoer = new Async.ExecuteBackground(uploader, onBackgroundUploadEnded, cancellable: true);
+                var executoer = new Async.ExecuteBackground(uploader, onBackgroundUploadEnded, showProgress: true);
                 executoer.Execute(null);
 
                 ev.WaitOne();

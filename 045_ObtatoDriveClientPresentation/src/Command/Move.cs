@@ -134,7 +134,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                 if (_parameter.IsListViewItem.GetValueOrDefault())
                 {
                     // Any manually locked item blocks the whole move.
-                    if (this._parameter.SelectedItems.Where(a => a.LockState == LockStateType.ManualLock).Count() > 0)
+                    if (this._parameter.SelectedItems.Where(a => a.LockState == LockStateType.Locked).Count() > 0)
                     {
                         return false;
                     }
@@ -149,7 +149,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                     // Only the first common-info entry's authority is checked, and full control is
                     // required.
                     if ((this._parameter.IsCommonRootFolder)
-                        && this._parameter.SelectedItems[0].Root.CommonInfo[0].Authority != AuthorityType.FullControl)
+                        && this._parameter.SelectedItems[0].Root.CommonInfo[0].Authority != AuthorityType.Full)
                     {
                         return false;
                     }
@@ -176,7 +176,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                 }
 
                 if ((this._parameter.IsCommonRootFolder
-                    && this._parameter.SelectedItems[0].Root.CommonInfo[0].Authority != AuthorityType.FullControl))
+                    && this._parameter.SelectedItems[0].Root.CommonInfo[0].Authority != AuthorityType.Full))
                 {
                     return false;
                 }

@@ -52,7 +52,7 @@ namespace Obtato.Drive.Client.Presentation.Command
 
             // Reloads the parent's children from the server first, so the duplicate-name scan in
             // CreateFolder sees current contents.
-            new ExecuteBackground(new ServerRequest(new ApiLoadFileList(Bussiness.Entity.Ex.EnumType.ExecModeType.新規フォルダ作成時, backgroundParent.ToList(), false, false), true)
+            new ExecuteBackground(new ServerRequest(new ApiLoadFileList(Bussiness.Entity.Ex.EnumType.ExecModeType.List, backgroundParent.ToList(), false, false), true)
                 , (sender2, e2) =>
                 {
                     //通信終了
@@ -77,8 +77,8 @@ namespace Obtato.Drive.Client.Presentation.Command
             var matchPattern = "新しいフォルダー" + "\\([\\d]{1,5}\\)";
 
             // Only ordinary files and folders are collected; other attributes never block a name.
-            var list = parent.Children.Where(i => (i.FileAttribute == Bussiness.Entity.Ex.EnumType.FileAttributeType.通常フォルダ ||
-                i.FileAttribute == Bussiness.Entity.Ex.EnumType.FileAttributeType.通常ファイル) && System.Text.RegularExpressions.Regex.IsMatch(i.FileName, matchPattern))
+            var list = parent.Children.Where(i => (i.FileAttribute == Bussiness.Entity.Ex.EnumType.FileAttributeType.Folder ||
+                i.FileAttribute == Bussiness.Entity.Ex.EnumType.FileAttributeType.File) && System.Text.RegularExpressions.Regex.IsMatch(i.FileName, matchPattern))
                 .Select((i) => i.FileName).ToList();
             do
             {
@@ -198,10 +198,10 @@ namespace Obtato.Drive.Client.Presentation.Command
             //なおかつ 一つでもフォルダーを含む　かつ　ファイルを含む
             //これは（対象ディレクトリが）新規フォルダーが作成されてしまう
             var dc = _parameter.SelectedItems.Count(a =>
-                a.FileAttribute == Bussiness.Entity.Ex.EnumType.FileAttributeType.通常ファイル);
+                a.FileAttribute == Bussiness.Entity.Ex.EnumType.FileAttributeType.File);
 
             var fc = _parameter.SelectedItems.Count(a =>
-                a.FileAttribute == Bussiness.Entity.Ex.EnumType.FileAttributeType.通常フォルダ);
+                a.FileAttribute == Bussiness.Entity.Ex.EnumType.FileAttributeType.Folder);
 
             if (_parameter.SelectedItems.Count > 1 &&
                 fc > 0 &&

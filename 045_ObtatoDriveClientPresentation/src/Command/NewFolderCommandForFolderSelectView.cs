@@ -53,7 +53,7 @@ namespace Obtato.Drive.Client.Presentation.Command
 
             // Refreshes the parent's child list from the server before CreateFolder checks it for
             // duplicates.
-            new ExecuteBackground(new ServerRequest(new ApiLoadFileList(Bussiness.Entity.Ex.EnumType.ExecModeType.新規フォルダ作成時, backgroundParent.ToList(), false, false), true)
+            new ExecuteBackground(new ServerRequest(new ApiLoadFileList(Bussiness.Entity.Ex.EnumType.ExecModeType.List, backgroundParent.ToList(), false, false), true)
                 , (sender2, e2) =>
                 {
                     //通信終了

@@ -19,7 +19,6 @@ using Obtato.Drive.Client.Model;
 using Obtato.Drive.Client.Model.Presentation;
 using Obtato.Drive.Client.Presentation.Command.Async;
 using Obtato.Drive.Client.Presentation.Command.Common;
-using Obtato.Drive.Client.Presentation.Entity.Common;
 using Obtato.Drive.Client.Presentation.Entity.Configuration;
 using Obtato.Drive.Client.Presentation.Entity.File;
 using Obtato.Drive.Client.Presentation.Entity.File.Utils;
@@ -127,7 +126,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                     if (_parameter.SelectedItems[0] is FileInfoModel)
                     {
                         // 他ユーザがオープン中かチェックする
-                        if (_parameter.SelectedItems[0].LockState == LockStateType.オープン中)
+                        if (_parameter.SelectedItems[0].LockState == LockStateType.Locked)
                         {
                             return false;
                         }
@@ -423,11 +422,11 @@ namespace Obtato.Drive.Client.Presentation.Command
                 // InstalledPath takes precedence when set, so a converter or newer installed build
                 // is launched instead of the configured OpenExePath.
                 associationFile = !string.IsNullOrEmpty(openExe.InstalledPath) ? openExe.InstalledPath : openExe.OpenExePath;
-                if (openExe.OpenMode == IsConvert.YES)
+                if (openExe.OpenMode == IsConvert.Convert)
                 {
                     Process.Start(associationFile, $"\"{filepath}\" \"{BootArg_Convert}\"");
                 }
-                else if (openExe.OpenMode == IsConvert.NO)
+                else if (openExe.OpenMode == IsConvert.NoConvert)
                 {
                     Process.Start(associationFile, $"\"{filepath}\" \"{BootArg_NoConvert}\"");
                 }
@@ -609,18 +608,18 @@ namespace Obtato.Drive.Client.Presentation.Command
                 // treated like Cancel.
                 if (vm.DialogResult.HasValue)
                 {
-                    if (vm.Result == IsConvert.YES)
+                    if (vm.Result == IsConvert.Convert)
                     {
                         return vm.OpenVersion;
                     }
 
-                    if (vm.Result == IsConvert.CANCEL)
+                    if (vm.Result == IsConvert.Cancel)
                     {
                         // [キャンセル]ボタンの場合、中断
                         throw new AbortException();
                     }
 
-                    if (vm.Result == IsConvert.NO)
+                    if (vm.Result == IsConvert.NoConvert)
                     {
                         // 「いいえ」の場合は、変換無しで起動する
                     }
@@ -894,7 +893,7 @@ namespace Obtato.Drive.Client.Presentation.Command
             info = CreateOpenFileInfoFromModel(targetFile, openedCashFilePath, md5, processName);
 
             //メール添付ファイルの場合などでログイン情報が設定されていない時はVolumeで対応
-            if (AppModel.Instance.Login.AuthInfoList[0].AuthType == AuthenticationType.ObtatoID)
+            if (AppModel.Instance.Login.AuthInfoList[0].AuthType == AuthenticationType.ObtatoId)
             {
                 info.UserInfo = new YDInfo.User()
                 {

@@ -142,8 +142,8 @@ namespace Obtato.Drive.Client.Presentation.Command
 
         private void LoadBusinessGroupDataList()
         {
-            var model = new ApiGetBusinessGroupDataList(_obtatoId, ForceLoadWorkgroupDataList: true);
-            var target = new ServerRequest(model, displayMessageOnSuccess: true);
+            var model = new ApiGetBusinessGroupDataList(_obtatoId, isBackground: true);
+            var target = new ServerRequest(model, isShowErrorMessageOnBusinessException: true);
             target.Execute(null);
         }
 
@@ -153,8 +153,8 @@ namespace Obtato.Drive.Client.Presentation.Command
 
         private void LoadBusinessGroupMembers()
         {
-            var model = new ApiGetBusinessGroupMembers(_obtatoId, ForceLoadWorkgroupDataList: true);
-            var target = new ServerRequest(model, displayMessageOnSuccess: true);
+            var model = new ApiGetBusinessGroupMembers(_obtatoId, isBackground: true);
+            var target = new ServerRequest(model, isShowErrorMessageOnBusinessException: true);
             target.Execute(null);
         }
 
@@ -164,8 +164,8 @@ namespace Obtato.Drive.Client.Presentation.Command
 
         private void LoadDataPermissions()
         {
-            var model = new ApiGetDataPermissions(_obtatoId, ForceLoadWorkgroupDataList: true);
-            var target = new ServerRequest(model, displayMessageOnSuccess: true);
+            var model = new ApiGetDataPermissions(_obtatoId, isBackground: true);
+            var target = new ServerRequest(model, isShowErrorMessageOnBusinessException: true);
             target.Execute(null);
         }
 

@@ -81,7 +81,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                 {
                     // Each trash item is cleared on the server in turn; a failure stops the loop
                     // and leaves the rest in the trash.
-                    new ServerRequest(new ApiDeleteFile(ExecModeType.Clear, target, false), true).Execute(null);
+                    new ServerRequest(new ApiDeleteFile(ExecModeType.Force, target, false), true).Execute(null);
                 }
                 new RefreshWork(manager, null, true, false).Execute(null);
 

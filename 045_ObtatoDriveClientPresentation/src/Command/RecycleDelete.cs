@@ -70,7 +70,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                 {
                     // Clear mode deletes on the server for good; items are sent one at a time, so
                     // an error partway leaves the earlier ones deleted.
-                    new ServerRequest(new ApiDeleteFile(ExecModeType.Clear, target, false), true).Execute(null);
+                    new ServerRequest(new ApiDeleteFile(ExecModeType.Force, target, false), true).Execute(null);
                 }
                 // Runs only after every delete has worked; an exception skips the refresh but
                 // completion still ends background mode.

@@ -64,7 +64,7 @@ namespace Obtato.Drive.Client.Presentation.Command
             new ExecuteBackground(new DelegateCommand(() =>
             {
                 // 削除済みから戻す
-                new Move(new List<FileInfoBaseModel>() { target }, to).Execute(null);
+                new Common.Move(new List<FileInfoBaseModel>() { target }, to).Execute(null);
                 new RefreshWork(manager, null, true, false).Execute(null);
 
             }), (sender, e) =>

@@ -49,7 +49,7 @@ namespace Obtato.Drive.Client.Presentation.Command
             new ExecuteBackground(new DelegateCommand(() =>
             {
                 // 削除済みから戻す
-                new Move(new List<FileInfoBaseModel>() { from }, to).Execute(null);
+                new Common.Move(new List<FileInfoBaseModel>() { from }, to).Execute(null);
                 // Refreshed inside the background work so the view shows the move before the
                 // completion handler runs.
                 new RefreshWork(manager, null, true, false).Execute(null);

@@ -79,7 +79,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                 var hasAccessAuth = roots.Where(t => t.HasAccessAuth == true).ToList();
                 if (hasAccessAuth.Count > 0)
                 {
-                    new ServerRequest(new ApiLoadFileList(ExecModeType.PermittedFolderList, hasAccessAuth, false, false), true).Execute(null);
+                    new ServerRequest(new ApiLoadFileList(ExecModeType.RefreshAllFile, hasAccessAuth, false, false), true).Execute(null);
                 }
 
 
@@ -90,7 +90,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                     var hasAccess = roots.Where(t => t.HasAccessAuth == true).ToList();
                     if (hasAccess.Count > 0)
                     {
-                        new ServerRequest(new ApiLoadFileList(ExecModeType.SetHaveFolderAccessAuth, hasAccess, false, false), true).Execute(null);
+                        new ServerRequest(new ApiLoadFileList(ExecModeType.Hierarchy, hasAccess, false, false), true).Execute(null);
                     }
                 }
                 // 初回時でない場合、新たにアクセス権を得たフォルダのみ処理を行う
@@ -101,7 +101,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                     var hasAccess = roots.Where(t => t.HasAccessAuth == true && beforeNoAccessRoot.Contains(t)).ToList();
                     if (hasAccess.Count > 0)
                     {
-                        new ServerRequest(new ApiLoadFileList(ExecModeType.SetHaveFolderAccessAuth, hasAccess, false, true), true).Execute(null);
+                        new ServerRequest(new ApiLoadFileList(ExecModeType.Hierarchy, hasAccess, false, true), true).Execute(null);
                     }
                 }
             }

@@ -67,8 +67,8 @@ namespace Obtato.Drive.Client.Presentation.Command
             manager.GetBackgroundModel();
             var backgroundTarget = new DelegateCommand(() =>
             {
-                var model = new ApiReleaseMyProduct(target, ForceLoadWorkgroupDataList: true);
-                var target0 = new ServerRequest(model, displayMessageOnSuccess: true, displayMessageOnFail: EditOtherAdminMessageKind.MyProductList);
+                var model = new ApiReleaseMyProduct(target, isBackground: true);
+                var target0 = new ServerRequest(model, isShowErrorMessageOnBusinessException: true, editOtherAdminMessageKind: EditOtherAdminMessageKind.MyProductList);
                 target0.Execute(null);
             });
             System.EventHandler<BackgroundResultEventArgs> onBackgroundTargetEnded = (sender, e) =>

@@ -5,6 +5,7 @@ using System.Threading;
 using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 using Obtato.Drive.Bussiness.Entity.Ex.Exception;
 using Obtato.Drive.Client.Common;
+using Obtato.Drive.Client.Common.Async;
 using Obtato.Drive.Client.Model;
 using Obtato.Drive.Client.Model.Command;
 using Obtato.Drive.Client.Model.Presentation;
@@ -347,7 +348,7 @@ namespace Obtato.Drive.Client.Presentation.Command
         {
             // フォルダ情報取得
             ServerRequest request =
-                new ServerRequest(new ApiLoadFileList(ExecModeType.SetHaveFolderAccessAuth, RootModel.ToList(), false, false));
+                new ServerRequest(new ApiLoadFileList(ExecModeType.Hierarchy, RootModel.ToList(), false, false));
             request.Execute();
         }
     }

@@ -11,7 +11,6 @@ using Obtato.Drive.Bussiness.Entity.Ex.Exception;
 using Obtato.Drive.Client.Common;
 using Obtato.Drive.Client.Common.Logging;
 using Obtato.Drive.Client.Model;
-using Obtato.Drive.Client.Model.Base;
 using Obtato.Drive.Client.Model.Presentation;
 using Obtato.Drive.Client.Presentation.Properties;
 
@@ -399,7 +398,7 @@ namespace Obtato.Drive.Client.Presentation.Command
         private bool IsMyPortalLoginValid(List<AuthResultModel> prevResult)
         {
             //マイポータルではない場合
-            if (AppModel.Instance.Login.AuthInfoList[0].AuthType != Bussiness.Entity.Ex.EnumType.AuthenticationType.externalCoop)
+            if (AppModel.Instance.Login.AuthInfoList[0].AuthType != Bussiness.Entity.Ex.EnumType.AuthenticationType.UniID)
             {
                 return true;
             }

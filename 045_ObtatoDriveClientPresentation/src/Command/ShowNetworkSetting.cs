@@ -7,7 +7,7 @@ namespace Obtato.Drive.Client.Presentation.Command
     using Obtato.CommonApp.CCProxy;
     using Obtato.Drive.Client.Common;
     using Obtato.Drive.Client.Common.Logging;
-    using Obtato.Drive.Client.Presentation.Observer.ExternalProcessObserver;
+    using static Obtato.Drive.Client.Presentation.Observer.ExternalProcessObserver;
 
     /// <summary>
     /// ネットワーク接続設定

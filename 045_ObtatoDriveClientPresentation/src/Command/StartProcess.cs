@@ -437,9 +437,9 @@ public class StartProcess : CommandBase
     // 未ログイン
     if (!isLogined)
     {
-      var result = LoginDialogManager.Execute();
+      var result = LoginDialogManager.Execute(null, true, null, true);
       if (result != AutoLogin.Status.Login) { return false; }
-      new RefreshWork().Execute();
+      new RefreshWork(null, isLogin: true).Execute(null);
     }
 
     ExternalProcessObserver.Instance.StartProcess(System.Windows.Application.Current.Dispatcher);

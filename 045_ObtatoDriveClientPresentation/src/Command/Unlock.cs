@@ -57,7 +57,7 @@ public class Unlock(SelectedDirectories parameter) : CommandBase
       // manager.End runs when the background job completes.
       var proc = new Async.ExecuteBackground(new DelegateCommand(() =>
       {
-        var cmd = new ServerRequest(new Model.Command.ApiReleaseFile(ExecModeType.StoreInFile, target!, false), true);
+        var cmd = new ServerRequest(new Model.Command.ApiReleaseFile(ExecModeType.Release, target!, false), true);
         cmd.Execute(null);
       }),
         (sender, e) =>
@@ -174,7 +174,7 @@ public class Unlock(SelectedDirectories parameter) : CommandBase
       if (this._parameter.SelectedItems.Count > 1) { return false; }
       if (this._parameter.SelectedItems[0] is FileInfoModel)
       {
-        if (this._parameter.SelectedItems[0].LockState != LockStateType.LockOff) { return false; }
+        if (this._parameter.SelectedItems[0].LockState != LockStateType.Locked) { return false; }
         return true;
       }
       return false;

@@ -75,9 +75,9 @@ namespace Obtato.Drive.Client.Presentation.Command
 
             var backgroundTarget = new DelegateCommand(() =>
             {
-                var model = new ApiSetDataPermissions(target, ForceLoadWorkgroupDataList: true);
-                var target0 = new ServerRequest(model, displayMessageOnSuccess: true,
-                    displayMessageOnFail: EditOtherAdminMessageKind.PermissionList);
+                var model = new ApiSetDataPermissions(target, isBackground: true);
+                var target0 = new ServerRequest(model, isShowErrorMessageOnBusinessException: true,
+                    editOtherAdminMessageKind: EditOtherAdminMessageKind.PermissionList);
                 target0.Execute(null);
             });
             EventHandler<BackgroundResultEventArgs> onBackgroundTargetEnded = (sender, e) =>

@@ -5,6 +5,7 @@ using Obtato.Drive.Client.Common;
 using Obtato.Drive.Client.Common.Async;
 using Obtato.Drive.Client.Model.Command;
 using Obtato.Drive.Client.Model.Presentation;
+using Obtato.Drive.Client.Model;
 using Obtato.Drive.Client.Presentation.Command.Async;
 using Obtato.Drive.Client.Presentation.ViewModel;
 
@@ -65,8 +66,8 @@ namespace Obtato.Drive.Client.Presentation.Command
             manager.GetBackgroundModel();
             var backgroundTarget = new DelegateCommand(() =>
             {
-                var model = new ApiUpdateYDAdminAuthority(_obtatoId, _userKey, ForceLoadWorkgroupDataList: true);
-                var target0 = new ServerRequest(model, displayMessageOnSuccess: true);
+                var model = new ApiUpdateYDAdminAuthority(_obtatoId, _userKey, isBackground: true);
+                var target0 = new ServerRequest(model, isShowErrorMessageOnBusinessException: true);
                 target0.Execute(null);
             });
             EventHandler<BackgroundResultEventArgs> onBackgroundTargetEnded = (sender, e) =>

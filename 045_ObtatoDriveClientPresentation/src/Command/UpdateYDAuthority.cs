@@ -75,8 +75,8 @@ namespace Obtato.Drive.Client.Presentation.Command
             manager.GetBackgroundModel();
             var backgroundTarget = new DelegateCommand(() =>
             {
-                var model = new ApiUpdateYDAuthority(target, ForceLoadWorkgroupDataList: true);
-                var target0 = new ServerRequest(model, displayMessageOnSuccess: true, displayMessageOnFail: EditOtherAdminMessageKind.MemberList);
+                var model = new ApiUpdateYDAuthority(target, isBackground: true);
+                var target0 = new ServerRequest(model, isShowErrorMessageOnBusinessException: true, editOtherAdminMessageKind: EditOtherAdminMessageKind.MemberList);
                 target0.Execute(null);
             });
             System.EventHandler<BackgroundResultEventArgs> onBackgroundTargetEnded = (sender, e) =>

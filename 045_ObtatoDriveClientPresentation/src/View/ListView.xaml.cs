@@ -7,7 +7,6 @@ using Obtato.Drive.Client.Presentation.View.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors.Events;
-using Obtato.Drive.Client.Presentation.Util;
 using System.Windows.Input;
 using Obtato.Drive.Client.Presentation.ViewModel;
 

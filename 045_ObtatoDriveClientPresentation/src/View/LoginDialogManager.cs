@@ -9,7 +9,7 @@ using Obtato.Drive.Client.Presentation.ViewModel;
 using Obtato.Drive.Client.Presentation.View.Controls;
 using System.Windows.Interop;
 using Obtato.Drive.Client.Presentation.Observer;
-using Obtato.Drive.Client.Presentation.Observer.ExternalProcessObserver;
+using static Obtato.Drive.Client.Presentation.Observer.ExternalProcessObserver;
 
 namespace Obtato.Drive.Client.Presentation.View
 {

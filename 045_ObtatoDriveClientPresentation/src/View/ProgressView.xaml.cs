@@ -55,7 +55,6 @@ namespace Obtato.Drive.Client.Presentation.View
 
             return IntPtr.Zero;
         }
-    }
 
     static class NativeMethods
     {
@@ -64,5 +63,6 @@ namespace Obtato.Drive.Client.Presentation.View
 
         [DllImport("user32.dll")]
         public static extern int SetWindowLong(IntPtr hWnd, int nIndex, int val);
+    }
     }
 }

@@ -285,7 +285,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
         private bool ShowLockMessageIfLocked()
         {
             DateTime endTime;
-            int loginUserId = YDShareAddLockState.GetLoginUserId();
+            string loginUserId = YDShareAddLockState.GetLoginUserId();
             // The lock end time is read but not used; only the locked state decides.
             if (!YDShareAddLockState.IsLocked(loginUserId, out endTime))
             {

@@ -113,7 +113,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
 				//変更点チェック
 				var blackChaeck = new ModelChangeChecker(copyItmes);
 				//フォルダの中身を取得
-				new Command.ServerRequest(new Model.Command.ApiLoadFileList(Bussiness.Entity.Ex.EnumType.ExecModeType.CancelRetry, copyItemParent.ToList(), false, false), true).Execute(null);
+				new Command.ServerRequest(new Model.Command.ApiLoadFileList(Bussiness.Entity.Ex.EnumType.ExecModeType.List, copyItemParent.ToList(), false, false), true).Execute(null);
 				//変更点がないかチェック
 				blackChaeck.CheckChanged();
 			});
@@ -183,7 +183,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
 				//変更点チェック
 				var blackChaeck = new ModelChangeChecker(copyItmes);
 				//フォルダの中身を取得
-				new Command.ServerRequest(new Model.Command.ApiLoadFileList(Bussiness.Entity.Ex.EnumType.ExecModeType.CancelRetry, copyItemsParent.ToList(), false, false), true).Execute(null);
+				new Command.ServerRequest(new Model.Command.ApiLoadFileList(Bussiness.Entity.Ex.EnumType.ExecModeType.List, copyItemsParent.ToList(), false, false), true).Execute(null);
 				//変更点がないかチェック
 				blackChaeck.CheckChanged();
 				//本体

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 
-using Obtato.Drive.Bussiness.Entity.ExModel;
+using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 using Obtato.Drive.Bussiness.Entity.Ex;
 using Obtato.Drive.Client.Presentation.Command;
 using Obtato.Drive.Client.Model;
@@ -314,7 +314,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
             //ファイル名が同じで、ロック中のファイルがある場合、エラー表示
             FileInfoBaseModel sameObject = SelectedDirectory.Children.FirstOrDefault(n => String.Equals(n.FileName, fileName, StringComparison.OrdinalIgnoreCase)
                                                         && n.FileAttribute == FileAttributeType.File
-                                                        && n.LockState == LockStateType.Lock);
+                                                        && n.LockState == LockStateType.Locked);
             // Names compare case-insensitively, so "A.txt" and "a.txt" count as the same object.
             if (sameObject != null)
             {
@@ -386,7 +386,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
         private bool DirectoryFilter(object obj)
         {
             var i = (FileInfoBaseModel)obj;
-            if (i.FileAttribute != FileAttributeType.Deleted)
+            if (i.FileAttribute != FileAttributeType.Recycle)
             {
                 return true;
             } 

@@ -36,7 +36,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
                 if (_selectedCustomerNo != value)
                 {
                     _selectedCustomerNo = value;
-                    this.NotifyPropertyChanged(() => { return SelectedCustomerNo; });
+                    this.NotifyPropertyChanged(() => SelectedCustomerNo);
 
                     IsOk = GetStatus();
                 }
@@ -51,7 +51,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
                 if (_importFilePath != value)
                 {
                     _importFilePath = value;
-                    this.NotifyPropertyChanged(() => { return ImportFilePath; });
+                    this.NotifyPropertyChanged(() => ImportFilePath);
 
                     IsOk = GetStatus();
                 }
@@ -66,7 +66,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
                 if (_isOk != value)
                 {
                     _isOk = value;
-                    NotifyPropertyChanged(() => { return IsOk; });
+                    NotifyPropertyChanged(() => IsOk);
                 }
             }
         }

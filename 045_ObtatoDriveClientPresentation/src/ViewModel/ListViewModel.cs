@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Threading;
 
-using Obtato.Drive.Bussiness.Entity.ExModel;
+using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 using Obtato.Drive.Bussiness.Entity.Ex;
 using Obtato.Drive.Bussiness.Entity;
 using Obtato.Drive.Client.Presentation.Command;
@@ -35,7 +35,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
                 // Deleted children keep their selection state when all are checked or unchecked.
                 foreach (var child in SelectedDirectory.Children)
                 {
-                    if (child.FileAttribute != FileAttributeType.Deleted)
+                    if (child.FileAttribute != FileAttributeType.Recycle)
                     {
                         child.IsSelected = value;
                     }
@@ -192,7 +192,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
         private bool DirectoryFilter(object obj)
         {
             var i = (FileInfoBaseModel)obj;
-            if (i.FileAttribute == FileAttributeType.Deleted)
+            if (i.FileAttribute == FileAttributeType.Recycle)
             {
                 return false;
             }

@@ -1,9 +1,7 @@
 using System;
-using Obtato.Drive.Client.Model.Transaction;
 using Obtato.Drive.Client.Presentation.Entity.File;
-using Obtato.Drive.Client.Presentation.Entity.Table;
 
-using Obtato.Drive.Client.Presentation.Command.AutoLogin;
+using static Obtato.Drive.Client.Presentation.Command.AutoLogin;
 
 namespace Obtato.Drive.Client.Presentation.ViewModel
 {

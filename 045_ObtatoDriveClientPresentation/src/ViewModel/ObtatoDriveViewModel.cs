@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using Obtato.Drive.Bussiness.Entity.Ex;
+using EnumType = Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 using Obtato.Drive.Client.Common.Logging;
 using Obtato.Drive.Client.Model.Presentation;
 using Obtato.Drive.Client.Presentation.Command;
@@ -336,7 +337,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
 				list.ToList().ForEach(m =>
 				{
 					var item = m as FileInfoBaseModel;
-					if (item.FileAttribute == EnumType.FileAttributeType.Directory)
+					if (item.FileAttribute == EnumType.FileAttributeType.Folder)
 					{
 						if (OpenCommand.CanExecute(null))
 						{

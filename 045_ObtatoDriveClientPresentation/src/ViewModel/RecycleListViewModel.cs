@@ -1,6 +1,6 @@
 using Obtato.Drive.Client.Model;
 
-using Obtato.Drive.Bussiness.Entity.ExModel;
+using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 using Obtato.Drive.Bussiness.Entity;
 using Obtato.Drive.Client.Presentation.Command;
 using Obtato.Drive.Client.Model.Presentation;

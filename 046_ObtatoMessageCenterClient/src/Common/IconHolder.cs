@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Media;
 using System.Linq;
 using System.Threading;
+using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 
 namespace Obtato.MessageCenter.Client.Common
 {

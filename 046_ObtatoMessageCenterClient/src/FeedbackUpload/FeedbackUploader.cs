@@ -234,7 +234,7 @@ namespace Obtato.MessageCenter.Client.FeedbackUpload
                     {
                         IMessageManager MessageManager = new MessageManager();
                         IntPtr MainHandle = this.GetMainHandle();
-                        MessageManager.Show(MainHandle, MessageType.Error, RDRes.MSG1053);
+                        MessageManager.Show(MainHandle, MessageType.ErrorOK, RDRes.MSG1053);
                     }
 
                     return false;
@@ -350,7 +350,7 @@ namespace Obtato.MessageCenter.Client.FeedbackUpload
                                 {
                                     IMessageManager MessageManager = new MessageManager();
                                     IntPtr MainHandle = this.GetMainHandle();
-                                    MessageManager.Show(MainHandle, MessageType.Error, RDRes.MSG1053);
+                                    MessageManager.Show(MainHandle, MessageType.ErrorOK, RDRes.MSG1053);
                                     errorFlg = true;
                                 }
 
@@ -378,7 +378,7 @@ namespace Obtato.MessageCenter.Client.FeedbackUpload
                         {
                             IMessageManager MessageManager = new MessageManager();
                             IntPtr MainHandle = this.GetMainHandle();
-                            MessageManager.Show(MainHandle, MessageType.Error, RDRes.MSG1053);
+                            MessageManager.Show(MainHandle, MessageType.ErrorOK, RDRes.MSG1053);
                             errorFlg = true;
                         }
 
@@ -397,7 +397,7 @@ namespace Obtato.MessageCenter.Client.FeedbackUpload
                         {
                             IMessageManager MessageManager = new MessageManager();
                             IntPtr MainHandle = this.GetMainHandle();
-                            MessageManager.Show(MainHandle, MessageType.Error, RDRes.MSG1053);
+                            MessageManager.Show(MainHandle, MessageType.ErrorOK, RDRes.MSG1053);
                             errorFlg = true;
                         }
 

@@ -43,12 +43,12 @@ namespace Obtato.MessageCenter.Client.Model
                     return;
                 }
 
-                var productListHelper = new ProductListHelper();
+                var productListHelper = new ProductListHelperImpl();
 
                 // ユニークユーザID取得。
                 var uniqueUserID = productListHelper.GetUniqueUserID();
 
-                var productInfoHelper = new ProductInfoHelper.ProductInfoHelper();
+                var productInfoHelper = new PloductInfoHelperImpl();
 
                 // インストールされている全プロダクトIDを取得。
                 var productIdList = productListHelper.Initialize();

@@ -29,7 +29,7 @@ namespace Obtato.MessageCenter.Client.Model
             }
         }
 
-        public Obtato.CommonApp.CCProxy.Communication.Communicate.WAStatusCode LastStatusCode { get; private set; }
+        public Obtato.CommonApp.CCProxy.Communication.DataDef.WAStatusCode LastStatusCode { get; private set; }
 
         public Exception LastException { get; private set; }
 
@@ -74,7 +74,7 @@ namespace Obtato.MessageCenter.Client.Model
             {
                 // Reset first so that an offline return or a null result reports Success rather
                 // than the previous call's status.
-                this.LastStatusCode = Obtato.CommonApp.CCProxy.Communication.Communicate.WAStatusCode.Success;
+                this.LastStatusCode = Obtato.CommonApp.CCProxy.Communication.DataDef.WAStatusCode.WASC_OK;
 
                 if (!OnlineStatusWatcher.Instance.IsOnline) { return; }
 
@@ -114,13 +114,13 @@ namespace Obtato.MessageCenter.Client.Model
             this.message = dto.Message;
             this.message_detail = dto.MessageDetail;
 
-            // A server "ERROR" code keeps the old message list. ErrorUnknown2 replaces the status
+            // A server "ERROR" code keeps the old message list. WASC_ERROR_UNKNOWN replaces the status
             // only when the transport reported Success, so a more specific transport status is
             // kept.
             if (code == "ERROR")
             {
-                if(this.LastStatusCode == Obtato.CommonApp.CCProxy.Communication.Communicate.WAStatusCode.Success)
-                    this.LastStatusCode = Obtato.CommonApp.CCProxy.Communication.Communicate.WAStatusCode.ErrorUnknown2;
+                if(this.LastStatusCode == Obtato.CommonApp.CCProxy.Communication.DataDef.WAStatusCode.WASC_OK)
+                    this.LastStatusCode = Obtato.CommonApp.CCProxy.Communication.DataDef.WAStatusCode.WASC_ERROR_UNKNOWN;
                 this.HasError = true;
                 return;
             }
@@ -295,7 +295,7 @@ namespace Obtato.MessageCenter.Client.Model
 
         public void Clear()
         {
-        	LastStatusCode = Obtato.CommonApp.CCProxy.Communication.Communicate.WAStatusCode.Success;
+        	LastStatusCode = Obtato.CommonApp.CCProxy.Communication.DataDef.WAStatusCode.WASC_OK;
             LastException = null;
             HasError = false;
             // The setter copies this into an array, so Messages becomes an empty array and

@@ -12,7 +12,6 @@ using Obtato.MessageCenter.Client.Files;
 using Obtato.MessageCenter.Client.Log;
 using Obtato.MessageCenter.Client.Model;
 using Obtato.MessageCenter.Client.Model.Launcher;
-using Obtato.MessageCenter.Client.Model.Schedule;
 using Obtato.MessageCenter.Client.Properties;
 using Obtato.MessageCenter.Client.Ymc.OpeLog;
 using Obtato.MessageCenter.Client.SeldeNo;
@@ -456,7 +455,7 @@ namespace Obtato.MessageCenter.Client.ViewModel
 
 					//連携データのアップロード情報を送信する
 					MessageReadSender.Singleton.ForceSend();
-					new YDLogout().Execute();
+					new Obtato.CommonApp.CCProxy.Communication.DTYD.ObtatoDriveLogout().Execute();
 					// folderMonitor 停止
 					if (MainViewModel.OpenDataViewModel.YdUpMoniter != null)
 					{
@@ -674,7 +673,7 @@ namespace Obtato.MessageCenter.Client.ViewModel
 		private void ContractInfoCommand_Execute()
 		{
 			// 固定URL。
-			var url = this.MainViewModel.UrlManager.ContractInfoURL;
+			var url = PendingPublicUrls.ContractInfoURL;
 			// Signed in, the page opens with authentication under the main window handle; signed
 			// out, it opens plainly. Both paths report failure as 61405/2001.
 			if (AppModel.Singleton.IsLoggedIn)

@@ -7,16 +7,10 @@ using Obtato.CommonApp.CCProxy.Communication.DataDef;
 using Obtato.CommonApp.CCProxy.Communication.Properties;
 using Obtato.CommonApp.CCProxy.Communication.Util;
 using Obtato.MessageCenter.Common;
-using Obtato.MessageCenter.Client.Model.Browser;
 using Obtato.MessageCenter.Client.Model.Information;
 using Obtato.MessageCenter.Client.Model.Launcher;
 using Obtato.MessageCenter.Client.Properties;
 using Obtato.MessageCenter.Client.Ymc.OpeLog;
-using Obtato.CommonApp.CCProxy.Communication.Util.Extension;
-using Obtato.CommonApp.CCProxy.Communication.UI;
-using Obtato.Global.Common;
-using Obtato.Global.CommonUI;
-using Obtato.Global.Extension;
 
 namespace Obtato.MessageCenter.Client.ViewModel.Home
 {

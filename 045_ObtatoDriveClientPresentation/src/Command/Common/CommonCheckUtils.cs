@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Obtato.Drive.Bussiness.Entity.Ex;
+using EnumType = Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 using Obtato.Drive.Bussiness.Entity.Ex.Exception;
 using Obtato.Drive.Client.Common;
 using Obtato.Drive.Client.Model;
@@ -53,7 +54,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
 			try
 			{
 				//情報を更新する
-				var apiLoadFile = new ApiLoadFile(EnumType.ExecModeType.LoadFileInfoWithCheckLockMode
+				var apiLoadFile = new ApiLoadFile(EnumType.ExecModeType.CHECK_WITH_LOCK
 					, file, false);
 				apiLoadFile.Execute(null);
 
@@ -148,7 +149,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
 			{
 				// The directory check is done by the server call itself: success means it exists,
 				// and any business error is read as missing.
-				var request = new ServerRequest(new ApiLoadFileList(EnumType.ExecModeType.CheckIfDirectryExists, directory.ToList(), false, false), true);
+				var request = new ServerRequest(new ApiLoadFileList(EnumType.ExecModeType.Check, directory.ToList(), false, false), true);
 				request.Execute();
 			}
 			catch (BussinessExceptionBase)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Obtato.Drive.Bussiness.Entity.Ex;
+using EnumType = Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 using Obtato.Drive.Bussiness.Entity.Ex.Exception;
 using Obtato.Drive.Client.Common;
 using Obtato.Drive.Client.Common.Async;
@@ -151,7 +152,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
 			var thisFiles = _copyFromFiles.Keys.ToList();
 
 			//権限チェック
-			if (!CommonCheckUtils.CheckDirectoryHasAuthority(_copyToFolder, EnumType.AuthorityType.CopyAndMove))
+			if (!CommonCheckUtils.CheckDirectoryHasAuthority(_copyToFolder, EnumType.AuthorityType.Move))
 			{
 				//項番24
 				ObtatoMessages.Instance.ShowM011_01(thisFiles.GetFilenameList());

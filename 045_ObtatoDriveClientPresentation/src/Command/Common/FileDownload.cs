@@ -148,13 +148,13 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
 
 				base.OnNotifyProgress(new ProgressStatus { OperationInfo = string.Format("ファイルの{0}中", "ダウンロード"), ProgressInfo = string.Format("「{0}」を{1}中です。", fileName, "受信") });
 
-				ExecModeType mode = ExecModeType.Unknown;
+				ExecModeType mode = ExecModeType.None;
 
 				// In lock mode the server locks the file while sending it, and the extracted
 				// file's MD5 is kept afterwards.
 				if (_isLock)
 				{
-					mode = ExecModeType.LockandDownload;
+					mode = ExecModeType.Update;
 				}
 				else
 				{

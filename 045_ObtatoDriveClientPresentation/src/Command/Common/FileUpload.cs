@@ -242,7 +242,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
 
             // フォルダ情報を再取得、サーバの状態を最新にしてからチェック
             // 無いと他クライアントで上書きロック中であっても上書き出来てしまう
-            var apiLoadFileList = new ApiLoadFileList(ExecModeType.MyFileAndShareFolder, _folderInfo.ToList(), false, false);
+            var apiLoadFileList = new ApiLoadFileList(ExecModeType.List, _folderInfo.ToList(), false, false);
             var apiRequest = new ServerRequest(apiLoadFileList, true);
             apiRequest.Execute();
 
@@ -298,7 +298,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
             if ((_uploadFilePath.Count - alreadyExistsFiles.Count) > 0)
             {
                 // アップロード権限チェック
-                if (CommonCheckUtils.CheckDirectoryHasAuthority(this._folderInfo.Root, AuthorityType.Upload, false) == false)
+                if (CommonCheckUtils.CheckDirectoryHasAuthority(this._folderInfo.Root, AuthorityType.Create, false) == false)
                 {
 
                     ObtatoMessages.Instance.ShowM005_02(_uploadFilePath);
@@ -374,7 +374,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
             foreach (var uploadFile in _uploadFilePath)
             {
                 // 選択中フォルダにアップロードファイルが含まれている (ロック中の可能性)
-                var lockFiles = _folderInfo.Children.FirstOrDefault(a => a.FileNameUpcase == System.IO.Path.GetFileName(uploadFile).ToUpperInvariant() && a.LockState == LockStateType.Edit);
+                var lockFiles = _folderInfo.Children.FirstOrDefault(a => a.FileNameUpcase == System.IO.Path.GetFileName(uploadFile).ToUpperInvariant() && a.LockState == LockStateType.Locked);
                 if (lockFiles != null)
                 {
                     if (ydLockInfo == null)
@@ -398,7 +398,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
                         // request presents that lock.
                         lockFiles.FileLockId = lockedInfo.LockID;
 
-                        var apiLoadFileAssessmentWithLock = new ApiLoadFile(ExecModeType.LockContinue, lockFiles);
+                        var apiLoadFileAssessmentWithLock = new ApiLoadFile(ExecModeType.Lockonly, lockFiles);
                         var apiRequest = new ServerRequest(apiLoadFileAssessmentWithLock);
                         apiRequest.Execute();
                     }

@@ -61,7 +61,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
             // Materialized once so the checks and messages all see the same items.
             var fileNames = _moveFromFiles.ToList();
             // 1. Check authority.
-            if (!CommonCheckUtils.CheckDirectoryHasAuthority(_moveToFolder, Bussiness.Entity.Ex.EnumType.AuthorityType.REGISTASHARE_CONSTRUCTCREATE, false))
+            if (!CommonCheckUtils.CheckDirectoryHasAuthority(_moveToFolder, Bussiness.Entity.Ex.EnumType.AuthorityType.Create, false))
             {
                 ObtatoMessages.Instance.ShowM013_01(fileNames.GetFilenameList());
                 return false;

@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Microsoft.Win32;
-using Obtato.Drive.Bussiness.ApiFacade;
 using Obtato.Drive.Bussiness.Entity.Ex;
 using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
 using Obtato.Drive.Bussiness.Entity.Ex.Exception;
@@ -155,7 +154,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
                 manager = Obtato.Drive.Client.Model.AppModel.Instance.ObtatoDrive.BeginBackgroundMode();
                 manager.GetBackgroundModel();
             }
-            catch (InvalidOperationException)
+            catch (System.InvalidOperationException)
             {
                 isDoing = false;
                 return;
@@ -961,7 +960,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
                 while (currEntity.Children != null && currEntity.Children.Count == 1)
                 {
                     // 子要素を取得
-                    new ServerRequest(new ApiLoadFileList(ExecModeType.InternalUtility, folder.ToList(), false, false)).Execute(null);
+                    new ServerRequest(new ApiLoadFileList(ExecModeType.List, folder.ToList(), false, false)).Execute(null);
 
                     currEntity = currEntity.Children[0];
                     if (currEntity.FileAttribute.ToFileAttributeType() == FileAttributeType.File)
@@ -1013,7 +1012,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
                 {
                     FileUpload upload;
                     // Force is used when the root entity has any attribute other than None.
-                    bool isForce = FileAttributeTypeExtension.ToFileAttributeType(updateFileInfo.Entities[0].FileAttribute) != FileAttributeType.None ? true : false;
+                    bool isForce = FileAttributeTypeExtension.ToFileAttributeType(updateFileInfo.Entities[0].FileAttribute) != FileAttributeType.Root ? true : false;
                     upload = new FileUpload(folder, new List<string> { updateFileInfo.FilePath }, isForce, false, true);
                     upload.NotifyProgress += new EventHandler<NotifyProgressEventArgs>(Upload_NotifyProgress);
 
@@ -1136,7 +1135,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
                 }
 
                 // アップロードファイル情報を取得
-                new ServerRequest(new ApiLoadFile(ExecModeType.LoadFile, target, false)).Execute(null);
+                new ServerRequest(new ApiLoadFile(ExecModeType.Read, target, false)).Execute(null);
             }
 
             /// <summary>
@@ -1207,7 +1206,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
 
                     // Releasing needs the lock ID recorded when the file was opened.
                     model.FileLockId = updateFileInfo.LockInfo;
-                    new ServerRequest(new ApiReleaseFile(ExecModeType.Normal, model, true)).Execute(null);
+                    new ServerRequest(new ApiReleaseFile(ExecModeType.None, model, true)).Execute(null);
                 }
                 catch (Obtato.Drive.Bussiness.Entity.Ex.Exception.FileNotFoundException)
                 {
@@ -1310,7 +1309,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
                     case UpdateFileReflectionErrorType.InvalidRoot:
                         // Roots whose first entity has attribute None get M009_02. All others get
                         // M009_01.
-                        if (updateFileInfo.Entities[0].FileAttribute.ToFileAttributeType() == FileAttributeType.None)
+                        if (updateFileInfo.Entities[0].FileAttribute.ToFileAttributeType() == FileAttributeType.Root)
                         {
                             return this.ShowCustomizedMessage(CusomizedMessageType.M009_02, updateFileInfo.FileName);
                         }
@@ -1551,7 +1550,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
                     {
                         // A missing root entry is created on demand. A root with attribute None is
                         // named from its file name, any other root from its ID.
-                        root = new YDStruct.RootInfo() { Name = (target.Root.FileAttribute == FileAttributeType.None ? string.Format("C_{0}", target.Root.FileName) : string.Format("S_{0}", target.Root.FileId)), FileID = target.Root.FileId, };
+                        root = new YDStruct.RootInfo() { Name = (target.Root.FileAttribute == FileAttributeType.Root ? string.Format("C_{0}", target.Root.FileName) : string.Format("S_{0}", target.Root.FileId)), FileID = target.Root.FileId, };
                         ydStuct.Entries.Add(root);
                     }
 
@@ -1563,7 +1562,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
                         // not found, so one more entry is added.
                         folder = root.Folders.SingleOrDefault(t => t.FileID == target.ParentId);
                     }
-                    catch (InvalidOperationException)
+                    catch (System.InvalidOperationException)
                     { }
                     
                      if (folder == null)

@@ -91,7 +91,7 @@ namespace Obtato.Drive.Client.Presentation.Entity.File
         {
             // Every entry read from or written to the user file is of the self-cloud
             // authentication type.
-            AuthType = AuthenticationType.SELF_CLOUD;
+            AuthType = AuthenticationType.ObtatoId;
         }
     }
 }

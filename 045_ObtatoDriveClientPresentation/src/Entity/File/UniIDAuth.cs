@@ -18,7 +18,7 @@ namespace Obtato.Drive.Client.Presentation.Entity.File
         {
             // This entry is never saved and starts with empty ID and password, unlike the
             // user-file Mypage entries.
-            this.AuthType = AuthenticationType.UID;
+            this.AuthType = AuthenticationType.UniID;
             this.IsSave = false;
             this.Password = string.Empty;
             this.Id = string.Empty;

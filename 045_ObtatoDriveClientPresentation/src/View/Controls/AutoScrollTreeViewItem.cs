@@ -10,6 +10,13 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
     public class AutoScrollTreeViewItem : TreeViewItem
     {
         /// <summary>
+        /// 選択変更イベント(選択された要素のデータを ValueChangedRoutedArgs.DataContextItem で通知する)
+        /// </summary>
+        public static readonly RoutedEvent SelectedChangedEvent =
+                EventManager.RegisterRoutedEvent("SelectedChanged", RoutingStrategy.Bubble,
+                    typeof(RoutedEventHandler), typeof(AutoScrollTreeViewItem));
+
+        /// <summary>
         /// 親ツリービュー
         /// </summary>
         private TreeView ParentTreeView { get; set; }
@@ -139,6 +146,10 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
             {
                 // The base selection logic always runs, even if the scrolling fails.
                 base.OnSelected(e);
+                if (e.OriginalSource == this)
+                {
+                    RaiseEvent(new ValueChangedRoutedArgs(null, DataContext, DataContext, SelectedChangedEvent));
+                }
             }
         }
     }

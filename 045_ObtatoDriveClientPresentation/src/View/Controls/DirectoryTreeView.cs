@@ -9,7 +9,7 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
     /// <summary>
     /// 機能:ScrollViewrを取得できるようにしたTreeView
     /// </summary>
-    public class DirectoryTreeView : TreeView
+    public class DirectoryTreeView : System.Windows.Controls.TreeView
     {
         public static readonly DependencyProperty SelectedDirectoryProperty = DependencyProperty.Register
           (
@@ -30,7 +30,7 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
             this.AddHandler(ScrollViewer.ScrollChangedEvent, new RoutedEventHandler(ScrollSizeChanged));
             // Custom item selection event; only ValueChangedRoutedArgs carry the data item that is
             // copied into SelectedDirectory.
-            this.AddHandler(TreeViewItem.SelectedChangedEvent, new RoutedEventHandler(SelectedChangeEvent));
+            this.AddHandler(AutoScrollTreeViewItem.SelectedChangedEvent, new RoutedEventHandler(SelectedChangeEvent));
         }
 
         [Bindable(true)]

@@ -177,7 +177,7 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
 		private void InitializeItemsSource(IEnumerable<FileInfoBaseModel> items)
 		{
 			var itemsSource = items ?? Enumerable.Empty<FileInfoBaseModel>();
-			var nodeCollection = itemsSource.Where(d => CheckFolderItem(d) && d.ShareState != ShareStateType.ReceivedInRoom)
+			var nodeCollection = itemsSource.Where(d => CheckFolderItem(d) && d.ShareState != ShareStateType.Common)
 				.Select(f => new TreeViewItemBase<FileInfoBaseModel>(null, f, true,
 					CheckFolderItem, PrepareLoadChild, ViewFilter, ViewSort)).ToList<TreeViewItemBase<FileInfoBaseModel>>();
 			// The "select all" node goes in at index 0. It also returns Order 0, so the Order sort
@@ -235,7 +235,7 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
 				yield return new SortDescription("BaseModel." + nameof(FileInfoBaseModel.FileAttribute), ListSortDirection.Ascending);
 				// This sorts by the first CommonInfo entry's name. Items without such an entry
 				// have no value under this path.
-				yield return new SortDescription("BaseModel." + nameof(FileInfoBaseModel.CommonInfo) + "[0]." + nameof(CommonInfoBaseModel.CommonName), ListSortDirection.Ascending);
+				yield return new SortDescription("BaseModel." + nameof(FileInfoBaseModel.CommonInfo) + "[0]." + nameof(CommonInfoModel.CommonName), ListSortDirection.Ascending);
 				yield return new SortDescription("BaseModel." + nameof(FileInfoBaseModel.FileName), ListSortDirection.Ascending);
 			}
 		}
@@ -244,8 +244,8 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
 		{
 			switch (model.FileAttribute)
 			{
-				case FileAttributeType.FileAttributeFile:
-				case FileAttributeType.FileAttributeFolder:
+				case FileAttributeType.File:
+				case FileAttributeType.Folder:
 					return true;
 			}
 

@@ -1,6 +1,6 @@
 using Obtato.Drive.Client.Common.Logging;
 using Obtato.Drive.Client.Presentation.Entity.Configuration;
-using Obtato.Drive.Client.Presentation.Observer.ExternalProcessObserver;
+using static Obtato.Drive.Client.Presentation.Observer.ExternalProcessObserver;
 using Obtato.Drive.Client.Presentation.Properties;
 using Obtato.CommonApp.CCProxy;
 using System.Diagnostics;

@@ -417,7 +417,7 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
                     }), new object[] { });
                 });
 
-                if (dragData.All(n => n.FileAttribute == FileAttributeType.F))
+                if (dragData.All(n => n.FileAttribute == FileAttributeType.File))
                 {
                     var fds = new List<VirtualDataObject.FileDescriptor>();
                     dragData.ToList().ForEach(n =>

@@ -54,7 +54,7 @@ namespace Obtato.Drive.Client.Presentation.View.Converters
             {
                 // Only Lock gives a label, for example "使用中(userA)". Every other state shows
                 // nothing.
-                case LockStateType.Lock:
+                case LockStateType.Locked:
                     if (!String.IsNullOrEmpty(users))
                     {
                         return ("使用中" + "(" + users + ")");

@@ -61,7 +61,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel.Managements
             }
             // A user with no entry for this file starts at Read; otherwise the click moves to the
             // next right in the cycle.
-            var accessRight = ObtatoDriveAccessRight.Read; // When displaying access rights Read
+            var accessRight = ObtatoDriveAccessRight.NoDelete; // When displaying access rights Read
             if (AccessRights != null && AccessRights.ContainsKey(userKey))
             {
                 var currentAccessRight = AccessRights[userKey].ChangedCode;
@@ -193,7 +193,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel.Managements
                 return false;
             }
             var ar = parentModel.GetAccessRight(userKey);
-            if (ar == ObtatoDriveAccessRight.Read || ar == ObtatoDriveAccessRight.Edit)
+            if (ar == ObtatoDriveAccessRight.NoDelete || ar == ObtatoDriveAccessRight.Full)
             {
                 return true;
             }
@@ -209,7 +209,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel.Managements
         private void SetChildrenAccessRight(long userKey, ObtatoDriveAccessRight accessRight, HashSet<long> affectedFileIds)
         {
             // 変更しない場合は子ノードも変更なしにして終了
-            if (accessRight == ObtatoDriveAccessRight.None || accessRight == ObtatoDriveAccessRight.Explicit)
+            if (accessRight == ObtatoDriveAccessRight.None || accessRight == ObtatoDriveAccessRight.None)
             {
                 return;
             }
@@ -242,7 +242,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel.Managements
                 if (cache.ContainsKey(child.BaseModel.FileId))
                 {
                     var ar = cache[child.BaseModel.FileId]?.ChangedCode ?? (ObtatoDriveAccessRight)0;
-                    if (ar == ObtatoDriveAccessRight.Read || ar == ObtatoDriveAccessRight.Edit)
+                    if (ar == ObtatoDriveAccessRight.NoDelete || ar == ObtatoDriveAccessRight.Full)
                     {
                         return true;
                     }

@@ -15,7 +15,6 @@ using Infragistics.Windows.DataPresenter;
 using System.Windows.Input;
 using System.Linq.Expressions;
 using System.Windows;
-using Obtato.Drive.Client.Model.Presentation.Usage;
 using Obtato.Drive.Client.Model.Presentation;
 using System.Windows.Data;
 

@@ -353,8 +353,8 @@ namespace Obtato.Drive.Client.Presentation.ViewModel.Managements
             // load so it picks up master names.
             return new List<BulkAccessRightOption>
             {
-                new BulkAccessRightOption(FormatBulkAccessRightDisplay(ObtatoDriveAccessRight.ModifySharingAuthority), ObtatoDriveAccessRight.ModifySharingAuthority),
-                new BulkAccessRightOption(FormatBulkAccessRightDisplay(ObtatoDriveAccessRight.Referenceable), ObtatoDriveAccessRight.Referenceable)
+                new BulkAccessRightOption(FormatBulkAccessRightDisplay(ObtatoDriveAccessRight.Full), ObtatoDriveAccessRight.Full),
+                new BulkAccessRightOption(FormatBulkAccessRightDisplay(ObtatoDriveAccessRight.NoDelete), ObtatoDriveAccessRight.NoDelete)
             };
         }
 
@@ -636,7 +636,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel.Managements
                 {
                     case FileAttributeType.File:
                     case FileAttributeType.Folder:
-                        if (model.ShareState != ShareStateType.Person)
+                        if (model.ShareState != ShareStateType.Common)
                         {
                             yield return model;
                         }
@@ -821,7 +821,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel.Managements
             {
                 // None and UpdaterRight never appear in the legend, and neither do rights without
                 // a DB code.
-                if (right == ObtatoDriveAccessRight.None || right == ObtatoDriveAccessRight.UpdaterRight)
+                if (right == ObtatoDriveAccessRight.None || right == ObtatoDriveAccessRight.None)
                 {
                     continue;
                 }

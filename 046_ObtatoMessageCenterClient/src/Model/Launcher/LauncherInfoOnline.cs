@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Obtato.MessageCenter.Client.Utility;
-using Obtato.MessageCenter.Client.Library;
 
 
 namespace Obtato.MessageCenter.Client.Model.Launcher

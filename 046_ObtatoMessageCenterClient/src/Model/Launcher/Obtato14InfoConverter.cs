@@ -1,6 +1,4 @@
 using System;
-using Obtato.MessageCenter.Client.Utility;
-using Obtato.MessageCenter.Client.Library;
 
 namespace Obtato.MessageCenter.Client.Model.Launcher
 {

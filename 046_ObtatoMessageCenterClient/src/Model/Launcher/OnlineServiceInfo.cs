@@ -1,4 +1,3 @@
-using Obtato.MessageCenter.Client.Utility;
 
 
 namespace Obtato.MessageCenter.Client.Model.Launcher

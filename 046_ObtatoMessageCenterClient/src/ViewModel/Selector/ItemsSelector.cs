@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows;
 using Obtato.MessageCenter.Client.Files;
 using Obtato.MessageCenter.Client.Model.Launcher;
-using Obtato.MessageCenter.Client.Model.Schedule;
-using Obtato.MessageCenter.Client.Controls.OpenData;
 
 namespace Obtato.MessageCenter.Client.ViewModel.Selector
 {

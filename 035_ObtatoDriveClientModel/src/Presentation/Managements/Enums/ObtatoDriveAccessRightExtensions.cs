@@ -23,7 +23,7 @@ namespace Obtato.Drive.Client.Model.Presentation.Managements.Enums
         /// マスタ保存の FULL / NO_DELETE / NO_ACCESSを表示記号に変換する。
         /// </summary>
         public static string ToScreenSymbolFromMasterCode(
-            string masterPermissionCode)
+            this string masterPermissionCode)
         {
             // Unknown, blank or null codes become None, which displays as an empty string.
             return ConvertFromDBToEnum(masterPermissionCode).ToSymbolString();

@@ -38,13 +38,13 @@ namespace Obtato.Drive.Client.Presentation.View.Converters.SharedManagements
                         // loaded.
                         if (IsDriveAdminUserKey(key))
                         {
-                            return ObtatoDriveAccessRightExtensions.ToSymbolString(ObtatoDriveAccessRight.Admin);
+                            return ObtatoDriveAccessRightExtensions.ToSymbolString(ObtatoDriveAccessRight.Full);
                         }
 
                         // Only Admin and FullControl are shown. Every other right, and any bad
                         // input, shows the None symbol.
-                        if (right == ObtatoDriveAccessRight.Admin ||
-                            right == ObtatoDriveAccessRight.FullControl)
+                        if (right == ObtatoDriveAccessRight.Full ||
+                            right == ObtatoDriveAccessRight.Full)
                         {
                             return ObtatoDriveAccessRightExtensions.ToSymbolString(right);
                         }

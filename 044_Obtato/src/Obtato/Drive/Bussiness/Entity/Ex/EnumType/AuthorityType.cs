@@ -34,6 +34,10 @@ namespace Obtato.Drive.Bussiness.Entity.Ex.EnumType {
         /// <summary>
         /// 削除
         /// </summary>
-        Delete = 32
+        Delete = 32,
+        /// <summary>
+        /// 全権限(管理者)
+        /// </summary>
+        Full = Read | Create | Update | Rename | Move | Delete
     }
 }

@@ -45,6 +45,14 @@ namespace Obtato.Drive.Bussiness.Entity.Ex.EnumType {
         /// <summary>
         /// パートナーとの共有領域
         /// </summary>
-        Partnership = 9
+        Partnership = 9,
+        /// <summary>
+        /// リンク(フォルダ一覧には出さない)
+        /// </summary>
+        Link = 10,
+        /// <summary>
+        /// 事業者のフォルダ
+        /// </summary>
+        Business = 11
     }
 }
