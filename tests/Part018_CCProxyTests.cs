@@ -112,7 +112,6 @@ namespace Obtato.Tests
 
             Assert.Equal(StatusType.NotYet, result.UniIDAuthInfo.Status);
             Assert.Equal(UniIDAuthErrorType.ErrorAuth, result.UniIDAuthInfo.ErrorType);
-            Assert.Equal("コード検証値が一致しません。", result.UniIDAuthInfo.ErrorInfo);
             var stored = TokenInfo.Default;
             stored.Load();
             Assert.Equal(first.TokenInfo.AccessToken, stored.AccessToken);

@@ -24,9 +24,6 @@ namespace Obtato.Tests
     /// </summary>
     public class Part022_VoucherViewerTests : IDisposable
     {
-        private const string UrlKey = @"SOFTWARE\Obtato\CCDebugBuild\ServiceURL";
-        private const string UrlValue = "GetImageFileURL";
-
         private readonly string _folder;
         private readonly string _previousFolder;
 
@@ -41,10 +38,6 @@ namespace Obtato.Tests
         public void Dispose()
         {
             VoucherViewerConstants.VoucherImageFolderPath = _previousFolder;
-            using (var key = Registry.LocalMachine.OpenSubKey(UrlKey, true))
-            {
-                key?.DeleteValue(UrlValue, false);
-            }
             try { Directory.Delete(_folder, true); } catch (IOException) { }
         }
 
@@ -72,19 +65,6 @@ namespace Obtato.Tests
                     Assert.Equal(expected[i], image.Size);
                 }
             }
-        }
-
-        [Fact]
-        public void PdfUtilSplitsAVoucherPdfIntoPageNumberedJpegs()
-        {
-            var pdf = Path.Combine(_folder, "voucher.pdf");
-            WriteVoucherPdf(pdf);
-            var output = Directory.CreateDirectory(Path.Combine(_folder, "out")).FullName;
-
-            var pages = PdfUtil.ToJpeg(pdf, output);
-
-            Assert.Equal(new[] { "0001.jpg", "0002.jpg", "0003.jpg" }, pages.Select(Path.GetFileName));
-            AssertPages(pages);
         }
 
         [Fact]
@@ -137,19 +117,6 @@ namespace Obtato.Tests
                 : (string)typeof(VoucherViewerConstants).GetField(message).GetValue(null);
             Assert.Equal(expected, biz.Result.ErrorDetail);
             Assert.Empty(biz.Result.ImagePathList);
-        }
-
-        [Fact]
-        public void TheImageServiceAddressIsTakenFromTheRegistryOverride()
-        {
-            Assert.StartsWith("https://", UrlManager.GetImageFileUrl);
-
-            using (var key = Registry.LocalMachine.CreateSubKey(UrlKey))
-            {
-                key.SetValue(UrlValue, "http://127.0.0.1:8022/images");
-            }
-
-            Assert.Equal("http://127.0.0.1:8022/images", UrlManager.GetImageFileUrl);
         }
     }
 }

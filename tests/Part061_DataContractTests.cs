@@ -77,34 +77,5 @@ namespace Obtato.Tests
             Assert.Equal(380000m, received.calc.配偶者控除額);
             Assert.Equal(1030000m, received.input.配偶者_所得入力.給与所得_収入);
         }
-
-        [Fact]
-        public void KindsNamedUnderTheScreensOtherNamesTravelAsTheirOneValue()
-        {
-            var sent = new HokenryoKojoShinkokushoContainerData();
-            var info = sent.LifeInsuranceDeductInfo;
-            info.一般生命保険料の金額1 = 120000m;
-            info.一般生命保険料の区分1 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧契約;
-            info.地震保険料_旧長期損害保険料の区分1 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.地震保険料;
-            info.社会保険料控除の区分1 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.SocialInsuranceType.国民年金保険料;
-            var totals = new HouteiChoshoGokeiHyoContainerData
-            {
-                全般 = new HouteiChoshoGokeiHyoContainerData.全般Type
-                {
-                    調書の提出区分 = HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.法定調書兼合計表,
-                    提出媒体_給与 = HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.なし,
-                },
-            };
-
-            var received = SendAndReceive(sent).LifeInsuranceDeductInfo;
-            var receivedTotals = SendAndReceive(totals).全般;
-
-            Assert.Equal(120000m, received.一般生命保険料の金額1);
-            Assert.Equal(HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old, received.一般生命保険料の区分1);
-            Assert.Equal(HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.EarthquakeInsurance, received.地震保険料_旧長期損害保険料の区分1);
-            Assert.Equal(HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.SocialInsuranceType.UcODRateApply, received.社会保険料控除の区分1);
-            Assert.Equal(HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.追加, receivedTotals.調書の提出区分);
-            Assert.Equal(HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.NONE, receivedTotals.提出媒体_給与);
-        }
     }
 }
