@@ -21,7 +21,8 @@ namespace Obtato.NorviTor.StandInServer
     /// <summary>
     /// The module folder holds the module files and modules.xml:
     /// &lt;Modules&gt;&lt;Module Id="101" Name="..." File="a.zip" Segment="K" Required="1" ProductID="1001" /&gt;&lt;/Modules&gt;
-    /// (ProductID is optional; without it the module is listed for every product).
+    /// (ProductID is optional; without it the module is listed for every product), and may hold the
+    /// updater's own modules (&lt;SelfModule .. /&gt;) and the segments of licences (&lt;User .. /&gt;).
     /// </summary>
     public class StandInServer : IDisposable
     {
@@ -196,9 +197,12 @@ namespace Obtato.NorviTor.StandInServer
                     }
                     return Make(ns, "ACU_UrlListRes", "list", list);
                 case "ACU_GetUserSegment":
-                    // The stand-in holds no customer accounts: every licence is treated as a trial user.
+                    // The segment of a licence the folder holds (<User LicenseId=".." Segment=".." />);
+                    // a licence it holds no account for is a trial user ("Y").
                     ns = "ACU_GetUserSegmentServiceRef";
-                    return Make(ns, "ACU_GetUserSegmentRes", "userSegment", "Y");
+                    var user = XElement.Load(Path.Combine(this.moduleFolder, "modules.xml")).Elements("User")
+                        .FirstOrDefault(u => (string)u.Attribute("LicenseId") == Value(request, "licenseId"));
+                    return Make(ns, "ACU_GetUserSegmentRes", "userSegment", (string)user?.Attribute("Segment") ?? "Y");
                 case "CCMIF01000":
                     ns = "ComIdIssueServiceRef";
                     int number = Interlocked.Increment(ref this.comIdCounter);
@@ -210,7 +214,7 @@ namespace Obtato.NorviTor.StandInServer
                     return Make(ns, "UpdateListRes_V2_0", "list", ListModules(ns, Value(request, "product_id")));
                 case "CDUIF01020":
                     ns = "SelfUpdateListServiceRef";
-                    return Make(ns, "SelfUpdateListRes_V2_0", "list", Array.CreateInstance(Contract(ns, "SelfUpdateListRes+SelfUpdateModuleInfo"), 0));
+                    return Make(ns, "SelfUpdateListRes_V2_0", "list", ListSelfModules(ns));
                 case "COUIF03020":
                 case "COUIF04020":
                     lock (this.ReceivedNotices)
@@ -258,6 +262,26 @@ namespace Obtato.NorviTor.StandInServer
                     Set(info, "timestamp", File.GetLastWriteTimeUtc(Path.Combine(this.moduleFolder, file)).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture));
                     return info;
                 }).ToArray();
+            var array = Array.CreateInstance(moduleType, modules.Length);
+            Array.Copy(modules, array, modules.Length);
+            return array;
+        }
+
+        /// <summary>The updater's own modules the folder holds (&lt;SelfModule Id=".." File=".." Version=".." /&gt;).</summary>
+        private Array ListSelfModules(string ns)
+        {
+            var moduleType = Contract(ns, "SelfUpdateListRes+SelfUpdateModuleInfo");
+            var modules = XElement.Load(Path.Combine(this.moduleFolder, "modules.xml")).Elements("SelfModule").Select(m =>
+            {
+                string file = (string)m.Attribute("File");
+                var info = Activator.CreateInstance(moduleType);
+                Set(info, "module_id", long.Parse((string)m.Attribute("Id"), CultureInfo.InvariantCulture));
+                Set(info, "filename", file);
+                Set(info, "filesize", new FileInfo(Path.Combine(this.moduleFolder, file)).Length);
+                Set(info, "url", this.BaseUrl + "modules/" + Uri.EscapeDataString(file));
+                Set(info, "version", (string)m.Attribute("Version"));
+                return info;
+            }).ToArray();
             var array = Array.CreateInstance(moduleType, modules.Length);
             Array.Copy(modules, array, modules.Length);
             return array;
