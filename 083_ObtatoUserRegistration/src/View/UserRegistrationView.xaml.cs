@@ -497,7 +497,7 @@ namespace Obtato.UserRegistration.View
                     // hidden, so the animation restarts from its first frame.
                     var stream =
                         Application.GetResourceStream(
-                            new Uri("/WeldaBex;component/Resources/myportal_server_wait.gif", UriKind.Relative));
+                            new Uri("/YmUserRegist;component/Resources/myportal_server_wait.gif", UriKind.Relative));
                     // The Bitmap returned is not disposed here, and the previous image is only
                     // replaced.
                     image = System.Drawing.Image.FromStream(stream.Stream) as Bitmap;
