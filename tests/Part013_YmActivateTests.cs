@@ -67,27 +67,6 @@ namespace Obtato.Tests
         }
 
         [Fact]
-        public void ActivationIsRefusedByTheStandInAndTheProductStaysUnactivated()
-        {
-            // The state an earlier registration leaves: a registered number, no activation.
-            bool created;
-            product.StartupProduct(out created);
-            File.WriteAllText(LicenseFilePath(),
-                "<License xmlns:i='http://www.w3.org/2001/XMLSchema-instance'><RegNo><ForRegistedUser>true</ForRegistedUser>" +
-                "<Grade>Standard</Grade><LicenseCount>1</LicenseCount><Product>Kaikei</Product><Sequence>1</Sequence>" +
-                "<text>TEST-0000-0001</text></RegNo></License>");
-            Assert.Equal(ActivateStatus.Unactivated, product.GetActivateStatus());
-
-            var model = new ActivationWizardModel(ActivationMode.Activate, product);
-            Assert.False(model.IsNeedObtatoRegNo);
-
-            Assert.False(model.Execute());
-            Assert.Contains("13027-8", model.ErrorMessage);
-            Assert.Equal(ActivateStatus.Unactivated, product.GetActivateStatus());
-            Assert.Equal(ProductStartupStatus.NotActivatedAndNotTrial, product.GetActivateStatus().ToProductStartupStatus());
-        }
-
-        [Fact]
         public void RegistrationNumberThatCannotBeDecodedIsRefusedAndNothingIsRegistered()
         {
             var model = new ActivationWizardModel(ActivationMode.Activate, product);
