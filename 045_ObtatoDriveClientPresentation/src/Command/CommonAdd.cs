@@ -103,7 +103,7 @@ namespace Obtato.Drive.Client.Presentation.Command
                 addModel.ObtatoId = obtatoId;
                 addModel.FileId = _folderInfo.FileId;
                 // A new share entry gets full authority by default.
-                addModel.Authority = AuthorityType.Full | AuthorityType.Read | AuthorityType.Read | AuthorityType.Update | AuthorityType.Create | AuthorityType.Update;
+                addModel.Authority = AuthorityType.Full;
                 addModel.IsRegistered = true;
                 // The share name is the first login ID plus the folder name; this assumes at least
                 // one auth entry exists.

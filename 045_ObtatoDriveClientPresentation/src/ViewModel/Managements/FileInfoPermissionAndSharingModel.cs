@@ -209,7 +209,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel.Managements
         private void SetChildrenAccessRight(long userKey, ObtatoDriveAccessRight accessRight, HashSet<long> affectedFileIds)
         {
             // 変更しない場合は子ノードも変更なしにして終了
-            if (accessRight == ObtatoDriveAccessRight.None || accessRight == ObtatoDriveAccessRight.None)
+            if (accessRight == ObtatoDriveAccessRight.None)
             {
                 return;
             }

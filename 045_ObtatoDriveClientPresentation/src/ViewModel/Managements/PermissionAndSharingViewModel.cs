@@ -819,9 +819,9 @@ namespace Obtato.Drive.Client.Presentation.ViewModel.Managements
             var parts = new List<string>();
             foreach (ObtatoDriveAccessRight right in Enum.GetValues(typeof(ObtatoDriveAccessRight)))
             {
-                // None and UpdaterRight never appear in the legend, and neither do rights without
+                // None never appears in the legend, and neither do rights without
                 // a DB code.
-                if (right == ObtatoDriveAccessRight.None || right == ObtatoDriveAccessRight.None)
+                if (right == ObtatoDriveAccessRight.None)
                 {
                     continue;
                 }

@@ -41,10 +41,9 @@ namespace Obtato.Drive.Client.Presentation.View.Converters.SharedManagements
                             return ObtatoDriveAccessRightExtensions.ToSymbolString(ObtatoDriveAccessRight.Full);
                         }
 
-                        // Only Admin and FullControl are shown. Every other right, and any bad
+                        // Only Full is shown. Every other right, and any bad
                         // input, shows the None symbol.
-                        if (right == ObtatoDriveAccessRight.Full ||
-                            right == ObtatoDriveAccessRight.Full)
+                        if (right == ObtatoDriveAccessRight.Full)
                         {
                             return ObtatoDriveAccessRightExtensions.ToSymbolString(right);
                         }
