@@ -5,6 +5,7 @@ using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
+using Obtato.Kaikei.Shotoku.ShellProxy;
 
 namespace Obtato.Kaikei.Plugin
 {

@@ -5,6 +5,7 @@ using Obtato.Kaikei.Plugin.Proxy;
 using System.ComponentModel.Composition;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using Obtato.Kaikei.Shotoku.ShellProxy;
 
 namespace Obtato.Kaikei.Plugin
 {

@@ -7,6 +7,7 @@ using System.ComponentModel.Composition;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
+using Obtato.Kaikei.Shotoku.ShellProxy;
 
 namespace Obtato.Kaikei.Plugin
 {

@@ -5,6 +5,7 @@ using Obtato.Kaikei.Plugin.Proxy;
 using System.ComponentModel.Composition;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
+using Obtato.Kaikei.Shotoku.ShellProxy;
 
 namespace Obtato.Kaikei.Plugin
 {
