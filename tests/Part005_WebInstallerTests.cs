@@ -130,10 +130,7 @@ namespace Obtato.Tests
         // callbacks are pumped on this thread as the installer's window thread would.
         static Run Download(CommandLineParameter param, int status, byte[] body, string path, Action<string> parse = null)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            var port = Obtato.Drive.StandInServer.DriveStandInServer.FreePort();
             var url = "http://127.0.0.1:" + port + path;
             parse?.Invoke(url);
 

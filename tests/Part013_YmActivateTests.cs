@@ -42,7 +42,7 @@ namespace Obtato.Tests
                 "<Gathering>" + productId + "</Gathering><Grade ID='Standard' ProductID='1001' /></ModuleDef>");
             product = new ProductInfo(exe);
 
-            server = new StandInServer(FreePort(), modules);
+            server = new StandInServer(Obtato.Drive.StandInServer.DriveStandInServer.FreePort(), modules);
             server.Start();
             using (var key = Registry.CurrentUser.CreateSubKey(NetworkSettingRegistry.KeyPath))
             {
@@ -148,13 +148,5 @@ namespace Obtato.Tests
             return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Obtato", "License", productId, "License.xml");
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
     }
 }

@@ -50,11 +50,7 @@ namespace Obtato.Tests
                 key.SetValue("Source", 1, RegistryValueKind.DWord);
             }
 
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            server = new StandInServer(port, modules);
+            server = new StandInServer(Obtato.Drive.StandInServer.DriveStandInServer.FreePort(), modules);
             server.Start();
             using (var key = Registry.CurrentUser.CreateSubKey(NetworkSettingRegistry.KeyPath))
             {

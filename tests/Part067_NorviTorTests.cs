@@ -56,7 +56,7 @@ namespace Obtato.Tests
                 key.SetValue("Source", 1, RegistryValueKind.DWord);
             }
 
-            server = new StandInServer(FreePort(), modules);
+            server = new StandInServer(Obtato.Drive.StandInServer.DriveStandInServer.FreePort(), modules);
             server.Start();
             using (var key = Registry.CurrentUser.CreateSubKey(NetworkSettingRegistry.KeyPath))
             {
@@ -130,13 +130,5 @@ namespace Obtato.Tests
             return context;
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
     }
 }

@@ -181,10 +181,7 @@ namespace Obtato.Tests
             Assert.Empty(server.UserRegistration.Registered);
 
             // Nothing listening: the public key cannot be had.
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int closed = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int closed = Obtato.Drive.StandInServer.DriveStandInServer.FreePort();
             PointAt("http://127.0.0.1:" + closed);
             var key = new GetPublicKeyBiz().Execute();
             Assert.Equal(Status.Error, key.Status);

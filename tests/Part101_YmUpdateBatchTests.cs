@@ -57,7 +57,7 @@ namespace Obtato.Tests
                 "<Gathering>" + category + "</Gathering><Grade ID='Standard' ProductID='1001' /></ModuleDef>");
             product = new ProductInfo(exe);
 
-            server = new StandInServer(FreePort(), modules);
+            server = new StandInServer(Obtato.Drive.StandInServer.DriveStandInServer.FreePort(), modules);
             server.Start();
             using (var key = Registry.CurrentUser.CreateSubKey(NetworkSettingRegistry.KeyPath))
             {
@@ -219,14 +219,6 @@ namespace Obtato.Tests
             }
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
 
         /// <summary>The batch's start, with its update context in view.</summary>
         private class BatchRun : AppFireworks

@@ -80,7 +80,7 @@ namespace Obtato.Drive.StandInServer
             _listener.Close();
         }
 
-        private static int FreePort()
+        public static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
