@@ -1,442 +1,107 @@
 // The entry points the module loader (Obtato.CommonApp.CCProxy.ModuleLoader) calls by type name in this
-// module: each type answers Execute (and CCPath where the loader sets it) by forwarding to the
-// communication center's own entry point of the same job. Results are passed back as they come (JSON
-// text for the calls that return data).
-using System;
+// module: each type is the communication center's own entry point of the same job (Execute, and CCPath
+// where the loader sets it), under the name the loader asks for.
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.CloseViewer"/>.</summary>
-public class CloseViewerData : IDisposable
+public class CloseViewerData : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.CloseViewer
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.CloseViewer inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.CloseViewer();
-
-    public string Execute(IntPtr parent)
-    {
-        return inner.Execute(parent);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.GetEvidenceImage"/>.</summary>
-public class GetEvidenceImage : IDisposable
+public class GetEvidenceImage : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.GetEvidenceImage
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.GetEvidenceImage inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.GetEvidenceImage();
-
-    public string Execute(IntPtr parent, Guid activeTorihikiId, Guid[] torihikiIdArray, Guid jigyoshoToken, int errorType, string svcContractId)
-    {
-        return inner.Execute(parent, activeTorihikiId, torihikiIdArray, jigyoshoToken, errorType, svcContractId);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.GetEvidenceImage2"/>.</summary>
-public class GetEvidenceImage2 : IDisposable
+public class GetEvidenceImage2 : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.GetEvidenceImage2
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.GetEvidenceImage2 inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.GetEvidenceImage2();
-
-    public string Execute(IntPtr parent, string jsonData)
-    {
-        return inner.Execute(parent, jsonData);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.IsViewerAlive"/>.</summary>
-public class IsViewerAliveData : IDisposable
+public class IsViewerAliveData : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.IsViewerAlive
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.IsViewerAlive inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.IsViewerAlive();
-
-    public string Execute(IntPtr parent)
-    {
-        return inner.Execute(parent);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.SmartFeedback"/>.</summary>
-public class SmartFeedbackData : IDisposable
+public class SmartFeedbackData : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.SmartFeedback
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.SmartFeedback inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.SmartFeedback();
-
-    public string Execute(IntPtr parent, string jsonDataPath, string feedbackPath, string rulePath, Guid jigyoshoToken)
-    {
-        return inner.Execute(parent, jsonDataPath, feedbackPath, rulePath, jigyoshoToken);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.SmartOperation"/>.</summary>
-public class SmartOperationData : IDisposable
+public class SmartOperationData : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.SmartOperation
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.SmartOperation inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.SmartOperation();
-
-    public string Execute(IntPtr parent, string jsonDataPath, Guid jigyoshoToken, string option)
-    {
-        return inner.Execute(parent, jsonDataPath, jigyoshoToken, option);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.SmartOperation2"/>.</summary>
-public class SmartOperation2Data : IDisposable
+public class SmartOperation2Data : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.SmartOperation2
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.SmartOperation2 inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.SmartOperation2();
-
-    public string Execute(IntPtr parent, string jsonDataPath, Guid jigyoshoToken, string option, string bumonDataPath)
-    {
-        return inner.Execute(parent, jsonDataPath, jigyoshoToken, option, bumonDataPath);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.VoucherFileUpload"/>.</summary>
-public class VoucherFileUploadData : IDisposable
+public class VoucherFileUploadData : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.VoucherFileUpload
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.VoucherFileUpload inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTSmart.VoucherFileUpload();
-
-    public string Execute(IntPtr parent, string jsonData)
-    {
-        return inner.Execute(parent, jsonData);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTVouchers.ShowVouchersWithAuth"/>.</summary>
-public class ShowVouchersWithAuth : IDisposable
+public class ShowVouchersWithAuth : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTVouchers.ShowVouchersWithAuth
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTVouchers.ShowVouchersWithAuth inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTVouchers.ShowVouchersWithAuth();
-
-    public string Execute(IntPtr parent, Guid jigyoshoToken)
-    {
-        return inner.Execute(parent, jigyoshoToken);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.Common.ShowWebHelp"/>.</summary>
-public class WebHelpShowData : IDisposable
+public class WebHelpShowData : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.Common.ShowWebHelp
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.Common.ShowWebHelp inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.Common.ShowWebHelp();
-
-    public string Execute(IntPtr parent, string productExeFullPath, int helpID)
-    {
-        return inner.Execute(parent, productExeFullPath, helpID);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.Common.ShowWebHelpByUrl"/>.</summary>
-public class WebHelpShowByUrlData : IDisposable
+public class WebHelpShowByUrlData : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.Common.ShowWebHelpByUrl
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.Common.ShowWebHelpByUrl inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.Common.ShowWebHelpByUrl();
-
-    public string Execute(IntPtr parent, string url)
-    {
-        return inner.Execute(parent, url);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.GetSharedProcessPath"/>.</summary>
-public class GetSharedProcessPath : IDisposable
+public class GetSharedProcessPath : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.GetSharedProcessPath
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.GetSharedProcessPath inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.GetSharedProcessPath();
-
-    public string Execute()
-    {
-        return inner.Execute();
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.GetUploadFolderPath"/>.</summary>
-public class GetUploadFolderPath : IDisposable
+public class GetUploadFolderPath : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.GetUploadFolderPath
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.GetUploadFolderPath inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.GetUploadFolderPath();
-
-    public string Execute()
-    {
-        return inner.Execute();
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.GetUploadStatus"/>.</summary>
-public class GetUploadStatus : IDisposable
+public class GetUploadStatus : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.GetUploadStatus
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.GetUploadStatus inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.GetUploadStatus();
-
-    public string Execute()
-    {
-        return inner.Execute();
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.SetExceptionData"/>.</summary>
-public class SetExceptionData : IDisposable
+public class SetExceptionData : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.SetExceptionData
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.SetExceptionData inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.SetExceptionData();
-
-    public void Execute(string message, int status)
-    {
-        inner.Execute(message, status);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.SetUploadData"/>.</summary>
-public class SetUploadData : IDisposable
+public class SetUploadData : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.SetUploadData
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.SetUploadData inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.SetUploadData();
-
-    public void Execute(IntPtr parent, string cacheFolderPath, int status)
-    {
-        inner.Execute(parent, cacheFolderPath, status);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveDownloadData"/>.</summary>
-public class ObtatoDriveDownload : IDisposable
+public class ObtatoDriveDownload : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveDownloadData
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveDownloadData inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveDownloadData();
-
-    public string Execute(IntPtr parent, long rootId, long fileId, string dataPath, Action<long, long> callbackProgress, Func<bool> isCancelAct)
-    {
-        return inner.Execute(parent, rootId, fileId, dataPath, callbackProgress, isCancelAct);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveGetFileList"/>.</summary>
-public class ObtatoDriveGetFileList : IDisposable
+public class ObtatoDriveGetFileList : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveGetFileList
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveGetFileList inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveGetFileList();
-
-    public string Execute(long rootId, long fileId, string targetNameForward)
-    {
-        return inner.Execute(rootId, fileId, targetNameForward);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveRefreshCacheFile"/>.</summary>
-public class ObtatoDriveRefreshCacheFile : IDisposable
+public class ObtatoDriveRefreshCacheFile : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveRefreshCacheFile
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveRefreshCacheFile inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveRefreshCacheFile();
-
-    public string Execute(IntPtr parent, string dataPath)
-    {
-        return inner.Execute(parent, dataPath);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveRenameData"/>.</summary>
-public class ObtatoDriveRename : IDisposable
+public class ObtatoDriveRename : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveRenameData
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveRenameData inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveRenameData();
-
-    public string Execute(IntPtr parent, string oldDataPath, string newDataPath)
-    {
-        return inner.Execute(parent, oldDataPath, newDataPath);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveUploadCacheFile"/>.</summary>
-public class ObtatoDriveUploadCacheFile : IDisposable
+public class ObtatoDriveUploadCacheFile : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveUploadCacheFile
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveUploadCacheFile inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.DTYD.ObtatoDriveUploadCacheFile();
-
-    public string Execute(IntPtr parent, string oldDataPath, string newDataPath, string[] separationDataList)
-    {
-        return inner.Execute(parent, oldDataPath, newDataPath, separationDataList);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.ObtatoDrive.DTYD.ObtatoDriveIsAvailable"/>.</summary>
-public class IsAvailable : IDisposable
+public class IsAvailable : Obtato.CommonApp.CCProxy.MEF.ObtatoDrive.DTYD.ObtatoDriveIsAvailable
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.ObtatoDrive.DTYD.ObtatoDriveIsAvailable inner = new Obtato.CommonApp.CCProxy.MEF.ObtatoDrive.DTYD.ObtatoDriveIsAvailable();
-
-    public string Execute()
-    {
-        return inner.Execute();
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLOpen2Notify"/>.</summary>
-public class KaikeiOLOpen2Notify : IDisposable
+public class KaikeiOLOpen2Notify : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLOpen2Notify
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLOpen2Notify inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLOpen2Notify();
-
-    public string Execute(IntPtr parent, string excludeKey, int state, string ccPath)
-    {
-        return inner.Execute(parent, excludeKey, state, ccPath);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLOpenNotify"/>.</summary>
-public class KaikeiOLOpenNotify : IDisposable
+public class KaikeiOLOpenNotify : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLOpenNotify
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLOpenNotify inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLOpenNotify();
-
-    /// <summary>The communication center's path, set by the loader before each call.</summary>
-    public string CCPath
-    {
-        get { return inner.CCPath; }
-        set { inner.CCPath = value; }
-    }
-
-    public void Execute(IntPtr parent, string excludeKey, int state)
-    {
-        inner.Execute(parent, excludeKey, state);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLSaveTemporary"/>.</summary>
-public class KaikeiOLSaveTemporary : IDisposable
+public class KaikeiOLSaveTemporary : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLSaveTemporary
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLSaveTemporary inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLSaveTemporary();
-
-    /// <summary>The communication center's path, set by the loader before each call.</summary>
-    public string CCPath
-    {
-        get { return inner.CCPath; }
-        set { inner.CCPath = value; }
-    }
-
-    public bool Execute(IntPtr parent, string excludeKey, string onlineDataPath, string commentLabel)
-    {
-        return inner.Execute(parent, excludeKey, onlineDataPath, commentLabel);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
 
-/// <summary>Forwards to <see cref="Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLSynchronize"/>.</summary>
-public class KaikeiOLSynchronize : IDisposable
+public class KaikeiOLSynchronize : Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLSynchronize
 {
-    private readonly Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLSynchronize inner = new Obtato.CommonApp.CCProxy.MEF.CommunicationCenter.OLDT.KaikeiOLSynchronize();
-
-    /// <summary>The communication center's path, set by the loader before each call.</summary>
-    public string CCPath
-    {
-        get { return inner.CCPath; }
-        set { inner.CCPath = value; }
-    }
-
-    public bool Execute(IntPtr parent, string excludeKey, string onlineDataPath, string diffDataPath, string carriedDataPath, string carriedDataLabel)
-    {
-        return inner.Execute(parent, excludeKey, onlineDataPath, diffDataPath, carriedDataPath, carriedDataLabel);
-    }
-
-    public void Dispose()
-    {
-        inner.Dispose();
-    }
 }
