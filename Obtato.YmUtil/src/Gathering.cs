@@ -14,7 +14,7 @@ namespace Obtato.YmUtil
     /// </summary>
     public static class Gathering
     {
-        public const string InstalledModulesKey = @"SOFTWARE\Obtato\InstalledModules";
+        public const string InstalledModulesKey = Obtato.IxroTo.InstalledModule.RegistryKeyPath;
 
         /// <summary>
         /// 指定したたばねカテゴリの導入済みモジュールを返します。ModuleID が読めないキーは飛ばします。

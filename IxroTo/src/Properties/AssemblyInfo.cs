@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 
 // ProtectCode is internal; the parts that pass its key to the workflow services see it.
 [assembly: InternalsVisibleTo("Obtato.NorviTor")]
+[assembly: InternalsVisibleTo("Obtato.YmUtil")]
 [assembly: InternalsVisibleTo("Obtato.YmActivate")]
 [assembly: InternalsVisibleTo("YmUpdate")]
 [assembly: InternalsVisibleTo("YmUpdateAgent")]

@@ -13,11 +13,7 @@ namespace Obtato.YmUtil.Toolkit
         /// </summary>
         public static string GetObtatoAppDataDir(string subDirectory)
         {
-            string dir = Path.Combine(
-                Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Obtato"),
-                subDirectory);
-            Directory.CreateDirectory(dir);
-            return dir;
+            return Obtato.IxroTo.AppDataPath.Get(subDirectory);
         }
 
         /// <summary>実行中のプログラムと同じフォルダーにあるファイルのパスを返します。</summary>

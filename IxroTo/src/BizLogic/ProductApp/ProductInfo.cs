@@ -90,7 +90,7 @@ namespace Obtato.IxroTo.BizLogic.ProductApp
         /// <summary>ライセンスの契約期間の状態を返します。</summary>
         public AgreementTermInfo GetAgreementTermInfo()
         {
-            var license = LicenseInfoFile.Read(this.LicenseFilePath);
+            var license = ReadLicense();
             return AgreementTermInfo.Create(license.IsActivated, license.ContractStartDate, license.ContractEndDate, license.LicenseState, DateTime.Today);
         }
 
@@ -110,7 +110,7 @@ namespace Obtato.IxroTo.BizLogic.ProductApp
         /// <summary>登録済みの登録番号を返します。未登録なら null です。</summary>
         public ObtatoRegNo GetRegisteredObtatoRegNo()
         {
-            return LicenseInfoFile.Read(this.LicenseFilePath).RegNo;
+            return ReadLicense().RegNo;
         }
 
         /// <summary>ライセンス認証の状態を返します。</summary>
@@ -120,7 +120,7 @@ namespace Obtato.IxroTo.BizLogic.ProductApp
             {
                 return ActivateStatus.Uninstalled;
             }
-            var license = LicenseInfoFile.Read(this.LicenseFilePath);
+            var license = ReadLicense();
             if (license.RegNo == null)
             {
                 return ActivateStatus.Unregisted;
@@ -149,7 +149,7 @@ namespace Obtato.IxroTo.BizLogic.ProductApp
         /// <param name="isUpdated">契約期間が変わったとき true</param>
         public void UpdateLicenseState(bool isActivated, DateTime? startDate, DateTime? endDate, int? licenseState, out bool isUpdated)
         {
-            var license = LicenseInfoFile.Read(this.LicenseFilePath);
+            var license = ReadLicense();
             isUpdated = false;
             if (!isActivated)
             {
@@ -157,7 +157,7 @@ namespace Obtato.IxroTo.BizLogic.ProductApp
                 {
                     license.ActivationNumber = null;
                     license.LicenseState = licenseState;
-                    license.Write(this.LicenseFilePath);
+                    WriteLicense(license);
                 }
                 return;
             }
@@ -169,26 +169,26 @@ namespace Obtato.IxroTo.BizLogic.ProductApp
             license.ContractStartDate = startDate;
             license.ContractEndDate = endDate;
             license.LicenseState = licenseState;
-            license.Write(this.LicenseFilePath);
+            WriteLicense(license);
         }
 
         /// <summary>ライセンス認証を解除します。</summary>
         public void Deactivate()
         {
-            var license = LicenseInfoFile.Read(this.LicenseFilePath);
+            var license = ReadLicense();
             license.ActivationNumber = null;
             license.ContractStartDate = null;
             license.ContractEndDate = null;
             license.LicenseState = null;
-            license.Write(this.LicenseFilePath);
+            WriteLicense(license);
         }
 
         /// <summary>登録番号の登録を取り消します。</summary>
         public void UnregistObtatoRegNo()
         {
-            var license = LicenseInfoFile.Read(this.LicenseFilePath);
+            var license = ReadLicense();
             license.RegNo = null;
-            license.Write(this.LicenseFilePath);
+            WriteLicense(license);
         }
 
         /// <summary>お客様番号の情報を消します。</summary>
