@@ -44,7 +44,7 @@ namespace Obtato.CommonApp.Print.rfd
             valuelist = new RFHValueList();
             try
             {
-                string path = Find(rfdname);
+                string path = RFDReader.Find(rfdname, search);
                 if (path != null)
                 {
                     valuelist = ParseText(File.ReadAllText(path, enc));
@@ -152,21 +152,6 @@ namespace Obtato.CommonApp.Print.rfd
                 return true;
             }
             return false;
-        }
-
-        private string Find(string filename)
-        {
-            if (string.IsNullOrEmpty(filename)) return null;
-            if (search != null)
-            {
-                foreach (string folder in search)
-                {
-                    if (folder == null) continue;
-                    string path = Path.Combine(folder, filename);
-                    if (File.Exists(path)) return path;
-                }
-            }
-            return File.Exists(filename) ? filename : null;
         }
 
         /// <summary>

@@ -82,7 +82,7 @@ namespace Obtato.CommonApp.Print.rfd
             status = false;
             try
             {
-                string path = Find(filename);
+                string path = Find(filename, search);
                 if (path == null)
                 {
                     errorMessage = "RFDファイルが見つかりません。(" + filename + ")";
@@ -1012,7 +1012,8 @@ namespace Obtato.CommonApp.Print.rfd
 
         #region tokens
 
-        private string Find(string filename)
+        /// <summary>The file in the first search folder that holds it, else the name itself if it exists.</summary>
+        internal static string Find(string filename, IEnumerable<string> search)
         {
             if (string.IsNullOrEmpty(filename)) return null;
             if (search != null)
@@ -1032,7 +1033,7 @@ namespace Obtato.CommonApp.Print.rfd
         /// </summary>
         private void Splice(string filename)
         {
-            string path = Find(filename);
+            string path = Find(filename, search);
             if (path == null)
             {
                 throw Error("インクルードファイルが見つかりません: " + filename);
