@@ -115,14 +115,7 @@ namespace Obtato.CommonApp.Print
         /// </summary>
         public static IEnumerable<TResult> Zip<T1, T2, TResult>(IEnumerable<T1> first, IEnumerable<T2> second, Func<T1, T2, TResult> selector)
         {
-            using (IEnumerator<T1> e1 = first.GetEnumerator())
-            using (IEnumerator<T2> e2 = second.GetEnumerator())
-            {
-                while (e1.MoveNext() && e2.MoveNext())
-                {
-                    yield return selector(e1.Current, e2.Current);
-                }
-            }
+            return Enumerable.Zip(first, second, selector);
         }
     }
 }
