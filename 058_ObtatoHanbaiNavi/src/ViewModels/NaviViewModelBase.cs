@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 
 namespace Obtato.Hanbai.Navi.ViewModels
@@ -18,6 +19,24 @@ namespace Obtato.Hanbai.Navi.ViewModels
         internal void NotifyPropertyChanged(string info)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(info));
+        }
+
+        /// <summary>
+        /// 親ウィンドウハンドル
+        /// </summary>
+        private IntPtr _parent;
+
+        /// <summary>
+        /// 親ウィンドウハンドル（メニュークリック時の送信先）
+        /// </summary>
+        public IntPtr parentWnd
+        {
+            get { return this._parent; }
+            set
+            {
+                this._parent = value;
+                this.NotifyPropertyChanged(nameof(parentWnd));
+            }
         }
     }
 }
