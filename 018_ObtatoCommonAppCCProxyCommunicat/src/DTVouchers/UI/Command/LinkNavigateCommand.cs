@@ -1,6 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.Windows.Input;
+using Obtato.CommonApp.CCProxy.Communication.Util;
 
 namespace Obtato.CommonApp.CCProxy.Communication.DTVouchers.UI.Command
 {
@@ -24,9 +24,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTVouchers.UI.Command
         {
             var uri = parameter as Uri;
             var target = uri != null ? uri.AbsoluteUri : parameter.ToString();
-            using (Process.Start(new ProcessStartInfo(target) { UseShellExecute = true }))
-            {
-            }
+            new ProcessWrapper().ExecuteDefault(target);
         }
     }
 }
