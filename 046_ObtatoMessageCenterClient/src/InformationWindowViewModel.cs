@@ -1692,7 +1692,7 @@ namespace Obtato.MessageCenter.Client
             var customerNumber = this.ProductTabData.ProductInformationDictionary[productId].CustomerNumber;
 
             StringBuilder builder = new StringBuilder();
-            builder.Append(PendingPublicUrls.ProductRegisterURL);
+            builder.Append(this.UrlManager.ProductRegisterURL);
             if (!string.IsNullOrEmpty(customerNumber)) { builder.Append(string.Format("?accountNum={0}", customerNumber)); }
 
             try

@@ -2049,5 +2049,29 @@ namespace Obtato.CommonApp.CCProxy.Communication.Properties {
                 return ResourceManager.GetString("ZEXTOLURL", resourceCulture);
             }
         }
+
+        public static string ContractInfoURL {
+            get {
+                return ResourceManager.GetString("ContractInfoURL", resourceCulture);
+            }
+        }
+
+        public static string ProductRegisterURL {
+            get {
+                return ResourceManager.GetString("ProductRegisterURL", resourceCulture);
+            }
+        }
+
+        public static string Registry_ContractInfoURL {
+            get {
+                return ResourceManager.GetString("Registry_ContractInfoURL", resourceCulture);
+            }
+        }
+
+        public static string Registry_ProductRegisterURL {
+            get {
+                return ResourceManager.GetString("Registry_ProductRegisterURL", resourceCulture);
+            }
+        }
     }
 }

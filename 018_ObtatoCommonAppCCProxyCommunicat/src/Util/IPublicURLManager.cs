@@ -11,6 +11,8 @@ namespace Obtato.CommonApp.CCProxy.Communication.Util
         /// services, and each has a matching FAQURL_ member further down.
         /// </summary>
         string MyPageURL { get; }
+        string ProductRegisterURL { get; }
+        string ContractInfoURL { get; }
 
         string RequirePasswordURL { get; }
 

@@ -57,6 +57,22 @@ namespace Obtato.CommonApp.CCProxy.Communication.Util
         }
 
         /// <summary>
+        /// 支払登録ページのURLを読み込みます。
+        /// </summary>
+        public string ProductRegisterURL
+        {
+            get { return registry.GetFromHKLM<string>(Resources.RegistryKey_DebugServiceURL, Resources.Registry_ProductRegisterURL, Resources.ProductRegisterURL); }
+        }
+
+        /// <summary>
+        /// 契約内容ページのURLを読み込みます。
+        /// </summary>
+        public string ContractInfoURL
+        {
+            get { return registry.GetFromHKLM<string>(Resources.RegistryKey_DebugServiceURL, Resources.Registry_ContractInfoURL, Resources.ContractInfoURL); }
+        }
+
+        /// <summary>
         /// PWレベル条件付きURLを読み込みます。
         /// </summary>
         public string RequirePasswordURL

@@ -47,9 +47,6 @@ namespace Obtato.MessageCenter.Client.Properties {
             get { return ResourceManager.GetString("C_ServiceShowWindow", resourceCulture); }
         }
 
-        internal static string ContractInfoURL {
-            get { return ResourceManager.GetString("ContractInfoURL", resourceCulture); }
-        }
 
         internal static string G201_TLS12NavigationMessage {
             get { return ResourceManager.GetString("G201_TLS12NavigationMessage", resourceCulture); }
@@ -179,9 +176,6 @@ namespace Obtato.MessageCenter.Client.Properties {
             get { return ResourceManager.GetString("M_LogoutCheck", resourceCulture); }
         }
 
-        internal static string ProductRegisterURL {
-            get { return ResourceManager.GetString("ProductRegisterURL", resourceCulture); }
-        }
 
         internal static string URL0024 {
             get { return ResourceManager.GetString("URL0024", resourceCulture); }

@@ -673,7 +673,7 @@ namespace Obtato.MessageCenter.Client.ViewModel
 		private void ContractInfoCommand_Execute()
 		{
 			// 固定URL。
-			var url = PendingPublicUrls.ContractInfoURL;
+			var url = this.MainViewModel.UrlManager.ContractInfoURL;
 			// Signed in, the page opens with authentication under the main window handle; signed
 			// out, it opens plainly. Both paths report failure as 61405/2001.
 			if (AppModel.Singleton.IsLoggedIn)
