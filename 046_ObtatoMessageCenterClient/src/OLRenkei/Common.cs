@@ -4,6 +4,7 @@ using System.Runtime.Serialization.Json;
 using System.Text;
 using Obtato.CommonApp.CCProxy.Communication.Communicate;
 using Obtato.CommonApp.CCProxy.Communication.DataDef;
+using Obtato.CommonApp.CCProxy.Communication.Util;
 
 namespace Obtato.MessageCenter.Client.OLRenkei
 {
@@ -39,24 +40,7 @@ namespace Obtato.MessageCenter.Client.OLRenkei
         /// <summary>JSON (DataContract の名前) を読みます。null・空文字は既定値です。</summary>
         public static T JsonDeserialize<T>(string json)
         {
-            if (string.IsNullOrEmpty(json))
-            {
-                return default(T);
-            }
-            using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(json)))
-            {
-                return (T)new DataContractJsonSerializer(typeof(T)).ReadObject(stream);
-            }
-        }
-
-        /// <summary>JSON (DataContract の名前) に書きます。</summary>
-        public static string JsonSerialize<T>(T value)
-        {
-            using (var stream = new MemoryStream())
-            {
-                new DataContractJsonSerializer(typeof(T)).WriteObject(stream, value);
-                return Encoding.UTF8.GetString(stream.ToArray());
-            }
+            return string.IsNullOrEmpty(json) ? default(T) : json.ToClassData<T>();
         }
     }
 }

@@ -4,7 +4,8 @@ using System.IO;
 using System.Net;
 using System.Runtime.Serialization;
 using System.Text;
-using Microsoft.Win32;
+using Obtato.CommonApp.CCProxy.Communication.Util;
+using CommunicationResources = Obtato.CommonApp.CCProxy.Communication.Properties.Resources;
 using Obtato.Drive.OLRenkei.Interface.DTO;
 
 namespace Obtato.MessageCenter.Client.OLRenkei
@@ -16,7 +17,6 @@ namespace Obtato.MessageCenter.Client.OLRenkei
     /// </summary>
     public static class ObtatoDriveApi
     {
-        private const string DebugServiceUrlKey = @"SOFTWARE\Obtato\CCDebugBuild\ServiceURL";
         private const string ServiceUrlValue = "OLRenkeiURL";
         private const string DefaultServiceUrl = "https://olrenkei.invalid/api/";
         private const int TimeoutMilliseconds = 30000;
@@ -26,19 +26,10 @@ namespace Obtato.MessageCenter.Client.OLRenkei
         {
             get
             {
-                try
+                var url = new RegistryManager().GetFromHKLM<string>(CommunicationResources.RegistryKey_DebugServiceURL, ServiceUrlValue, null);
+                if (!string.IsNullOrEmpty(url))
                 {
-                    using (var key = Registry.LocalMachine.OpenSubKey(DebugServiceUrlKey))
-                    {
-                        var url = key == null ? null : key.GetValue(ServiceUrlValue) as string;
-                        if (!string.IsNullOrEmpty(url))
-                        {
-                            return url.EndsWith("/", StringComparison.Ordinal) ? url : url + "/";
-                        }
-                    }
-                }
-                catch (Exception)
-                {
+                    return url.EndsWith("/", StringComparison.Ordinal) ? url : url + "/";
                 }
                 return DefaultServiceUrl;
             }
@@ -95,7 +86,7 @@ namespace Obtato.MessageCenter.Client.OLRenkei
             {
                 request.Headers[HttpRequestHeader.Authorization] = "Bearer " + token;
             }
-            var bytes = Encoding.UTF8.GetBytes(Common.JsonSerialize(body));
+            var bytes = body.ToJsonByteArray();
             request.ContentLength = bytes.Length;
             using (var stream = request.GetRequestStream())
             {
