@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using KessanshoRec;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 {
+    using static KessanshoRec;
     /// <summary>
     /// The Total property gives the summed record separately from the rows returned by Query.
     /// </summary>

@@ -1,9 +1,9 @@
 using System;
-using CommonDef;
-using KessanshoDef;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 {
+    using static CommonDef;
+    using static KessanshoDef;
     /// <summary>
     /// Read-only view of the business settings; dates are nullable because they may not be set.
     /// </summary>

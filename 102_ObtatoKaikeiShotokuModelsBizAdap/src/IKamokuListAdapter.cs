@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using CommonRec;
-using CommonDef;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter{
+	using static CommonRec;
+	using static CommonDef;
 	public interface IKamokuListAdapter : IDisposable
 	{
 

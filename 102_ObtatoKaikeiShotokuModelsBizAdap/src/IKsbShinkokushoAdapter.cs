@@ -1,8 +1,8 @@
 using System;
-using KsbShinkokushoH21Rec;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 {
+    using static KsbShinkokushoH21Rec;
     public interface IKsbShinkokushoAdapter : IDisposable
     {
         int GetCurrentNendoId();

@@ -1,9 +1,9 @@
 using System;
-using KessanshoRec;
 
 
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 {
+    using static KessanshoRec;
     public interface IPsGenkaShokyakuListAdapter : IDisposable
     {
         /// <summary>

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using KessanshoRec;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 {
+    using static KessanshoRec;
     /// <summary>
     /// 決算書用科目アダプタのインターフェース
     /// </summary>

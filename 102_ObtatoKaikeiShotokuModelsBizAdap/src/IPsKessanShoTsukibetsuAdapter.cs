@@ -1,8 +1,8 @@
 using System;
-using KessanshoRec;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 {
+    using static KessanshoRec;
     /// <summary>
     /// 決算書の月別内訳アダプタのインターフェース
     /// </summary>

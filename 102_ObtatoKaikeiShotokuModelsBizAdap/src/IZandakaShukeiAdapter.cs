@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Obtato.Kaikei.Shotoku.Models.IOEntities;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter {
     /// <summary>

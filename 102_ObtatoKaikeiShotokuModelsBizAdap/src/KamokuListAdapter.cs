@@ -99,6 +99,32 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter {
 		}
 
 
+		/// <summary>
+		/// Same query as QueryOrigin, with each record copied into a managed KamokuDicRecord.
+		/// </summary>
+		public virtual System.Collections.Generic.IDictionary<int, KamokuDicRecord> Query(CommonDef.KamokuMask kamokuMask) {
+			var origin = QueryOrigin(kamokuMask);
+			if (origin == null) {
+				return null;
+			}
+
+			var result = new Dictionary<int, KamokuDicRecord>();
+			foreach (var pair in origin) {
+				CommonRec.KamokuRecord d = pair.Value;
+				result.Add(pair.Key, new KamokuDicRecord {
+					order = d.order, addInfo = d.addInfo, code = d.code, dcSide = d.dcSide,
+					gokeiKamokuType = d.gokeiKamokuType, hojoCommonId = d.hojoCommonId, hojoKeikoku = d.hojoKeikoku,
+					hojoNum = d.hojoNum, id = d.id, isKanjo = d.isKanjo, kamokuGroup = d.kamokuGroup,
+					kessanShoItemId = d.kessanShoItemId, koteiKanjoId = d.koteiKanjoId, name = d.name,
+					oyaKanjoId = d.oyaKanjoId, roundMethod = d.roundMethod, showFlg = d.showFlg,
+					shuyakuFlg = d.shuyakuFlg, statusFlg = d.statusFlg, userId = d.userId, useType = d.useType,
+					yoyakuFlg = d.yoyakuFlg
+				});
+				d.Dispose();
+			}
+			return result;
+		}
+
 		/// <summary> 
 		/// Dispose(true) ： Disposeメソッドからの呼び出し
 		///   アンマネージドリソースをリリースすることに加え、マネージドリソースもリリースする

@@ -37,14 +37,18 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
             }
 
             /// <summary>
-            /// All text fields here are read-only, null-terminated ANSI strings that native code
-            /// fills at fixed offsets.
+            /// All text fields here are null-terminated ANSI strings at fixed offsets; a setter cuts
+            /// the text to its field.
             /// </summary>
             public unsafe string bukkenName
             {
                 get
                 {
                     return new string((sbyte*)this.pContent + 20);
+                }
+                set
+                {
+                    TypeConverter.Native((sbyte*)this.pContent + 20, 21, value);
                 }
             }
 
@@ -53,6 +57,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 get
                 {
                     return new string((sbyte*)this.pContent + 92);
+                }
+                set
+                {
+                    TypeConverter.Native((sbyte*)this.pContent + 92, 5, value);
                 }
             }
 
@@ -63,6 +71,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                     // kind is text at offset 9 and ends before bukkenName at 20.
                     return new string((sbyte*)this.pContent + 9);
                 }
+                set
+                {
+                    TypeConverter.Native((sbyte*)this.pContent + 9, 11, value);
+                }
             }
 
             public unsafe string youto
@@ -70,6 +82,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 get
                 {
                     return new string((sbyte*)this.pContent + 266);
+                }
+                set
+                {
+                    TypeConverter.Native((sbyte*)this.pContent + 266, 13, value);
                 }
             }
 
@@ -79,6 +95,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 get
                 {
                     return new string((sbyte*)this.pContent + 41);
+                }
+                set
+                {
+                    TypeConverter.Native((sbyte*)this.pContent + 41, 51, value);
                 }
             }
 
@@ -125,6 +145,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 {
                     return new string((sbyte*)this.pContent + 122);
                 }
+                set
+                {
+                    TypeConverter.Native((sbyte*)this.pContent + 122, 51, value);
+                }
             }
 
             public unsafe string name
@@ -132,6 +156,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 get
                 {
                     return new string((sbyte*)this.pContent + 97);
+                }
+                set
+                {
+                    TypeConverter.Native((sbyte*)this.pContent + 97, 21, value);
                 }
             }
 
@@ -167,6 +195,79 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 get
                 {
                     return new string((sbyte*)this.pContent + 181);
+                }
+                set
+                {
+                    TypeConverter.Native((sbyte*)this.pContent + 181, 16, value);
+                }
+            }
+
+            /// <summary>
+            /// The amounts are doubles from 197 to 236, between menseki and yachinKBN; as in the
+            /// depreciation record, null is written as 0.
+            /// </summary>
+            // 月額
+            public unsafe double? monthAmount
+            {
+                get
+                {
+                    return *(double*)((byte*)this.pContent + 197);
+                }
+                set
+                {
+                    *(double*)((byte*)this.pContent + 197) = value.HasValue ? value.Value : 0;
+                }
+            }
+
+            // 年額
+            public unsafe double? yearAmount
+            {
+                get
+                {
+                    return *(double*)((byte*)this.pContent + 205);
+                }
+                set
+                {
+                    *(double*)((byte*)this.pContent + 205) = value.HasValue ? value.Value : 0;
+                }
+            }
+
+            // 保証金・敷金
+            public unsafe double? hoshoAmount
+            {
+                get
+                {
+                    return *(double*)((byte*)this.pContent + 213);
+                }
+                set
+                {
+                    *(double*)((byte*)this.pContent + 213) = value.HasValue ? value.Value : 0;
+                }
+            }
+
+            // 名義書換料・更新料
+            public unsafe double? kakikaeAmount
+            {
+                get
+                {
+                    return *(double*)((byte*)this.pContent + 221);
+                }
+                set
+                {
+                    *(double*)((byte*)this.pContent + 221) = value.HasValue ? value.Value : 0;
+                }
+            }
+
+            // 権利金・礼金
+            public unsafe double? yachinAmount
+            {
+                get
+                {
+                    return *(double*)((byte*)this.pContent + 229);
+                }
+                set
+                {
+                    *(double*)((byte*)this.pContent + 229) = value.HasValue ? value.Value : 0;
                 }
             }
 

@@ -9,7 +9,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         /// Fields map onto a native item record: id at 0, single bytes at 4 to 8, canEdit as an int
         /// at 9, and name text from 13. order lives only in managed memory.
         /// </summary>
-        public class PsKessanShoItemRecord : KessanshoItemBuffer
+        public class PsKessanShoItemRecord : PsKessanShoItemRecordHandle
         {
             /// <summary>
             /// Not stored in the native record. InitExtendValues resets it to 0 on construction.

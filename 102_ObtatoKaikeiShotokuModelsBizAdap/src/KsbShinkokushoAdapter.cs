@@ -82,6 +82,46 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
             return m_pAdapter->GetCurrentNendoId();
         }
 
+        /// <summary>
+        /// Appends the bytes of table id to dst and returns their count; 0 when there is no such
+        /// table.
+        /// </summary>
+        public virtual int GetTable(int id, System.IO.MemoryStream dst)
+        {
+            // ネイティブオブジェクトが有効かどうかを検証し、無ければExceptionを発生させます。
+            ThrowIfDisposed();
+
+            int size = m_pAdapter->GetTableSize(id);
+            if (size <= 0)
+            {
+                return 0;
+            }
+            byte[] buffer = new byte[size];
+            fixed (byte* pBuffer = buffer)
+            {
+                size = m_pAdapter->GetTable(id, pBuffer, size);
+            }
+            dst.Write(buffer, 0, size);
+            return size;
+        }
+
+        /// <summary>
+        /// Saves the next size bytes of src as table id.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public virtual bool SetTable(int id, System.IO.MemoryStream src, int size)
+        {
+            // ネイティブオブジェクトが有効かどうかを検証し、無ければExceptionを発生させます。
+            ThrowIfDisposed();
+
+            byte[] buffer = new byte[size];
+            int read = src.Read(buffer, 0, size);
+            fixed (byte* pBuffer = buffer)
+            {
+                return 0 != m_pAdapter->SetTable(id, pBuffer, read);
+            }
+        }
+
         public virtual void DelTable(int id)
         {
             // ネイティブオブジェクトが有効かどうかを検証し、無ければExceptionを発生させます。

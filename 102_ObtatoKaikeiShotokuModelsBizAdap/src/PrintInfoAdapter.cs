@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 {
     /// <summary>
-    /// Only opens and releases a native print-info object; the shown class exposes no other
-    /// operation.
+    /// Opens and releases a native print-info object, and reads and keeps the print options of
+    /// the final return form through it.
     /// </summary>
     public unsafe class PrintInfoAdapter : MarshalByRefObject, IPrintInfoAdapter
     {
@@ -60,6 +60,24 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                     m_pAdapter = null;
                 }
             }
+        }
+
+        /// <summary>
+        /// Fills printOption with the options kept for the form and layout; false leaves it as it
+        /// is.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public virtual bool GetKakuteiShinkokuBOption(String chohyo, String rfdName, PrintOption.KakuteiShinkokuB printOption)
+        {
+            ThrowIfDisposed();
+            return 0 != m_pAdapter->GetKakuteiShinkokuBOption(chohyo, rfdName, printOption.Content);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public virtual bool SetKakuteiShinkokuBOption(String chohyo, String rfdName, PrintOption.KakuteiShinkokuB printOption)
+        {
+            ThrowIfDisposed();
+            return 0 != m_pAdapter->SetKakuteiShinkokuBOption(chohyo, rfdName, printOption.Content);
         }
 
         protected virtual void Dispose(

@@ -1,10 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using KessanshoRec;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 {
+    using static KessanshoRec;
     /// <summary>
     /// Base for the three statement-kind adapters; each subclass passes the native object its own
     /// factory creates, and this class owns and frees it.

@@ -1,9 +1,9 @@
 using System;
-using KessanshoRec;
-using CommonDef;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 {
+	using static KessanshoRec;
+	using static CommonDef;
 	public abstract partial class PsKessanShoOutputManager : MarshalByRefObject,IPsKessanShoOutputManager
 	{
 		// 決算書出力マネージャ管理用

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using CommonDef;
-using KessanshoRec;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 {
+    using static CommonDef;
+    using static KessanshoRec;
     public partial class PsKessanShoTsukibetsuAdapter : MarshalByRefObject, IPsKessanShoTsukibetsuAdapter
     {
         private unsafe CPsKessanShoTsukibetsuAdapter* m_pAdapter;

@@ -60,6 +60,49 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
             return d;
         }
         /// <summary>
+        /// A native date is one int, yyyymmdd; 0 is no date.
+        /// </summary>
+        public static System.DateTime? Managed(int value)
+        {
+            if (value == 0)
+            {
+                return null;
+            }
+            return new System.DateTime(value / 10000, value / 100 % 100, value % 100);
+        }
+        public static int Native(System.DateTime? value)
+        {
+            if (!value.HasValue)
+            {
+                return 0;
+            }
+            return value.Value.Year * 10000 + value.Value.Month * 100 + value.Value.Day;
+        }
+        /// <summary>
+        /// Writes text into a native field of size bytes in the code page new string(sbyte*) reads,
+        /// cut to fit and ended with a zero byte; null writes an empty field.
+        /// </summary>
+        public static unsafe void Native(sbyte* field, int size, string value)
+        {
+            string text = value ?? "";
+            byte[] bytes = System.Text.Encoding.Default.GetBytes(text);
+            while (bytes.Length > size - 1)
+            {
+                text = text.Substring(0, text.Length - 1);
+                bytes = System.Text.Encoding.Default.GetBytes(text);
+            }
+            System.Runtime.InteropServices.Marshal.Copy(bytes, 0, (System.IntPtr)field, bytes.Length);
+            field[bytes.Length] = 0;
+        }
+        public static unsafe CommonDef.ShinkokuKind GetShinkokuKind(PsKamokuId id)
+        {
+            return (CommonDef.ShinkokuKind)(*((byte*)&id + 8));
+        }
+        public static unsafe int GetKanjoId(PsKamokuId id)
+        {
+            return *(int*)&id;
+        }
+        /// <summary>
         /// Writes only the byte at offset 8. A kind above 127 wraps to a negative sbyte; for
         /// example, 200 is stored as -56.
         /// </summary>

@@ -32,6 +32,39 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 throw new InvalidOperationException("data is not opened.");
             }
         }
+        /// <summary>
+        /// ブートストラップログの追加
+        /// </summary>
+        public virtual void AppendLog_Bootstrap(string screenName, string desc)
+        {
+            AppendLog("Bootstrap", screenName, desc);
+        }
+
+        /// <summary>
+        /// シャットダウンログの追加
+        /// </summary>
+        public virtual void AppendLog_Shutdown(string screenName, string desc)
+        {
+            AppendLog("Shutdown", screenName, desc);
+        }
+
+        /// <summary>
+        /// 実行【入力確定や更新ボタンなど】ログの追加
+        /// </summary>
+        public virtual void AppendLog_Execute(string screenName, string desc)
+        {
+            AppendLog("Execute", screenName, desc);
+        }
+
+        /// <summary>
+        /// Adds one log line of the given kind.
+        /// </summary>
+        protected unsafe void AppendLog(string kind, string screenName, string desc)
+        {
+            ThrowIfDisposed();
+            Module1.UserLog_Append(m_pAdapter, kind, screenName, desc);
+        }
+
         #region IDispose
 
         /// <summary>

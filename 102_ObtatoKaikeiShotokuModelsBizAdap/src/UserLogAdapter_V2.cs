@@ -5,6 +5,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
     /// </summary>
     public class UserLogAdapter_V2 : UserLogAdapter, IUserLogAdapter_V2
     {
+        /// <summary>
+        /// 印刷ログ追加
+        /// </summary>
+        public virtual void AppendLog_Print(string screenName, string desc)
+        {
+            AppendLog("Print", screenName, desc);
+        }
 
         #region IDispose
 

@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
-using CommonDef;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 {
+    using static CommonDef;
     /// <summary>
     /// Wraps the native balance-total component; the constructor throws if its data cannot be
     /// opened.
