@@ -280,117 +280,117 @@ namespace Obtato.Kaikei.Shotoku
             {
                 case お知らせメッセージID.A001:
                 case お知らせメッセージID.A002:
-                    return HelpTopicID.ASTST_000001;
+                    return HelpTopicID.お知らせ_A001_A002_未承認仕訳;
                 case お知らせメッセージID.A003:
-                    return HelpTopicID.ASTST_000002;
+                    return HelpTopicID.お知らせ_A003_複合科目;
                 case お知らせメッセージID.A004:
-                    return HelpTopicID.ASTST_000003;
+                    return HelpTopicID.お知らせ_A004_未確定勘定;
                 case お知らせメッセージID.A005:
-                    return HelpTopicID.ASTST_000004;
+                    return HelpTopicID.お知らせ_A005_貸借バランス;
                 case お知らせメッセージID.A013:
-                    return HelpTopicID.ASTST_000048;
+                    return HelpTopicID.お知らせ_A013_利用制限仕訳;
                 case お知らせメッセージID.A006:
                 case お知らせメッセージID.A007:
                 case お知らせメッセージID.A008:
-                    return HelpTopicID.ASTST_000005;
+                    return HelpTopicID.お知らせ_A006_A007_A008_繰戻繰入専従給与;
                 case お知らせメッセージID.A009:
                 case お知らせメッセージID.A010:
                 case お知らせメッセージID.A102:
                 case お知らせメッセージID.A103:
-                    return HelpTopicID.ASTST_000006;
+                    return HelpTopicID.お知らせ_A009_A010_A102_A103_青色申告特別控除額;
                 case お知らせメッセージID.A011:
                 case お知らせメッセージID.A012:
-                    return HelpTopicID.ASTST_000007;
+                    return HelpTopicID.お知らせ_A011_A012_専従者控除額;
                 case お知らせメッセージID.A101:
-                    return HelpTopicID.ASTST_000008;
+                    return HelpTopicID.お知らせ_A101_決算書不備;
                 case お知らせメッセージID.A105:
                 case お知らせメッセージID.A106:
-                    return HelpTopicID.ASTST_000020;
+                    return HelpTopicID.お知らせ_A104_A105_A106_住民税延納届出額災害減免額;
                 case お知らせメッセージID.A107:
-                    return HelpTopicID.ASTST_000021;
+                    return HelpTopicID.お知らせ_A107_譲渡所得金額重複;
                 case お知らせメッセージID.A108:
-                    return HelpTopicID.ASTST_000036;
+                    return HelpTopicID.お知らせ_A108_第四表被災事業用資産の損失額の差額;
                 case お知らせメッセージID.A111:
-                    return HelpTopicID.ASTST_000039;
+                    return HelpTopicID.お知らせ_A111_専従者控除額_上限超過エラー;
                 case お知らせメッセージID.B201:
-                    return HelpTopicID.ASTST_000012;
+                    return HelpTopicID.お知らせ_B201_普通償却費;
                 case お知らせメッセージID.B202:
-                    return HelpTopicID.ASTST_000013;
+                    return HelpTopicID.お知らせ_B202_内訳金額;
                 case お知らせメッセージID.B203:
-                    return HelpTopicID.ASTST_000014;
+                    return HelpTopicID.お知らせ_B203_減価償却費;
                 case お知らせメッセージID.B204:
-                    return HelpTopicID.ASTST_000042;
+                    return HelpTopicID.お知らせ_B204_貸借対照表;
                 case お知らせメッセージID.B205:
-                    return HelpTopicID.ASTST_000053;
+                    return HelpTopicID.お知らせ_B205_会計本体バージョン_before_24_30_2_1;
                 case お知らせメッセージID.B301:
-                    return HelpTopicID.ASTST_000022;
+                    return HelpTopicID.お知らせ_B301_譲渡所得の内訳_枚数;
                 case お知らせメッセージID.B303:
                 case お知らせメッセージID.B304:
                 case お知らせメッセージID.B316:
-                    return HelpTopicID.ASTST_000023;
+                    return HelpTopicID.お知らせ_B303_B304_B316_譲渡所得の内訳_その他;
                 case お知らせメッセージID.B305:
                 case お知らせメッセージID.B317:
-                    return HelpTopicID.ASTST_000024;
+                    return HelpTopicID.お知らせ_B305_B317_第三表転記制限_枚数;
                 case お知らせメッセージID.B306:
-                    return HelpTopicID.ASTST_000025;
+                    return HelpTopicID.お知らせ_B306_第三表転記制限_件数;
                 case お知らせメッセージID.B314:
-                    return HelpTopicID.ASTST_000027;
+                    return HelpTopicID.お知らせ_B314_第三表転記制限_入力不備;
                 case お知らせメッセージID.B315:
-                    return HelpTopicID.ASTST_000028;
+                    return HelpTopicID.お知らせ_B315_第四表転記制限_枚数;
                 case お知らせメッセージID.B318:
-                    return HelpTopicID.ASTST_000029;
+                    return HelpTopicID.お知らせ_B318_第四表特例転記制限;
                 case お知らせメッセージID.B319:
-                    return HelpTopicID.ASTST_000030;
+                    return HelpTopicID.お知らせ_B319_勤労学生控除;
                 case お知らせメッセージID.B320:
                 case お知らせメッセージID.B321:
                 case お知らせメッセージID.B322:
                 case お知らせメッセージID.B323:
-                    return HelpTopicID.ASTST_000031;
+                    return HelpTopicID.お知らせ_B320_B321_B322_B323_第三表所得と税額;
                 case お知らせメッセージID.B324:
-                    return HelpTopicID.ASTST_000032;
+                    return HelpTopicID.お知らせ_B324_第四表不要;
                 case お知らせメッセージID.B325:
-                    return HelpTopicID.ASTST_000040;
+                    return HelpTopicID.お知らせ_B325_第一表公的年金等;
                 case お知らせメッセージID.B327:
-                    return HelpTopicID.ASTST_000043;
+                    return HelpTopicID.お知らせ_B327_個人番号_未入力;
                 case お知らせメッセージID.B328:
-                    return HelpTopicID.ASTST_000044;
+                    return HelpTopicID.お知らせ_B328_譲渡所得の内訳書_5面;
                 case お知らせメッセージID.B329:
-                    return HelpTopicID.ASTST_000045;
+                    return HelpTopicID.お知らせ_B329_譲渡所得の内訳書_被相続人居住用家屋の敷地等に該当する部分;
                 case お知らせメッセージID.B330:
-                    return HelpTopicID.ASTST_000046;
+                    return HelpTopicID.お知らせ_B330_医療費控除;
                 case お知らせメッセージID.B331:
-                    return HelpTopicID.ASTST_000047;
+                    return HelpTopicID.お知らせ_B331_医療費控除;
                 case お知らせメッセージID.B332:
-                    return HelpTopicID.ASTST_000051;
+                    return HelpTopicID.お知らせ_B332_第一表収入金額等区分;
                 case お知らせメッセージID.B333:
-                    return HelpTopicID.ASTST_000054;
+                    return HelpTopicID.お知らせ_B333_配偶者や親族に関する事項の住宅;
                 case お知らせメッセージID.B334:
-                    return HelpTopicID.ASTST_000055;
+                    return HelpTopicID.お知らせ_B334_定額減税;
                 case お知らせメッセージID.B335:
-                    return HelpTopicID.ASTST_000056;
+                    return HelpTopicID.お知らせ_B335_定額減税;
                 case お知らせメッセージID.C401:
-                    return HelpTopicID.ASTST_000015;
+                    return HelpTopicID.お知らせ_C401_年度;
                 case お知らせメッセージID.C402:
-                    return HelpTopicID.ASTST_000049;
+                    return HelpTopicID.お知らせ_C402_うち軽減税率対象;
                 case お知らせメッセージID.C501:
                 case お知らせメッセージID.C502:
-                    return HelpTopicID.ASTST_000016;
+                    return HelpTopicID.お知らせ_C501_C502_所得金額合計;
                 case お知らせメッセージID.C503:
-                    return HelpTopicID.ASTST_000018;
+                    return HelpTopicID.お知らせ_C503_第三表転記制限_情報;
                 case お知らせメッセージID.C504:
-                    return HelpTopicID.ASTST_000017;
+                    return HelpTopicID.お知らせ_C504_編集チェックON;
                 case お知らせメッセージID.C505:
-                    return HelpTopicID.ASTST_000019;
+                    return HelpTopicID.お知らせ_C505_第四表転記制限_情報;
                 case お知らせメッセージID.C506:
-                    return HelpTopicID.ASTST_000033;
+                    return HelpTopicID.お知らせ_C506_第一表所得から差し引かれる金額非表示;
                 case お知らせメッセージID.C507:
-                    return HelpTopicID.ASTST_000034;
+                    return HelpTopicID.お知らせ_C507_譲渡所得の内訳_あなたの持分;
                 case お知らせメッセージID.C508:
-                    return HelpTopicID.ASTST_000035;
+                    return HelpTopicID.お知らせ_C508_譲渡所得の内訳_区分未選択;
                 case お知らせメッセージID.C509:
-                    return HelpTopicID.ASTST_000050;
+                    return HelpTopicID.お知らせ_C509_翌年に繰り越す損失額;
                 case お知らせメッセージID.C510:
-                    return HelpTopicID.ASTST_000052;
+                    return HelpTopicID.お知らせ_C510_前々年分の収入金額が1000万円を超えている;
                 default:
                     return HelpTopicID.NONE;
             }

@@ -317,10 +317,13 @@ namespace Obtato.Kaikei.KantanTorihiki
 
             try
             {
-                // Focus is always passed on to the transaction list, so the control itself never
-                // keeps focus.
+                // Focus given to the control itself is passed on to the transaction list, so the
+                // control itself never keeps focus; focus moving inside it stays where it went.
                 base.OnGotFocus(e);
-                torihikiBinder.Focus();
+                if (e.OriginalSource == this)
+                {
+                    torihikiBinder.Focus();
+                }
             }
             catch (Exception exception)
             {

@@ -1153,6 +1153,15 @@ namespace Obtato.Kaikei.Shotoku.Data
             // Tested on its own, independent of AsV30.
             return DownCastUtil.As<申告書B_スライディングボード_V4_0>(target);
         }
+
+        /// <summary>
+        /// V90に変換
+        /// </summary>
+        [DebuggerStepThrough]
+        public static 申告書B_スライディングボード_V9 AsV90(this 申告書B_スライディングボード target)
+        {
+            return DownCastUtil.As<申告書B_スライディングボード_V9>(target);
+        }
     }
 
     /// <summary>

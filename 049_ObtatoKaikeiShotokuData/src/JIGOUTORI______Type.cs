@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
-using BELSABEX;
-using BELSABEX.UseControl;
-using Obtato.Kaikei.Shotoku.Business;
 
 namespace Obtato.Kaikei.Shotoku.Data
 {

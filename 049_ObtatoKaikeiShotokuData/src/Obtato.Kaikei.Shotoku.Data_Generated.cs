@@ -6,7 +6,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=true)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.4.4.17605")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class 申告書BJotoPage1_V3_0 : 申告書BJotoPage1_V2_0, System.ComponentModel.INotifyPropertyChanged {
+    public partial class 申告書BJotoPage1_V3_0 : 申告書BJotoPage1_V2_0, System.ComponentModel.INotifyPropertyChanged {
         
         private System.Nullable<decimal> 収入金額_譲渡_上場株式等_内書きField;
         

@@ -7,7 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
-using CommonApp.WPF.Control.Types;
 
 namespace Obtato.Kaikei.Shotoku.Data
 {

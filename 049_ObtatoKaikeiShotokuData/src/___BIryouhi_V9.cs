@@ -1,7 +1,6 @@
 using System;
 
 using System.Runtime.Serialization;
-using Obtato.Kaikei.Shotoku.Annotations;
 
 using System.Xml.Serialization;
 using System.Collections.ObjectModel;

@@ -4,14 +4,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
     using System.Runtime.Serialization;
     
     
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3761.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    [System.Xml.Serialization.XmlRootAttribute("申告書BJotoPage1", Namespace="", IsNullable=true)]
-    [DataContract(Name = "申告書BJotoPage1")]
+    // The rest of 申告書BJotoPage1_V2_0 (its attributes stand on the main declaration).
     public partial class 申告書BJotoPage1_V2_0 : 申告書BJotoPage1 {
         
         private System.Nullable<decimal> _特定公社債等に係る株式等の譲渡所得等の金額の計算_差引金額_未公開分Field;

@@ -13,7 +13,7 @@ namespace Obtato.Kaikei.Shotoku.Data
   [XmlRoot(Namespace = "", IsNullable = true)]
   [DataContract(Name = "申告書BJotoPage1_V2_0")]
   [KnownType(typeof(申告書BJotoPage1_V3_0))]
-  public class 申告書BJotoPage1_V2_0 : 申告書BJotoPage1, INotifyPropertyChanged
+  public partial class 申告書BJotoPage1_V2_0 : 申告書BJotoPage1, INotifyPropertyChanged
   {
     private string 収入金額_譲渡_未公開分_開始括弧Field;
     private decimal? 収入金額_譲渡_未公開分_外書きField;

@@ -4,73 +4,13 @@ namespace Obtato.Kaikei.Shotoku.Data {
     using System.Runtime.Serialization;
     
     
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3761.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    [System.Xml.Serialization.XmlRootAttribute("申告書BJotoPage1", Namespace="", IsNullable=true)]
-    [DataContract(Name = "申告書BJotoPage1")]
-    public partial class 申告書BJotoPage1_V3_0 : 申告書BJotoPage1 {
-        
-        private System.Nullable<decimal> _特定公社債等に係る株式等の譲渡所得等の金額の計算_差引金額_未公開分Field;
-        
-        private bool _特定公社債等に係る株式等の譲渡所得等の金額の計算_進捗チェックField;
-        
-        private System.Nullable<decimal> _特定株式等総合課税の選択による所得金額への加算_上場分Field;
+    // The rest of 申告書BJotoPage1_V3_0 (its base is 申告書BJotoPage1_V2_0, which already has the
+    // 差引金額_未公開分, 進捗チェック and 加算_上場分 items).
+    public partial class 申告書BJotoPage1_V3_0 {
         
         private System.Nullable<decimal> _特定株式等総合課税の選択による所得金額への加算_上場分_外書きField;
         
         private System.Nullable<decimal> _ほか配当所得等の課税の特例適用控除額Field;
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=63)]
-        [DataMember]
-        public System.Nullable<decimal> 特定公社債等に係る株式等の譲渡所得等の金額の計算_差引金額_未公開分 {
-            get {
-                return this._特定公社債等に係る株式等の譲渡所得等の金額の計算_差引金額_未公開分Field;
-            }
-            set {
-                if ((this._特定公社債等に係る株式等の譲渡所得等の金額の計算_差引金額_未公開分Field!= value))
-                {
-                    this._特定公社債等に係る株式等の譲渡所得等の金額の計算_差引金額_未公開分Field = value;
-                    OnPropertyChanged("特定公社債等に係る株式等の譲渡所得等の金額の計算_差引金額_未公開分");
-                }
-            }
-        }
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=64)]
-        [DataMember]
-        public bool 特定公社債等に係る株式等の譲渡所得等の金額の計算_進捗チェック {
-            get {
-                return this._特定公社債等に係る株式等の譲渡所得等の金額の計算_進捗チェックField;
-            }
-            set {
-                if ((this._特定公社債等に係る株式等の譲渡所得等の金額の計算_進捗チェックField!= value))
-                {
-                    this._特定公社債等に係る株式等の譲渡所得等の金額の計算_進捗チェックField = value;
-                    OnPropertyChanged("特定公社債等に係る株式等の譲渡所得等の金額の計算_進捗チェック");
-                }
-            }
-        }
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=65)]
-        [DataMember]
-        public System.Nullable<decimal> 特定株式等総合課税の選択による所得金額への加算_上場分 {
-            get {
-                return this._特定株式等総合課税の選択による所得金額への加算_上場分Field;
-            }
-            set {
-                if ((this._特定株式等総合課税の選択による所得金額への加算_上場分Field!= value))
-                {
-                    this._特定株式等総合課税の選択による所得金額への加算_上場分Field = value;
-                    OnPropertyChanged("特定株式等総合課税の選択による所得金額への加算_上場分");
-                }
-            }
-        }
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=66)]

@@ -2,7 +2,6 @@ namespace Obtato.Kaikei.Shotoku.Data {
     using System.Runtime.Serialization;
     using System;
     using System.Collections.ObjectModel;
-using CommonApp.WPF.Control.Types;
 
     
     /// <remarks/>

@@ -1,6 +1,4 @@
 using System.Runtime.Serialization;
-using BELSABEX;
-using BELSABEX.UseControl;
 using System.Xml;
 namespace Obtato.Kaikei.Shotoku.Data
 {

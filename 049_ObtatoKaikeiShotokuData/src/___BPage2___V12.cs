@@ -1,7 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using BELSABEX;
-using BELSABEX.UseControl;
 
 namespace Obtato.Kaikei.Shotoku.Data
 {

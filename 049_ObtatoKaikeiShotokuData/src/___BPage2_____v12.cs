@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using BELSABEX;
-using BELSABEX.Utility;
-using BELSABEX.CommonUtility;
 
 namespace Obtato.Kaikei.Shotoku.Data
 {

@@ -23,7 +23,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         
         private System.Nullable<decimal> 計算処理FField;
         
-        private 金額設定エラー 金額設定エラーField;
+        private bool 金額設定エラーField;
 
         public 申告書B_ダイアログ地震保険料控除額() {
             this.地震保険料控除額Field = new 申告書B_ダイアログ地震保険料控除額地震保険料控除額();
@@ -115,7 +115,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         
         [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public 金額設定エラー 金額設定エラー {
+        public bool 金額設定エラー {
             get {
                 return this.金額設定エラーField;
             }

@@ -1,4 +1,3 @@
-using Obtato.Kaikei.Shotoku.Data.Xml;
 using System;
 using System.ComponentModel;
 using System.Collections.ObjectModel;

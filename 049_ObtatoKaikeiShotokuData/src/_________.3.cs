@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using Obtato.Kaikei.Shotoku.Data.Xml;
 
 namespace Obtato.Kaikei.Shotoku.Data
 {

@@ -4,7 +4,6 @@ namespace Obtato.Kaikei.Shotoku.Data {
     using System.ComponentModel;
     using System.Xml.Serialization;
     using System.Collections.Generic;
-    using Obtato.CommonApp.Data;
     
     
     /// <remarks/>

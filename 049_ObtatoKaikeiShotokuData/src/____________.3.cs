@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 
 using System.ComponentModel;
 using System.Runtime.Serialization;
-using Obtato.Kaikei.Shotoku.Annotations;
 
 namespace Obtato.Kaikei.Shotoku.Data {
 	/// <summary>

@@ -1,6 +1,4 @@
 using System.Runtime.Serialization;
-using BELSABEX;
-using BELSABEX.UseControl;
 
 namespace Obtato.Kaikei.Shotoku.Data
 {

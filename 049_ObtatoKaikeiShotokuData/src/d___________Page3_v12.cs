@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.Runtime.Serialization;
-using BELSABEX;
-using BELSABEX.UseControl;
 
 namespace Obtato.Kaikei.Shotoku.Data
 {

@@ -1,7 +1,4 @@
 using System.Runtime.Serialization;
-using BELSABEX;
-using BELSABEX.UseControl;
-using Obtato.Kaikei.Shotoku.Business;
 
 namespace Obtato.Kaikei.Shotoku.Data
 {

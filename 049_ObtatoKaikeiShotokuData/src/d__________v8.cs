@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using ObtatoJitsumuCommon.DataTypes.Helpers;
-using ObtatoJitsumuCommon.DataTypes.Common;
 
 namespace Obtato.Kaikei.Shotoku.Data
 {

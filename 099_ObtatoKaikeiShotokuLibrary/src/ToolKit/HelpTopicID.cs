@@ -4,6 +4,8 @@ namespace Obtato.Kaikei.Shotoku.Library.ToolKit
 
     public enum HelpTopicID : ulong
     {
+        // No help topic for this item.
+        NONE = 0,
         所得税確定申告 = 100001,
         不動産所得の収入の内訳 = 200001,
         不動産所得の収入の内訳_新規_編集 = 200002,

@@ -1,0 +1,55 @@
+namespace Obtato.Kaikei.Shotoku
+{
+    /// <summary>
+    /// 画面モジュール。Bits 0 to 4 are the statement (決算書) screens and bits 5 to 14 the return
+    /// (申告書) screens, as BOOT_MODULEExtention masks them; KESSANSHO and SHINKOKUSHO name the two
+    /// groups and lie outside both masks.
+    /// </summary>
+    [System.Flags]
+    public enum BOOT_MODULE
+    {
+        NONE = 0,
+
+        B_IPPAN = 0x0001,
+        B_NOGYO = 0x0002,
+        B_FUDOSAN = 0x0004,
+        W_IPPAN = 0x0008,
+        W_FUDOSAN = 0x0010,
+
+        KAKUTEI_B = 0x0020,
+        S_IRYOHI = 0x0040,
+        S_SHOTOKU = 0x0080,
+        S_JOTO = 0x0100,
+        S_JOTOTOKUTEI = 0x0200,
+        S_JOTOSHOTOKU = 0x0400,
+        S_FUHYO = 0x0800,
+        S_FUHYOTOKUTEI = 0x1000,
+        S_SAKIMONOMEISAI = 0x2000,
+        S_SAKIMONOFUHYO = 0x4000,
+
+        KESSANSHO = 0x8000,
+        SHINKOKUSHO = 0x10000,
+
+        // Names used by the notice and form-error code (part 014). The six forms name their screens;
+        // a notice's target screens hold the screens it shows on plus their group, so that both a
+        // screen view and a KESSANSHO/SHINKOKUSHO scope find it. MAX matches every target.
+        NA = NONE,
+        青色申告書 = B_IPPAN,
+        青色申告書_農業所得用 = B_NOGYO,
+        青色申告書_不動産所得用 = B_FUDOSAN,
+        収支内訳書 = W_IPPAN,
+        収支内訳書_不動産所得用 = W_FUDOSAN,
+        所得税申告書 = KAKUTEI_B,
+        FIRST_SETTING_ASSET = B_IPPAN | B_NOGYO | B_FUDOSAN | W_IPPAN | W_FUDOSAN | KESSANSHO,
+        FIRST_SETTING_INITIAL_LOAD = FIRST_SETTING_ASSET,
+        FIRST_SETTING_YOTEN = B_IPPAN | B_NOGYO | B_FUDOSAN | KESSANSHO,
+        FIRST_SETTING_TAXRATE_2014 = B_IPPAN | B_NOGYO | W_IPPAN | KESSANSHO,
+        FIRST_SETTING_TAXRATE_2014_RENTAL = B_FUDOSAN | W_FUDOSAN | KESSANSHO,
+        FIRST_SETTING_TAXRATE_2019 = FIRST_SETTING_TAXRATE_2014,
+        FIRST_SETTING_TAXRATE_2019_RENTAL = FIRST_SETTING_TAXRATE_2014_RENTAL,
+        SETTING = FIRST_SETTING_ASSET,
+        TOP = KAKUTEI_B | S_IRYOHI | S_SHOTOKU | S_JOTO | S_JOTOTOKUTEI | S_JOTOSHOTOKU | S_FUHYO
+            | S_FUHYOTOKUTEI | S_SAKIMONOMEISAI | S_SAKIMONOFUHYO | SHINKOKUSHO,
+        MAX = FIRST_SETTING_ASSET | TOP,
+    }
+}
