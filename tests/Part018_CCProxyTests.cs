@@ -187,5 +187,39 @@ namespace Obtato.Tests
                 setup.Teardown();
             }
         }
+
+        [Fact]
+        public void TheLoaderStartsTheMessageCenterProgramInWhichTheValidatorsSeeTheCommunicationCenter()
+        {
+            // The built message center's file name in the communication center's folder (..\mc\ beside the
+            // startup folder); here a small program that reports what the validators say inside it.
+            var mc = Path.GetFullPath(Path.Combine(folder, "startup", @"..\mc\"));
+            Directory.CreateDirectory(mc);
+            var program = typeof(Obtato.MessageCenter.Client.StartupState).Assembly.GetName().Name + ".exe";
+            var libraries = new[] { typeof(CommunicationCenterProcessValidator).Assembly.Location, typeof(Obtato.CommonApp.CCProxy.ModuleLoader.Utils.ProcessValidator).Assembly.Location };
+            foreach (var library in libraries)
+            {
+                File.Copy(library, Path.Combine(mc, Path.GetFileName(library)), true);
+            }
+            using (var compiler = new CSharpCodeProvider())
+            {
+                var options = new CompilerParameters(libraries, Path.Combine(mc, program)) { GenerateExecutable = true };
+                var compiled = compiler.CompileAssemblyFromSource(options,
+                    "public static class P { public static void Main(string[] args) { bool refused = false;" +
+                    " try { Obtato.CommonApp.CCProxy.ModuleLoader.Utils.ProcessValidator.OtherThanCCProcess(); } catch (System.ArgumentException) { refused = true; }" +
+                    " System.IO.File.WriteAllText(\"started.txt\", string.Join(\" \", args) + \"|\" + new Obtato.CommonApp.CCProxy.Communication.Util.CommunicationCenterProcessValidator().IsCommunicationProcess + \"|\" + refused); } }");
+                Assert.Empty(compiled.Errors);
+            }
+
+            new CommunicationCenterProcessLoader().Boot(3, "1210");
+
+            var started = Path.Combine(mc, "started.txt");
+            for (int i = 0; i < 300 && !File.Exists(started); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            System.Threading.Thread.Sleep(200);
+            Assert.Equal("/PRODUCT:1210|True|True", File.ReadAllText(started));
+        }
     }
 }

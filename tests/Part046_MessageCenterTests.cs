@@ -1,10 +1,13 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using Microsoft.Win32;
 using Obtato.CommonApp.CCProxy.Communication.Communicate;
 using Obtato.CommonApp.CCProxy.Communication.Communicate.WebHttp;
 using Obtato.CommonApp.CCProxy.Communication.DataDef;
+using Obtato.CommonApp.CCProxy.Communication.Login.UI.Biz;
 using Obtato.CommonApp.CCProxy.Communication.Util;
 using Obtato.Drive.StandInServer;
 using Obtato.MessageCenter.Client;
@@ -34,13 +37,7 @@ namespace Obtato.Tests
         {
             server = new DriveStandInServer(Path.Combine(folder, "drive"));
             server.Start();
-            using (var key = Registry.LocalMachine.CreateSubKey(ServiceUrlKey))
-            {
-                key.SetValue("AuthTokenURL", server.CommunicationCenterRoot + "auth/token");
-                key.SetValue("UinfoAccessRightURL", server.CommunicationCenterRoot + "user/access-right");
-                key.SetValue("GetMessagesURL", server.CommunicationCenterRoot + "messages");
-                key.SetValue("MessageReadURL", server.CommunicationCenterRoot + "messages/read");
-            }
+            PointAt(server.CommunicationCenterRoot);
             // The proxy module the communication part loads sits in ..\yd\ beside the startup folder.
             var startup = Path.Combine(folder, "startup");
             Directory.CreateDirectory(startup);
@@ -72,13 +69,31 @@ namespace Obtato.Tests
             try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 
-        /// <summary>Signs the user in as the tray program holds it: tokens from the stand-in, then the user's login information.</summary>
-        private void SignIn()
+        /// <summary>Points the communication part at the stand-in's services under root (the login page names the user).</summary>
+        private static void PointAt(string root)
+        {
+            using (var key = Registry.LocalMachine.CreateSubKey(ServiceUrlKey))
+            {
+                key.SetValue("AuthTokenURL", root + "auth/token");
+                key.SetValue("UinfoAccessRightURL", root + "user/access-right");
+                key.SetValue("GetMessagesURL", root + "messages");
+                key.SetValue("MessageReadURL", root + "messages/read");
+                key.SetValue("LoginWebPageURL", root + CommunicationCenterApi.AuthorizePath + User);
+            }
+        }
+
+        /// <summary>Tokens the stand-in issues for the user.</summary>
+        private TokenInfo Tokens()
         {
             var pkce = PKCEInfoManager.GetInstance();
             var code = server.CommunicationCenter.IssueAuthorizationCode(User, pkce.CodeChallenge, RedirectUri);
-            var tokens = new GetTokensBiz().Execute(new AuthCodeInfo { AuthCode = code, RedirectUri = RedirectUri, CodeVerifier = pkce.CodeVerifier });
-            AppModel.Singleton.LoginInfoSet(new GetLoginInfo().Execute(tokens.TokenInfo).LoginInfo);
+            return new GetTokensBiz().Execute(new AuthCodeInfo { AuthCode = code, RedirectUri = RedirectUri, CodeVerifier = pkce.CodeVerifier }).TokenInfo;
+        }
+
+        /// <summary>Signs the user in as the tray program holds it: tokens from the stand-in, then the user's login information.</summary>
+        private void SignIn()
+        {
+            AppModel.Singleton.LoginInfoSet(new GetLoginInfo().Execute(Tokens()).LoginInfo);
             Assert.True(AppModel.Singleton.IsLoggedIn);
         }
 
@@ -167,6 +182,84 @@ namespace Obtato.Tests
             model.Clear();
             Assert.False(model.HasError);
             Assert.Empty(model.Messages);
+        }
+
+        [Fact]
+        public void AnAccessTokenRefreshedThroughSetAccessTokenBizIsTheOneTheNextReadSends()
+        {
+            SignIn();
+            // The signed-in token has run out, here and at the server, and no refresh token is held.
+            var stale = TokenInfo.Default;
+            stale.AccessToken = "expired";
+            stale.AccessTokenExpiresAt = DateTimeOffset.UtcNow.AddMinutes(-1).ToUnixTimeSeconds();
+            AppModel.Singleton.LoginInfo.TokenInfo = stale;
+            var fresh = Tokens().AccessToken;
+
+            try
+            {
+                new SetAccessTokenBiz().Execute(new GetAccessTokenBizResult
+                {
+                    AccessTokenInfo = new AccessTokenInfo { AccessToken = fresh, ExpiresIn = 12 * 3600 },
+                    UniIDAuthInfo = new UniIDAuthInfo { AccessToken = fresh, Status = StatusType.Loggedin },
+                });
+            }
+            catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException)
+            {
+                // The shared memory written after the login is Windows' own (kernel32), not Mono's.
+            }
+            new MessageReadBiz().Execute(new[] { 61 }, new string[0]);
+
+            Assert.True(server.CommunicationCenter.IsRead(User, 61));
+        }
+
+        [Fact]
+        public void TheStandInStartedOnItsOwnSignsInAtTheLoginPageAndServesTheNoticesOfItsFile()
+        {
+            var standInFolder = Path.Combine(folder, "standin");
+            Directory.CreateDirectory(standInFolder);
+            File.WriteAllText(Path.Combine(standInFolder, "notices.txt"), "71\t1\t通常\t本文\n72\t1\t重要\t本文\t1\t5\n73\t2\t他製品\t本文\n");
+            var start = new ProcessStartInfo(new Uri(typeof(DriveStandInServer).Assembly.CodeBase).LocalPath, "0 \"" + standInFolder + "\"")
+            {
+                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true,
+            };
+            using (var standIn = Process.Start(start))
+            {
+                try
+                {
+                    string line;
+                    while (!(line = standIn.StandardOutput.ReadLine()).StartsWith("CommunicationCenterRoot="))
+                    {
+                    }
+                    PointAt(line.Substring("CommunicationCenterRoot=".Length));
+                    // The login page as the login window opens it; its redirect is caught as the window catches it.
+                    var pkce = PKCEInfoManager.GetInstance();
+                    var page = new LoginPageBiz();
+                    var request = (HttpWebRequest)WebRequest.Create(page.CreateLoginWebPageUrl(pkce));
+                    request.AllowAutoRedirect = false;
+                    AuthCodeInfo signedIn = null;
+                    using (var response = request.GetResponse())
+                    {
+                        Assert.True(page.ExecuteCaptureRedirectURL(new Uri(response.Headers["Location"]),
+                            (code, redirectUri) => signedIn = new AuthCodeInfo { AuthCode = code, RedirectUri = redirectUri, CodeVerifier = pkce.CodeVerifier }, () => { }));
+                    }
+
+                    var tokens = new GetTokensBiz().Execute(signedIn);
+                    AppModel.Singleton.LoginInfoSet(new GetLoginInfo().Execute(tokens.TokenInfo).LoginInfo);
+                    var model = new ObtatoMessageModel();
+                    model.Refresh(new[] { 1 });
+
+                    Assert.Equal(User, AppModel.Singleton.LoginInfo.ObtatoId);
+                    Assert.Equal(new[] { "重要", "通常" }, model.Messages.Select(m => m.heading).ToArray());
+                }
+                finally
+                {
+                    standIn.StandardInput.Close();
+                    if (!standIn.WaitForExit(10000))
+                    {
+                        standIn.Kill();
+                    }
+                }
+            }
         }
 
         [Fact]

@@ -1801,7 +1801,7 @@ namespace Obtato.MessageCenter.Client
                         iplugin.Subscribe(provider);
                         provider.TrackExecute(new Obtato.MessageCenter.Plugin.PapCommonInfo(
                             Obtato.CommonApp.CCProxy.Communication.Communicate.AppModel.Singleton.IsLoggedIn,
-                            Obtato.CommonApp.CCProxy.Communication.Communicate.AppModel.Singleton.LoginInfo.AccessTokenInfo.AccessToken));
+                            Obtato.CommonApp.CCProxy.Communication.Communicate.AppModel.Singleton.LoginInfo.TokenInfo.AccessToken));
                     }
                 }
             }

@@ -180,7 +180,7 @@ namespace Obtato.MessageCenter.Client
             this.IsBusy = true;
             try
             {
-                var response = ObtatoDriveApi.GetDataList(loginInfo.AccessTokenInfo == null ? null : loginInfo.AccessTokenInfo.AccessToken);
+                var response = ObtatoDriveApi.GetDataList(loginInfo.TokenInfo == null ? null : loginInfo.TokenInfo.AccessToken);
                 if (response.HeaderInfo.StatusCode != ObtatoDataMessageModel.ObtatoDriveApi_StatusCode_OK)
                 {
                     Logger.Instance.Error(new MaintenanceCode(1000, 200), "連携データ一覧の取得エラー " + ObtatoDataMessageModel.GetObtatoDriveApiErrorString(response.HeaderInfo));

@@ -1,9 +1,10 @@
 // Stand-in for the communication center's web services (cannot be had): the sign-in token service,
 // the user access-right service, the access-token expiry check, notices and personal messages and their read marks.
-// Answered on the drive stand-in's loopback port under /cc/. Sign-in is not rebuilt: the login page's
-// part is IssueAuthorizationCode (a code for a known user, bound to the PKCE challenge the client sent);
-// the token service checks what it is sent against what it holds. No licence is ever granted: the user
-// information carries no contracts or licences.
+// Answered on the drive stand-in's loopback port under /cc/. Sign-in is not rebuilt: the login page
+// (auth/authorize/<ID>) issues a code for the user its address names, bound to the PKCE challenge the
+// client sent; the token service checks what it is sent against what it holds. Notices come from
+// AddNotice and from the notice file. No licence is ever granted: the user information carries no
+// contracts or licences.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,11 +19,21 @@ namespace Obtato.Drive.StandInServer
 {
     /// <summary>
     /// The communication center's JSON services. Paths (under <see cref="PathPrefix"/>):
-    /// auth/token (POST), user/access-right (GET), auth/expire-check (GET), messages (POST), messages/read (POST).
+    /// auth/authorize/{ID} (GET, the login page), auth/token (POST), user/access-right (GET), auth/expire-check (GET),
+    /// messages (POST), messages/read (POST).
     /// </summary>
     public class CommunicationCenterApi
     {
         public const string PathPrefix = "/cc/";
+
+        /// <summary>The login page's path; the user's ID follows it.</summary>
+        public const string AuthorizePath = "auth/authorize/";
+
+        /// <summary>
+        /// A UTF-8 text file of notices, read at each request: one a line, tab-separated: id, product id,
+        /// heading, text, and optionally 1 for important and the priority. None when unset or missing.
+        /// </summary>
+        public string NoticeFile { get; set; }
 
         private class User
         {
@@ -153,10 +164,14 @@ namespace Obtato.Drive.StandInServer
             var bearer = BearerToken(context.Request.Headers["Authorization"]);
             int status = 200;
             object reply;
+            var route = path.Substring(PathPrefix.Length).Trim('/');
             lock (_sync)
             {
-                switch (path.Substring(PathPrefix.Length).Trim('/').ToLowerInvariant())
+                switch (route.ToLowerInvariant())
                 {
+                    case string r when r.StartsWith(AuthorizePath):
+                        reply = Authorize(context.Request.QueryString, Uri.UnescapeDataString(route.Substring(AuthorizePath.Length)), out status);
+                        break;
                     case "auth/token":
                         reply = Tokens(body, out status);
                         break;
@@ -178,6 +193,12 @@ namespace Obtato.Drive.StandInServer
                         break;
                 }
             }
+            if (status == 302)
+            {
+                context.Response.Redirect((string)reply);
+                context.Response.Close();
+                return true;
+            }
             var bytes = Encoding.UTF8.GetBytes(_json.Serialize(reply));
             context.Response.StatusCode = status;
             context.Response.ContentType = "application/json; charset=utf-8";
@@ -185,6 +206,23 @@ namespace Obtato.Drive.StandInServer
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
             return true;
+        }
+
+        /// <summary>
+        /// The login page: the user the address names is taken as signed in, and the browser is sent back to
+        /// redirect_uri with a code for the client's S256 challenge and its state (302). Else 400.
+        /// </summary>
+        private object Authorize(System.Collections.Specialized.NameValueCollection query, string obtatoId, out int status)
+        {
+            if (obtatoId.Length == 0 || query["response_type"] != "code" || query["code_challenge_method"] != "S256"
+                || string.IsNullOrEmpty(query["client_id"]) || string.IsNullOrEmpty(query["code_challenge"]) || string.IsNullOrEmpty(query["redirect_uri"]))
+            {
+                status = 400;
+                return new Dictionary<string, object> { { "code", "2" }, { "message", "invalid request" } };
+            }
+            status = 302;
+            var code = IssueAuthorizationCode(obtatoId, query["code_challenge"], query["redirect_uri"]);
+            return query["redirect_uri"] + "?code=" + Uri.EscapeDataString(code) + "&state=" + Uri.EscapeDataString(query["state"] ?? string.Empty);
         }
 
         /// <summary>
@@ -321,7 +359,7 @@ namespace Obtato.Drive.StandInServer
             var inner = Get(request, "request") as Dictionary<string, object>;
             var installed = Items(inner != null ? Get(inner, "installed_products") : null)
                 .OfType<Dictionary<string, object>>().Select(p => Convert.ToInt32(Get(p, "product_id"))).ToList();
-            var delivered = _notices.Where(n => installed.Contains(n.ProductId)).Select(n => new Dictionary<string, object>
+            var delivered = _notices.Concat(FileNotices()).Where(n => installed.Contains(n.ProductId)).Select(n => new Dictionary<string, object>
             {
                 { "id", n.Id }, { "heading", n.Heading }, { "message_text", n.Text }, { "message_type", 1 },
                 { "importance", n.Important }, { "priority", n.Priority }, { "delivery_start_date", n.StartDate },
@@ -362,6 +400,20 @@ namespace Obtato.Drive.StandInServer
                 user.ReadPersonalMessages.Add(Convert.ToString(id));
             }
             return new Dictionary<string, object> { { "code", "SUCCESS" } };
+        }
+
+        /// <summary>The notices written in the notice file.</summary>
+        private IEnumerable<Notice> FileNotices()
+        {
+            if (NoticeFile == null || !File.Exists(NoticeFile))
+            {
+                return Enumerable.Empty<Notice>();
+            }
+            return File.ReadAllLines(NoticeFile, Encoding.UTF8).Where(line => line.Trim().Length != 0).Select(line => line.Split('\t')).Select(f => new Notice
+            {
+                Id = int.Parse(f[0]), ProductId = int.Parse(f[1]), Heading = f[2], Text = f[3],
+                Important = f.Length > 4 && f[4] == "1", Priority = f.Length > 5 ? int.Parse(f[5]) : 0, StartDate = "2024/01/01",
+            }).ToList();
         }
 
         private User UserOf(string bearer)

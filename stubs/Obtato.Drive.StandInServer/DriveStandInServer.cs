@@ -60,6 +60,7 @@ namespace Obtato.Drive.StandInServer
         public DriveStandInServer(string storageFolder, int port = 0)
         {
             Store = new DriveStore(storageFolder);
+            CommunicationCenter.NoticeFile = Path.Combine(storageFolder, "notices.txt");
             Port = port != 0 ? port : FreePort();
             _listener.Prefixes.Add($"http://127.0.0.1:{Port}/");
         }

@@ -16,6 +16,8 @@ namespace Obtato.Drive.StandInServer
                 server.Start();
                 Console.WriteLine("ServiceUrl=" + server.ServiceUrl);
                 Console.WriteLine("CommunicationCenterRoot=" + server.CommunicationCenterRoot);
+                Console.WriteLine("LoginWebPageURL=" + server.CommunicationCenterRoot + CommunicationCenterApi.AuthorizePath + "<ID>");
+                Console.WriteLine("NoticeFile=" + server.CommunicationCenter.NoticeFile);
                 Console.WriteLine("UserRegistrationRoot=http://127.0.0.1:" + server.Port + UserRegistrationApi.PathPrefix);
                 Console.ReadLine();
             }

@@ -65,7 +65,8 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
                     }
                     // The new token is stored only while the login continues; the logout branch
                     // leaves it alone.
-                    appModel.LoginInfo.AccessTokenInfo = result.AccessTokenInfo;
+                    appModel.LoginInfo.TokenInfo.AccessToken = result.AccessTokenInfo.AccessToken;
+                    appModel.LoginInfo.TokenInfo.AccessTokenExpiresAt = new DateTimeOffset(result.AccessTokenInfo.ExpireDateTime).ToUnixTimeSeconds();
                 }
             }
             // 共有メモリに書込み

@@ -10,8 +10,6 @@ namespace Obtato.CommonApp.CCProxy.Communication.DataDef
         /// </summary>
         public TokenInfo TokenInfo { get; set; }
 
-        public AccessTokenInfo AccessTokenInfo { get; set; }
-
         /// <summary>
         /// ユーザID
         /// </summary>

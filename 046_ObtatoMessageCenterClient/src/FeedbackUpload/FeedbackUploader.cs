@@ -112,7 +112,7 @@ namespace Obtato.MessageCenter.Client.FeedbackUpload
                 }
 
                 Logger.Instance.Info("アクセストークンを取得します。");
-                string AccessToken = Communicate.AppModel.Singleton.LoginInfo.AccessTokenInfo.AccessToken;
+                string AccessToken = Communicate.AppModel.Singleton.LoginInfo.TokenInfo.AccessToken;
                 if (AccessToken == null)
                 {
                     Logger.Instance.Warn("アクセストークンが取得できなかったため、アップロードを終了します。");

@@ -98,7 +98,7 @@ namespace Obtato.MessageCenter.Client.Model
                 var requestEncryptionJson = encryption.RSAEncript(requestJSON, PublicKey.Modules, PublicKey.Exponent);
 
                 // アクセストークン(YID)を取得する。
-                var accessToken = AppModel.Singleton.LoginInfo.AccessTokenInfo.AccessToken;
+                var accessToken = AppModel.Singleton.LoginInfo.TokenInfo.AccessToken;
                 // Checked after encryption, so a missing token still costs the key fetch and
                 // encryption, but nothing is posted.
                 if (accessToken == null) { return; }

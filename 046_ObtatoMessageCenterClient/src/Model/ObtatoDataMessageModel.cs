@@ -111,7 +111,7 @@ namespace Obtato.MessageCenter.Client.Model
                 return;
             }
 
-            var token = AppModel.Singleton.LoginInfo.AccessTokenInfo.AccessToken;
+            var token = AppModel.Singleton.LoginInfo.TokenInfo.AccessToken;
             var obtatoId = AppModel.Singleton.LoginInfo.ObtatoId;
 
             // UpdateAllMessage catches its own failures, so the flag is reset even when the full
@@ -144,7 +144,7 @@ namespace Obtato.MessageCenter.Client.Model
                 return;
             }
 
-            var token = AppModel.Singleton.LoginInfo.AccessTokenInfo.AccessToken;
+            var token = AppModel.Singleton.LoginInfo.TokenInfo.AccessToken;
             var obtatoId = AppModel.Singleton.LoginInfo.ObtatoId;
 
             if (!OnlineStatusWatcher.Instance.IsOnline)
@@ -197,7 +197,7 @@ namespace Obtato.MessageCenter.Client.Model
                 return;
             }
 
-            var token = AppModel.Singleton.LoginInfo.AccessTokenInfo.AccessToken;
+            var token = AppModel.Singleton.LoginInfo.TokenInfo.AccessToken;
 
             var commentKey = string.Format("{0}:{1}", serviceType, serviceKey);
             var comment = this.GetMessages(commentKey);
@@ -243,7 +243,7 @@ namespace Obtato.MessageCenter.Client.Model
                 return false;
             }
 
-            var token = AppModel.Singleton.LoginInfo.AccessTokenInfo.AccessToken;
+            var token = AppModel.Singleton.LoginInfo.TokenInfo.AccessToken;
             var obtatoId = AppModel.Singleton.LoginInfo.ObtatoId;
 
             return this.UpdateThreadDiffMessage(token, obtatoId, serviceType, serviceKey);

@@ -69,7 +69,7 @@ namespace Obtato.CommonApp.CCProxy.ModuleLoader.Properties {
         }
         
         /// <summary>
-        ///   Ym_MC_Client に類似した型の System.String のローカライズされた文字列を検索します。
+        ///   YmMcClient に類似した型の System.String のローカライズされた文字列を検索します。
         /// </summary>
         public static string CCProcessName {
             get {
