@@ -93,6 +93,24 @@ namespace Obtato.Kyuyo.DataContract
             日給制,
             [EnumMember]
             時給制,
+            // The year-end modules' name for 時給制; not part of the contract.
+            時間給制 = 時給制,
+            // The employment kinds that part 075's PaymentTypeComparer ranks.
+            [EnumMember]
+            常用雇用者,
+            [EnumMember]
+            日雇雇用者,
+            [EnumMember]
+            議員役員,
+            [EnumMember]
+            税務署提出者,
+            // The names the payroll adapters (part 062) use; not part of the contract.
+            月給 = 月給制,
+            日給 = 日給制,
+            時給 = 時給制,
+            // Values of the payroll main unit (part 062) that have no counterpart above.
+            [EnumMember]
+            年俸,
         }
 
         /// <summary>
@@ -117,6 +135,33 @@ namespace Obtato.Kyuyo.DataContract
             退職_普通,
             [EnumMember]
             退職_死亡,
+            // The names the year-end modules (part 075) use; not part of the contract. 年調で退職 and
+            // 年始退職 are the two leaving kinds that the withholding-slip rules check.
+            在籍中 = 在職,
+            在籍中_休職中 = 休職_給与有り,
+            休職中 = 休職_給与有り,
+            休職_給与あり = 休職_給与有り,
+            休職_給与なし = 休職_給与無し,
+            退職済み = 退職_普通,
+            死亡退職 = 退職_死亡,
+            年調で退職 = 退職_普通,
+            年始退職 = 退職_死亡,
+            // Working statuses of part 075's employee sort and employed check that have no counterpart above.
+            [EnumMember]
+            退職通知済み,
+            [EnumMember]
+            出向中,
+            [EnumMember]
+            在籍中_途中稼動開始,
+            // The names the payroll adapters (part 062) use; not part of the contract.
+            在職中 = 在職,
+            退職予定者 = 退職通知済み,
+            退職済 = 退職_普通,
+            退職者 = 退職_普通,
+            休職者 = 休職_給与有り,
+            // Values of the payroll main unit (part 062) that have no counterpart above.
+            [EnumMember]
+            長期休暇中,
         }
 
         /// <summary>
@@ -163,6 +208,32 @@ namespace Obtato.Kyuyo.DataContract
             家族従業員_事業所得,
             [EnumMember]
             家族従業員_兼業不動産,
+            // The names the year-end modules (part 075) use; not part of the contract. 兼務役員 and
+            // 役員_兼務役員 are the two kinds of employee who is also an officer.
+            従業員兼務役員_2 = 従業員兼務役員_販管部門,
+            従業員兼務役員_3 = 従業員兼務役員_製造部門,
+            従業員_1 = 従業員_販管部門,
+            従業員_2 = 従業員_製造間接部門,
+            従業員_3 = 従業員_製造直接部門,
+            兼務役員 = 従業員兼務役員_販管部門,
+            役員_兼務役員 = 従業員兼務役員_製造部門,
+            // The names the payroll adapters (part 062) use; not part of the contract.
+            会社役員 = 役員,
+            // Values of the payroll main unit (part 062) that have no counterpart above.
+            [EnumMember]
+            自動車運転者,
+            [EnumMember]
+            農林水産鉱業員,
+            [EnumMember]
+            その他,
+            [EnumMember]
+            年末調整適用外,
+            [EnumMember]
+            日雇労働者,
+            [EnumMember]
+            非居住者,
+            [EnumMember]
+            乙欄適用者,
         }
 
         /// <summary>
@@ -184,6 +255,10 @@ namespace Obtato.Kyuyo.DataContract
             甲,
             [EnumMember]
             乙,
+            // The names the year-end modules (part 075) use; not part of the contract.
+            給与所得者 = 甲,
+            その他所得者 = 乙,
+            乙欄 = 乙,
         }
 
         /// <summary>

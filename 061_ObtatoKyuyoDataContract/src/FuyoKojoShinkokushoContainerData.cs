@@ -97,7 +97,17 @@ namespace Obtato.Kyuyo.DataContract
                 [EnumMember]
                 General,
                 [EnumMember]
-                Special
+                Special,
+                // The names the year-end modules (part 075) use; not part of the contract.
+                Kafu = General,
+                SpecKafu = Special,
+                ShinkokushoWidowShinkokusho = General,
+                ShinkokushoSpecialWidowShinkokusho = Special,
+                // The names the payroll adapters (part 062) use; not part of the contract.
+                WIDOW = General,
+                // Values of the payroll main unit (part 062) that have no counterpart above.
+                [EnumMember]
+                NONE,
             }
             /// <summary>
             /// ひとり親区分
@@ -124,7 +134,17 @@ namespace Obtato.Kyuyo.DataContract
                 [EnumMember]
                 Widow,
                 [EnumMember]
-                SingleParent
+                SingleParent,
+                // The names the year-end modules (part 075) use; not part of the contract.
+                NoOrDoesNotApply = None,
+                Single = Widow,
+                OneParent = SingleParent,
+                ShinkokushoUnmarriedSingleParentTypeFUWRegard = Widow,
+                ShinkokushoUnmarriedSingleParentTypeShinkokushoParent = SingleParent,
+                // The names the payroll adapters (part 062) use; not part of the contract.
+                NONE = None,
+                FEMALE = Widow,
+                MALE = SingleParent,
             }
             /// <summary>
             /// 障害者
@@ -249,7 +269,19 @@ namespace Obtato.Kyuyo.DataContract
             [EnumMember]
             ElderlyParentEtc,
             [EnumMember]
-            Younger
+            Younger,
+            // The names the year-end modules (part 075) use; not part of the contract.
+            OlderParent = ElderlyParentEtc,
+            MemberWithoutLiving = Younger,
+            年少扶養親族 = Younger,
+            // The names the payroll adapters (part 062) use; not part of the contract.
+            SPECIFIED = Specific,
+            ELDER = Elderly,
+            COHABIT_RELATIVE = ElderlyParentEtc,
+            MINOR = Younger,
+            // Values of the payroll main unit (part 062) that have no counterpart above.
+            [EnumMember]
+            NONE,
         }
 
         /// <summary>
@@ -266,7 +298,17 @@ namespace Obtato.Kyuyo.DataContract
             [EnumMember]
             General,
             [EnumMember]
-            Special
+            Special,
+            // The names the year-end modules (part 075) use; not part of the contract.
+            一般 = General,
+            普通障害者 = General,
+            Yes = General,
+            特別障害者 = Special,
+            Veteran = Special,
+            // The names the payroll adapters (part 062) use; not part of the contract.
+            NONE = None,
+            NORMAL = General,
+            SPECIAL = Special,
         }
 
         /// <summary>

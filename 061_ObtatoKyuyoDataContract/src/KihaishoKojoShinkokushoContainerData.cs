@@ -85,6 +85,13 @@ namespace Obtato.Kyuyo.DataContract
             [EnumMember] A_特例適用,
             [EnumMember] D_本来の控除,
             [EnumMember] D_特例適用,
+            // Values of the payroll main unit (part 062) that have no counterpart above.
+            [EnumMember] set1,
+            [EnumMember] set2,
+            [EnumMember] set3,
+            [EnumMember] set4,
+            [EnumMember] set5,
+            [EnumMember] set6,
         }
 
         /// <summary>
@@ -96,6 +103,11 @@ namespace Obtato.Kyuyo.DataContract
         {
             [EnumMember] なし = 0,
             [EnumMember] _x,
+            // Values of the payroll main unit (part 062) that have no counterpart above.
+            [EnumMember] set1,
+            [EnumMember] set2,
+            [EnumMember] set3,
+            [EnumMember] set4,
         }
 
         [DataContract]

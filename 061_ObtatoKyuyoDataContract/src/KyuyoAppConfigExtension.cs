@@ -104,6 +104,26 @@ namespace Obtato.Kyuyo.DataContract
         /// </summary>
         [EnumMember]
         UserModified,
+        // The names the year-end modules (part 075's NenchoService) use; not part of the contract.
+        Employee = EmployeeModified,
+        LocalGovernment = LocalGovernmentModified,
+        Department = DepartmentModified,
+        Dependants = DependentsModified,
+        CompanyInfo = CompanyInfoModified,
+        NenchoData = NenchoInfoModified,
+        PaymentRule = PaymentRuleModified,
+        PaymentCloseDate = PaymentCloseDateModified,
+        SocIns = SocInsModified,
+        LaborIns = LaborInsModified,
+        Paytable = PaytableModified,
+        Payvacation = PayvacationModified,
+        Payitem = PayitemModified,
+        Workday = WorkdayModified,
+        Unitprice = UnitpriceModified,
+        Progress = ProgressModified,
+        Finance = FinanceModified,
+        MyNumberInfo = MynumberModified,
+        User = UserModified,
     }
 
     /// <summary>
@@ -131,6 +151,21 @@ namespace Obtato.Kyuyo.DataContract
         /// The callers' name for SUCCEEDED.
         /// </summary>
         Success = SUCCEEDED,
+        /// <summary>
+        /// No view was opened (the year-end module's NullKyuyoService answers this while the payroll
+        /// program is not connected).
+        /// </summary>
+        [EnumMember]
+        未処理,
+        /// <summary>
+        /// The year-end modules' name for NO_BONUS_AVAILABLE: the statement asked for does not exist.
+        /// </summary>
+        指定した明細が存在しない = NO_BONUS_AVAILABLE,
+        // The names the payroll adapters (part 062) use; not part of the contract.
+        DataNotExist = NO_BONUS_AVAILABLE,
+        // Values of the payroll main unit (part 062) that have no counterpart above.
+        [EnumMember]
+        NoCandidateView,
     }
 
     /// <summary>

@@ -88,6 +88,40 @@ namespace Obtato.Kyuyo.DataContract
         /// </summary>
         [EnumMember]
         マイナンバー管理,
+        /// <summary>
+        /// 給与賞与明細画面 (the year-end module opens it with the main unit brought forward)
+        /// </summary>
+        [EnumMember]
+        給与賞与明細画面,
+        // The payroll main unit's screens (part 062 opens them).
+        [EnumMember]
+        FormBonusPayslip,
+        [EnumMember]
+        FormBonusCheck,
+        [EnumMember]
+        FormBonusSummary,
+        [EnumMember]
+        FormMatchingList,
+        [EnumMember]
+        FormCheck,
+        [EnumMember]
+        FormMatchingPay,
+        [EnumMember]
+        FormKintai,
+        [EnumMember]
+        FormEdit,
+        [EnumMember]
+        FormMonthOutline,
+        [EnumMember]
+        FormMonthProcessing,
+        [EnumMember]
+        FormPayslip,
+        [EnumMember]
+        FormType,
+        [EnumMember]
+        FormPayslipList,
+        [EnumMember]
+        FormSalaryDaicho,
     }
 
     /// <summary>
@@ -115,7 +149,19 @@ namespace Obtato.Kyuyo.DataContract
         /// 賞与で精算
         /// </summary>
         [EnumMember]
-        賞与精算
+        賞与精算,
+        // The names the year-end modules (part 075) use; not part of the contract.
+        未精算 = なし,
+        現金 = 現金精算,
+        給与 = 給与精算,
+        賞与 = 賞与精算,
+        // The year-end adjustment kinds of the payroll main unit (part 062).
+        [EnumMember]
+        Addition,
+        [EnumMember]
+        Deduction,
+        [EnumMember]
+        Pool,
     }
 
     /// <summary>
@@ -132,6 +178,14 @@ namespace Obtato.Kyuyo.DataContract
         Succeed,
         [EnumMember]
         ErrorByWindowDisabled, // ウィンドウが非表示状態だったっぽい
+        /// <summary>
+        /// Nothing was calculated (the year-end module's NullKyuyoService answers this while the
+        /// payroll program is not connected).
+        /// </summary>
+        [EnumMember]
+        未処理,
+        // The name the year-end modules (part 075) use for Succeed; not part of the contract.
+        Success = Succeed,
     }
 
 }

@@ -59,7 +59,33 @@ namespace Obtato.Kyuyo.DataContract
                     [EnumMember]
                     NenchoKojinbetsu,
                     [EnumMember]
-                    HaigushaKojo
+                    HaigushaKojo,
+                    // Year-end screens that system labels (FusenBizLogic, part 075) are attached to.
+                    [EnumMember]
+                    計算結果画面,
+                    [EnumMember]
+                    従業員画面,
+                    [EnumMember]
+                    控除額入力,
+                    [EnumMember]
+                    申告入力,
+                    // The name the year-end modules use for Zenshoku; not part of the contract.
+                    前職情報 = Zenshoku,
+                    // Values of the payroll main unit (part 062) that have no counterpart above.
+                    [EnumMember]
+                    MEISAIKOMOKU,
+                    [EnumMember]
+                    NENKAN_SHIHARAISHOBUN_HAKKO,
+                    [EnumMember]
+                    NENKAN_SHIHARAISHOBUN_SAKUSEI,
+                    [EnumMember]
+                    JUMIN_BILLING,
+                    [EnumMember]
+                    KOJIN_BILLING,
+                    [EnumMember]
+                    BASIC_SURVEY,
+                    [EnumMember]
+                    SHINKOKUSHO,
                 }
 
                 [DataContract]
@@ -72,7 +98,20 @@ namespace Obtato.Kyuyo.DataContract
                     [EnumMember]
                     PaymentType,
                     [EnumMember]
-                    CurrentWorkingStatus
+                    CurrentWorkingStatus,
+                    // Names the year-end modules (part 075) use for EmployeeID; not part of the contract.
+                    社員ID = EmployeeID,
+                    Employee = EmployeeID,
+                    LABELED_EMPLOYEE = EmployeeID,
+                    // Values of the payroll main unit (part 062) that have no counterpart above.
+                    [EnumMember]
+                    ALL,
+                    [EnumMember]
+                    HAS_TEXT,
+                    [EnumMember]
+                    NOT_HAS_TEXT,
+                    [EnumMember]
+                    TABLE,
                 }
 
                 /// <summary>
@@ -111,7 +150,24 @@ namespace Obtato.Kyuyo.DataContract
                 [EnumMember]
                 UserLabel,
                 [EnumMember]
-                Filter
+                Filter,
+                /// <summary>
+                /// The label that holds employees not put in any category (part 075's LabelFilterModel
+                /// clears its items instead of deleting it).
+                /// </summary>
+                [EnumMember]
+                NotCategorized,
+                // Names the year-end modules (part 075) use; not part of the contract.
+                System = SystemLabel,
+                User = UserLabel,
+                ラベル = UserLabel,
+                // Values of the payroll main unit (part 062) that have no counterpart above.
+                [EnumMember]
+                DISP_ALL,
+                [EnumMember]
+                SHOW,
+                [EnumMember]
+                HIDE,
             }
 
         }

@@ -245,7 +245,20 @@ namespace Obtato.Kyuyo.DataContract
             [EnumMember]
             その他 = 4,
             [EnumMember]
-            差引合計 = 5
+            差引合計 = 5,
+            // Values of the payroll main unit (part 062) that have no counterpart above.
+            [EnumMember]
+            Err,
+            [EnumMember]
+            Normal,
+            [EnumMember]
+            Line1,
+            [EnumMember]
+            Line2,
+            [EnumMember]
+            Line3,
+            [EnumMember]
+            Sum,
         }
         [DataContract]
         public enum PayItemValType
@@ -257,7 +270,16 @@ namespace Obtato.Kyuyo.DataContract
             [EnumMember]
             回数項目 = 2,
             [EnumMember]
-            時間数項目 = 3
+            時間数項目 = 3,
+            // Values of the payroll main unit (part 062) that have no counterpart above.
+            [EnumMember]
+            Input,
+            [EnumMember]
+            Any,
+            [EnumMember]
+            Calc,
+            [EnumMember]
+            MaxCnt,
         }
         /// <summary>
         /// 0 is the unset value, matching the reasoning given for PayItemKind.
@@ -272,7 +294,16 @@ namespace Obtato.Kyuyo.DataContract
             [EnumMember]
             賞与 = 2,
             [EnumMember]
-            年末調整_夏期特別減税など = 3
+            年末調整_夏期特別減税など = 3,
+            // Values of the payroll main unit (part 062) that have no counterpart above.
+            [EnumMember]
+            Err,
+            [EnumMember]
+            Pay,
+            [EnumMember]
+            Deduc,
+            [EnumMember]
+            MaxCnt,
         }
     }
 }

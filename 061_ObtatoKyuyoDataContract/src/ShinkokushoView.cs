@@ -34,6 +34,10 @@ namespace Obtato.Kyuyo.DataContract
         /// </summary>
         [EnumMember]
         NenchoNavi_NenchoJunbi,
+        /// <summary>
+        /// The year-end modules' name for TaishokuNavi (retirement mode).
+        /// </summary>
+        退職 = TaishokuNavi,
     }
 
     /// <summary>

@@ -24,6 +24,20 @@ namespace Obtato.Kyuyo.DataContract
             /// </summary>
             [EnumMember]
             不要,
+            // The names the year-end modules (part 075) use; not part of the contract.
+            未済 = 未処理,
+            未着手状態 = 未処理,
+            入力中 = 途中,
+            入力中状態 = 途中,
+            出力不要 = 不要,
+            // The names the payroll adapters (part 062) use; not part of the contract.
+            未作成 = 未処理,
+            確定済 = 完了,
+            // Values of the payroll main unit (part 062) that have no counterpart above.
+            [EnumMember]
+            提出済,
+            [EnumMember]
+            提出予定,
         }
 
         [DataMember]
@@ -34,6 +48,15 @@ namespace Obtato.Kyuyo.DataContract
 
         [DataMember]
         public ShinkokushoStatus 保険料控除申告書の処理状態 { get; set; }
+
+        /// <summary>
+        /// The name part 075's HokenStatusFilter reads 保険料控除申告書の処理状態 under; not part of the contract.
+        /// </summary>
+        public ShinkokushoStatus 生命保険料等申告書の処理状態
+        {
+            get { return 保険料控除申告書の処理状態; }
+            set { 保険料控除申告書の処理状態 = value; }
+        }
 
         [DataMember]
         public ShinkokushoStatus 基配所控除等申告書の処理状態 { get; set; }

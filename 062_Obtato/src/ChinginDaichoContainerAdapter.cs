@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Obtato.Kyuyo.DataContract;
@@ -68,6 +69,32 @@ public static partial class ChinginDaichoContainerAdapter
 				daicho.賞与等明細リスト.Add(new 給与賞与等明細());
 				Fill賞与等明細(daicho.賞与等明細リスト[nIndex], sorcererAccessor, (int)daicho.従業員ID, pProgKey);
 			}
+		}
+	}
+
+	// 賃金台帳の獲得
+	public static ChinginDaichoContainerData GetChinginDaichoContainerData(List<long> employeeIdList)
+	{
+		try
+		{
+			return GetChinginDaichoContainerDataInternal(employeeIdList);
+		}
+		catch (Exception e)
+		{
+			throw new SystemException("DBの読み込みに失敗", e);
+		}
+	}
+
+	// 非課税となる通勤手当の差額の獲得
+	public static double GetTaxExemptionCarfareData(long empId)
+	{
+		try
+		{
+			return GetTaxExemptionCarfareDataInternal(empId);
+		}
+		catch (Exception e)
+		{
+			throw new SystemException("DBの読み込みに失敗", e);
 		}
 	}
 }

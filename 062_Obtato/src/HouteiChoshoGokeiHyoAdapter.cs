@@ -1,3 +1,4 @@
+using System;
 using Obtato.Kyuyo.DataContract;
 using System.Collections.Generic;
 
@@ -6,7 +7,7 @@ using System.Collections.Generic;
 /// total form. Every Fill and Update method takes a raw pointer, which must be non-null and point
 /// at a live record for the whole call.
 /// </summary>
-public static unsafe class HouteiChoshoGokeiHyoAdapter
+public static unsafe partial class HouteiChoshoGokeiHyoAdapter
 {
     private static void FillZenpan(
         HouteiChoshoGokeiHyoContainerData.全般Type to,
@@ -588,5 +589,56 @@ public static unsafe class HouteiChoshoGokeiHyoAdapter
         
         BizAdapterUtil.CopyStringToChar(to->摘要, 131, from.摘要);
         return;
+    }
+
+    /// <summary>
+    /// 給与所得の源泉徴収票合計表を集計する
+    /// </summary>
+    public static HouteiChoshoGokeiHyoContainerData.給与所得の源泉徴収票合計表Type CalculateGensenChoshuhyoGokeihyo()
+    {
+        try
+        {
+            return CalculateGensenChoshuhyoGokeihyoInternal();
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("源泉徴収票合計表の集計に失敗", e);
+        }
+    }
+
+    public static HouteiChoshoGokeiHyoContainerData GetHouteiChoshoGokeiHyoContainerData()
+    {
+        try
+        {
+            return GetHouteiChoshoGokeiHyoContainerDataInternal();
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("DBの読み込みに失敗", e);
+        }
+    }
+
+    public static void SetHouteiChoshoGokeiHyoContainerData(HouteiChoshoGokeiHyoContainerData containerData)
+    {
+        try
+        {
+            SetHouteiChoshoGokeiHyoContainerDataInternal(containerData);
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("DBの書き込みに失敗", e);
+        }
+    }
+
+    public static HouteiChoshoGokeiHyoUchiwakeContainerData GetHouteiChoshoGokeiHyoUchiwakeContainerData()
+    {
+        try
+        {
+            return GetHouteiChoshoGokeiHyoUchiwakeContainerDataInternal();
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("DBの読み込みに失敗", e);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Obtato.Kyuyo.DataContract;
 using System.Collections.Generic;
 
@@ -105,7 +106,7 @@ public static partial class KintaiSummaryAdapter
                 y = containerData.勤怠情報リスト[u];
                 // The accessor is switched to the employee before the month is filled, because
                 // Fill勤怠集計情報 reads through that same accessor.
-                Module1.SetSorcererIndex(sorcererAccessor, (int)y.従業員ID);
+                ObtatoKyuyoSystemLogic.SetSorcererIndex(sorcererAccessor, (int)y.従業員ID);
                 y.従業員ID = y.従業員ID;
                 勤怠集計情報 cse1;
                 cse1 = y.勤怠集計情報リスト[nIndex];
@@ -116,6 +117,21 @@ public static partial class KintaiSummaryAdapter
                 u = cse2;
             }
             while (u < x);
+        }
+    }
+
+    /// <summary>
+    /// 勤怠集計を取得する
+    /// </summary>
+    public static KintaiSummaryContainerData GetKintaiSummaryContainerData(List<long> employeeIdList)
+    {
+        try
+        {
+            return GetKintaiSummaryContainerDataInternal(employeeIdList);
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("DBの読み込みに失敗", e);
         }
     }
 }

@@ -6,7 +6,7 @@ using 明細項目 = Obtato.Kyuyo.DataContract.明細項目;
 /// Turns raw Int16 codes from payslip item records into 明細項目 enums. Unknown codes never throw: each
 /// method returns a fixed fallback instead.
 /// </summary>
-public class MeisaiKomokuContainerAdapter
+public partial class MeisaiKomokuContainerAdapter
 {
     /// <summary>
     /// -1 and any unlisted code both map to Err, so callers cannot tell a stored -1 from a corrupt
@@ -53,6 +53,21 @@ public class MeisaiKomokuContainerAdapter
             // 3 is the count sentinel, not a real value type, yet it is still returned as MaxCnt.
             case 3: return 明細項目.PayItemValType.MaxCnt;  // SYSTEM_MAX      = 3
             default: return 明細項目.PayItemValType.Input;
+        }
+    }
+
+    /// <summary>
+    /// 明細項目を取得する
+    /// </summary>
+    public static MeisaiKomokuContainerData GetMeisaiKomokuContainerData()
+    {
+        try
+        {
+            return GetMeisaiKomokuContainerDataInternal();
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("DBの読み込みに失敗", e);
         }
     }
 }

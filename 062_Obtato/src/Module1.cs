@@ -5,14 +5,8 @@ using Microsoft.VisualC;
 
 internal partial class Module1
 {
-	/// <summary>
-	/// This is the native scalar delete, bound by its decorated name. Every Release and Deallocate
-	/// helper here frees through it.
-	/// </summary>
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "?delete@@YAXPAX@Z", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void delete(void* p0);
+	// The native scalar delete(void*), through which every Release and Deallocate helper here
+	// frees, is the engine stand-in's (stubs/ObtatoKyuyoSystemLogic).
 
 	[SpecialName]
 	internal static unsafe std._Container_base_aux* GetContainerBase(std._Container_base_aux* self, std._Container_base_aux* other)

@@ -150,4 +150,64 @@ public static partial class MynumberAdapter
             throw new SystemException("DBの書き込みに失敗", e);
         }
     }
+
+	/// <summary>
+	/// マイナンバーを含むファイルの出力開始のログを書き込む。
+	/// </summary>
+	public static bool EntryLog_FileExportStart(string fileType, string filePath)
+	{
+		try
+		{
+			return EntryLog_FileExportStartInternal(fileType, filePath);
+		}
+		catch (Exception e)
+		{
+			throw new SystemException("DBの書き込みに失敗", e);
+		}
+	}
+
+	/// <summary>
+	/// マイナンバーを含むファイルの出力終了のログを書き込む。
+	/// </summary>
+	public static bool EntryLog_FileExportEnd(string fileType, string filePath)
+	{
+		try
+		{
+			return EntryLog_FileExportEndInternal(fileType, filePath);
+		}
+		catch (Exception e)
+		{
+			throw new SystemException("DBの書き込みに失敗", e);
+		}
+	}
+
+	/// <summary>
+	/// マイナンバーを含むファイルの出力中断のログを書き込む。
+	/// </summary>
+	public static bool EntryLog_FileExportAbort(string fileType, string filePath)
+	{
+		try
+		{
+			return EntryLog_FileExportAbortInternal(fileType, filePath);
+		}
+		catch (Exception e)
+		{
+			throw new SystemException("DBの書き込みに失敗", e);
+		}
+	}
+
+	/// <summary>
+	/// マイナンバーをファイルに出力した従業員のログを書き込む。
+	/// </summary>
+	public static void EntryLog_FileExportMynumber(string employeeName, string employeeCode)
+	{
+		try
+		{
+			EntryLog_FileExportMynumberInternal(employeeName, employeeCode);
+		}
+		catch (Exception e)
+		{
+			throw new SystemException("DBの書き込みに失敗", e);
+		}
+	}
 }

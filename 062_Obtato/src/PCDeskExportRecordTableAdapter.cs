@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Obtato.Kyuyo.DataContract;
 
-public static class PCDeskExportRecordTableAdapter
+public static partial class PCDeskExportRecordTableAdapter
 {
     /// <summary>
     /// Converts a native export record into PCDeskExportRecordData, including its block of
@@ -91,4 +91,49 @@ public static class PCDeskExportRecordTableAdapter
     {
         return new DateTime(dateTime->year, dateTime->mon, dateTime->day, dateTime->hour, dateTime->min, dateTime->sec);
     }
+
+	/// <summary>
+	/// 従業員の出力履歴を取得
+	/// </summary>
+	public static List<PCDeskExportRecordData> Get(uint employeeId)
+	{
+		try
+		{
+			return GetInternal(employeeId);
+		}
+		catch (Exception e)
+		{
+			throw new SystemException("DBの読み込みに失敗", e);
+		}
+	}
+
+	/// <summary>
+	/// 出力履歴を追加
+	/// </summary>
+	public static bool Append(PCDeskExportRecordData src)
+	{
+		try
+		{
+			return AppendInternal(src);
+		}
+		catch (Exception e)
+		{
+			throw new SystemException("DBの書き込みに失敗", e);
+		}
+	}
+
+	/// <summary>
+	/// 出力履歴を削除
+	/// </summary>
+	public static bool Delete(int sequence)
+	{
+		try
+		{
+			return DeleteInternal(sequence);
+		}
+		catch (Exception e)
+		{
+			throw new SystemException("DBレコードの削除に失敗", e);
+		}
+	}
 }

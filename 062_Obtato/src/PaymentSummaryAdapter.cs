@@ -1,10 +1,11 @@
 using System;
+using System.Collections.Generic;
 using Obtato.Kyuyo.DataContract;
 
 /// <summary>
 /// 源泉徴収票印刷アダプター
 /// </summary>
-public static class PaymentSummaryAdapter
+public static partial class PaymentSummaryAdapter
 {
     /// <summary>
     /// 年調調整テーブルから支払金額を取得
@@ -209,5 +210,35 @@ public static class PaymentSummaryAdapter
         // 確定拠出年金合計は手入力
         refYEndTableData->INPUT_KAKU_DECO = hPaymentSummaryData.Is確定拠出年金合計は手入力;
 
+    }
+
+    /// <summary>
+    /// 支払金額を取得
+    /// </summary>
+    public static PaymentSummaryContainerData GetPaymentSummaryContainerData(List<long> employeeIdList, int year)
+    {
+        try
+        {
+            return GetPaymentSummaryContainerDataInternal(employeeIdList, year);
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("DBの読み込みに失敗", e);
+        }
+    }
+
+    /// <summary>
+    /// 支払金額を設定
+    /// </summary>
+    public static void SetPaymentSummaryContainerData(PaymentSummaryContainerData summaryContainer, int year)
+    {
+        try
+        {
+            SetPaymentSummaryContainerDataInternal(summaryContainer, year);
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("DBの書き込みに失敗", e);
+        }
     }
 }

@@ -18,4 +18,40 @@ public static partial class PortalEmployeeAdapter
             throw new SystemException("DBの読み込みに失敗", e);
         }
     }
+
+    public static EmployeeBasicInfoData GetEmployeeBasicInfoData(Int32 lYear, Int32 lEmpId)
+    {
+        try
+        {
+            return GetEmployeeBasicInfoDataInternal(lYear, lEmpId);
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("DBの読み込みに失敗", e);
+        }
+    }
+
+    public static EmployeeNenchoStatusData GetEmployeeNenchoStatusData(Int32 lYear, Int32 lEmpId)
+    {
+        try
+        {
+            return GetEmployeeNenchoStatusDataInternal(lYear, lEmpId);
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("DBの読み込みに失敗", e);
+        }
+    }
+
+    public static void SetPortalEmployeeContainerData(Int32 lYear, ref PortalEmployeeContainerData refPortalEmpData)
+    {
+        try
+        {
+            SetPortalEmployeeContainerDataInternal(lYear, ref refPortalEmpData);
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("DBの書き込みに失敗", e);
+        }
+    }
 }

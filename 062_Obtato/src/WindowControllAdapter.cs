@@ -100,4 +100,13 @@ public static partial class WindowControllAdapter
         // The help ID is handed to the native call unchanged; no range check is made on it.
         Module1.TerminateWithCode(helpID);
     }
+
+    /// <summary>
+    /// 指定したURLのヘルプのページを表示する。
+    /// </summary>
+    /// <param name="url">表示対象であるヘルプのURL</param>
+    public static void ShowWebHelpByUrl(string url)
+    {
+        Module1.ShowHelpUrl(url);
+    }
 }

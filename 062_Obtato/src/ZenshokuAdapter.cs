@@ -4,7 +4,7 @@ using Obtato.Kyuyo.DataContract;
 /// <summary>
 /// 前職情報に関連するアダプターが集約しているクラスです。
 /// </summary>
-public static class ZenshokuAdapter
+public static partial class ZenshokuAdapter
 {
     /// <summary>
     /// Writes through a raw pointer into a native record, so refEmpData must point to a live
@@ -28,5 +28,35 @@ public static class ZenshokuAdapter
 
         // 所得税額
         refEmpData->m_dZenshoZeigaku = Decimal.ToDouble(hZenshokuInfoData.PreviousJobInfo.IncomeTax);
+    }
+
+    /// <summary>
+    /// 前職情報を取得する
+    /// </summary>
+    public static ZenshokuInfoContainerData GetZenshokuInfoContainerData(int empId)
+    {
+        try
+        {
+            return GetZenshokuInfoContainerDataInternal(empId);
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("DBの読み込みに失敗", e);
+        }
+    }
+
+    /// <summary>
+    /// 前職情報を保存する
+    /// </summary>
+    public static void SetZenshokuInfoContainerData(ref ZenshokuInfoContainerData containerData)
+    {
+        try
+        {
+            SetZenshokuInfoContainerDataInternal(ref containerData);
+        }
+        catch (Exception e)
+        {
+            throw new SystemException("DBの書き込みに失敗", e);
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Communication
     /// I/Fの実装のみ行っており、呼び出し側でのnull参照を防ぎます。
     /// </summary>
     [ServiceBehavior(InstanceContextMode=InstanceContextMode.Single)]
-    public class NullKyuyoService : Nencho.Obtato.Kyuyo.ServiceContract.IKyuyoService
+    public class NullKyuyoService : global::Nencho.Obtato.Kyuyo.ServiceContract.IKyuyoService
     {
         /// <summary>
         /// Set by callers but never read inside this class, so assigning a year here changes no

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Obtato.Kyuyo.Nencho.BizService.Events;
 
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;

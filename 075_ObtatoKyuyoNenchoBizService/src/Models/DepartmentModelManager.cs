@@ -9,7 +9,7 @@ using System.Windows.Threading;
 using System.Xml.Linq;
 
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
 
 using Nencho.Obtato.Kyuyo.ServiceContract;
 using Obtato.Kyuyo.Nencho.BizService.Events;

@@ -1,5 +1,5 @@
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
 
 namespace Obtato.Kyuyo.Nencho.BizService.Models
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Practices.Composite.Events;
 using Obtato.Kyuyo.Common;
-using Obtato.Kyuyo.DataContract.LabelFilterContainerData.FilterData;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using System.Windows.Controls;
 using System.Windows;

@@ -1,8 +1,8 @@
 using System;
 using Microsoft.Practices.Composite.Events;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
-using Obtato.Kyuyo.DataContract.LabelFilterContainerData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.LabelFilterContainerData;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;
 

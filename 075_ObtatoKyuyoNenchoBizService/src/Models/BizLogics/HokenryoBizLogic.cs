@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Obtato.Kyuyo.DataContract.HokenryoKojoShinkokushoContainerData;
+using static Obtato.Kyuyo.DataContract.HokenryoKojoShinkokushoContainerData;
 
 namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
 {

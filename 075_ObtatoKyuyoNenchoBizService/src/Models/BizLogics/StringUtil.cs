@@ -95,7 +95,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         /// <param name="target">複数行の文字列</param>
         /// <param name="maxLength">分解する文字数</param>
         /// <returns>分解した文字列が格納された文字配列</returns>
-        public static string[] SplitMulitLineString(string target, int[] maxLength)
+        public static string[] SplitMulitLineString(string target, params int[] maxLength)
         {
             if (maxLength == null || maxLength.Length == 0)
             {

@@ -7,6 +7,7 @@ using Obtato.Kyuyo.Nencho.BizService.Events;
 using Nencho.Obtato.Kyuyo.ServiceContract;
 using Microsoft.Practices.Composite.Events;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics.ValueObject;
+using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 
 namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee {
 

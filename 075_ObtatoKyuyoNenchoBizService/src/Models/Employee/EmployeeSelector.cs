@@ -6,6 +6,7 @@ using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Sort;
 using Obtato.Kyuyo.DataContract;
+using SortMethod = Obtato.Kyuyo.Nencho.BizService.Models.Employee.Sort.SortMethod;
 
 namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee
 {

@@ -248,7 +248,7 @@ namespace  Obtato.Kyuyo.Nencho.BizService.Util.Excel
 
         protected string GetSortString(IEmployeeSelector selector = null)
         {
-            Sort.SortMethod sortMethod;
+            Models.Employee.Sort.SortMethod sortMethod;
             // Without a selector, the IEmployeeSelector registered in the container supplies the
             // sort order.
             if (selector != null)

@@ -4,7 +4,7 @@ using System.Linq;
 using Obtato.Kyuyo.Util.Collections;
 using Obtato.Kyuyo.Util.Filtering.Model;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.LabelFilterContainerData;
+using static Obtato.Kyuyo.DataContract.LabelFilterContainerData;
 
 namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
 {

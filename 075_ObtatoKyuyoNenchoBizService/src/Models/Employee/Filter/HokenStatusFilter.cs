@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
-using Obtato.Kyuyo.Nencho.DataContract.Constants;
-using Obtato.Kyuyo.Nencho.DataContract.Dto;
 using Obtato.Kyuyo.Nencho.ServiceContract.Contexts;
 
 namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter

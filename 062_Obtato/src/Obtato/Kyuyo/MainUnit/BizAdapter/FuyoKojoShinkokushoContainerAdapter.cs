@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Obtato.Kyuyo.DataContract;
 
 namespace Obtato.Kyuyo.MainUnit.BizAdapter
@@ -202,7 +204,7 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
     /// <summary>
     /// 扶養控除申告書コンテナデータ変換
     /// </summary>
-    public static class FuyoKojoShinkokushoContainerAdapter
+    public static partial class FuyoKojoShinkokushoContainerAdapter
     {
         #region データコンテナ取得
 
@@ -267,5 +269,64 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
         }
         #endregion
 
+        /// <summary>
+        /// 扶養控除申告書データを取得
+        /// </summary>
+        public static FuyoKojoShinkokushoContainerData GetFuyoKojoShinkokushoContainerData(int empId)
+        {
+            try
+            {
+                return GetFuyoKojoShinkokushoContainerDataInternal(empId);
+            }
+            catch (Exception e)
+            {
+                throw new SystemException("DBの読み込みに失敗", e);
+            }
+        }
+
+        /// <summary>
+        /// 複数従業員の扶養控除申告書データを取得
+        /// </summary>
+        public static FuyoKojoShinkokushoContainerListData GetFuyoKojoShinkokushoContainerListData(List<long> employeeIdList)
+        {
+            try
+            {
+                return GetFuyoKojoShinkokushoContainerListDataInternal(employeeIdList);
+            }
+            catch (Exception e)
+            {
+                throw new SystemException("DBの読み込みに失敗", e);
+            }
+        }
+
+        /// <summary>
+        /// 扶養控除申告書データを保存
+        /// </summary>
+        public static int SetFuyoKojoShinkokushoContainerData(ref FuyoKojoShinkokushoContainerData containerData, bool forceSave)
+        {
+            try
+            {
+                return SetFuyoKojoShinkokushoContainerDataInternal(ref containerData, forceSave);
+            }
+            catch (Exception e)
+            {
+                throw new SystemException("DBの書き込みに失敗", e);
+            }
+        }
+
+        /// <summary>
+        /// 基配所控除申告書の入力状態を取得
+        /// </summary>
+        public static KihaishoState IsKihaishoKojoInput(int year, int empId)
+        {
+            try
+            {
+                return IsKihaishoKojoInputInternal(year, empId);
+            }
+            catch (Exception e)
+            {
+                throw new SystemException("DBの読み込みに失敗", e);
+            }
+        }
     }
 }

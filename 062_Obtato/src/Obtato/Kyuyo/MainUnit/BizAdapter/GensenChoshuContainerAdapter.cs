@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Obtato.Kyuyo.DataContract;
 
 
@@ -6,7 +8,7 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
     /// <summary>
     /// 源泉徴収簿データ　ビジネスロジック変換
     /// </summary>
-    public class GensenChoshuContainerAdapter
+    public partial class GensenChoshuContainerAdapter
     {
 
         /// <summary>
@@ -26,6 +28,66 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
             hFuyoShinzokuSummaryData.一般障害者人数 = refFuyoNizuData->一般障害者人数;
             hFuyoShinzokuSummaryData.特別障害者人数 = refFuyoNizuData->特別障害者人数;
             hFuyoShinzokuSummaryData.同居特別障害者人数 = refFuyoNizuData->同居特別障害者人数;
+        }
+
+        /// <summary>
+        /// 源泉徴収票の対象従業員を取得
+        /// </summary>
+        public static GensenChoshuhyoEmployees GetGensenChoshuhyoEmployeesData(int year)
+        {
+            try
+            {
+                return GetGensenChoshuhyoEmployeesDataInternal(year);
+            }
+            catch (Exception e)
+            {
+                throw new SystemException("DBの読み込みに失敗", e);
+            }
+        }
+
+        /// <summary>
+        /// 源泉徴収票データを取得
+        /// </summary>
+        public static GensenChoshuhyoContainerData GetGensenChoshuhyoContainerData(int year, List<long> employeeIds)
+        {
+            try
+            {
+                return GetGensenChoshuhyoContainerDataInternal(year, employeeIds);
+            }
+            catch (Exception e)
+            {
+                throw new SystemException("DBの読み込みに失敗", e);
+            }
+        }
+
+        /// <summary>
+        /// 従業員一人の源泉徴収票データを取得
+        /// </summary>
+        public static GensenChoshuhyoInfoData GetGensenChoshuhyoContainerDataOfEmployee(long employeeId)
+        {
+            try
+            {
+                return GetGensenChoshuhyoContainerDataOfEmployeeInternal(employeeId);
+            }
+            catch (Exception e)
+            {
+                throw new SystemException("DBの読み込みに失敗", e);
+            }
+        }
+
+        /// <summary>
+        /// 源泉徴収票データを保存
+        /// </summary>
+        public static void SetGensenChoshuhyoContainerData(GensenChoshuhyoContainerData containerData)
+        {
+            try
+            {
+                SetGensenChoshuhyoContainerDataInternal(containerData);
+            }
+            catch (Exception e)
+            {
+                throw new SystemException("DBの書き込みに失敗", e);
+            }
         }
     }
 }

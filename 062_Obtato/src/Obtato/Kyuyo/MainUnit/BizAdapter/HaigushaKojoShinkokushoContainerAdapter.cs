@@ -1,3 +1,4 @@
+using System;
 using Obtato.Kyuyo.DataContract;
 
 namespace Obtato.Kyuyo.MainUnit.BizAdapter
@@ -5,7 +6,7 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
     /// <summary>
     /// 配偶者控除申告書データコンテナ変換
     /// </summary>
-    public static class HaigushaKojoShinkokushoContainerAdapter
+    public static partial class HaigushaKojoShinkokushoContainerAdapter
     {
         /// <summary>
         /// Ｉ98800 区分１変換
@@ -153,6 +154,51 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
 
             container.calc.配偶者控除額 = (decimal)bizData->配偶者控除額;
             container.calc.配偶者特別控除額 = (decimal)bizData->配偶者特別控除額;
+        }
+
+        /// <summary>
+        /// 配偶者控除申告書データを取得
+        /// </summary>
+        public static KihaishoKojoShinkokushoContainerData GetContainerData(int year, int empId)
+        {
+            try
+            {
+                return GetContainerDataInternal(year, empId);
+            }
+            catch (Exception e)
+            {
+                throw new SystemException("DBの読み込みに失敗", e);
+            }
+        }
+
+        /// <summary>
+        /// 配偶者控除申告書データを保存
+        /// </summary>
+        public static void SetContainerData(int year, ref KihaishoKojoShinkokushoContainerData container)
+        {
+            try
+            {
+                SetContainerDataInternal(year, ref container);
+            }
+            catch (Exception e)
+            {
+                throw new SystemException("DBの書き込みに失敗", e);
+            }
+        }
+
+        /// <summary>
+        /// 配偶者控除申告書データを計算
+        /// </summary>
+        public static KihaishoKojoShinkokushoContainerData CalcContainerData(ref KihaishoKojoShinkokushoContainerData container)
+        {
+            try
+            {
+                return CalcContainerDataInternal(ref container);
+            }
+            catch (Exception e)
+            {
+                throw new SystemException("配偶者控除申告書の計算に失敗", e);
+            }
         }
     }
 }
