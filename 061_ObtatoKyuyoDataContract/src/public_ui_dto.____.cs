@@ -33,6 +33,11 @@ namespace Obtato.Kyuyo.DataContract
             // The names the payroll adapters (part 062) use; not part of the contract.
             未作成 = 未処理,
             確定済 = 完了,
+            // The names the main window's status control (part 007) uses; not part of the contract.
+            NotDone = 未処理,
+            Done = 完了,
+            Doing = 途中,
+            NotRequired = 不要,
             // Values of the payroll main unit (part 062) that have no counterpart above.
             [EnumMember]
             提出済,

@@ -38,7 +38,7 @@ namespace Obtato.Kaikei.ExtService.HojinBangoWebApi
         /// </summary>
         private string GetWebApiUrl(string hojinBango)
         {
-            return $@"https://api.houjin-bangou.nta.go.jp/{ApiVersion}/num?id={ApplicationId}&number={hojinBango}&type={ResponseFormat}&history={HistoryFlag}";
+            return $@"{WebApiAddress.Get("HojinBangoWebApiAddress", "https://api.houjin-bangou.nta.go.jp/")}{ApiVersion}/num?id={ApplicationId}&number={hojinBango}&type={ResponseFormat}&history={HistoryFlag}";
         }
 
         /// <summary>
@@ -96,8 +96,8 @@ namespace Obtato.Kaikei.ExtService.HojinBangoWebApi
                     sum += (hojinBangoNumeric[i] * 2);
                 }
             }
-            // Example: for 1234567890123, the twelve digits 234567890123 give a weighted sum of
-            // 62; 62 mod 9 = 8 and 9 - 8 = 1, which matches the leading 1. The result ranges over
+            // Example: for 9234567890123, the twelve digits 234567890123 give a weighted sum of
+            // 72; 72 mod 9 = 0 and 9 - 0 = 9, which matches the leading 9. The result ranges over
             // 1–9, so a check digit of 0 never passes.
             return ((9 - (sum % 9)) == hojinBangoNumeric[12]);
         }

@@ -42,7 +42,7 @@ namespace Obtato.Kaikei.ExtService.InvoiceBangoWebApi
         /// </summary>
         private string CreateRequestUrl(string torokuBango)
         {
-            return $@"https://web-api.invoice-kohyo.nta.go.jp/{ApiVersion}/num?id={ApplicationId}&number={torokuBango}&type={ResponseFormat}&history={HistoryFlag}";
+            return $@"{WebApiAddress.Get("InvoiceBangoWebApiAddress", "https://web-api.invoice-kohyo.nta.go.jp/")}{ApiVersion}/num?id={ApplicationId}&number={torokuBango}&type={ResponseFormat}&history={HistoryFlag}";
         }
 
         public InvoiceBangoCheckResult CheckInvoiceBangoFormat(string torokuBango)

@@ -20,7 +20,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Dialogs.ProgressDialog
         /// <summary>
         /// ロガー
         /// </summary>
-        private static readonly log4net.ILog log = Logger.GetLogger();
+        private static readonly log4net.ILog log = Logger.Logger.GetLogger();
 
         /// <summary>
         /// ProgressDialogを開いているインスタンス数

@@ -14,7 +14,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Dialogs.ProgressDialog
         /// <summary>
         /// ロガー
         /// </summary>
-        private static readonly log4net.ILog log = Logger.GetLogger();
+        private static readonly log4net.ILog log = Logger.Logger.GetLogger();
 
         // implements IWindow
         bool IWindow.Activate() { return Activate(); }
