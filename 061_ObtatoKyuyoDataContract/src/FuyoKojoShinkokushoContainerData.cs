@@ -282,6 +282,15 @@ namespace Obtato.Kyuyo.DataContract
             // Values of the payroll main unit (part 062) that have no counterpart above.
             [EnumMember]
             NONE,
+            // The names the dependant input dialog (part 001) uses; not part of the contract.
+            None = General,
+            Old = Elderly,
+            ReachableAge = Younger,
+            Exempt = Younger,
+            SpecificOld = Specific,
+            OldResident = Elderly,
+            OldNonResident = ElderlyParentEtc,
+            OldLivingTogether = ElderlyParentEtc,
         }
 
         /// <summary>
@@ -309,6 +318,11 @@ namespace Obtato.Kyuyo.DataContract
             NONE = None,
             NORMAL = General,
             SPECIAL = Special,
+            // The names the dependant input dialog (part 001) uses; not part of the contract.
+            NotCovered = None,
+            NonDisability = None,
+            NormalDisability = General,
+            Severe = Special,
         }
 
         /// <summary>

@@ -124,6 +124,26 @@ namespace Obtato.Kyuyo.DataContract
         Finance = FinanceModified,
         MyNumberInfo = MynumberModified,
         User = UserModified,
+        // The names the payroll program's loader (part 020's NenchoFacade) uses; not part of the contract.
+        UpdateEmployee = EmployeeModified,
+        UpdateLocalGovMaster = LocalGovernmentModified,
+        UpdateDepartment = DepartmentModified,
+        UpdateDependant = DependentsModified,
+        UpdateCompanyInfo = CompanyInfoModified,
+        UpdateNenchoInfo = NenchoInfoModified,
+        UpdatePaymentRule = PaymentRuleModified,
+        UpdatePaymentCloseDate = PaymentCloseDateModified,
+        UpdateSocInsNationPension = SocInsModified,
+        UpdateLaborInsUnemploy = LaborInsModified,
+        UpdatePaytable = PaytableModified,
+        UpdatePayvacation = PayvacationModified,
+        UpdatePayitemtable = PayitemModified,
+        UpdateWorkdaytable = WorkdayModified,
+        UpdateUnitprice = UnitpriceModified,
+        ProgressEditEvent = ProgressModified,
+        UpdateFinance = FinanceModified,
+        UpdateMynumber = MynumberModified,
+        UpdatedUser = UserModified,
     }
 
     /// <summary>

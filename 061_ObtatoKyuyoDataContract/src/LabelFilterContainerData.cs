@@ -86,6 +86,11 @@ namespace Obtato.Kyuyo.DataContract
                     BASIC_SURVEY,
                     [EnumMember]
                     SHINKOKUSHO,
+                    // Year-end screens that system labels (the dependant input dialog, part 001) are attached to.
+                    [EnumMember]
+                    FuyoInputDialog,
+                    [EnumMember]
+                    RangeOfKihaishoDependentsInput,
                 }
 
                 [DataContract]

@@ -255,7 +255,16 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
 	{
 		private static FuyoKojoShinkokushoContainerData GetFuyoKojoShinkokushoContainerDataInternal(int empId)
 		{
-			return EngineStore.ForEmployee(empId, () => new FuyoKojoShinkokushoContainerData { EmployeeID = empId });
+			// An employee with no declaration yet gets every part of the form empty, as the engine fills them.
+			return EngineStore.ForEmployee(empId, () => new FuyoKojoShinkokushoContainerData
+			{
+				EmployeeID = empId,
+				PersonalInfo = new FuyoKojoShinkokushoContainerData.PersonalInfoData(),
+				SpouseInfo = new FuyoKojoShinkokushoContainerData.SpouseInfoData(),
+				Dependants = new List<FuyoKojoShinkokushoContainerData.DependantInfoData>(),
+				IaaDependentInfo = new FuyoKojoShinkokushoContainerData.IaaDependentInfoData(),
+				DepRetirements = new List<FuyoKojoShinkokushoContainerData.DepRetirementData>(),
+			});
 		}
 
 		private static FuyoKojoShinkokushoContainerListData GetFuyoKojoShinkokushoContainerListDataInternal(List<long> employeeIdList)

@@ -29,5 +29,8 @@ namespace Obtato.Kyuyo.Nencho.BizService.Events
         Workday = 17,
         Mynumber = 18,
         User = 19,
+        // The name the dependant input dialog (part 001) uses: the employees changed after a
+        // calculation in the payroll program.
+        CalculationResult = Employee,
     }
 }

@@ -386,6 +386,8 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             CantSave = 0,
             CantCalculate = 1,
             Succeed = 2,
+            // The name the dependant input dialog (part 001) uses for a calculation that did not succeed.
+            Failed = CantCalculate,
         }
     }
 }

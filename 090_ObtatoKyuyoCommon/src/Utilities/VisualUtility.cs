@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
 
@@ -20,6 +21,20 @@ namespace Obtato.Kyuyo.Common.Utilities
                 parent = VisualTreeHelper.GetParent(parent);
             }
             return parent as T;
+        }
+
+        /// <summary>
+        /// Every descendant of type T of the element, depth first.
+        /// </summary>
+        public static IEnumerable<T> FindVisualChilds<T>(DependencyObject obj) where T : DependencyObject
+        {
+            if (obj == null) yield break;
+            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(obj); i++)
+            {
+                DependencyObject child = VisualTreeHelper.GetChild(obj, i);
+                if (child is T) yield return (T)child;
+                foreach (T item in FindVisualChilds<T>(child)) yield return item;
+            }
         }
     }
 }

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Obtato.Kyuyo.DataContract.FuyoKojoShinkokushoContainerData;
+using static Obtato.Kyuyo.DataContract.FuyoKojoShinkokushoContainerData;
 
 namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models
 {

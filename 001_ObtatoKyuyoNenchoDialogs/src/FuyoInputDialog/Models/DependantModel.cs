@@ -2,7 +2,7 @@ using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
 using System;
 using System.Collections.ObjectModel;
-using Obtato.Kyuyo.DataContract.FuyoKojoShinkokushoContainerData;
+using static Obtato.Kyuyo.DataContract.FuyoKojoShinkokushoContainerData;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 

@@ -9,7 +9,7 @@ using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.Common;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.FuyoKojoShinkokushoContainerData;
+using static Obtato.Kyuyo.DataContract.FuyoKojoShinkokushoContainerData;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;
