@@ -5,6 +5,7 @@ using System.ComponentModel.Composition;
 using Obtato.Kyuyo.Common;
 using Obtato.Kyuyo.DataContract;
 using Obtato.Kyuyo.MainUnit.BizService;
+using Obtato.Kyuyo.MainUnit.BizAdapter;
 using Nencho.Obtato.Kyuyo.ServiceContract;
 using System.Windows.Forms;
 

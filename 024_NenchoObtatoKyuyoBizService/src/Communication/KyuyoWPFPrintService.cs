@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
-using Obtato.Kyuyo.BizCommon;
+using Obtato.Kyuyo.MainUnit.BizAdapter;
 using Obtato.Kyuyo.DataContract;
 using Obtato.Kyuyo.MainUnit.BizService;
 using Obtato.Kyuyo.Common;
