@@ -43,7 +43,7 @@ namespace Obtato.Kyuyo.WPF.Controls
 		private void RedrawNavi(Object sender, RoutedEventArgs e)
 		{
 			// ナビペインを再描画
-			NativeMethods.RedrawWindow(_parent, IntPtr.Zero, IntPtr.Zero, NativeMethods.RDW.RDW_Invalidate | NativeMethods.RDW.RDW_Erase | NativeMethods.RDW.RDW_EraseNow);
+			Win32Adapter.RedrawWindow(_parent, IntPtr.Zero, IntPtr.Zero, Win32Adapter.RDW.RDW_Invalidate | Win32Adapter.RDW.RDW_Erase | Win32Adapter.RDW.RDW_EraseNow);
 		}
 
 		/// <summary>

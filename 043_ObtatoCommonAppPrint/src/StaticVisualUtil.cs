@@ -35,7 +35,7 @@ namespace Obtato.CommonApp.Print
         /// <summary>
         /// First descendant of type T, depth first; null when there is none.
         /// </summary>
-        public static T FindVisualChild<T>(DependencyObject obj) where T : DependencyObject
+        public static T FindVisualChild<T>(this DependencyObject obj) where T : DependencyObject
         {
             if (obj == null) return null;
             for (int i = 0; i < VisualTreeHelper.GetChildrenCount(obj); i++)

@@ -21,5 +21,11 @@ namespace Obtato.CommonApp.Print.OutputDevice.Controls
         B4Rotated = B4_JISRotated,
         B5 = B5_JIS,
         B5Rotated = B5_JISRotated,
+        // The names part 016 uses, by the sizes it gives them: A4H is A4 upright (793 x 1122 at
+        // 1/96 inch), A3H half an A3 sheet, i.e. A4 on its side (1122 x 793).
+        A4H = A4,
+        A3H = A4Rotated,
+        // The name part 031 uses for A4 on its side (1122 x 793).
+        A4_LANDSCAPE = A4Rotated,
     }
 }

@@ -8,6 +8,10 @@ namespace Obtato.CommonApp.Print.OutputDevice.Controls
         All,
         GridOnly,
         /// <summary>Header and footer keep their proportion to the grid: they scale with it, as in All.</summary>
-        Invariable = All
+        Invariable = All,
+        /// <summary>The name part 016 uses for the same: header and footer images scale with the grid.</summary>
+        RepeatImage = All,
+        /// <summary>The name part 031 uses for the same: header and footer scale with the form.</summary>
+        FormShape = All
     }
 }

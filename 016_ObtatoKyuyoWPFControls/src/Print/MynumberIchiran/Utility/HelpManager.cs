@@ -90,7 +90,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Utility
         public void ShowHelp(string helpUrl, string helpID)
         {
             // With HelpNavigator.TopicId, helpID is read as a numeric topic ID in the help file.
-            Help.ShowHelp(this.helpParent, helpUrl, HelpNavigator.TopicId, helpID);
+            System.Windows.Forms.Help.ShowHelp(this.helpParent, helpUrl, HelpNavigator.TopicId, helpID);
         }
 
         /// <summary>

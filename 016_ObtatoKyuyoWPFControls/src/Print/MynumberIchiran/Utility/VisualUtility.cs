@@ -124,6 +124,14 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Utility
         }
 
         /// <summary>
+        /// The same for every element under root, called as root.RemoveChildsBindings().
+        /// </summary>
+        public static void RemoveChildsBindings(this DependencyObject root)
+        {
+            RemoveChildsBindings<DependencyObject>(root);
+        }
+
+        /// <summary>
         /// 指定コントロール以前の子コントロール情報を全て削除
         /// </summary>
         /// <param name="root"></param>

@@ -1,5 +1,5 @@
 using System;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 
 namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Models.BizLogics

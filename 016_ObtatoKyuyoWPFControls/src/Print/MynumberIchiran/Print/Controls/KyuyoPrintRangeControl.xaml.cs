@@ -100,7 +100,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls
 			}
 
 			this._presenter = presenter;
-			this._isVisible = model.IsSettingVisibility == ObtatoPrintControlVisibility.Visible ? true : false;
+			this._isVisible = model.IsSettingVisibility == Visibility.Visible ? true : false;
 			this.localModel = model;
 			this.DataContext = this.localModel;
 			// InitializeComponent must run after DataContext is set so that the StartNo and EndNo
