@@ -1,6 +1,6 @@
 using System;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData.SalaryPaymentRule;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData.SalaryPaymentRule;
 
 
 namespace Obtato.Kyuyo.Plugin.Loader

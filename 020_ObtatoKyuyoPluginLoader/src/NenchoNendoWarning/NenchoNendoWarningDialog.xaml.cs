@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using 日付の表示形式区分 = Obtato.Kyuyo.DataContract.CommonMasterContainerData.SalaryPaymentRule.日付の表示形式区分;
-using Obtato.Kyuyo.WPF.Controls.Help;
+using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Utility;
 
 namespace Obtato.Kyuyo.Plugin.Loader.NenchoNendoWarning
 {
@@ -151,7 +151,7 @@ namespace Obtato.Kyuyo.Plugin.Loader.NenchoNendoWarning
             {
                 // HelpId must be set before the dialog is shown; otherwise it stays 0. Failures
                 // are shown as a message box instead of being thrown.
-                HelpManager.Instance.ShowHelp(this.HelpId);
+                HelpManager.Instance.ShowHelp((ulong)this.HelpId);
             }
             catch (Exception ex)
             {

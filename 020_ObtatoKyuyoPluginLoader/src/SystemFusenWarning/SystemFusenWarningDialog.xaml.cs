@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Interop;
-using Obtato.Kyuyo.WPF.Controls.Help;
+using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Utility;
 
 namespace Obtato.Kyuyo.Plugin.Loader.SystemFusenWarning
 {
@@ -89,7 +89,7 @@ namespace Obtato.Kyuyo.Plugin.Loader.SystemFusenWarning
 			{
 				// A failure while showing help or writing the operation log is shown in a message
 				// box, so the dialog stays open.
-				HelpManager.Instance.ShowHelp(HelpId);
+				HelpManager.Instance.ShowHelp((ulong)HelpId);
 				Obtato.YmActivateProxy.Managed.StartupProxy.WriteOpeLogString17("Type", "Help");
 				Obtato.YmActivateProxy.Managed.StartupProxy.WriteOpeLogString17("Target", DISPID_システムふせん警告);
 				Obtato.YmActivateProxy.Managed.StartupProxy.WriteOpeLogFlush17();
