@@ -1,7 +1,7 @@
 namespace Obtato.Kaikei.Shotoku.Data
 {
-    // The service contract's own copies of the adapter's enums (Models.BizAdapter.CommonDef): the
-    // same members with the same values, so a cast converts between them. 未指定 / 指定無し is the
+    // The service contract's own copies of the adapter's enums (Models.BizAdapter.CommonDef and
+    // KessanshoDef): the same members with the same values, so a cast converts between them. 未指定 / 指定無し is the
     // contract's unset value, which the adapter has not.
 
     /// <summary>科目の種類</summary>
@@ -56,5 +56,30 @@ namespace Obtato.Kaikei.Shotoku.Data
         指定無し = 0,
         Aoiro = 1,
         Shiro = 2
+    }
+
+    public enum KamokuTaikei
+    {
+        NoType = 0,
+        SeizoGenka = 1,
+        SeisanGenka = 1,
+        FudosanSoneki = 2,
+        Ippan = 256,
+        Fudosan = 512,
+        Nogyo = 1024,
+        Kojin = 1048576,
+        Hojin = 2097152,
+        Kojin_Ippan = 1048832,
+        Kojin_Fudosan = 1049088,
+        Kojin_Nogyo = 1049600,
+        Hojin_Ippan = 2097408
+    }
+
+    public enum KessanshoType
+    {
+        None,
+        Ippan,
+        Fudosan,
+        Nogyo
     }
 }

@@ -57,7 +57,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   {0}Obtato.Kaikei.Shotoku.Data/{1}{2}.svc に類似しているローカライズされた文字列を検索します。
+        ///   net.pipe://localhost/{0}{1}{2} に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string エンドポイントURI新フォーマット {
             get {
@@ -66,7 +66,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   一般 に類似しているローカライズされた文字列を検索します。
+        ///   /Ippan に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string サフィックス_勘定科目_一般 {
             get {
@@ -75,7 +75,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   不動産 に類似しているローカライズされた文字列を検索します。
+        ///   /Fudosan に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string サフィックス_勘定科目_不動産 {
             get {
@@ -84,7 +84,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   不動産兼業 に類似しているローカライズされた文字列を検索します。
+        ///   /FudosanSub に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string サフィックス_勘定科目_不動産兼業 {
             get {
@@ -93,7 +93,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   農業 に類似しているローカライズされた文字列を検索します。
+        ///   /Nogyo に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string サフィックス_勘定科目_農業 {
             get {
@@ -102,7 +102,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   一般 に類似しているローカライズされた文字列を検索します。
+        ///   /ShiroIppan に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string サフィックス_決算書_白一 {
             get {
@@ -111,7 +111,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   不動産 に類似しているローカライズされた文字列を検索します。
+        ///   /ShiroFudosan に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string サフィックス_決算書_白不 {
             get {
@@ -120,7 +120,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   不動産兼業 に類似しているローカライズされた文字列を検索します。
+        ///   /ShiroFudosanSub に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string サフィックス_決算書_白不兼業 {
             get {
@@ -129,7 +129,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   一般 に類似しているローカライズされた文字列を検索します。
+        ///   /AoiroIppan に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string サフィックス_決算書_青一 {
             get {
@@ -138,7 +138,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   不動産 に類似しているローカライズされた文字列を検索します。
+        ///   /AoiroFudosan に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string サフィックス_決算書_青不 {
             get {
@@ -147,7 +147,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   不動産兼業 に類似しているローカライズされた文字列を検索します。
+        ///   /AoiroFudosanSub に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string サフィックス_決算書_青不兼業 {
             get {
@@ -156,7 +156,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   農業 に類似しているローカライズされた文字列を検索します。
+        ///   /AoiroNogyo に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string サフィックス_決算書_青農 {
             get {
@@ -174,7 +174,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   勘定科目設定 に類似しているローカライズされた文字列を検索します。
+        ///   KanjoKamoku に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_勘定科目設定 {
             get {
@@ -183,7 +183,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   決算書 に類似しているローカライズされた文字列を検索します。
+        ///   Kessansho に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_決算書 {
             get {
@@ -192,7 +192,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書 B に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B {
             get {
@@ -201,7 +201,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V10 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V10 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V10 {
             get {
@@ -210,7 +210,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V11 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V11 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V11 {
             get {
@@ -219,7 +219,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V12 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V12 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V12 {
             get {
@@ -228,7 +228,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V13 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V13 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V13 {
             get {
@@ -237,7 +237,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V14 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V14 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V14 {
             get {
@@ -246,7 +246,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V15 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V15 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V15 {
             get {
@@ -255,7 +255,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V2 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V2 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V2 {
             get {
@@ -264,7 +264,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V3 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V3 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V3 {
             get {
@@ -273,7 +273,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V4 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V4 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V4 {
             get {
@@ -282,7 +282,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V5 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V5 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V5 {
             get {
@@ -291,7 +291,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V6 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V6 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V6 {
             get {
@@ -300,7 +300,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V7 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V7 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V7 {
             get {
@@ -309,7 +309,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V8 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V8 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V8 {
             get {
@@ -318,7 +318,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告書B_V9 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokushoB_V9 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名_申告書B_V9 {
             get {
@@ -399,7 +399,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
         
         /// <summary>
-        ///   申告設定 に類似しているローカライズされた文字列を検索します。
+        ///   ShinkokuSetting に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 英字サービス名称_申告設定 {
             get {

@@ -182,6 +182,23 @@ namespace Obtato.Kaikei.Shotoku.Data
             return page;
         }
 
+        /// <summary>
+        /// A continuation page 2 of the same version as the first one.
+        /// </summary>
+        public static 収支内訳書_一般用Page2 CreatePage2Next(収支内訳書_一般用Page2 page2Head)
+        {
+            var nendo = JNendo.Unknown;
+            if (page2Head is 収支内訳書_一般用Page2_V12)
+            {
+                nendo = JNendo.R05;
+            }
+            else if (page2Head is 収支内訳書_一般用Page2_V8_0)
+            {
+                nendo = JNendo.令和元年;
+            }
+            return CreatePage2(nendo);
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         public virtual void OnPropertyChanged(string propertyName)
@@ -203,6 +220,36 @@ namespace Obtato.Kaikei.Shotoku.Data
     [System.Runtime.Serialization.KnownType(typeof(収支内訳書_一般用Page2_V12))]
     public class 収支内訳書_一般用Page2_V8_0 : 収支内訳書_一般用Page2, System.ComponentModel.INotifyPropertyChanged
     {
+        private bool 売上仕入金額_軽減税率対象_表示チェックField;
+        private decimal? 売上金額_軽減税率対象Field;
+        private decimal? 仕入金額_軽減税率対象Field;
+
+        /// <summary>うち軽減税率対象の欄を表示するか (taxed businesses on accounting 26.1 or later)</summary>
+        [System.Xml.Serialization.XmlElement(Order = 0)]
+        [System.Runtime.Serialization.DataMember]
+        public bool 売上仕入金額_軽減税率対象_表示チェック
+        {
+            get { return this.売上仕入金額_軽減税率対象_表示チェックField; }
+            set { if (this.売上仕入金額_軽減税率対象_表示チェックField != value) { this.売上仕入金額_軽減税率対象_表示チェックField = value; this.OnPropertyChanged("売上仕入金額_軽減税率対象_表示チェック"); } }
+        }
+
+        /// <summary>売上（収入）金額のうち軽減税率対象</summary>
+        [System.Xml.Serialization.XmlElement(IsNullable = true, Order = 1)]
+        [System.Runtime.Serialization.DataMember]
+        public decimal? 売上金額_軽減税率対象
+        {
+            get { return this.売上金額_軽減税率対象Field; }
+            set { if (!this.売上金額_軽減税率対象Field.Equals(value)) { this.売上金額_軽減税率対象Field = value; this.OnPropertyChanged("売上金額_軽減税率対象"); } }
+        }
+
+        /// <summary>仕入金額のうち軽減税率対象</summary>
+        [System.Xml.Serialization.XmlElement(IsNullable = true, Order = 2)]
+        [System.Runtime.Serialization.DataMember]
+        public decimal? 仕入金額_軽減税率対象
+        {
+            get { return this.仕入金額_軽減税率対象Field; }
+            set { if (!this.仕入金額_軽減税率対象Field.Equals(value)) { this.仕入金額_軽減税率対象Field = value; this.OnPropertyChanged("仕入金額_軽減税率対象"); } }
+        }
     }
 
     /// <summary>収支内訳書（一般用）本年中における特殊事情</summary>

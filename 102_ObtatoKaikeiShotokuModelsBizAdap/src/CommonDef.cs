@@ -39,7 +39,26 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 			KeijoSoneki = 4,
 			Shihon = 3,
 			Fusai = 2,
-			Shisan = 1
+			Shisan = 1,
+
+			// Names the income-tax business service (part 002) gives the same sections; the
+			// values follow the DaiKBN-ChuKBN-ShoKBN positions noted beside its account tables.
+			資産 = Shisan,
+			資産の部 = Shisan,
+			現金預金 = Shisan,
+			負債 = Fusai,
+			負債の部 = Fusai,
+			資本 = Shihon,
+			資本の部 = Shihon,
+			損益計算書 = KeijoSoneki,
+			売上_経費 = KeijoSoneki,
+			損金算入額 = TokubetsuSoneki,
+			売上原価 = TokubetsuSoneki,
+			損益振替 = SashihikiSoneki,
+			製造原価 = Seizogenka,
+			事業所得原価計算 = Seizogenka,
+			収支内訳書 = FudosanSoneki,
+			諸口 = Tokushu
 		}
 
 		public enum GokeiKamokuType
@@ -95,7 +114,24 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 			DoNotContainCR = 8,
 			DoNotContainPL = 4,
 			DoNotContainBS = 2,
-			ALL = 0x0
+			ALL = 0x0,
+
+			// View masks of the income-tax business service (part 002). The engine's account
+			// filter is not rebuilt (the stand-in engine returns every account), so these exclude
+			// nothing and the callers pick accounts by their group.
+			PL_Mask = ALL,
+			BS_Mask = ALL,
+			Pl = ALL,
+			Kansan = ALL,
+			EplSenjuenRoyalty = ALL,
+			EplSenjuenJigyonushi = ALL,
+			EplSenjuenKazokuhoka = ALL,
+			企業全般 = ALL,
+			事業所得 = ALL,
+			農業所得 = ALL,
+			法人 = ALL,
+			農業集計表 = ALL,
+			農業経費明細書 = ALL
 		}
 
 		/// <summary>
@@ -133,7 +169,14 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 			DaiKBN_SP,
 			DaiKBN,
 			Gokei = 9,
-			Ignore = 255
+			Ignore = 255,
+
+			// Group kinds of the income-tax business service (part 002): a basic group is told
+			// apart down to ShoKBN (BS | PL), a special group down to ShoKBN_SP (PL).
+			BS = Kamoku,
+			PL = ShoKBN_SP,
+			主記録従記録指定 = ShoKBN,
+			主記録のみ指定 = ShoKBN_SP
 		}
 
 		public enum KamokuViewType
@@ -143,7 +186,18 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 			PL,
 			CR,
 			EPL,
-			Num
+			Num,
+
+			// View names of the income-tax business service (part 002).
+			ViewType_BS = BS,
+			BalanceSheet = BS,
+			貸借対照表ビュー = BS,
+			ViewType_PL = PL,
+			ProfitAndLoss = PL,
+			損益計算書ビュー = PL,
+			科目選択 = PL,
+			MfgCost = CR,
+			製造原価の計算ビュー = CR
 		}
 
 		public enum KoteiKamokuType
@@ -180,7 +234,22 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 		public enum ShinkokuKind
 		{
 			Aoiro = 1,
-			Shiro = 2
+			Shiro = 2,
+
+			// Names the income-tax parts (002, 028) give the filing kinds. The business service
+			// reads the blue-return deduction keys (102/103) for a blue return and 105/106 for a
+			// white one, and gives no special deduction to a white return.
+			BlueShotoku = Aoiro,
+			Shotoku = Aoiro,
+			青色 = Aoiro,
+			青色申告 = Aoiro,
+			Aoiroippanyou = Aoiro,
+			ippan = Aoiro,
+			確定申告 = Aoiro,
+			SHINKOKU_KIND_KAKUTEI = Aoiro,
+			WhiteShotoku = Shiro,
+			白色申告 = Shiro,
+			期限後申告 = Shiro
 		}
 
 		/// <summary>

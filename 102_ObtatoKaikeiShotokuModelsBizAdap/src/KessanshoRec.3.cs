@@ -47,9 +47,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
             {
                 get
                 {
-                    // Default-code-page text from offset 4, up to the first zero byte. It is
-                    // read-only from managed code.
+                    // Default-code-page text from offset 4, up to the first zero byte.
                     return new string((sbyte*)this.pContent + 4);
+                }
+                set
+                {
+                    // The text ends before kamokuVarId at 45.
+                    TypeConverter.Native((sbyte*)this.pContent + 4, 41, value);
                 }
             }
 

@@ -131,9 +131,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
             {
                 get
                 {
-                    // Decodes null-terminated bytes with the system default ANSI code page. There
-                    // is no setter, so native code fills the text.
+                    // Decodes null-terminated bytes with the system default ANSI code page.
                     return new string((sbyte*)this.pContent + 13);
+                }
+                set
+                {
+                    // The text runs to the end of the 54-byte record.
+                    TypeConverter.Native((sbyte*)this.pContent + 13, 41, value);
                 }
             }
 

@@ -4,9 +4,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BaseClasses
     using Obtato.Kaikei.Shotoku.Models.BizAdapter;
     using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
     using Obtato.Kaikei.Shotoku.Models.BizService.ServiceUtil;
-    using Obtato.Kaikei.Shotoku.Data.申告書_第一表;
     using System.Diagnostics.CodeAnalysis;
-    using Obtato.Kaikei.Shotoku.Models.BizAdapter.ShinkokushoDF;
 
     /// <summary>
     /// Dipose対象クラスの抽象基底クラスです

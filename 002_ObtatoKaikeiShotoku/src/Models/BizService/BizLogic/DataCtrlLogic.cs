@@ -1,10 +1,11 @@
 using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
 using Obtato.Kaikei.Shotoku.Models.BizService.BaseClasses;
 using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 {
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
+
     public class DataCtrlLogic : DisposableBase, IDataCtrlLogic
     {
         private IInstanceContainer container;

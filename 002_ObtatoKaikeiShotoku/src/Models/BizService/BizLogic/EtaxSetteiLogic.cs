@@ -103,12 +103,12 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             get
             {
                 ThrowIfDisposed();
-                return Execute(() => adapter.name);
+                return Execute(() => adapter.TaxpayerName);
             }
             set
             {
                 ThrowIfDisposed();
-                Execute(() => adapter.name = value);
+                Execute(() => adapter.TaxpayerName = value);
             }
         }
 

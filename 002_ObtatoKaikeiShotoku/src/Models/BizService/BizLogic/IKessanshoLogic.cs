@@ -3,7 +3,7 @@ using System;
 namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 {
     using Data;
-    using Models.BizAdapter.CommonDef;
+    using static Models.BizAdapter.CommonDef;
 
     /// <summary>
     /// 決算書ロジッククラス

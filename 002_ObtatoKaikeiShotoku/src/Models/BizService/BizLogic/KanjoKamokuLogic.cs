@@ -3,15 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoRec;
 using Obtato.Kaikei.Shotoku.Models.BizService.BaseClasses;
-using Obtato.Kaikei.Shotoku.Models.BizService.HelperClasses;
 using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.BizService.KaikeiDataModel;
 using Obtato.Kaikei.Shotoku.Models.BizService.CLIConverter;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 {
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoRec;
+
     public class KanjoKamokuLogic : DisposableBase, IKanjoKamokuLogic
     {
 

@@ -1,14 +1,15 @@
 using System.Collections.Generic;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoRec;
 using Obtato.Kaikei.Shotoku.Models.BizService.CLIConverter;
 using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.BizService.KaikeiDataModel;
-using Obtato.Kaikei.Shotoku.Models.BizService.KaikeiDataModel.BasisProperty;
 using Obtato.Kaikei.Shotoku.Models.BizService.ServiceUtil;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 {
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoRec;
+    using static Obtato.Kaikei.Shotoku.Models.BizService.KaikeiDataModel.BasisProperty;
+
     /// <summary>
     /// Inherits the real-estate table choice but reads the Sub item and kamoku adapters, for real
     /// estate run alongside another business.

@@ -3,7 +3,7 @@ using Obtato.Kaikei.Shotoku.Models.BizService.ServiceUtil;
 using System.Text;
 using System.Runtime.Serialization;
 using Obtato.Kaikei.Logger;
-using Obtato.App.Kaikei.Plugin.VelleVex.Models;
+using ShinkokushoBModel = Obtato.App.Kaikei.Plugin.VelleVex.Models.ShinkokushoBModel;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 {

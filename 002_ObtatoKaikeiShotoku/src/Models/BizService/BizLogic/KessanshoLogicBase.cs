@@ -3,20 +3,20 @@ using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Models.BizService.BaseClasses;
 using Obtato.Kaikei.Shotoku.Models.BizService.Wrapper;
 using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
 using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoRec;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoDef;
 using System.Globalization;
 using Obtato.Kaikei.Shotoku.Utilities;
-using Common.Logger;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 {
-    public abstract class KessanshoLogicBase : DisposableBase, IKessanshoLogic
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoRec;
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoDef;
+
+    public abstract partial class KessanshoLogicBase : DisposableBase, IKessanshoLogic
     {
         #region Member
 
@@ -758,7 +758,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                     chosyoKoteiShisan.事業専用割合 = _固定資産[n].businessRate != null ? (Decimal?)_固定資産[n].businessRate : null;
                     chosyoKoteiShisan.必要経費算入額 = _固定資産[n].keihiSannyuAmount != null ? (Decimal?)_固定資産[n].keihiSannyuAmount : null;
                     chosyoKoteiShisan.未償却残高 = _固定資産[n].miShokyakuAmount != null ? (Decimal?)_固定資産[n].miShokyakuAmount : null;
-                    chosyoKoteiShisan.摘要 = _固定資産[n].memoShort;
+                    chosyoKoteiShisan.摘要 = _固定資産[n].memo;
                     chosyoKoteiShisan.面積又は数量 = 固定資産_面積又は数量(_固定資産[n]);
                     chosyoKoteiShisan.取得年月_年 = 固定資産_取得年月_年(_固定資産[n]);
                     chosyoKoteiShisan.取得年月_月 = 固定資産_取得年月_月(_固定資産[n]);

@@ -9,12 +9,13 @@ using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.BizService.Wrapper;
 using Obtato.Kaikei.Shotoku.Models.BizService.BizLogic;
 using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoDef;
 using Obtato.Kaikei.Shotoku.Models.BizService.Properties;
 using Obtato.Kaikei.Shotoku.Models.BizService.PsMapping;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 {
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoDef;
+
     /// <summary>
     /// Fills the blue-form real-estate income statement pages from the calculation engine's output
     /// managers, and writes edited values back. Rental income rows are the only section that can

@@ -4,11 +4,12 @@ using System.Text;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Models.BizService.Wrapper;
 using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoDef;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 {
+    using static Obtato.Kaikei.Shotoku.Data.申告設定;
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoDef;
+
     /// <summary>
     /// 青色申告決算書一般用のロジッククラスです。 <br />
     /// </summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
 using Obtato.Kaikei.Shotoku.Models.BizAdapter;
 using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.BizService.Wrapper;
@@ -9,6 +8,8 @@ using Prop = Obtato.Kaikei.Shotoku.Models.BizService.Properties.Resources;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 {
+    using static Obtato.Kaikei.Shotoku.Data.申告設定;
+
     /// <summary>
     /// Logic for the farm-income blue-return statement. Each Load method pulls stored values from
     /// the output managers by numeric item id into the statement model. Each Save method writes the

@@ -5,13 +5,14 @@ using System.Text;
 
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoDef;
 using Obtato.Kaikei.Shotoku.Models.BizService.BizLogic;
 using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.BizService.Wrapper;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 {
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoDef;
+
     public class KessanshoLogic_WFudosan : KessanshoLogicBase
     {
         #region メンバ変数
@@ -413,9 +414,9 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                     data.修繕費[i].金額 = ToDecimal(this.outputMgr.GetDouble(15274, i));
                     data.修繕費[i].必要経費算入額 = ToDecimal(this.outputMgr.GetDouble(15275, i));
 
-                    // SumOf adds each row's deductible amount; for example, 30000 and 12000 make
+                    // Sum adds each row's deductible amount; for example, 30000 and 12000 make
                     // 42000.
-                    data.修繕費_計 = SumOf(data.修繕費_計, data.修繕費[i].必要経費算入額);
+                    data.修繕費_計 = Sum(data.修繕費_計, data.修繕費[i].必要経費算入額);
                 }
 
                 // 地代家賃の内訳

@@ -6,7 +6,6 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
     using Obtato.Kaikei.Shotoku.Models.BizService.Properties;
     using Obtato.Kaikei.Shotoku.Models.BizService.Wrapper;
     using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-    using Obtato.Kaikei.Shotoku.Models.BizAdapter.Impl;
     using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
     using Obtato.Kaikei.Shotoku.Data;
 

@@ -99,7 +99,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
         private bool IsAoiro()
         {
-            return ShinkokuKind == Data.申告書B申告区分.青色;
+            return ShinkokuKind == Data.申告書B申告区分.青申;
         }
 
         private static decimal? GetAbsIfLessThanZero(decimal? a)

@@ -214,7 +214,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             // Gender is reset to "not selected" after the full copy, so it is never carried over.
             第一表の繰越_H23以降(data, oldData);
             //性別 
-            data.性別 = Data.申告書BPage1性別.選択しない;
+            data.性別 = Data.申告書BPage1性別.指定なし;
         }
 
         /// <summary>本人該当事項等の繰越（寡婦・ひとり親控除、調整を含む）</summary>
@@ -233,7 +233,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 					data.本人該当事項.AsV90().寡婦ひとり親控除 = 寡婦ひとり親控除区分.しない;
 					data.本人該当事項.AsV90().ひとり親控除要因 = ひとり親控除要因区分.未設定;
 					data.本人該当事項.AsV90().要因_制御 = false;
-					data.本人該当事項.AsV90().要因 = Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.未設定;
+					data.本人該当事項.AsV90().要因 = Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.指定なし;
 					return;
 				}
 				else
@@ -304,7 +304,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             //第33条申請の有無 
             data.第33条_書面届出有 = oldData.第33条_書面届出有;
             //性別 
-            data.性別 = Data.申告書BPage1性別.選択しない;
+            data.性別 = Data.申告書BPage1性別.指定なし;
         }
         #endregion v24
 
@@ -314,14 +314,14 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             //とりあえずBの内容を全部突っ込んでみて、使えなかった場合未入力/nullを入れる。
             var p1 = oldData.Page1;
             //莢の中の中身の決定
-            Data.還付金受取場所区分 kmpKbn = Data.還付金受取場所区分.金融機関;
+            Data.還付金受取場所区分 kmpKbn = Data.還付金受取場所区分.銀行等;
             //yc9 口座が記入されていない
             var koza = 還付金受取場所の繰越_R03_口座番号掃除(p1.口座記号番号);
             //記入されていない場合の挙動
             if (string.IsNullOrEmpty(koza))
             {
                 //yc9と同じ扱いにする
-                kmpKbn = Data.還付金受取場所区分.郵便局;
+                kmpKbn = Data.還付金受取場所区分.ゆうちょ窓口;
             }
             else if (koza.Contains("-"))
             {
@@ -331,7 +331,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             else
             {
                 //yc7
-                kmpKbn = Data.還付金受取場所区分.金融機関;
+                kmpKbn = Data.還付金受取場所区分.銀行等;
             }
 
             // A null result leaves the new return with no refund place at all.
@@ -391,7 +391,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             //2:郵便局
             //3:公金
             //4:手入力
-            if (kmpKbn == Data.還付金受取場所区分.金融機関)
+            if (kmpKbn == Data.還付金受取場所区分.銀行等)
             {
                 if (string.IsNullOrEmpty(p1.銀行名))
                 {
@@ -593,7 +593,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             //提出税務署 
             data.税務署長 = oldData.税務署長;
             //申告書の提出時点における納税地の種別
-            data.納税地.種別 = oldData.納税地.種別 == Data.申告書BPage1納税地種別.住所地 ? Data.申告書BPage1納税地種別.住所地以外 :  oldData.納税地.種別;
+            data.納税地.種別 = oldData.納税地.種別 == Data.申告書BPage1納税地種別.事業所 ? Data.申告書BPage1納税地種別.事務所 :  oldData.納税地.種別;
             // A previous "address" kind is stored as "other than address"; any other kind is
             // copied unchanged.
             data.郵便番号_郵便区番号 = oldData.郵便番号_郵便区番号;
@@ -614,7 +614,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             //第33条申請の有無 
             data.第33条_書面届出有 = oldData.第33条_書面届出有;
             //性別 
-            data.性別 = Data.申告書BPage1性別.選択しない;
+            data.性別 = Data.申告書BPage1性別.指定なし;
         }
 
         /// <summary>還付金受取場所の繰越</summary>

@@ -4,8 +4,6 @@ using System.Text;
 using System.Windows;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.KsbShinkokushoH21Rec;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.PrintOption;
 using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.BizService.BaseClasses;
 using Obtato.Kaikei.Shotoku.Models.BizService.Properties;
@@ -20,6 +18,9 @@ using log4net;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 {
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.KsbShinkokushoH21Rec;
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.PrintOption;
+
 	public class ShinkokuBLogic : DisposableBase, IShinkokuBLogic
 	{
         private static readonly ILog log = Obtato.Kaikei.Logger.Logger.GetLogger();
@@ -713,7 +714,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             {
                 // The blue-return special deduction is reset only after a successful carry-over; a
                 // failed carry-over leaves the setting untouched.
-                result &= 青色申告特別控除設定を変更(data, Data.申告設定.控除額設定.青色申告特別控除.とくになし);
+                result &= 青色申告特別控除設定を変更(data, Data.申告設定.控除額設定.青色申告特別控除._55万円の青色申告特別控除を受ける);
             }
 
             return result;
@@ -759,7 +760,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 return false;
             }
 
-            if (!青色申告特別控除設定を変更(data, Data.申告設定.控除額設定.青色申告特別控除.とくになし))
+            if (!青色申告特別控除設定を変更(data, Data.申告設定.控除額設定.青色申告特別控除._55万円の青色申告特別控除を受ける))
             {
                 return false;
             }
@@ -809,8 +810,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             // The cast assumes jigyoshoAdapter implements IJigyoshoSetteiAdapter_V4; with an older
             // adapter the as-cast yields null and this line throws.
             Data.申告設定.控除額設定.青色申告特別控除 specialDeduction = (jigyoshoAdapter as IJigyoshoSetteiAdapter_V4).IsDenshiChoboOn 
-                                                                        ? Data.申告設定.控除額設定.青色申告特別控除.控除額650万円 
-                                                                        : Data.申告設定.控除額設定.青色申告特別控除.とくになし;
+                                                                        ? Data.申告設定.控除額設定.青色申告特別控除._65万円の青色申告特別控除を受ける 
+                                                                        : Data.申告設定.控除額設定.青色申告特別控除._55万円の青色申告特別控除を受ける;
             if (!青色申告特別控除設定を変更(data, specialDeduction))
             {
                 return false;
@@ -862,8 +863,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             }
 
             Data.申告設定.控除額設定.青色申告特別控除 specialDeduction = (jigyoshoAdapter as IJigyoshoSetteiAdapter_V4).IsDenshiChoboOn 
-                                                                            ? Data.申告設定.控除額設定.青色申告特別控除.控除額650万円 
-                                                                            : Data.申告設定.控除額設定.青色申告特別控除.とくになし;
+                                                                            ? Data.申告設定.控除額設定.青色申告特別控除._65万円の青色申告特別控除を受ける 
+                                                                            : Data.申告設定.控除額設定.青色申告特別控除._55万円の青色申告特別控除を受ける;
             if (!青色申告特別控除設定を変更(data, specialDeduction))
             {
                 return false;
@@ -915,8 +916,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             }
 
             Data.申告設定.控除額設定.青色申告特別控除 specialDeduction = (jigyoshoAdapter as IJigyoshoSetteiAdapter_V4).IsDenshiChoboOn
-                                                                            ? Data.申告設定.控除額設定.青色申告特別控除.控除額650万円
-                                                                            : Data.申告設定.控除額設定.青色申告特別控除.とくになし;
+                                                                            ? Data.申告設定.控除額設定.青色申告特別控除._65万円の青色申告特別控除を受ける
+                                                                            : Data.申告設定.控除額設定.青色申告特別控除._55万円の青色申告特別控除を受ける;
             if (!青色申告特別控除設定を変更(data, specialDeduction))
             {
                 return false;
@@ -1052,17 +1053,17 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
         private static void 第一表住所区分の引き継ぎ(Shinkokusho1Rec dataH21, Obtato.Kaikei.Shotoku.Data.申告書BPage1 第一表)
         {
-            if (dataH21.KSB_1HDR_ADDRTYPE == KakuteibDef.KsbAddrType.KSB_ADDRTYPE_NOZEI)
+            if (dataH21.KSB_1HDR_ADDRTYPE == KakuteibDef.KsbAddrType.Kyosho)
             {
-                第一表.納税地.種別 = Data.申告書BPage1納税地種別.納税地と居所地とが異なる;
+                第一表.納税地.種別 = Data.申告書BPage1納税地種別.居所など;
             }
-            else if (dataH21.KSB_1HDR_ADDRTYPE == KakuteibDef.KsbAddrType.KSB_ADDRTYPE_IKOU)
+            else if (dataH21.KSB_1HDR_ADDRTYPE == KakuteibDef.KsbAddrType.Jimusho)
             {
-                第一表.納税地.種別 = Data.申告書BPage1納税地種別.納税地が住所地以外;
+                第一表.納税地.種別 = Data.申告書BPage1納税地種別.事務所;
             }
-            else if (dataH21.KSB_1HDR_ADDRTYPE == KakuteibDef.KsbAddrType.KSB_ADDRTYPE_JIGYOU)
+            else if (dataH21.KSB_1HDR_ADDRTYPE == KakuteibDef.KsbAddrType.Jigyosho)
             {
-                第一表.納税地.種別 = Data.申告書BPage1納税地種別.納税地が事業所等;
+                第一表.納税地.種別 = Data.申告書BPage1納税地種別.事業所;
             }
             else
             {
@@ -1091,11 +1092,11 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             // An unknown sex value leaves the existing field as it was, unlike the other mappings
             // which fall back to a default.
-            if (dataH21.KSB_1HDR_SEX == KakuteibDef.KsbSexType.KSB_SEX_MALE)
+            if (dataH21.KSB_1HDR_SEX == KakuteibDef.KsbSexType.Male)
             {
                 第一表.性別 = Data.申告書BPage1性別.男;
             }
-            else if (dataH21.KSB_1HDR_SEX == KakuteibDef.KsbSexType.KSB_SEX_FEMALE)
+            else if (dataH21.KSB_1HDR_SEX == KakuteibDef.KsbSexType.Female)
             {
                 第一表.性別 = Data.申告書BPage1性別.女;
             }
@@ -1103,18 +1104,18 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
         private static void 第一表電話番号区分引き継ぎ(Shinkokusho1Rec dataH21, Obtato.Kaikei.Shotoku.Data.申告書BPage1 第一表)
         {
-            if (dataH21.KSB_1HDR_TELKBN == KakuteibDef.KsbTelType.KSB_TELTYPE_KYOKAI)
+            if (dataH21.KSB_1HDR_TELKBN == KakuteibDef.KsbTelType.Keitai)
             {
-                第一表.電話番号種別 = Data.申告書BPage1電話番号種別.携帯電話;
+                第一表.電話番号種別 = Data.申告書BPage1電話番号種別.携帯;
             }
-            else if (dataH21.KSB_1HDR_TELKBN == KakuteibDef.KsbTelType.KSB_TELTYPE_KAIGAI)
+            else if (dataH21.KSB_1HDR_TELKBN == KakuteibDef.KsbTelType.Kinmusaki)
             {
-                第一表.電話番号種別 = Data.申告書BPage1電話番号種別.海外からの電話連絡先;
+                第一表.電話番号種別 = Data.申告書BPage1電話番号種別.勤務先;
             }
             else
             {
                 // Any telephone type other than the two mapped ones becomes a home phone.
-                第一表.電話番号種別 = Data.申告書BPage1電話番号種別.自宅電話;
+                第一表.電話番号種別 = Data.申告書BPage1電話番号種別.自宅;
             }
         }
 
@@ -1146,41 +1147,41 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 target.扶養親族[i].続柄.Value = dataH21.get_KSB_FUYOU_3_TSUZUKIGARA(i);
                 target.扶養親族[i].同居 = dataH21.get_KSB_FUYOU_3_DOUKYO(i);
                 target.扶養親族[i].老親等 = dataH21.get_KSB_FUYOU_3_ROUSHIN(i);
-                target.扶養親族[i].障害者区分 = Get障害者区分(dataH21.get_KSB_FUYOU_3_SHOUGAITYPE(i));
+                target.扶養親族[i].障害者区分 = Get障害者区分(dataH21[i]);
             }
         }
 
         private static void 扶養データ要因引き継ぎ(FuyoJohoRec dataH21, Obtato.Kaikei.Shotoku.Data.申告書B_ダイアログ本人該当事項等 dialog)
         {
-            if (dataH21.KSB_FUYOU_1_YOUIN == KakuteibDef.KsbKyType.KSB_KYTYPE_GAKKOU)
+            if (dataH21.KSB_FUYOU_1_YOUIN == KakuteibDef.KsbKyType.Shibets)
             {
-                dialog.本人該当事項.要因 = Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.学校教育法908条;
+                dialog.本人該当事項.要因 = Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.死別;
             }
-            else if (dataH21.KSB_FUYOU_1_YOUIN == KakuteibDef.KsbKyType.KSB_KYTYPE_BENGO)
+            else if (dataH21.KSB_FUYOU_1_YOUIN == KakuteibDef.KsbKyType.Rikon)
             {
-                dialog.本人該当事項.要因 = Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.費護老人ホームに入所;
+                dialog.本人該当事項.要因 = Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.離婚;
             }
-            else if (dataH21.KSB_FUYOU_1_YOUIN == KakuteibDef.KsbKyType.KSB_KYTYPE_BYOUIN)
+            else if (dataH21.KSB_FUYOU_1_YOUIN == KakuteibDef.KsbKyType.SeishiFumei)
             {
-                dialog.本人該当事項.要因 = Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.病院又は診療所;
+                dialog.本人該当事項.要因 = Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.生死不明;
             }
-            else if (dataH21.KSB_FUYOU_1_YOUIN == KakuteibDef.KsbKyType.KSB_KYTYPE_SHIENBU)
+            else if (dataH21.KSB_FUYOU_1_YOUIN == KakuteibDef.KsbKyType.Mikikan)
             {
-                dialog.本人該当事項.要因 = Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.支援費支給施設入所等;
+                dialog.本人該当事項.要因 = Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.未帰還;
             }
             else
             {
-                dialog.本人該当事項.要因 = Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.なし;
+                dialog.本人該当事項.要因 = Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.指定なし;
             }
         }
 
         private static Obtato.Kaikei.Shotoku.Data.障害者区分 Get障害者区分(KakuteibDef.KsbShougaiType oldType)
         {
-            if (oldType == KakuteibDef.KsbShougaiType.KSB_SHOUGAI_TOKUBETUSEKI)
+            if (oldType == KakuteibDef.KsbShougaiType.Tokubetsu)
             {
                 return Data.障害者区分.特別障害者;
             }
-            else if (oldType == KakuteibDef.KsbShougaiType.KSB_SHOUGAI_KONGO)
+            else if (oldType == KakuteibDef.KsbShougaiType.Ippan)
             {
                 return Data.障害者区分.その他障害者;
             }
@@ -1368,7 +1369,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             if (printAdapter.GetKakuteiShinkokuBOption(
                         Resources.KsbOptionName,
                         Resources.KsbOCRRFDName,
-                        ref ksbOption))
+                        ksbOption))
             {
                 return ksbOption;
             }
@@ -1383,8 +1384,9 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             KakuteiShinkokuB option = new KakuteiShinkokuB();
 
-            // Only Type_1 maps to Type_1; every other minus-sign type is stored as Type_0.
-            option.PMFT = (minusType == MinusSignType.Type_1) ? MinusValueFormatType.Type_1 : MinusValueFormatType.Type_0;
+            // Only the triangle (△) is stored as the white triangle; every other minus-sign type is
+            // stored as the minus sign.
+            option.MinusValueFormat = (minusType == MinusSignType.Triangle) ? MinusValueFormatType.WhiteTriangle : MinusValueFormatType.Minus;
 
             option.bPrintNendo_1 = data.Page1.OCR印刷オプション.年度確定区分;
             option.bPrintJusho_1 = data.Page1.OCR印刷オプション.住所;

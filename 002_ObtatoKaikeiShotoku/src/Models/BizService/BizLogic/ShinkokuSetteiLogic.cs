@@ -4,7 +4,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
     using System.Collections.Generic;
     using System.Text;
     using Obtato.Kaikei.Shotoku.Data;
-    using Obtato.Kaikei.Shotoku.Data.申告設定;
+    using static Obtato.Kaikei.Shotoku.Data.申告設定;
     using Obtato.Kaikei.Shotoku.Models.BizAdapter;
     using Obtato.Kaikei.Shotoku.Models.BizService.BaseClasses;
     using Obtato.Kaikei.Shotoku.Models.BizService.CLIConverter;
@@ -194,7 +194,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 return;
             }
 
-            if (Get控除設定() == 控除額設定.青色申告特別控除.控除なし)
+            if (Get控除設定() == 控除額設定.青色申告特別控除.青色申告特別控除額を編集する)
             {
                 //控除なしなので何もしない
                 return;
@@ -283,17 +283,17 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         /// </summary>
         private static decimal? Getデフォルト控除額(青色申告特別控除 控除設定)
         {
-            if (控除設定 == 青色申告特別控除.青色申告特別控除)
+            if (控除設定 == 青色申告特別控除._65万円の青色申告特別控除を受ける)
             {
                 return decimal.Parse(Resources.特別控除_65万円);
             }
 
-            if (控除設定 == 青色申告特別控除.特別控除_10万円)
+            if (控除設定 == 青色申告特別控除._10万円の青色申告特別控除を受ける)
             {
                 return decimal.Parse(Resources.特別控除_10万円);
             }
 
-            if (控除設定 == 青色申告特別控除.白色電方)
+            if (控除設定 == 青色申告特別控除._55万円の青色申告特別控除を受ける)
             {
                 return decimal.Parse(Resources.特別控除_55万円);
             }
@@ -541,7 +541,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
             // Defaults are recalculated only when a deduction is selected and the return is not
             // after-deadline. Otherwise the caller's amounts are saved as they are.
-            if (控除額設定.青色申告特別控除_65万円の != 青色申告特別控除.控除なし && 控除額設定.申告区分 != 申告区分.期限後申告)
+            if (控除額設定.青色申告特別控除_65万円の != 青色申告特別控除.青色申告特別控除額を編集する && 控除額設定.申告区分 != 申告区分.白色申告)
             {
                 double main, sub;
                 デフォルト主副控除額取得(out main, out sub, 控除額設定.青色申告特別控除_65万円の);
@@ -563,13 +563,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             // written.
             switch (控除額設定.青色申告特別控除_65万円の)
             {
-                case 青色申告特別控除.特別控除_10万円:
-                case 青色申告特別控除.青色申告特別控除:
-                case 青色申告特別控除.白色電方:
+                case 青色申告特別控除._10万円の青色申告特別控除を受ける:
+                case 青色申告特別控除._65万円の青色申告特別控除を受ける:
+                case 青色申告特別控除._55万円の青色申告特別控除を受ける:
                     break;
 
                 // 控除なし区分
-                case 青色申告特別控除.控除なし:
+                case 青色申告特別控除.青色申告特別控除額を編集する:
                     break;
                 default:
                     throw new ArgumentOutOfRangeException(Resources.特別控除区分矛盾);
@@ -646,7 +646,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
                 this.outputMgrMain.SetBoolean(
                     専従者給与y,
-                    控除額設定.青色申告特別控除_65万円の == 青色申告特別控除.青色申告特別控除);
+                    控除額設定.青色申告特別控除_65万円の == 青色申告特別控除._65万円の青色申告特別控除を受ける);
             }
 
             

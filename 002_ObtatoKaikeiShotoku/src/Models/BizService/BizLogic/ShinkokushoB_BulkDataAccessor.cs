@@ -9,15 +9,12 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
     using System.ServiceModel.Channels;
     using System.Xml;
     using Obtato.Kaikei.Shotoku.Contract;
-    using Obtato.Kaikei.Shotoku.Contract.BulkDataAccessor;
     using Obtato.Kaikei.Shotoku.Data;
-    using Obtato.Kaikei.Shotoku.Data.広告宣伝費明細;
-    using Obtato.Kaikei.Shotoku.Data.支払手数料明細;
     using Obtato.Kaikei.Shotoku.Models.BizAdapter;
     using Obtato.Kaikei.Shotoku.Models.BizService.BaseClasses;
     using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
     using Message = Obtato.Kaikei.Shotoku.Data.ServiceResources;
-    using Obtato.App.Kaikei.Plugin.VelleVex.Models;
+    using ShinkokushoBModel = Obtato.App.Kaikei.Plugin.VelleVex.Models.ShinkokushoBModel;
     using System.Runtime.Serialization;
     using log4net;
     using System.Diagnostics.CodeAnalysis;

@@ -5,7 +5,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
     using System.Collections.Generic;
     using Obtato.Kaikei.Shotoku.Data;
     using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-    using Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoRec;
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoRec;
     using Obtato.Kaikei.Shotoku.Models.BizService.BaseClasses;
     using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
     using Obtato.Kaikei.Shotoku.Models.BizService.ServiceUtil;
@@ -50,7 +50,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             Initialize();
             PsTsukibetsuRecord 対象;
             //　フィールド名で識別
-            if (fieldName == 売り上げ種別.家事消費.ToString())
+            if (fieldName == 売り上げ種別.家事消費等.ToString())
             {
                 対象 = 家事消費Rec;
             }
@@ -126,7 +126,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                     }
                 }
 
-                if (data.項目ID == 売り上げ種別.家事消費)
+                if (data.項目ID == 売り上げ種別.家事消費等)
                 {
                     Execute(() => tsukibetsuAdapter.SetKajiShohi(rec));
                 }

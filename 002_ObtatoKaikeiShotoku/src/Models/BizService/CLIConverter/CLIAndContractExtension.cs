@@ -1,5 +1,4 @@
 #region Assemblies
-using ServiceContract = Obtato.Kaikei.Shotoku.Data;
 using CLI器 = Obtato.Kaikei.Shotoku.Models.BizAdapter;
 using CLI = Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
 using CLIK = Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoDef;
@@ -8,9 +7,12 @@ using CLIRec = Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonRec;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.CLIConverter
 {
+    using Obtato.Kaikei.Shotoku.Data;
+    using ServiceContract = Obtato.Kaikei.Shotoku.Data;
+
     /// <summary>
-    /// Field-by-field copies between service contracts and adapter records; enum pairs convert by
-    /// returning the value directly.
+    /// Field-by-field copies between service contracts and adapter records; enum pairs convert by a
+    /// cast.
     /// </summary>
     public static class CLIAndContractExtension
     {
@@ -72,10 +74,9 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.CLIConverter
         }
 
         /// <summary>
-        /// Returns src unchanged; this only compiles if an implicit conversion exists between the
-        /// two enum types.
+        /// Returns src as the other enum type, which has the same members and values.
         /// </summary>
-        public static ServiceContract.DaiKBNType CLIToContract(this CLI.DaiKBNType src) { return src; }
+        public static ServiceContract.DaiKBNType CLIToContract(this CLI.DaiKBNType src) { return (ServiceContract.DaiKBNType)src; }
         public static CLI.DaiKBNType ContractToCLI(this ServiceContract.DaiKBNType src)
         {
             // The contract's unset value has no adapter counterpart, so it is rejected before
@@ -85,10 +86,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.CLIConverter
                 throw new System.ArgumentOutOfRangeException();
             }
 
-            return src;
+            return (CLI.DaiKBNType)src;
         }
 
-        public static ServiceContract.KamokuType CLIToContract(this CLI.KamokuType src) { return src; }
+        public static ServiceContract.KamokuType CLIToContract(this CLI.KamokuType src) { return (ServiceContract.KamokuType)src; }
         public static CLI.KamokuType ContractToCLI(this ServiceContract.KamokuType src)
         {
             if (src == ServiceContract.KamokuType.未指定)
@@ -96,7 +97,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.CLIConverter
                 throw new System.ArgumentOutOfRangeException();
             }
 
-            return src;
+            return (CLI.KamokuType)src;
         }
 
         public static ServiceContract.KamokuGroupContract CLIToContract(this CLIRec.KamokuGroup src)
@@ -126,13 +127,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.CLIConverter
                 );
         }
 
-        public static ServiceContract.DC_Side CLIToContract(this CLI.DC_Side src) { return src; }
+        public static ServiceContract.DC_Side CLIToContract(this CLI.DC_Side src) { return (ServiceContract.DC_Side)src; }
         /// <summary>
         /// All values pass in both directions, with no unset check.
         /// </summary>
-        public static CLI.DC_Side ContractToCLI(this ServiceContract.DC_Side src) { return src; }
+        public static CLI.DC_Side ContractToCLI(this ServiceContract.DC_Side src) { return (CLI.DC_Side)src; }
 
-        public static ServiceContract.ShinkokuKind CLIToContract(this CLI.ShinkokuKind src) { return src; }
+        public static ServiceContract.ShinkokuKind CLIToContract(this CLI.ShinkokuKind src) { return (ServiceContract.ShinkokuKind)src; }
         public static CLI.ShinkokuKind ContractToCLI(this ServiceContract.ShinkokuKind src)
         {
             // An unspecified filing kind cannot be sent to the adapter and throws
@@ -142,13 +143,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.CLIConverter
                 throw new System.ArgumentOutOfRangeException();
             }
 
-            return src;
+            return (CLI.ShinkokuKind)src;
         }
 
-        public static ServiceContract.KamokuTaikei CLIToContract(this CLI.KamokuTaikei src) { return src; }
-        public static CLI.KamokuTaikei ContractToCLI(this ServiceContract.KamokuTaikei src) { return src; }
+        public static ServiceContract.KamokuTaikei CLIToContract(this CLI.KamokuTaikei src) { return (ServiceContract.KamokuTaikei)src; }
+        public static CLI.KamokuTaikei ContractToCLI(this ServiceContract.KamokuTaikei src) { return (CLI.KamokuTaikei)src; }
 
-        public static ServiceContract.KessanshoType CLIToContract(this CLIK.KessanshoType src) { return src; }
+        public static ServiceContract.KessanshoType CLIToContract(this CLIK.KessanshoType src) { return (ServiceContract.KessanshoType)src; }
         public static CLIK.KessanshoType ContractToCLI(this ServiceContract.KessanshoType src)
         {
             // None has no adapter meaning and is rejected rather than passed through.
@@ -157,14 +158,14 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.CLIConverter
                 throw new System.ArgumentOutOfRangeException();
             }
 
-            return src;
+            return (CLIK.KessanshoType)src;
         }
     }
 
     public static class CLICommonDefConverter
     {
         public static 申告区分 CLIShinkokuKindTo申告区分(BizAdapter.CommonDef.ShinkokuKind kind)
-        { return kind; }
+        { return (申告区分)kind; }
 
         /// <summary>
         /// Rejects the unspecified value the same way as the contract-side ShinkokuKind converter.
@@ -175,7 +176,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.CLIConverter
             {
                 throw new System.ArgumentOutOfRangeException();
             }
-            return kind;
+            return (Shotoku.Models.BizAdapter.CommonDef.ShinkokuKind)kind;
         }
     }
 }

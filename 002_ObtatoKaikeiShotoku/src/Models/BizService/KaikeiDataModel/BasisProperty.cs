@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonRec;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.SystemPropertyAdapter;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.KaikeiDataModel
 {
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonRec;
+
     public class BasisProperty : IBasisProperty
     {
         public BasisProperty()

@@ -1,6 +1,6 @@
 namespace Obtato.Kaikei.Shotoku.Models.BizService.KaikeiDataModel
 {
-    using Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
 
     /// <summary>
     ///     基本プロパティ（農業所得用）クラス

@@ -1,8 +1,9 @@
 using System.Security.Cryptography;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.KaikeiDataModel
 {
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
+
     /// <summary>   
     /// 原価計算基本情報の内容       
     /// </summary>

@@ -4,7 +4,6 @@ using System.Linq;
 using System.ServiceModel;
 using log4net;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
 using Obtato.Kaikei.Shotoku.Models.BizService.ServiceContractImpl.ImplBase;
 using Obtato.Kaikei.Shotoku.Contract.ServiceContract;
 using Obtato.Kaikei.Shotoku.ServiceContract;
@@ -12,6 +11,8 @@ using ResourcesB = Obtato.Kaikei.Shotoku.Models.BizService.Properties.Resources;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.ServiceContractImpl
 {
+    using static Obtato.Kaikei.Shotoku.Data.申告設定;
+
     /// <summary>
     /// 各サービス共通の処理を実装したクラスを提供します
     /// </summary>

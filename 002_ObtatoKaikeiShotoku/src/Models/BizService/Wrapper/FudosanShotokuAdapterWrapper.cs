@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoRec;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoDef;
 using System.ServiceModel;
 
 namespace Obtato.Kaikei.Shotoku.Models.BizService.Wrapper
 {
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoRec;
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.KessanshoDef;
     using Obtato.Kaikei.Logger;
-    using Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
+    using static Obtato.Kaikei.Shotoku.Models.BizAdapter.CommonDef;
 
     /// <summary>
     /// This passes every real estate income record call to the wrapped adapter through Execute. The

@@ -47,9 +47,9 @@ namespace Obtato.Kaikei.Shotoku
 			// every address read after it.
 			get
 			{
-				// With the format "{0}Obtato.Kaikei.Shotoku.Data/{1}{2}.svc", a prefix of "abc/"
-				// gives "abc/Obtato.Kaikei.Shotoku.Data/" followed by the service name, the
-				// suffix and ".svc".
+				// With the format "net.pipe://localhost/{0}{1}{2}", a prefix of "abc/" gives
+				// "net.pipe://localhost/abc/" followed by the service name and the suffix, here
+				// "Kessansho/AoiroIppan": the business service picks its logic by these segments.
 				return string.Format(ServiceResources.エンドポイントURI新フォーマット, ServiceEndpoint._additionalArg, ServiceResources.英字サービス名_決算書, ServiceResources.サフィックス_決算書_青一);
 			}
 		}
@@ -127,7 +127,7 @@ namespace Obtato.Kaikei.Shotoku
 		{
 			get
 			{
-				// An empty suffix means the address is the service name followed by ".svc".
+				// An empty suffix means the address ends with the service name.
 				return string.Format(ServiceResources.エンドポイントURI新フォーマット, ServiceEndpoint._additionalArg, ServiceResources.英字サービス名_申告書B, string.Empty);
 			}
 		}

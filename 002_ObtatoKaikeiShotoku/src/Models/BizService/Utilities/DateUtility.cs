@@ -1,0 +1,23 @@
+using System;
+using System.Globalization;
+
+namespace Obtato.Kaikei.Shotoku.Utilities
+{
+    /// <summary>
+    /// 日付の変換
+    /// </summary>
+    public static class DateUtility
+    {
+        /// <summary>
+        /// 年分: the Japanese-era year of the given date (for example 5 for 2023), blank for no date.
+        /// </summary>
+        public static decimal? DateToNenbun(DateTime? date)
+        {
+            if (date == null)
+            {
+                return null;
+            }
+            return new JapaneseCalendar().GetYear(date.Value);
+        }
+    }
+}
