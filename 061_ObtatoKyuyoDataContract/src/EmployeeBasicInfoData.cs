@@ -111,6 +111,10 @@ namespace Obtato.Kyuyo.DataContract
             // Values of the payroll main unit (part 062) that have no counterpart above.
             [EnumMember]
             年俸,
+            // The print frame's (part 031) name for 年俸, and the value it starts from before any employee is read.
+            年俸制 = 年俸,
+            [EnumMember]
+            不明,
         }
 
         /// <summary>
@@ -162,6 +166,15 @@ namespace Obtato.Kyuyo.DataContract
             // Values of the payroll main unit (part 062) that have no counterpart above.
             [EnumMember]
             長期休暇中,
+            // The print frame's (part 031) employee sort: its names for 在職 and 出向中, and the
+            // status of an employee not yet joined.
+            現役社員 = 在職,
+            連結出向者 = 出向中,
+            [EnumMember]
+            入社前,
+            // The names the employee module (part 069) uses; not part of the contract.
+            在職者 = 在職,
+            入社予定者 = 入社前,
         }
 
         /// <summary>
@@ -259,6 +272,8 @@ namespace Obtato.Kyuyo.DataContract
             給与所得者 = 甲,
             その他所得者 = 乙,
             乙欄 = 乙,
+            // The names the employee module (part 069) uses; not part of the contract.
+            甲欄 = 甲,
         }
 
         /// <summary>

@@ -291,6 +291,8 @@ namespace Obtato.Kyuyo.DataContract
             OldResident = Elderly,
             OldNonResident = ElderlyParentEtc,
             OldLivingTogether = ElderlyParentEtc,
+            // The name the basic, spouse and income adjustment form (part 072) uses; not part of the contract.
+            老人 = Elderly,
         }
 
         /// <summary>

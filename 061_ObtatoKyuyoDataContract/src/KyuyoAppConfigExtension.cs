@@ -204,5 +204,15 @@ namespace Obtato.Kyuyo.DataContract
         /// </summary>
         [EnumMember]
         Ltd,
+        // The grades the year-end modules compare with (parts 036 and 078).
+        [EnumMember]
+        ゼロ,
+        [EnumMember]
+        Core,
+        // The trial edition the print frame (part 031) limits, and the kind its empty model collection reports.
+        [EnumMember]
+        TrialEdition,
+        [EnumMember]
+        PROC_KUBUN_NOT_SPECIFY,
     }
 }

@@ -162,6 +162,18 @@ namespace Obtato.Kyuyo.DataContract
         Deduction,
         [EnumMember]
         Pool,
+        // The names the employee module (part 069) uses; not part of the contract.
+        現金給与 = 現金精算,
+        源泉給与 = 給与精算,
+        未設定 = なし,
+        ByKyuyo = 給与精算,
+        ByShoyo = 賞与精算,
+        ByGenkin = 現金精算,
+        NotSelected = なし,
+        Kyuyo = 給与精算,
+        Shoyo = 賞与精算,
+        Genkin = 現金精算,
+        NotDone = なし,
     }
 
     /// <summary>

@@ -91,6 +91,14 @@ namespace Obtato.Kyuyo.DataContract
                     FuyoInputDialog,
                     [EnumMember]
                     RangeOfKihaishoDependentsInput,
+                    // The names the employee module (part 069) uses for the columns of its grid; not part of the contract.
+                    名寄帳 = Whole,
+                    PortalList = Whole,
+                    申告書_扶養控除申告書 = FuyoKojo,
+                    申告書_保険料等控除申告書 = HokenryoKojo,
+                    申告書_寄附金控除明細 = HaigushaKojo,
+                    申告書_借入金等の年末残高等調書 = JutakuLoan,
+                    追加項目外の源泉所得税 = Zenshoku,
                 }
 
                 [DataContract]
@@ -117,6 +125,8 @@ namespace Obtato.Kyuyo.DataContract
                     NOT_HAS_TEXT,
                     [EnumMember]
                     TABLE,
+                    // The names the employee module (part 069) uses; not part of the contract.
+                    社員 = EmployeeID,
                 }
 
                 /// <summary>
@@ -173,6 +183,9 @@ namespace Obtato.Kyuyo.DataContract
                 SHOW,
                 [EnumMember]
                 HIDE,
+                // The names the employee module (part 069) uses; not part of the contract.
+                社員システム = SystemLabel,
+                ユーザー = UserLabel,
             }
 
         }

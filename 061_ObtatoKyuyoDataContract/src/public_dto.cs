@@ -704,6 +704,8 @@ namespace Obtato.Kyuyo.DataContract
                 // The names the year-end modules (part 075) use; not part of the contract.
                 年月日 = 西暦,
                 元号年月日 = 和暦,
+                // The print frame's (part 031) name for 和暦.
+                UseEra = 和暦,
                 // Values of the payroll main unit (part 062) that have no counterpart above.
                 [EnumMember]
                 標準型,

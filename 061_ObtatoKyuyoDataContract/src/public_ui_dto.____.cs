@@ -43,6 +43,13 @@ namespace Obtato.Kyuyo.DataContract
             提出済,
             [EnumMember]
             提出予定,
+            // The names the declaration toolbar (part 078) uses; not part of the contract.
+            未了 = 未処理,
+            作成中 = 途中,
+            // The names the employee module (part 069) uses; not part of the contract.
+            作成済み = 完了,
+            作成対象外 = 不要,
+            NotStarted = 未処理,
         }
 
         [DataMember]

@@ -139,7 +139,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMainFrame.NenchoMainFrameView {
 
         /// <summary>表示する従業員氏名を更新する</summary>
         void UpdateEmployeeFullName() {
-            Employee.EmployeeIterator employeeIterator = this._container.Resolve<Employee.EmployeeIterator>();
+            EmployeeIterator employeeIterator = this._container.Resolve<EmployeeIterator>();
             // When no employee is current the name is cleared to an empty string instead of
             // keeping the previous employee's name.
             EmployeeModel employee = employeeIterator.CurrentEmployeeModel;  // 従業員1人分のデータを取得する

@@ -32,5 +32,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Events
         // The name the dependant input dialog (part 001) uses: the employees changed after a
         // calculation in the payroll program.
         CalculationResult = Employee,
+        // The name the main frame (part 036) uses.
+        従業員 = Employee,
     }
 }

@@ -48,7 +48,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
         private double _left;
         private double _width = 300;
         private double _height = 72;
-        private Color _color;
+        // The colour is kept as its channels, not as a Color field, so that the class loads where
+        // WPF's PresentationCore is missing (the form models under Mono in the tests).
+        private byte _colorA, _colorR, _colorG, _colorB;
         private bool _isDeleted;
 
         public long Id
@@ -89,8 +91,12 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
 
         public Color Color
         {
-            get { return _color; }
-            set { _color = value; NotifyPropertyChanged(() => Color); }
+            get { return Color.FromArgb(_colorA, _colorR, _colorG, _colorB); }
+            set
+            {
+                _colorA = value.A; _colorR = value.R; _colorG = value.G; _colorB = value.B;
+                NotifyPropertyChanged(() => Color);
+            }
         }
 
         /// <summary>

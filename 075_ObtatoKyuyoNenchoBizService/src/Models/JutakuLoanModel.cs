@@ -32,6 +32,34 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             }
         }
 
+        /// <summary>住宅借入金等特別控除適用数 (the year-end detail list, part 010, reads and sets it here)</summary>
+        public int? 住宅借入金特別控除適用数
+        {
+            get { return JutakuLoanData.住宅借入金等特別控除適用数; }
+            set { JutakuLoanData.住宅借入金等特別控除適用数 = value ?? 0; Modified(() => 住宅借入金特別控除適用数); }
+        }
+
+        /// <summary>住宅借入金等特別控除額の合計</summary>
+        public decimal 住宅借入金等特別控除額_合計
+        {
+            get { return JutakuLoanData.住宅借入金等特別控除額_合計; }
+            set { JutakuLoanData.住宅借入金等特別控除額_合計 = value; Modified(() => 住宅借入金等特別控除額_合計); }
+        }
+
+        /// <summary>居住開始年月日(1回目)。未入力はnull。</summary>
+        public DateTime? 居住開始年月日_1回目
+        {
+            get { return ToNullable(JutakuLoanData.居住開始年月日_1回目); }
+            set { JutakuLoanData.居住開始年月日_1回目 = value ?? NullDate; Modified(() => 居住開始年月日_1回目); }
+        }
+
+        /// <summary>居住開始年月日(2回目)。未入力はnull。</summary>
+        public DateTime? 居住開始年月日_2回目
+        {
+            get { return ToNullable(JutakuLoanData.居住開始年月日_2回目); }
+            set { JutakuLoanData.居住開始年月日_2回目 = value ?? NullDate; Modified(() => 居住開始年月日_2回目); }
+        }
+
         /// <summary>
         /// 入力漏れがあるか。適用数が範囲外のとき、または適用数までの回に居住開始年月日がないとき。
         /// </summary>
@@ -57,7 +85,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
         }
 
         /// <summary>申告書データを読み込む。</summary>
-        public void LoadJutakuLoanInfo()
+        public virtual void LoadJutakuLoanInfo()
         {
             EmployeeModel.LoadJutakuLoanShinkokusho();
             IsDirty = false;
@@ -67,11 +95,22 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
         /// <summary>
         /// 申告書データを保存する。全件未入力のときはFalseを返す（保存は行う）。
         /// </summary>
-        public bool SaveJutakuLoanInfo()
+        public virtual bool SaveJutakuLoanInfo()
         {
             EmployeeModel.SaveJutakuLoanShinkokusho();
             IsDirty = false;
             return !IsAllBlank(JutakuLoanData);
+        }
+
+        private void Modified<T>(System.Linq.Expressions.Expression<Func<T>> property)
+        {
+            IsDirty = true;
+            NotifyPropertyChanged(property);
+        }
+
+        private static DateTime? ToNullable(DateTime date)
+        {
+            return IsNullDate(date) ? (DateTime?)null : date;
         }
 
         private static DateTime[] 居住開始年月日(JutakuLoanShinkokushoContainerData.JutakuLoanSpecialDeductInfoData d)

@@ -7,5 +7,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
         /// Implicitly 1.
         /// </summary>
         退職,
+        // The company registration mode, in which the declaration toolbar offers CSV output (part 078).
+        会社登録,
     }
 }

@@ -42,6 +42,11 @@ namespace Obtato.Kyuyo.Nencho.BizService.PresentationCommon
 
         #endregion インスタンス/コンテナ
 
+        /// <summary>
+        /// 住宅ローン控除等申告書入力画面のヘルプ (part 030)
+        /// </summary>
+        public const HelpTopicID 住宅ローン控除等申告書 = HelpTopicID.住宅ローン;
+
         #region コンストラクタ/デストラクタ
 
         private HelpManager()

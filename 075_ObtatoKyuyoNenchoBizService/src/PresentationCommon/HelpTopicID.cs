@@ -164,5 +164,11 @@ namespace Obtato.Kyuyo.Nencho.BizService.PresentationCommon
         年調詳細データ作成依頼_HELPIP_追加情報 = 追加情報入力ダイアログ,
         CSV出力先指定_HELP_CSV出力先指定の画面構成 = CSV出力先指定,
         PROFILE_HELP_REFWORKINFO = 前職情報入力,
+        //  The name the previous-employer module (part 060) uses.
+        StartExperience = 前職情報,
+        //  The names the employee module (part 069) uses.
+        HTML6000_進捗一覧 = 進捗一覧,
+        NC7070 = ふせん説明,
+        HTS_EmployeeSelect = 従業員セレクト,
     }
 }

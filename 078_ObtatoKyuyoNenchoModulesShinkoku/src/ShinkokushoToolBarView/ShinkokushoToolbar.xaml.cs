@@ -186,7 +186,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.ShinkokushoFrame.ShinkokushoToolBarView
         /// </summary>
         private void CheckBox_ClickToWaitingDialog(object sender, RoutedEventArgs e)
         {
-            WaitingDialogUtil.DisplayWaitDialog();
+            WaitingDialogUtil.DisplayWaitDialog(this.GetParentWindow());
         }
 
         #endregion

@@ -274,10 +274,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMainFrame.NenchoNaviView.Models
             // states would stay behind and keep their buttons visible.
             _existFusensSystemCode.Clear();
 
-            // The out call below assigns its own grouping to this variable.
             Dictionary<FusenFilterKey, List<LabelFilterModel>> systemCodeGroupedFusenFilter = new Dictionary<FusenFilterKey, List<LabelFilterModel>>();
             // システムコード付箋でグループ化する
-            _fusenFilterUtil.GenerateSystemCodeGroupedFusenFilter(labelFilterModelColl, out systemCodeGroupedFusenFilter);
+            _fusenFilterUtil.GenerateSystemCodeGroupedFusenFilter(labelFilterModelColl, ref systemCodeGroupedFusenFilter);
 
             // Only the grouping keys are read, and the filter lists under them are ignored. If
             // several keys share one SystemCode, the HashSet keeps a single entry, so duplicates

@@ -3,7 +3,7 @@ using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData;
+using static Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData;
 using Obtato.Kyuyo.Nencho.BizService.Events;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;

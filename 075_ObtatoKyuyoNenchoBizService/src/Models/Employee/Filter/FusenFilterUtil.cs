@@ -38,6 +38,17 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
         }
 
         /// <summary>
+        /// Adds the system labels to groups, one group per system code.
+        /// </summary>
+        public void GenerateSystemCodeGroupedFusenFilter(LabelFilterModelCollection labelFilterModelCollection, ref Dictionary<FusenFilterKey, List<LabelFilterModel>> groups)
+        {
+            foreach (var label in labelFilterModelCollection.GetSystemLabelArray())
+            {
+                AddToGroup(groups, FusenFilterKeyGenerator.GenerateSystemKey(label.SystemCode, label.Name), label);
+            }
+        }
+
+        /// <summary>
         /// The items attached through the labels that match the key.
         /// </summary>
         public LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData[] GenerateFilterConditionList(LabelFilterModelCollection labelFilterModelCollection, FusenFilterKey key)
@@ -67,6 +78,37 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
             }
 
             return items.ToArray();
+        }
+
+        /// <summary>
+        /// Adds an item for the key to the selector's FusenFilter, creating the filter if needed. A
+        /// key that already has an item is not added twice.
+        /// </summary>
+        public void AddFusenFilterItem(FusenFilterKey key, IEmployeeSelector selector, LabelFilterModelCollection labelFilterModelCollection)
+        {
+            var filter = selector.GetFilter<FusenFilter>(true);
+            if (filter.FusenFilterItems.Any(item => item.Key.Equals(key))) return;
+
+            filter.FusenFilterItems.Add(new FusenFilterItem(labelFilterModelCollection, key));
+        }
+
+        /// <summary>
+        /// Removes the key's item from the selector's FusenFilter. A filter left empty is removed
+        /// entirely, as LabelFilterModelCollection does, rather than left applied with no items.
+        /// </summary>
+        public void RemoveFusenFilterItem(FusenFilterKey key, IEmployeeSelector selector, LabelFilterModelCollection labelFilterModelCollection)
+        {
+            var filter = selector.GetFilter<FusenFilter>(false);
+            if (filter == null) return;
+
+            foreach (var item in filter.FusenFilterItems.Where(item => item.Key.Equals(key)).ToList())
+            {
+                filter.FusenFilterItems.Remove(item);
+            }
+            if (filter.FusenFilterItems.Count == 0)
+            {
+                selector.RemoveFilter(typeof(FusenFilter));
+            }
         }
 
         private static void AddToGroup(Dictionary<FusenFilterKey, List<LabelFilterModel>> groups, FusenFilterKey key, LabelFilterModel label)

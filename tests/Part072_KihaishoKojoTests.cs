@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Unity;
+using Nencho.Obtato.Kyuyo.ServiceContract;
+using Obtato.Kyuyo.DataContract;
+using Obtato.Kyuyo.MainUnit.BizAdapter;
+using Obtato.Kyuyo.Nencho.BizService.Communication;
+using Obtato.Kyuyo.Nencho.BizService.Events;
+using Obtato.Kyuyo.Nencho.BizService.Models;
+using Obtato.Kyuyo.Nencho.Modules.KihaishoKojo.KihaishoKojoView;
+using Obtato.Kyuyo.Nencho.Modules.KihaishoKojo.KihaishoKojoView.Models;
+using Xunit;
+
+namespace Obtato.Tests
+{
+    /// <summary>
+    /// The basic, spouse and income amount adjustment deduction form (part 072) over the year-end
+    /// models of part 075, whose service calls go to the payroll adapters of part 062, over the
+    /// engine stand-in's shipped data file (a company for 2024, employees 1 and 2) in a temp folder.
+    /// The engine calculates no spouse deduction; its year-end figures are given here.
+    /// </summary>
+    public class Part072_KihaishoKojoTests : IDisposable
+    {
+        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
+        private const int Year = 2024;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part072_" + Guid.NewGuid().ToString("N"));
+        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+
+        // The calls the form makes, sent to the adapters as 024's KyuyoService does; the year-end
+        // figures are the payroll engine's (given).
+        private sealed class AdapterService : NullKyuyoService, IKyuyoService
+        {
+            public NenchoSummaryData Summary = new NenchoSummaryData();
+
+            public override CommonMasterContainerData GetCommonMasterContainerData() { return CommonMasterContainerAdapter.GetCommonMasterContainerData(); }
+            public override ShinkokushoEmployeeInfoContainerData GetShinkokushoEmployeeInfoContainerData(long empID) { return ShinkokushoEmployeeInfoContainerAdapter.GetShinkokushoEmployeeInfoContainerData((int)empID); }
+            public override FuyoKojoShinkokushoContainerData GetFuyoKojoShinkokushoContainerData(long empID) { return FuyoKojoShinkokushoContainerAdapter.GetFuyoKojoShinkokushoContainerData((int)empID); }
+            public override KihaishoKojoShinkokushoContainerData GetKihaishoKojoShinkokushoContainerData(long empID) { return HaigushaKojoShinkokushoContainerAdapter.GetContainerData(Year, (int)empID); }
+            public override void SetKihaishoKojoShinkokushoContainerData(KihaishoKojoShinkokushoContainerData containerData) { HaigushaKojoShinkokushoContainerAdapter.SetContainerData(Year, ref containerData); }
+            public override KihaishoKojoShinkokushoContainerData CalcKihaishoKojoShinkokushoContainerData(KihaishoKojoShinkokushoContainerData containerData) { return HaigushaKojoShinkokushoContainerAdapter.CalcContainerData(ref containerData); }
+            public override MynumberIchiranContainerData GetMynumberIchiranContainerData(List<long> EmployeeIds) { return MynumberAdapter.GetMynumberIchiranContainerData(EmployeeIds); }
+            public override EmployeeNenchoStatusData GetEmployeeNenchoStatusData(long empID) { return PortalEmployeeAdapter.GetEmployeeNenchoStatusData(Year, (int)empID); }
+            public override void SetPortalEmployeeContainerData(PortalEmployeeContainerData containerData) { PortalEmployeeAdapter.SetPortalEmployeeContainerData(Year, ref containerData); }
+            PaymentSummaryContainerData IKyuyoService.GetPaymentSummaryContainerData(List<long> employeeIdList) { return PaymentSummaryAdapter.GetPaymentSummaryContainerData(employeeIdList, Year); }
+            NenchoSummaryContainerData IKyuyoService.GetNenchoSummaryContainerData(List<long> employeeIdList)
+            {
+                var container = new NenchoSummaryContainerData();
+                container.年調集計情報リスト.Add(Summary);
+                return container;
+            }
+        }
+
+        public Part072_KihaishoKojoTests()
+        {
+            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
+            Directory.CreateDirectory(folder);
+            File.Copy(shipped, Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"));
+            Environment.SetEnvironmentVariable(Setting, folder);
+            ClosingAdapter.NenchoModuleClosing();
+        }
+
+        public void Dispose()
+        {
+            ClosingAdapter.NenchoModuleClosing();
+            Environment.SetEnvironmentVariable(Setting, previous);
+            Directory.Delete(folder, true);
+        }
+
+        private static string Source([CallerFilePath] string path = "")
+        {
+            return path;
+        }
+
+        private readonly AdapterService service = new AdapterService();
+        private readonly UnityContainer container = new UnityContainer();
+        private readonly EventAggregator events = new EventAggregator();
+
+        private CommonMasterModel Master()
+        {
+            container.RegisterInstance<IKyuyoService>(service);
+            container.RegisterInstance<IEventAggregator>(events);
+            return new CommonMasterModel(service);
+        }
+
+        private EmployeeModel Employee(CommonMasterModel master)
+        {
+            PortalEmployeeContainerData portal = PortalEmployeeAdapter.GetPortalEmployeeListContainerData(Year)
+                .PortalEmployeeDatas.Single(p => p.EmployeeID == 1);
+            return new EmployeeModel(container, portal, null, service, master);
+        }
+
+        private static KihaishoKojoShinkokushoContainerData Stored()
+        {
+            ClosingAdapter.NenchoModuleClosing();   // the engine reads its data file anew
+            return HaigushaKojoShinkokushoContainerAdapter.GetContainerData(Year, 1);
+        }
+
+        [Fact]
+        public void IncomesEnteredOnTheFormAreStoredAndTheDeductionsFollowTheIncome()
+        {
+            CommonMasterModel master = Master();
+            var labels = new LabelFilterModelCollection(master, service, events, container);
+            var form = new KihaishoKojoViewModel(container, events, null, master, labels);
+            form.Load(Employee(master));
+
+            var entries = form.KihaishoKojoShinkokusho.基配所控除;
+            entries.あなたの給与所得_収入金額等 = 5000000m;
+            entries.配偶者の給与所得_収入金額等 = 800000m;
+            entries.配偶者の給与所得以外の所得の合計額_所得金額 = 120000m;
+            Assert.True(form.IsDirty);
+            form.Save();
+            Assert.False(form.IsDirty);
+
+            KihaishoKojoShinkokushoContainerData stored = Stored();
+            Assert.Equal(5000000m, stored.input.あなた_所得入力.給与所得_収入);
+            Assert.Equal(800000m, stored.input.配偶者_所得入力.給与所得_収入);
+            Assert.Equal(120000m, stored.input.配偶者_所得入力.その他所得);
+
+            // Opened again, the form shows what was stored.
+            var again = new KihaishoKojoViewModel(container, events, null, master, labels);
+            again.Load(Employee(master));
+            Assert.Equal(800000m, again.KihaishoKojoShinkokusho.基配所控除.配偶者の給与所得_収入金額等);
+
+            // The deductions are the payroll engine's, as the year-end rules admit them by income:
+            // the spouse special deduction only up to 10 million yen of income after the deductions.
+            service.Summary = new NenchoSummaryData { 給与所得控除後の金額 = 3560000m, 基礎控除 = 480000m, 配偶者特別控除額 = 260000m };
+            again.ReloadNenchoSummaryData();
+            Assert.Equal(480000m, again.基礎控除額);
+            Assert.Equal(260000m, again.配偶者特別控除額);
+            Assert.Equal(0m, again.所得金額調整控除額);
+            service.Summary = new NenchoSummaryData { 給与所得控除後の金額 = 10100000m, 基礎控除 = 480000m, 配偶者特別控除額 = 260000m };
+            again.ReloadNenchoSummaryData();
+            Assert.Equal(0m, again.配偶者特別控除額);
+        }
+
+        [Fact]
+        public void TheToolbarsSpouseDeductionChoiceIsStoredOnlyForThisFormAndOnlyWhenItChanges()
+        {
+            CommonMasterModel master = Master();
+            var labels = new LabelFilterModelCollection(master, service, events, container);
+            var presenter = new KihaishoKojoPresenter(container, null, events, master, labels);
+            presenter.KihaishoViewModel.Load(Employee(master));
+            var changed = events.GetEvent<WithoutHaigushaKojoChangedEvent>();
+
+            // The toolbar's check for this form: stored at once, with the form's entries.
+            presenter.KihaishoViewModel.KihaishoKojoShinkokusho.基配所控除.あなたの給与所得_収入金額等 = 4000000m;
+            changed.Publish(new WithoutHaigushaKojoChangedEventArg("KihaishoKojoView", true));
+            KihaishoKojoShinkokushoContainerData stored = Stored();
+            Assert.True(stored.input.配偶者控除を受けない);
+            Assert.Equal(4000000m, stored.input.あなた_所得入力.給与所得_収入);
+
+            // The check of another form does not reach this one.
+            changed.Publish(new WithoutHaigushaKojoChangedEventArg("FuyokojoView", false));
+            Assert.True(presenter.KihaishoViewModel.KihaishoKojoShinkokusho.基配所控除.配偶者控除を受けない);
+            Assert.True(Stored().input.配偶者控除を受けない);
+
+            // The same choice again saves nothing: an entry not yet saved stays unsaved.
+            presenter.KihaishoViewModel.KihaishoKojoShinkokusho.基配所控除.あなたの給与所得_収入金額等 = 4500000m;
+            changed.Publish(new WithoutHaigushaKojoChangedEventArg("KihaishoKojoView", true));
+            Assert.Equal(4000000m, Stored().input.あなた_所得入力.給与所得_収入);
+        }
+    }
+}
