@@ -12,26 +12,17 @@ using Obtato.CommonApp.Print.OutputDevice;
 using Obtato.CommonApp.Print.OutputDevice.Controls;
 using Obtato.CommonApp.Print.Window;
 using Obtato.Kyuyo.Nencho.Dialogs.ProgressDialog;
-using Obtato.Kyuyo.Nencho.Dialogs.YoteiZeigakuHenkoKakuninDialog;
-using Obtato.Kyuyo.Nencho.Dialogs.YoteiZeigakuHenkoKakuninDialog.Models;
 using Obtato.Kyuyo.Nencho.BizService;
 using Obtato.Kyuyo.Nencho.BizService.Config;
-using Obtato.Kyuyo.Nencho.BizService.Loggers;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Events;
-using Obtato.Kyuyo.Nencho.BizService.DataAccess;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;
 using Obtato.Kyuyo.Common.Utilities;
 using Obtato.Kyuyo.Common;
-// 給与明細書チェック対応.s
-using Obtato.Kyuyo.Nencho.BizService.Models.DetectCheckbox.CheckTodokedefumei;
-// 給与明細書チェック対応.e
 
 using Nencho.Obtato.Kyuyo.ServiceContract;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls.Printers;
-using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls.HeaderFooters;
-using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls.Datas;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.PrintFileDialog;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.SelectionViews;
@@ -386,7 +377,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame
             this.ViewModel = this._container.GetPrintViewModel();
 
             this._container.GetEventAggregator()
-                .GetEvent<EmployeeSelectedEvent>()
+                .GetEvent<Events.EmployeeSelectedEvent>()
                 .Subscribe(this.EmployeeSelectedEventHandler);
 
             this._container.GetEventAggregator()

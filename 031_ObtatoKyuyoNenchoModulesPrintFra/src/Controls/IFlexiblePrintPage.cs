@@ -1,7 +1,6 @@
 using Obtato.CommonApp.Print.Window;
 using Obtato.CommonApp.Print.OutputDevice.Controls;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Utilities;
-using Obtato.Kyuyo.Common.Logging;
 using log4net;
 
 namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls

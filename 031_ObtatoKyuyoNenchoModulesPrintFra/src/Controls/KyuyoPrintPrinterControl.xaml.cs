@@ -343,7 +343,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls
                     {
                         this.Writer.OutputDeviceInfo.PageOrientation = this.CurrentDocument.GetPageOrientation(0);
                     }
-                    IntPtr hwnd = new System.Windows.Interop.WindowInteropHelper(VisualUtility.FindVisualAnscestor<Window>(this)).Handle;
+                    IntPtr hwnd = new System.Windows.Interop.WindowInteropHelper(VisualUtility.FindVisualParent<Window>(this)).Handle;
                     this.Writer.OpenProperty(hwnd);
                     if (InitPrintCopy != null)
                     {
@@ -363,7 +363,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls
                 {
                     // Any error from the property dialog or the later steps is reported as the
                     // printer being inoperable.
-                    MessageUtil.ShowErrorMessage(VisualUtility.FindVisualAnscestor<Window>(this), "{0}は操作できません", Writer.FullName);
+                    MessageUtil.ShowErrorMessage(VisualUtility.FindVisualParent<Window>(this), "{0}は操作できません", Writer.FullName);
                 }
             }
         }

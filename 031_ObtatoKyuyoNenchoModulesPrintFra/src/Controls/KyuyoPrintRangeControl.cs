@@ -100,9 +100,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls {
             }
 
             _presenter = presenter;
-            // Visibility is inverted from IsSettingVisibility and only applied in the Loaded
-            // handler, not here.
-            this._isVisible = !model.IsSettingVisibility;
+            // Visibility follows IsSettingVisibility and is only applied in the Loaded handler,
+            // not here.
+            this._isVisible = model.IsSettingVisibility == Visibility.Visible;
             this.localModel = model;
             this.DataContext = this.localModel;
             // InitializeComponent must run before the text boxes are read below, because

@@ -15,12 +15,9 @@ using Obtato.CommonApp.Print.Window;
 using Obtato.Kyuyo.Common;
 using Obtato.Kyuyo.Common.Utilities;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Config;
-using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models.Service;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
 using System.Windows.Threading;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Utilities;
-using Obtato.Kyuyo.Nencho.DataContract.Print;
-using Obtato.CommonApp.Print.OutputDevice.Utilities;
 
 namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls
 {

@@ -10,5 +10,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models
         /// </summary>
         本日 = 0,
         指定日,
+        // The names the header/footer control uses.
+        Today = 本日,
+        AppointedDay = 指定日,
     }
 }

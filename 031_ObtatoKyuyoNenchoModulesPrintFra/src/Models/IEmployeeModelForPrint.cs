@@ -1,6 +1,5 @@
 using System;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.Search;
 
 namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models
 {

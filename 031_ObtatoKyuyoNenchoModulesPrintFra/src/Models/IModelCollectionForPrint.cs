@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using System.Printing;
 using System.Windows.Threading;
 using Obtato.Kyuyo.Common;
-using Obtato.Kyuyo.Common.Config;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.Print;
 using Obtato.CommonApp.Print.OutputDevice.Controls;
-using Obtato.Kyuyo.Nencho.BizService.LocalGovernment.Services;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Config;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Utilities;
 

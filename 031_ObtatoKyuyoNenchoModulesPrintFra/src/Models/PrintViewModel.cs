@@ -7,7 +7,6 @@ using Obtato.CommonApp.Print.Window;
 using Obtato.Kyuyo.DataContract;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
-using Obtato.Kyuyo.Nencho.BizService.Models.Parameter;
 using Obtato.Kyuyo.Nencho.Dialogs;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Config;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Events;

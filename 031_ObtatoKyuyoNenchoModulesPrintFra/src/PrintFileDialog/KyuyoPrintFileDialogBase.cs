@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Collections;
-using Obtato.Common.Library;
 using Obtato.CommonApp.WPF.Control.Misc;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
 using Obtato.CommonApp.Print.OutputDevice;

@@ -6,14 +6,11 @@ using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using System.ComponentModel;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.Common.Extension;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
 using Infragistics.Windows.DataPresenter;
-using Obtato.Kyuyo.Common.UITools;
 using Obtato.Kyuyo.Nencho.Dialogs;
 using System.Windows;
-using Obtato.Kyuyo.Nencho.Modules.PrintFrame.ViewModel;
 
 
 namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.SelectionViews

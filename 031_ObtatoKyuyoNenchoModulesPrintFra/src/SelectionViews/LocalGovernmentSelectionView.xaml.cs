@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 
-using Obtato.Common.Library;
-using Obtato.Common.Log;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
 
 namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.SelectionViews

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.ComponentModel;
 using Microsoft.Practices.Unity;
-using Obtato.Common.Library;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
 using Infragistics.Windows.DataPresenter;
 

@@ -1,5 +1,4 @@
 using Microsoft.Practices.Unity;
-using Obtato.Common.Library;
 
 namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.SelectionViews
 {

@@ -10,6 +10,7 @@ using System.Windows;
 namespace Infragistics.Windows.DataPresenter
 {
     /// <summary>A width given to a field, in pixels.</summary>
+    [TypeConverter(typeof(FieldLengthConverter))]
     public struct FieldLength : IEquatable<FieldLength>
     {
         private readonly double _value;
@@ -69,6 +70,21 @@ namespace Infragistics.Windows.DataPresenter
         public override string ToString()
         {
             return _value.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+
+    /// <summary>Reads a field width written in XAML as a number of pixels (Width="100").</summary>
+    public class FieldLengthConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+        {
+            return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+        {
+            var text = value as string;
+            return text != null ? new FieldLength(double.Parse(text, CultureInfo.InvariantCulture)) : base.ConvertFrom(context, culture, value);
         }
     }
 
