@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.LabelFilterContainerData.FilteringConditionData;
+using static Obtato.Kyuyo.DataContract.LabelFilterContainerData.FilteringConditionData;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Obtato.Kyuyo.Nencho.MainWindowLib.Extensions;

@@ -6,6 +6,7 @@ using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;
 using Obtato.Kyuyo.DataContract;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Sort;
+using SortMethod = Obtato.Kyuyo.Nencho.BizService.Models.Employee.Sort.SortMethod;
 
 namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
 {

@@ -29,9 +29,10 @@ using Obtato.Kyuyo.Nencho.BizService.PresentationCommon.PresenterArgs;
 using Obtato.Kyuyo.DataContract;
 using Obtato.Kyuyo.Nencho.Modules.Employee.Model;
 using Obtato.Kyuyo.Common;
-using Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData;
-using Obtato.Kyuyo.DataContract.LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData;
+using static Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData;
+using static Obtato.Kyuyo.DataContract.LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData;
 using Infragistics.Windows.DataPresenter;
+using SortMethod = Obtato.Kyuyo.Nencho.BizService.Models.Employee.Sort.SortMethod;
 
 namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
 {
@@ -576,6 +577,16 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
             var contextMenu = (ContextMenu)((MenuItem)menuItem).Parent;
             var cvp = (CellValuePresenter)contextMenu.PlacementTarget;
             return (EmployeeGridItemViewModel)((DataRecord)cvp.DataContext).DataItem;
+        }
+
+        /// <summary>
+        /// The field of the column header whose context menu holds the sender, for menus opened on a
+        /// header label rather than on a cell.
+        /// </summary>
+        private string GetFieldNameFromHeader(object menuItem)
+        {
+            var contextMenu = (ContextMenu)((MenuItem)menuItem).Parent;
+            return ((LabelPresenter)contextMenu.PlacementTarget).Field.Name;
         }
 
         /// <summary>

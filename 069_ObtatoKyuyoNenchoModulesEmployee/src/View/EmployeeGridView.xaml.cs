@@ -11,6 +11,7 @@ using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;
 using Obtato.Kyuyo.Nencho.Modules.Employee.Model;
 using Obtato.Kyuyo.Nencho.Modules.Employee.Presenter;
 using Obtato.Kyuyo.DataContract;
+using SortMethod = Obtato.Kyuyo.Nencho.BizService.Models.Employee.Sort.SortMethod;
 
 namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
 {

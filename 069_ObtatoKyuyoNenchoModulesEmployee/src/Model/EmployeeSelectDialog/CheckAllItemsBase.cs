@@ -1,7 +1,7 @@
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
-using Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData;
 
 namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;

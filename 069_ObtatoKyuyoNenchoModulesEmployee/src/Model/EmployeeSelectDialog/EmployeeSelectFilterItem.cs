@@ -51,14 +51,14 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
         protected override void SetAllFilter()
         {
             var filter = _selector.GetFilter<EmployeeKindFilter>(true);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.在職者);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.退職者);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.再入者);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.出向者);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.受入者);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.未入社者);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.退職予定者);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.退職予定者_複数年度);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.役員);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_2);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_3);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員_1);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員_3);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員_2);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.家族従業員_事業所得);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.家族従業員_兼業不動産);
         }
     }
 
@@ -85,10 +85,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
         protected override void SetAllFilter()
         {
             var filter = _selector.GetFilter<JutakuLoanStatusFilter>(true);
-            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.申告書未作成);
-            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.申告書作成中);
-            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.申告書作成済);
-            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.申告書作成不要);
+            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未作成);
+            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.作成中);
+            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.作成済み);
+            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.不要);
         }
     }
 
@@ -115,10 +115,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
         protected override void SetAllFilter()
         {
             var filter = _selector.GetFilter<SeisanStatusFilter>(true);
-            filter.AdjustmentTypes.Add(AdjustmentType.申告書未作成);
-            filter.AdjustmentTypes.Add(AdjustmentType.申告書作成中);
-            filter.AdjustmentTypes.Add(AdjustmentType.申告書作成済);
-            filter.AdjustmentTypes.Add(AdjustmentType.申告書作成不要);
+            filter.AdjustmentTypes.Add(AdjustmentType.給与);
+            filter.AdjustmentTypes.Add(AdjustmentType.賞与);
+            filter.AdjustmentTypes.Add(AdjustmentType.現金);
+            filter.AdjustmentTypes.Add(AdjustmentType.未精算);
         }
     }
 

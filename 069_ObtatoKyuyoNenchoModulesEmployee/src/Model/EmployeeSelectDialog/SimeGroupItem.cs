@@ -1,6 +1,6 @@
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 
 namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog

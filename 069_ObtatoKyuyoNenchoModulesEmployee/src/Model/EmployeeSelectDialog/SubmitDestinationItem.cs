@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;
-using Obtato.Kyuyo.DataContract.ShinkokushoCommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.ShinkokushoCommonMasterContainerData;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 
 namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog

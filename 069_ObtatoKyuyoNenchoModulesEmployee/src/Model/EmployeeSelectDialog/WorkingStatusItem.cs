@@ -3,7 +3,7 @@ using System.Text;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;
 using Obtato.Kyuyo.Nencho.BizService.Util;
-using Obtato.Kyuyo.DataContract.EmployeeBasicInfoData;
+using static Obtato.Kyuyo.DataContract.EmployeeBasicInfoData;
 
 namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
 {

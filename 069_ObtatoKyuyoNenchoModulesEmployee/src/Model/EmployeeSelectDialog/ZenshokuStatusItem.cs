@@ -3,7 +3,7 @@ using System.Text;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;
 using Obtato.Kyuyo.Nencho.BizService.Util;
-using Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData;
+using static Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData;
 
 namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
 {
@@ -30,10 +30,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
         {
             ZenshokuStatusFilter filter = _selector.GetFilter<ZenshokuStatusFilter>(true);
 
-            filter.Statuses.Add(ShinkokushoStatus.Nashi);
-            filter.Statuses.Add(ShinkokushoStatus.Mishinkoku_Hoshu);
-            filter.Statuses.Add(ShinkokushoStatus.Mishinkoku_Shitei);
-            filter.Statuses.Add(ShinkokushoStatus.Shinkoku);
+            filter.Statuses.Add(ShinkokushoStatus.未作成);
+            filter.Statuses.Add(ShinkokushoStatus.作成中);
+            filter.Statuses.Add(ShinkokushoStatus.作成済み);
+            filter.Statuses.Add(ShinkokushoStatus.不要);
         }
     }
 }

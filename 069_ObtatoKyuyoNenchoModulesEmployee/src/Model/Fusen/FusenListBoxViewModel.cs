@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using Obtato.Kyuyo.Nencho.Modules.Employee.View.Fusen;
 using Obtato.Kyuyo.Nencho.BizService.Models;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
 using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;

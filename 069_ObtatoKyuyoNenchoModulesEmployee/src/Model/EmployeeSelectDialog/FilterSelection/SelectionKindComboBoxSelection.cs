@@ -333,9 +333,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             //全て
             Items.Add(new CheckAllEnumerableItem<PaymentTypeFilter, Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分>(selector));
             //個別
-            Items.Add(new PaymentTypeItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分.月払い,selector));
-            Items.Add(new PaymentTypeItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分.日払い, selector));
-            Items.Add(new PaymentTypeItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分.時払い, selector));
+            Items.Add(new PaymentTypeItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分.月給制,selector));
+            Items.Add(new PaymentTypeItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分.日給制, selector));
+            Items.Add(new PaymentTypeItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分.時給制, selector));
             Items.Add(new PaymentTypeItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分.年俸制, selector));
 
             foreach(var item in Items)
@@ -353,14 +353,14 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             //全て
             Items.Add(new CheckAllEnumerableItem<EmployeeKindFilter, Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type>(selector));
             //個別
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.給与従業員, selector));
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.日給月給従業員, selector));
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.公的年金受給者, selector));
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.パート, selector));
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.日雇い給与所得者, selector));
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.退職者, selector));
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.日雇い従業員, selector));
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.配偶者雇い人, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.役員, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_2, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_3, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_1, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_3, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_2, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.家族従業員_事業所得, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.家族従業員_兼業不動産, selector));
 
             foreach (var item in Items)
             {
@@ -448,11 +448,11 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             //全て
             Items.Add(new CheckAllEnumerableItem<WorkingStatusFilter, Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分>(selector));
             //個別
-            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.在籍者, selector));
+            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.在職者, selector));
+            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.退職者, selector));
+            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.入社予定者, selector));
             Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.退職予定者, selector));
-            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.過去退社者, selector));
-            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.未入社者, selector));
-            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.削除データ, selector));
+            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.休職者, selector));
 
             foreach (var item in Items)
             {
@@ -605,10 +605,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             //全て
             Items.Add(new CheckAllEnumerableItem<SeisanStatusFilter, Obtato.Kyuyo.DataContract.AdjustmentType>(selector));
             //個別
-            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.精算済み, selector));
-            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.該当者, selector));
-            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.非該当者, selector));
-            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.未処理, selector));
+            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.給与, selector));
+            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.賞与, selector));
+            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.現金, selector));
+            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.未精算, selector));
             
 
             foreach (var item in Items)
