@@ -214,5 +214,8 @@ namespace Obtato.Kyuyo.DataContract
         TrialEdition,
         [EnumMember]
         PROC_KUBUN_NOT_SPECIFY,
+        // The kind the withholding ledger's model collection reports (part 011).
+        [EnumMember]
+        NenchoZenbu,
     }
 }

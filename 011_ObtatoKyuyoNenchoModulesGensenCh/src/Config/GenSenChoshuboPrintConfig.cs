@@ -66,8 +66,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Config
             // Without a PrintConfig there is nowhere to store a default, so nothing is set.
             if (_printConfig != null)
             {
-                // The default print target is the selected paper.
-                _printConfig.印字対象 = PrintConfig.PrintTarget.選択用紙印字;
+                // By default everything is printed.
+                _printConfig.印字対象 = PrintConfig.PrintTarget.All;
             }
         }
 

@@ -62,7 +62,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Controls {
             config = new GensenChoshuboPrintConfig(localContainer.Resolve<PrintConfig>());
             var ret = config.Read();
             if (ret) {
-                if (config.印字対象 == PrintConfig.PrintTarget.すべて) {
+                if (config.印字対象 == PrintConfig.PrintTarget.All) {
                     this.taishoAllRadioButton.IsChecked = true;
                 } else {
                     this.taishoNenchoRadioButton.IsChecked = true;
@@ -86,9 +86,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Controls {
         /// </summary>
         private void OnTaishoRadioChecked(object sender, System.Windows.RoutedEventArgs e) {
             if (this.taishoAllRadioButton.IsChecked == true) {
-                config.印字対象 = PrintConfig.PrintTarget.すべて;
+                config.印字対象 = PrintConfig.PrintTarget.All;
             } else {
-                config.印字対象 =PrintConfig.PrintTarget.年末調整欄のみ;
+                config.印字対象 =PrintConfig.PrintTarget.NenchoOnly;
             }
             this.SetPrintConfigDataToGensenChoshuboModelCollection();
             this.localContainer.Resolve<PrintViewPresenter>().UpdateConfiguration();

@@ -5,7 +5,7 @@ using System.Linq.Expressions;
 using System.Windows.Controls;
 using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.Nencho.BizService.Config.PrintConfig;
+using Obtato.Kyuyo.Nencho.BizService.Config;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;

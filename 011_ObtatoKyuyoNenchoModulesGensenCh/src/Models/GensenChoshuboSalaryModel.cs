@@ -4756,7 +4756,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Models
         /// <summary>
         /// Three gates, checked in order. The employee must be a year-end adjustment target per
         /// EmployeeBizLogic.Is年調対象, a settlement must have been recorded, and its 精算形態 must be
-        /// Type1 or Type2. Failing any gate returns false, and the adjustment is then neither
+        /// 給与精算 or 現金精算. Failing any gate returns false, and the adjustment is then neither
         /// printed nor added to the 差引徴収税額 total.
         /// </summary>
         private bool 給与か現金で精算された()
@@ -4775,8 +4775,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Models
             var keisei = _employeeNenchoStatusData.精算形態;
             // Only these two 精算形態 values put the adjustment into this ledger's salary rows. Any
             // other value leaves the row blank.
-            if (keisei == AdjustmentType.Type1
-            ||  keisei == AdjustmentType.Type2)
+            if (keisei == AdjustmentType.給与精算
+            ||  keisei == AdjustmentType.現金精算)
             {
                 return true;
             }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.DataContract;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData.SalaryPaymentRule;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData.SalaryPaymentRule;
 using Obtato.Kyuyo.Nencho.BizService.Report.ReportUtil.Source;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Config;
 
@@ -183,7 +183,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Models.BizLogics {
             }
             弥生形式から時間形式に変換(ref src);
             // Decimal display rounds to two places: 27000 units is 1.5 hours, shown as "1.50".
-            if (時間表現 == 時間の表示形式区分.小数表示) {
+            if (時間表現 == 時間の表示形式区分._10進法) {
                 return Math.Round(src.Value, 2).ToString("0.00");
             } else {
                 // The sign is taken off first and put back as a prefix, so minutes are never
