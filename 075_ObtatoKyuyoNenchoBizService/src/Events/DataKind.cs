@@ -29,6 +29,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Events
         Workday = 17,
         Mynumber = 18,
         User = 19,
+        // The withholding-slip settings (submission flag, remarks) saved by the withholding-slip
+        // module (part 038); no number of the payroll program's side.
+        GENSENCHOSHUHYO = 20,
         // The name the dependant input dialog (part 001) uses: the employees changed after a
         // calculation in the payroll program.
         CalculationResult = Employee,

@@ -108,6 +108,21 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             return true;
         }
 
+        /// <summary>
+        /// Takes the taxable pay the payroll program reports as the employee's salary income (the
+        /// taxable-pay transfer dialog of part 029) and recalculates; an equal amount changes nothing.
+        /// </summary>
+        public bool 課税支給額転記(decimal amount)
+        {
+            if (基配所控除.あなたの給与所得_収入金額等 == amount)
+            {
+                return false;
+            }
+            基配所控除.あなたの給与所得_収入金額等 = amount;
+            UpdateContainer();
+            return true;
+        }
+
         public void Save()
         {
             EmployeeModel.SaveKihaishoKojoShinkokusho();

@@ -99,7 +99,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog
             this.InitializeGridView();
 
             // This blocks until the dialog closes, either through Cancel or after a run that did
-            // not end with 付箋警告.
+            // not end with YEND_WINDOW_DISABLED.
             this._view.ShowDialog();
         }
 
@@ -175,7 +175,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog
             var empIDList = this._employeeGridPresenter.GetCheckedEmployees().ToList().ConvertAll(m => m.Id);
 
             ////MSG71 システム付箋の情報がある場合
-            if (this._viewModel.CheckExistsSystemFusen(empIDList) != SeisanDialogViewModel.KafusokuCheckResult.NoProblem)
+            if (this._viewModel.CheckExistsSystemFusen(empIDList) != SeisanExecutingCheckResults.OK)
             {
                 // A system sticky-note finding is a hard stop. Only the message is shown, with no
                 // Yes/No, and the dialog stays open for another try.
@@ -220,10 +220,10 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog
             ////MSG46,MSG47,MSG48,MSG16
             this.ShowSeisanCompletedMessage(result);
 
-            // On 付箋警告 the dialog stays open and nothing is reloaded. Every other result, including
+            // On YEND_WINDOW_DISABLED the dialog stays open and nothing is reloaded. Every other result, including
             // partial failure and failure, reloads the employee data, closes the dialog and
             // publishes DataModifiedEvent.
-            if (result.AdjustTaxResult != AdjustTaxResultContainerData.AdjustTaxResultType.付箋警告)
+            if (result.AdjustTaxResult != AdjustTaxResultContainerData.AdjustTaxResultType.YEND_WINDOW_DISABLED)
             {
                 ////社員情報を再ロード
                 var modelMgr = this._localContainer.Resolve<IEmployeeModelManager>();
@@ -241,7 +241,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog
                 this._view.Close();
 
                 this._localContainer.Resolve<IEventAggregator>().GetEvent<DataModifiedEvent>().
-                    Publish(new DataModifiedEventArgs("SeisanDialogView", DataKind.差引過不足税額の精算));
+                    Publish(new DataModifiedEventArgs("SeisanDialogView", DataKind.NenchoInfo));
                 OperationLogger.WriteFrequencyOfUseLog(OperationLogger.DISPID_差引過不足税額の精算_実行);
             }
         }
@@ -255,16 +255,16 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog
             // Any other result type shows no message.
             switch (execResult.AdjustTaxResult)
             {
-                case AdjustTaxResultContainerData.AdjustTaxResultType.一部失敗:
+                case AdjustTaxResultContainerData.AdjustTaxResultType.YEND_TRANSFER_NO_TARGET:
                     MessageUtil.MSG046();
                     break;
-                case AdjustTaxResultContainerData.AdjustTaxResultType.失敗:
+                case AdjustTaxResultContainerData.AdjustTaxResultType.YEND_TRANSFER_FAILED:
                     MessageUtil.MSG047();
                     break;
-                case AdjustTaxResultContainerData.AdjustTaxResultType.成功:
+                case AdjustTaxResultContainerData.AdjustTaxResultType.YEND_TRANSFER_SUCCEEDED:
                     MessageUtil.MSG048();
                     break;
-                case AdjustTaxResultContainerData.AdjustTaxResultType.付箋警告:
+                case AdjustTaxResultContainerData.AdjustTaxResultType.YEND_WINDOW_DISABLED:
                     MessageUtil.Instance.MSG016(this._view);
                     break;
                 default:
@@ -282,7 +282,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog
             var svc = this._localContainer.Resolve<global::Nencho.Obtato.Kyuyo.ServiceContract.IKyuyoService>();
             // A missing final salary run stops with no prompt. The lock and not-last-payment cases
             // only ask, and go on when the user answers Yes.
-            if (this._viewModel.CheckExistsLastKyuyo() != SeisanDialogViewModel.KafusokuCheckResult.NoProblem)
+            if (this._viewModel.CheckExistsLastKyuyo() != SeisanExecutingCheckResults.OK)
             {// MSG42(ERRW0042) 計算実行チェック（最終処理未存在）
                 MessageUtil.MSG042();
                 return false;
@@ -291,13 +291,13 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog
             // Lock status is fetched for the chosen IDs only. MSG040 appears only when a lock is
             // found, because && skips the prompt otherwise.
             if (this._viewModel.CheckExistKyuyoLock(svc.GetLockStatusContainerData(empIDList).ロック情報リスト)
-                != SeisanDialogViewModel.KafusokuCheckResult.NoProblem &&
+                != SeisanExecutingCheckResults.OK &&
                 MessageUtil.MSG040() != MessageBoxResult.Yes)
             {// MSG40(QY0014) 給与計算確認  
                 return false;
             }
 
-            if (this._viewModel.CheckIsKyuyoNotLast支給() != SeisanDialogViewModel.KafusokuCheckResult.NoProblem &&
+            if (this._viewModel.CheckIsKyuyoNotLast支給() != SeisanExecutingCheckResults.OK &&
                 MessageUtil.MSG045() != MessageBoxResult.Yes)
             {// MSG45（QY0023）所得税精算 加算警告
                 return false;
@@ -316,20 +316,20 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog
             var svc = this._localContainer.Resolve<global::Nencho.Obtato.Kyuyo.ServiceContract.IKyuyoService>();
             // Same rules as the salary check: a missing final bonus run stops outright, while
             // locks and not-last-payment only need a Yes to go on.
-            if (this._viewModel.CheckExistsLastShoyo() != SeisanDialogViewModel.KafusokuCheckResult.NoProblem)
+            if (this._viewModel.CheckExistsLastShoyo() != SeisanExecutingCheckResults.OK)
             {// MSG43(ERRW0043) 計算実行チェック（賞与最終未処理）
                 MessageUtil.MSG043();
                 return false;
             }
 
             if (this._viewModel.CheckExistShoyoLock(svc.GetLockStatusContainerData(empIDList).ロック情報リスト)
-                != SeisanDialogViewModel.KafusokuCheckResult.NoProblem &&
+                != SeisanExecutingCheckResults.OK &&
                 MessageUtil.MSG040() != MessageBoxResult.Yes)
             {// MSG40(QY0014) 給与計算確認  
                 return false;
             }
 
-            if (this._viewModel.CheckIsShoyoNotLast支給() != SeisanDialogViewModel.KafusokuCheckResult.NoProblem &&
+            if (this._viewModel.CheckIsShoyoNotLast支給() != SeisanExecutingCheckResults.OK &&
                 MessageUtil.MSG044() != MessageBoxResult.Yes)
             {// MSG44（QY0022）所得税精算 賞与加算警告
                 return false;
@@ -345,7 +345,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog
         private bool CheckCanExecuteGenkinSeisan()
         {
             ////MSG17 計算実行チェック（現金支給）
-            if (this._viewModel.CheckCanGenkinSeisanExecuted(DateTime.Now) != SeisanDialogViewModel.KafusokuCheckResult.NoProblem &&
+            if (this._viewModel.CheckCanGenkinSeisanExecuted(DateTime.Now) != SeisanExecutingCheckResults.OK &&
                 MessageUtil.MSG041() != MessageBoxResult.Yes)
             {
                 // The cash check is made against the current time. MSG041 appears only when the

@@ -5,9 +5,8 @@ using System.Linq;
 using System.Linq.Expressions;
 using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
-using Obtato.Kyuyo.DataContract.LabelFilterContainerData;
-using Obtato.Kyuyo.DataContract.UserContainerData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.LabelFilterContainerData;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;
@@ -348,7 +347,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog.Models
 				case AdjustmentType.現金精算:
 					this.IsGenkinSeisanChecked = true;
 					break;
-				case AdjustmentType.年調する:
+				case AdjustmentType.未精算:
 					// A plain adjustment prefers salary, then bonus, then cash, depending on which
 					// pay data exists this year.
 					if (_isEnableKyuyoSeisanButton) {
@@ -400,9 +399,9 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog.Models
 		internal void SetInitializeSelectedEmployees()
 		{
 			foreach (var viewModel in _empViewModel.Items) {
-				// Only employees whose settlement form is still 年調する are pre-checked; other
+				// Only employees whose settlement form is still 未精算 are pre-checked; other
 				// employees keep their current check state.
-				if (viewModel.GetEmployee().EmployeeNenchoStatusData.精算形態 == AdjustmentType.年調する) {
+				if (viewModel.GetEmployee().EmployeeNenchoStatusData.精算形態 == AdjustmentType.未精算) {
 					viewModel.IsChecked = true;
 				}
 			}

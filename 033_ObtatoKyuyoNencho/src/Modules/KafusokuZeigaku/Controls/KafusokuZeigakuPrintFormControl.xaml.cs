@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Obtato.Kyuyo.Nencho.BizService.Constants;
 using Obtato.Kyuyo.Nencho.BizService.Util;
 using Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.Models;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls;

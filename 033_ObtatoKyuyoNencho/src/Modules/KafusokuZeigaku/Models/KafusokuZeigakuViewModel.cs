@@ -8,12 +8,12 @@ using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee.Sort;
-using Obtato.Kyuyo.Nencho.BizService.Models.Util;
 using Obtato.Kyuyo.Nencho.Modules.Employee.Model;
 using Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.View;
 using Obtato.Kyuyo.Nencho.Modules.ShinkokushoFrame.ShinkokushoToolBarView.Models;
 using System.Collections.Generic;
 using System.Linq;
+using SortMethod = Obtato.Kyuyo.Nencho.BizService.Models.Employee.Sort.SortMethod;
 
 namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.Models
 {

@@ -97,7 +97,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.PrintForm
             var printTicket = viewPresenter.PrinterControl.CurrentWriter.OutputDeviceInfo.InternalObject as System.Printing.PrintTicket;
 
             // 印刷チケットの状態に応じて、適用する物理的な紙サイズを決める。
-            PrintPageUtility.SetPageSize(printTicket, page, PaperSize.A3Landscape);
+            PrintPageUtility.SetPageSize(printTicket, page, PaperSize.A3Rotated);
 
             // 印刷チケットから用紙情報を取得し、拡比率のサイズと印刷位置をプリントページにセットする
             page.PaperStretchHeight = viewPresenter.ScaleControl.Scale;

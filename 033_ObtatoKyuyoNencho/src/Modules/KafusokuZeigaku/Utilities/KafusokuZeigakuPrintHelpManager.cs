@@ -13,9 +13,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.Utilities
         /// </summary>
         public void ShowPrintViewHelp()
         {
-            // The preview reuses the withholding-slip annual tax table help topic but logs under
-            // its own display ID.
-            HelpManager.Instance.ShowHelp(HelpTopicID.ver20_0_0_源泉徴収票印刷機能_年税額表の印刷画面);
+            // The preview shows the list's print-screen topic and logs under its display ID.
+            HelpManager.Instance.ShowHelp(HelpTopicID.過不足年税額一覧印刷画面);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_過不足年税額一覧印刷画面);
         }
     }

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using Obtato.CommonApp.WPF.Control.Misc.Behaviors;
 using Obtato.Kyuyo.DataContract;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;
@@ -33,7 +32,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.View
         {
             // Both sort menus pass the same SortKind, so only the direction differs. This throws a
             // NullReferenceException if Presenter has not been set.
-            Presenter.ExecuteNameSort(SortKind.既定___入社順残留等区分, ListSortDirection.Ascending);
+            Presenter.ExecuteNameSort(SortKind.従業員名, ListSortDirection.Ascending);
         }
         /// <summary>
         /// 従業員名で降順
@@ -42,7 +41,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.View
         /// <param name="e"></param>
         private void NameSortMenuDesc_Click(object sender, RoutedEventArgs e)
         {
-            Presenter.ExecuteNameSort(SortKind.既定___入社順残留等区分, ListSortDirection.Descending);
+            Presenter.ExecuteNameSort(SortKind.従業員名, ListSortDirection.Descending);
         }
         /// <summary>
         /// 精算区分による絞り込みを解除するメニュー。
@@ -53,7 +52,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.View
         {
             // Passing false removes the settlement filter. The type argument is the same one the
             // "精算しない" menu passes.
-            Presenter.ExecuteFiltering(AdjustmentType.zen全, false);
+            Presenter.ExecuteFiltering(AdjustmentType.なし, false);
         }
         /// <summary>
         /// 給与過不足分精算
@@ -62,7 +61,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.View
         /// <param name="e"></param>
         private void SeisanFilterKyuyoMenu_Click(object sender, RoutedEventArgs e)
         {
-            Presenter.ExecuteFiltering(AdjustmentType.kyu給与精算, true);
+            Presenter.ExecuteFiltering(AdjustmentType.給与精算, true);
         }
         /// <summary>
         /// 賞与過不足分精算
@@ -71,7 +70,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.View
         /// <param name="e"></param>
         private void SeisanFilterShoyoMenu_Click(object sender, RoutedEventArgs e)
         {
-            Presenter.ExecuteFiltering(AdjustmentType.sho賞与精算, true);
+            Presenter.ExecuteFiltering(AdjustmentType.賞与精算, true);
         }
         /// <summary>
         /// 現金差額分精算
@@ -80,7 +79,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.View
         /// <param name="e"></param>
         private void SeisanFilterGenkinMenu_Click(object sender, RoutedEventArgs e)
         {
-            Presenter.ExecuteFiltering(AdjustmentType.gen現金影響額, true);
+            Presenter.ExecuteFiltering(AdjustmentType.現金精算, true);
         }
         /// <summary>
         /// 精算しない。
@@ -91,7 +90,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.View
         {
             // Uses the same type as the "すべて" menu. Only addFilter = true tells this filter apart
             // from clearing the filter.
-            Presenter.ExecuteFiltering(AdjustmentType.zen全, true);
+            Presenter.ExecuteFiltering(AdjustmentType.なし, true);
         }
         /// <summary>
         /// グリッド最下部に存在する合計レコードを固定する。

@@ -173,7 +173,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.View
 
         protected override void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.ver20_0_0_過不足税額一覧画面);
+            HelpManager.Instance.ShowHelp(HelpTopicID.過不足年税額一覧);
             // Logs the help access under this screen's display ID after the topic is shown.
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_過不足税額一覧);
         }

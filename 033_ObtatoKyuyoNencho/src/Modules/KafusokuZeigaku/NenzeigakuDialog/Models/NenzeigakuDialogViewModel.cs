@@ -5,7 +5,6 @@ using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.DataContract;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.Modules.Employee.Model;
-using Obtato.Kyuyo.Common.Extensions;
 
 namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.NenzeigakuDialog.Models
 {
@@ -45,14 +44,14 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.NenzeigakuDialog.Models
 
         public bool IsBackTermChecked
         {
-            get { return Term == CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.前回以降の未算出全員; }
+            get { return Term == CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.十二月から十一月; }
             set 
             {
                 // Only a true value is acted on; the false sent to the button being unchecked is
                 // ignored, since checking another sets Term.
                 if (value)
                 {
-                    Term = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.前回以降の未算出全員;
+                    Term = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.十二月から十一月;
                     // This extra notification repeats what the Term setter already sends when the
                     // value changes.
                     NotifyTermsChanged();
@@ -62,12 +61,12 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.NenzeigakuDialog.Models
 
         public bool IsNormalTermChecked
         {
-            get { return Term == CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.再計算; }
+            get { return Term == CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.一月から十二月; }
             set
             {
                 if (value)
                 {
-                    Term = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.再計算;
+                    Term = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.一月から十二月;
                     NotifyTermsChanged();
                 }
             }
@@ -75,12 +74,12 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.NenzeigakuDialog.Models
 
         public bool IsForwardTermChecked
         {
-            get { return Term == CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.次回以降の未算出全員; }
+            get { return Term == CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.二月から一月; }
             set
             {
                 if (value)
                 {
-                    Term = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.次回以降の未算出全員;
+                    Term = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.二月から一月;
                     NotifyTermsChanged();
                 }
             }
