@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Obtato.Kyuyo.Nencho.Modules.PrintFrame.View;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
 using Obtato.Kyuyo.Nencho.Modules.HouteiJyugyoinbetsu.Models;
 using Obtato.Kyuyo.Nencho.Modules.HouteiJyugyoinbetsu.Config;

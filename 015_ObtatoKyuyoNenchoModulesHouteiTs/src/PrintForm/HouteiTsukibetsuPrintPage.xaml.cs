@@ -1,5 +1,4 @@
 using Obtato.CommonApp.Print.OutputDevice.Controls;
-using Obtato.CommonApp.Print.OutputDevice.Media;
 using Obtato.Kyuyo.Nencho.Modules.HouteiTsukibetsu.Models;
 using Obtato.Kyuyo.Nencho.Modules.HouteiTsukibetsu.Utilities;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls;

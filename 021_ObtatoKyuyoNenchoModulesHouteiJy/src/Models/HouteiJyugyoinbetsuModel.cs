@@ -2,7 +2,6 @@ using System;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
-using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models.EmployeeDependent;
 using Obtato.Kyuyo.DataContract;
 namespace Obtato.Kyuyo.Nencho.Modules.HouteiJyugyoinbetsu.Models
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
-using Obtato.Kyuyo.Nencho.Modules.PrintFrame.View;
 using Obtato.Kyuyo.Nencho.Modules.HouteiJyugyoinbetsu.Models;
 
 namespace Obtato.Kyuyo.Nencho.Modules.HouteiJyugyoinbetsu.Models

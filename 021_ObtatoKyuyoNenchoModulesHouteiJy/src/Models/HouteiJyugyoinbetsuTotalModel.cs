@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Obtato.Kyuyo.Nencho.Modules.PrintFrame.View;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
 using Obtato.Kyuyo.Nencho.Modules.HouteiJyugyoinbetsu.Models;
 

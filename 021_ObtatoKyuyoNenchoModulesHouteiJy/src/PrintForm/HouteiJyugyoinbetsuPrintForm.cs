@@ -3,7 +3,6 @@ using System.Linq;
 using System.Printing;
 using Microsoft.Practices.Unity;
 using Obtato.CommonApp.Print.OutputDevice.Controls;
-using Obtato.CommonApp.Print.OutputDevice.IO;
 using Obtato.CommonApp.Print.Window;
 using Obtato.Kyuyo.Nencho.Modules.HouteiJyugyoinbetsu.Models;
 using Obtato.Kyuyo.Nencho.Modules.HouteiJyugyoinbetsu.View;

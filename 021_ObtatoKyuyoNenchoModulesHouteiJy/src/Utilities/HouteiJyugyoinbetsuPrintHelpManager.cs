@@ -15,7 +15,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiJyugyoinbetsu.Utilities
         public void ShowPrintViewHelp()
         {
             //ヘルプファイル表示
-            HelpManager.Instance.ShowHelp(HelpTopicID.法定_内訳確認_従業員別印刷画面);
+            HelpManager.Instance.ShowHelp(HelpTopicID.法定調書合計表_内訳確認_従業員別印刷画面);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_法定調書合計表_内訳確認_従業員別印刷画面);
         }
     }

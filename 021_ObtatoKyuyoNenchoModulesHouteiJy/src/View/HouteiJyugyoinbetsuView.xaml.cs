@@ -67,7 +67,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiJyugyoinbetsu.View
         private void HelpCommand_Executed(object sender, ExecutedRoutedEventArgs e)
         {
             //ヘルプファイル表示
-            HelpManager.Instance.ShowHelp(HelpTopicID.法定_内訳確認_従業員別);
+            HelpManager.Instance.ShowHelp(HelpTopicID.法定調書合計表_内訳確認_従業員別);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_法定調書合計表_内訳確認_従業員別);
         }
 
