@@ -1,6 +1,7 @@
 using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
+using Obtato.Kyuyo.Nencho.Modules.HaigushaKojo.KazeigakuTenkiDailog;
 using Obtato.Kyuyo.Nencho.Modules.KihaishoKojo.KihaishoKojoView;
 
 namespace Obtato.Kyuyo.Nencho.Modules.KihaishoKojo
@@ -26,6 +27,11 @@ namespace Obtato.Kyuyo.Nencho.Modules.KihaishoKojo
             _container.RegisterType<IKihaishoKojoView, KihaishoKojoView.KihaishoKojoView>(new ContainerControlledLifetimeManager());
 
             _regionManager.Regions["ShinkokushoReportRegion"].Add(_container.Resolve<IKihaishoKojoView>());
+
+            // The taxable-pay transfer dialog (part 029) answers the declaration toolbar's button
+            // shown on this form; its presenter is resolved once so that it listens.
+            _container.RegisterType<KazeigakuTenkiDialogPresenter, KazeigakuTenkiDialogPresenter>(new ContainerControlledLifetimeManager());
+            _container.Resolve<KazeigakuTenkiDialogPresenter>();
         }
     }
 }

@@ -154,7 +154,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HaigushaKojo.KazeigakuTenkiDailog
 
             var master = this._localContainer.Resolve<CommonMasterModel>();
             // The dialog opens with the period that is currently saved in the master, not the view
-            // model's default of 支給月.
+            // model's default (一月から十二月).
             this._viewModel.Term = master.PaymentRule.集計範囲;
 
             // View生成
@@ -211,7 +211,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HaigushaKojo.KazeigakuTenkiDailog
 
             gridColumnViewModel.DoShowFuyoStatusColunn = false;
             gridColumnViewModel.DoShowHokenryoKojoStatusColumn = false;
-            gridColumnViewModel.DoShowHaigushaKojoStatusColumn = false;
+            gridColumnViewModel.DoShowKihaishoKojoStatusColumn = false;
             gridColumnViewModel.DoShowJutakuLoanStatusColumn = false;
 
             gridColumnViewModel.DoShowTaxCalculationColumn = false;
@@ -276,8 +276,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.HaigushaKojo.KazeigakuTenkiDailog
                         {
                             // 課税支給額を更新し、保存する
                             var master = this._localContainer.Resolve<CommonMasterModel>();
-                            HaigushaKojoShinkokushoModel haigushakojoshinkokusho = null;
-                            haigushakojoshinkokusho = new HaigushaKojoShinkokushoModel(employee, master);
+                            KihaishoKojoShinkokushoModel haigushakojoshinkokusho = null;
+                            haigushakojoshinkokusho = new KihaishoKojoShinkokushoModel(employee, master);
                             haigushakojoshinkokusho.Load();
 
                             // Only declarations that report a change from 課税支給額転記 are counted,
@@ -291,7 +291,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HaigushaKojo.KazeigakuTenkiDailog
                                 LabelFilterModelCollection labelFilterModelCollection = null;
                                 labelFilterModelCollection = this._localContainer
                                     .Resolve<LabelFilterModelCollection>();
-                                labelFilterModelCollection.SetLabelSL102(haigushakojoshinkokusho.EmployeeModel, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.LabelFilter1);
+                                labelFilterModelCollection.SetLabelSL102(haigushakojoshinkokusho.EmployeeModel, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.HaigushaKojo);
                                 labelFilterModelCollection.SetLabelSL108(haigushakojoshinkokusho.EmployeeModel);
                                 labelFilterModelCollection.SetLabelSL115(haigushakojoshinkokusho.EmployeeModel);
                                 labelFilterModelCollection.SetLabelSL116(haigushakojoshinkokusho.EmployeeModel);
@@ -394,7 +394,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HaigushaKojo.KazeigakuTenkiDailog
             if (更新件数 > 0)
             {
                 //データの更新が行われたので更新イベントを発生させる
-                this._eventAggregator.GetEvent<DataModifiedEvent>().Publish(new DataModifiedEventArgs("KazeigakuTnekiTargetView", DataKind.給与支給情報));
+                this._eventAggregator.GetEvent<DataModifiedEvent>().Publish(new DataModifiedEventArgs("KazeigakuTnekiTargetView", DataKind.NenchoInfo));
             }
 
             this._view.DialogResult = true;

@@ -5,10 +5,7 @@ using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using Obtato.CommonApp.Print.Xps;
 using Obtato.Kyuyo.Nencho.BizService.Models;
-using Obtato.Kyuyo.Nencho.BizService.Prints;
-using Obtato.Kyuyo.Nencho.BizService.PresentationCommon.Prints;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls;
-using Obtato.Kyuyo.Nencho.Utility;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;
 using Microsoft.Practices.Unity;
 

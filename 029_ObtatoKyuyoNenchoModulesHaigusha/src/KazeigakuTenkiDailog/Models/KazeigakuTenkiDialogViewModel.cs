@@ -18,7 +18,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HaigushaKojo.KazeigakuTenkiDailog.Models
         /// 年税額算出対象期間設定
         /// </summary>
         private CommonMasterContainerData.SalaryPaymentRule.集計範囲区分 term
-           = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.支給月;
+           = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.一月から十二月;
 
         /// <summary>
         /// コンストラクタ

@@ -1,13 +1,9 @@
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;
-using Obtato.Kyuyo.Nencho.BizService.PresentationCommon.Prints;
-using Obtato.Kyuyo.Nencho.BizService.PresentationCommon.TypeEditors;
-using Obtato.Kyuyo.Nencho.Utility;
 using Obtato.Kyuyo.DataContract;
 using LifeInsuranceDeductInfoData = Obtato.Kyuyo.DataContract.HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData;
 using Obtato.Kyuyo.Nencho.BizService;
-using Obtato.Kyuyo.Nencho.BizService.Multiples;
 using Obtato.Kyuyo.Common;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Composite.Events;
@@ -82,7 +78,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HokenryoKojo.HokenryoKojoView.Models
 				// Cleared after a changed save so the earlier summary is not kept alongside the
 				// new values.
 				this.EmployeeModel.NenchoSummaryData = null;
-				this.SetLabelSL102(LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.HokenryoKojoSinkokusho);
+				this.SetLabelSL102(LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.HokenryoKojo);
 				this.SetLabelSL108();
 
 				OperationLogger.WriteFrequencyOfUseLog(OperationLogger.DISPID_保険料控除申告書_保存);
@@ -90,7 +86,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HokenryoKojo.HokenryoKojoView.Models
 
 			if (this.fusenModel != null)
 			{
-				UpdateFusenModel(this.fusenModel, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.HokenryoKojoSinkokusho);
+				UpdateFusenModel(this.fusenModel, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.HokenryoKojo);
 			}
 			IsDirty = false;
 		}
@@ -108,7 +104,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HokenryoKojo.HokenryoKojoView.Models
 			bool isShowFusen = this.FusenModel == null ? true : base.FusenModel.IsShowFusen;
 			this.FusenModel = new FusenModel();
 			FillFusenModel(this.FusenModel, 
-				LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.HokenryoKojoSinkokusho);
+				LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.HokenryoKojo);
 			this.FusenModel.IsShowFusen = isShowFusen;
 		}
 
