@@ -11,7 +11,16 @@ public static partial class CommonMasterContainerAdapter
 {
 	private static CommonMasterContainerData Common
 	{
-		get { return EngineStore.Get<CommonMasterContainerData>(""); }
+		get
+		{
+			CommonMasterContainerData common = EngineStore.Get<CommonMasterContainerData>("");
+			// The engine's company record always holds the corporate number, empty until one is entered.
+			if (common.CompanyMyNumberInfo == null)
+			{
+				common.CompanyMyNumberInfo = new CommonMasterContainerData.CompanyMyNumberInfoType { 法人番号 = string.Empty };
+			}
+			return common;
+		}
 	}
 
 	private static CommonMasterContainerData GetCommonMasterContainerDataInternal()

@@ -66,7 +66,8 @@ public static partial class ShinkokushoEmployeeInfoContainerAdapter
 		return EngineStore.ForEmployee(lEmpId, () => new ShinkokushoEmployeeInfoContainerData
 		{
 			ID = lEmpId,
-			EmployeeShinokushoBaseInfo = new ShinkokushoEmployeeInfoContainerData.EmployeeShinkokushoBasicInfoData()
+			// The engine's text fields are empty, not missing, until entered.
+			EmployeeShinokushoBaseInfo = new ShinkokushoEmployeeInfoContainerData.EmployeeShinkokushoBasicInfoData { Address = string.Empty, ZipCode = string.Empty }
 		});
 	}
 }

@@ -147,7 +147,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Fuyokojo.FuyokojoView
         /// </summary>
         protected override void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.扶養控除等申告書);
+            HelpManager.Instance.ShowHelp(HelpTopicID.扶養控除申告書);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_扶養控除等申告書);
         }
 

@@ -14,7 +14,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Fuyokojo.Utilities
         /// </summary>
         public void ShowPrintViewHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.扶養控除等申告書印刷);
+            HelpManager.Instance.ShowHelp(HelpTopicID.扶養控除等申告書印刷画面);
             // 操作ログ出力
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_扶養控除申告書_会社従業員情報印刷画面);
         }

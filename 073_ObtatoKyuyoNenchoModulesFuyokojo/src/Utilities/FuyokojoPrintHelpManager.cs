@@ -15,7 +15,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Fuyokojo.Utilities
         {
             // The help topic is shared with the company-and-employee print; only the logged screen
             // ID differs.
-            HelpManager.Instance.ShowHelp(HelpTopicID.扶養控除等申告書印刷);
+            HelpManager.Instance.ShowHelp(HelpTopicID.扶養控除等申告書印刷画面);
             // 操作ログ出力
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_扶養控除等申告書印刷画面);
         }

@@ -7,8 +7,9 @@ using Obtato.Kyuyo.Nencho.BizService;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.FuyoKojoShinkokushoContainerData;
+using static Obtato.Kyuyo.DataContract.FuyoKojoShinkokushoContainerData;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;
+using BizLogics = Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 
 namespace Obtato.Kyuyo.Nencho.Modules.Fuyokojo.FuyokojoView.Models
 {
@@ -101,7 +102,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Fuyokojo.FuyokojoView.Models
             bool isShowFusen = (FusenModel==null || FusenModel.IsShowFusen);
             this.FusenModel = new FusenModel();
             // Sticky notes are filtered to those attached to the dependant-deduction destination.
-            this.FillFusenModel(this.FusenModel, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.扶養控除);
+            this.FillFusenModel(this.FusenModel, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.FuyoKojo);
             this.FusenModel.IsShowFusen = isShowFusen;
 
             // The header, the retirement-allowance relatives and the local-tax widow/single-parent
@@ -152,7 +153,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Fuyokojo.FuyokojoView.Models
 
             // The displayed year is the Japanese-calendar year of 1 January of the supported
             // adjustment year.
-            BizLogics.JapaneseCalendarBindHelper bindHelper = new BizLogics.JapaneseCalendarBindHelper(new DateTime(ModuleInfo.対応年調年度, 1, 1));
+            BizLogics.JapaneseCalendarBindHelper bindHelper = new BizLogics.JapaneseCalendarBindHelper(new DateTime((int)ModuleInfo.対応年調年度, 1, 1));
             this.BindData.年度 = bindHelper.年;
 
             // 給与支払者の名称
@@ -769,7 +770,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Fuyokojo.FuyokojoView.Models
             // employee is set.
             if (this.fusenModel != null)
             {
-                this.UpdateFusenModel(this.fusenModel, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.扶養控除);
+                this.UpdateFusenModel(this.fusenModel, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.FuyoKojo);
             }
 
             this.IsDirty = false;
