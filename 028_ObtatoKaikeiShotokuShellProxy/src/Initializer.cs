@@ -13,6 +13,7 @@ using Obtato.Kaikei.Shotoku.Contract.ServiceContract;
 using Obtato.Kaikei.Shotoku.Models.BizAdapter;
 using Obtato.Kaikei.Shotoku.Models.BizService;
 using Obtato.Kaikei.Shotoku.ProcessActivator;
+using ServiceUtil = Obtato.Kaikei.Shotoku.Models.BizService.ServiceUtil;
 
 namespace Obtato.Kaikei.Shotoku.ShellProxy
 {
@@ -50,7 +51,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 		internal string ProcessName = "Obtato.Kaikei.ProcessHost.exe";
 		private object _lockObj = new object();
 		/// <summary>
-		/// Placeholder so _proc is never null. Its State is Done, so State reports BizServiceClosed
+		/// Placeholder so _proc is never null. Its State is Exited, so State reports BizServiceClosed
 		/// or BizServiceOpened until a real shell starts.
 		/// </summary>
 		private IProcess _proc = new NullProcess();
@@ -76,7 +77,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 			}
 			public ProcessState State
 			{
-				get { return ProcessState.Done; }
+				get { return ProcessState.Exited; }
 			}
 			public bool WaitFor(ProcessState state, int millisecondsTimeout)
 			{
@@ -96,14 +97,14 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 		}
 
 		/// <summary>
-		/// While the process is Done the answer depends only on _bsf; otherwise only on
+		/// While the process is Exited the answer depends only on _bsf; otherwise only on
 		/// _shellRebooting.
 		/// </summary>
 		internal ServiceState State
 		{
 			get
 			{
-				if (_proc.State == ProcessState.Done)
+				if (_proc.State == ProcessState.Exited)
 				{
 					if (_bsf == null)
 					{
@@ -141,18 +142,18 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 				{
 					return _proc.State;
 				}
-				return ProcessState.Stopped;
+				return ProcessState.NotStarted;
 			}
 		}
 		/// <summary>
-		/// True only while the process is neither Done nor Stopped.
+		/// True only while the process is neither Exited nor NotStarted.
 		/// </summary>
 		internal bool IsProcessExist
 		{
 			get
 			{
-				return (processState != ProcessState.Done &&
-						processState != ProcessState.Stopped);
+				return (processState != ProcessState.Exited &&
+						processState != ProcessState.NotStarted);
 
 			}
 		}
@@ -312,7 +313,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 						if (State == ServiceState.BizServiceOpened)
 						{
 							this._proc = StartShellProcessCore();
-							proc.WaitFor(ProcessState.Done, -1);
+							proc.WaitFor(ProcessState.Exited, -1);
 						}
 					}
 					finally
@@ -332,7 +333,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 		}
 
 		/// <summary>
-		/// Blocks without timeout until the shell reports Processing. On any failure the client is
+		/// Blocks without timeout until the shell reports Ready. On any failure the client is
 		/// disposed and the exception goes to the caller.
 		/// </summary>
 		private IProcess StartShellProcessCore()
@@ -344,7 +345,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 				proc.Exited += this.ShellProcessExited;
 				proc.Start();
 				log.Debug("process started");
-				proc.WaitFor(ProcessState.Processing, -1);
+				proc.WaitFor(ProcessState.Ready, -1);
 				log.Debug("process ready: service started");
 				return proc;
 			}
@@ -367,7 +368,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 		}
 
 		/// <summary>
-		/// Waits for the shell to reach Done under the lock, then disposes on the UI context. The
+		/// Waits for the shell to reach Exited under the lock, then disposes on the UI context. The
 		/// fields are nulled in finally so State becomes BizServiceClosed even if disposal throws.
 		/// </summary>
 		private void CloseBizService(Action onCompleted)
@@ -378,7 +379,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 				{
 					lock (_lockObj)
 					{
-						_proc.WaitFor(ProcessState.Done, -1);
+						_proc.WaitFor(ProcessState.Exited, -1);
 					}
 					_ctx.Send((state) =>
 					{
@@ -437,7 +438,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 
 		/// <summary>
 		/// Other modules are told to shut down in finally, even when stopping the shell throws. If
-		/// the shell is already Done, only the database-closed notice is sent.
+		/// the shell is already Exited, only the database-closed notice is sent.
 		/// </summary>
 		internal void ShutdownShell(int code, Action onCompleted)
 		{
@@ -450,10 +451,10 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 						lock (this._lockObj)
 						{
 							var proc = this._proc;
-							if (proc.State != ProcessState.Done)
+							if (proc.State != ProcessState.Exited)
 							{
 								proc.Shutdown(code);
-								proc.WaitFor(ProcessState.Done, -1);
+								proc.WaitFor(ProcessState.Exited, -1);
 							}
 							else
 							{

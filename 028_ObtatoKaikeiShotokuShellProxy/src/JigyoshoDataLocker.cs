@@ -95,7 +95,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
             // raise it again.
             if (!_inKurikoshi)
                 OnBegin();
-            if (batchType == BatchType.OnKurikoshi)
+            if (batchType == BatchType.CarryOver)
             {
                 _inKurikoshi = true;
                 log.Debug("繰越処理開始");
@@ -110,7 +110,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
             // The service is reloaded at the end of every batch, even while kurikoshi continues.
             _initializer.ReloadBizService();
 
-            if (batchType == BatchType.AfterKurikoshi)
+            if (batchType == BatchType.CarryOver)
             {
                 _inKurikoshi = false;
                 log.Debug("繰越処理終了");

@@ -3,10 +3,8 @@ using System.Threading;
 using System.ServiceModel;
 using System.ComponentModel;
 using System.ComponentModel.Composition;
-using Obtato.Kaikei.Contract.ProcessActivation;
 using Obtato.Kaikei.Shotoku.Contract;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter.MtJigyosho;
 using Obtato.Kaikei.Shotoku.Models.BizService;
 using Obtato.Kaikei.Shotoku.ProcessActivator;
 using logs = Obtato.Kaikei.Logger;
@@ -671,7 +669,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
                         // endpoint accepts connections.
                         this.OpenService(true);
                         // A module that is closing is not reparented or shown.
-                        if (this.CallService("GetState", svc => svc.GetState()) != ShellState.Closing)
+                        if (this.CallService("GetState", svc => svc.GetState()) != ShellState.Exiting)
                         {
                             log.Debug("call module");
                             // The owner window is set before the module is shown, so it appears
@@ -757,7 +755,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
                     var state = this.CallService("GetState", svc => svc.GetState());
                     // Only a module that has a form created or is shown is asked to close.
                     if ((state == ShellState.Show) ||
-                        (state == ShellState.FormCreated))
+                        (state == ShellState.Hide))
                     {
                         this.CallService("ForceClose", svc => svc.ForceClose());
                     }

@@ -1,5 +1,6 @@
 using Obtato.Kaikei.Shotoku.Contract;
 using Obtato.Kaikei.Shotoku.Models.BizAdapter;
+using Obtato.Kaikei.Shotoku.Utilities;
 
 namespace Obtato.Kaikei.Shotoku.ShellProxy
 {

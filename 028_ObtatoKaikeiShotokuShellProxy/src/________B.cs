@@ -6,7 +6,7 @@ using Obtato.Kaikei.Plugin.Contract;
 namespace Obtato.Kaikei.Shotoku.ShellProxy
 {
 	/// <summary>
-	/// Shared factory whose windows boot the shell on BOOT_MODULE.Shototen.
+	/// Shared factory whose windows boot the shell on BOOT_MODULE.KAKUTEI_B.
 	/// </summary>
 	[Export(typeof(IFrameWindowFactory))]
 	[ExportMetadata("Type", typeof(所得税確定申告書B))]
@@ -14,7 +14,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 	public class 所得税確定申告書B : ShellFactory
 	{
 		public 所得税確定申告書B()
-			: base(BOOT_MODULE.Shototen)
+			: base(BOOT_MODULE.KAKUTEI_B)
 		{ }
 	}
 }

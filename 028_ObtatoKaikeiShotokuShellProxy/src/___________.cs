@@ -6,7 +6,7 @@ using Obtato.Kaikei.Plugin.Contract;
 namespace Obtato.Kaikei.Shotoku.ShellProxy
 {
 	/// <summary>
-	/// Shared factory whose windows boot the shell on BOOT_MODULE.Uchiwakesho_Fudosan.
+	/// Shared factory whose windows boot the shell on BOOT_MODULE.W_FUDOSAN.
 	/// </summary>
 	[Export(typeof(IFrameWindowFactory))]
 	[ExportMetadata("Type", typeof(収支内訳書不動産所得用))]
@@ -14,7 +14,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 	public class 収支内訳書不動産所得用 : ShellFactory
 	{
 		public 収支内訳書不動産所得用()
-			: base(BOOT_MODULE.Uchiwakesho_Fudosan)
+			: base(BOOT_MODULE.W_FUDOSAN)
 		{ }
 	}
 }

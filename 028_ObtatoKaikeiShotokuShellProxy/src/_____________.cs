@@ -6,7 +6,7 @@ using Obtato.Kaikei.Plugin.Contract;
 namespace Obtato.Kaikei.Shotoku.ShellProxy
 {
 	/// <summary>
-	/// Shared factory whose windows boot the shell on BOOT_MODULE.Aoshin_Fudosan.
+	/// Shared factory whose windows boot the shell on BOOT_MODULE.B_FUDOSAN.
 	/// </summary>
 	[Export(typeof(IFrameWindowFactory))]
 	[ExportMetadata("Type", typeof(青色申告決算書不動産所得用))]
@@ -14,7 +14,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
 	public class 青色申告決算書不動産所得用 : ShellFactory
 	{
 		public 青色申告決算書不動産所得用()
-			: base(BOOT_MODULE.Aoshin_Fudosan)
+			: base(BOOT_MODULE.B_FUDOSAN)
 		{ }
 	}
 }
