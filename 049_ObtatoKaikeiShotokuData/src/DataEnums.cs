@@ -22,6 +22,10 @@ namespace Obtato.Kaikei.Shotoku.Data
     {
         指定なし = 0,
         調整あり = 1,
+        // The kinds the income-tax models (part 068) tell apart.
+        同居特別障害者 = 2,
+        特別障害配偶者 = 3,
+        国外に居住し留学ビザ等を得た配偶者 = 4,
     }
 
     /// <summary>生命保険料の区分</summary>
@@ -78,6 +82,10 @@ namespace Obtato.Kaikei.Shotoku.Data
     {
         指定なし = 0,
         なし = 指定なし,
+        // The kinds the income-tax models (part 068) tell apart.
+        事業 = 1,
+        勤労 = 2,
+        障害者 = 3,
     }
 
     /// <summary>外国税額控除等の種別</summary>

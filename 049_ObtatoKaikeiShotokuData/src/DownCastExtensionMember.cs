@@ -757,6 +757,12 @@ namespace Obtato.Kaikei.Shotoku.Data
             // Null unless target is 申告書BPage2所得内訳_V3_0 or a subclass of it.
             return DownCastUtil.As<申告書BPage2所得内訳_V3_0>(target);
         }
+
+        [DebuggerStepThrough]
+        public static 申告書BPage2所得内訳_V9 AsV90(this 申告書BPage2所得内訳 target)
+        {
+            return DownCastUtil.As<申告書BPage2所得内訳_V9>(target);
+        }
     }
 
     /// <summary>
@@ -793,6 +799,18 @@ namespace Obtato.Kaikei.Shotoku.Data
             // A mismatch or a null target yields null.
             return DownCastUtil.As<申告書BPage2雑所得等_V2_0>(target);
         }
+
+        [DebuggerStepThrough]
+        public static 申告書BPage2譲渡一時所得_V9 AsV90(this 申告書BPage2雑所得等 target)
+        {
+            return DownCastUtil.As<申告書BPage2譲渡一時所得_V9>(target);
+        }
+
+        [DebuggerStepThrough]
+        public static 申告書BPage2譲渡一時所得_V11 AsV110(this 申告書BPage2雑所得等 target)
+        {
+            return DownCastUtil.As<申告書BPage2譲渡一時所得_V11>(target);
+        }
     }
 
     /// <summary>
@@ -810,6 +828,24 @@ namespace Obtato.Kaikei.Shotoku.Data
         {
             // The runtime type alone decides; no fields are filled in or converted.
             return DownCastUtil.As<申告書BPage2扶養控除_V2_0>(target);
+        }
+
+        [DebuggerStepThrough]
+        public static 申告書BPage2扶養親族_V9 AsV90(this 申告書BPage2扶養控除 target)
+        {
+            return DownCastUtil.As<申告書BPage2扶養親族_V9>(target);
+        }
+
+        [DebuggerStepThrough]
+        public static 申告書BPage2扶養親族_V12 AsV120(this 申告書BPage2扶養控除 target)
+        {
+            return DownCastUtil.As<申告書BPage2扶養親族_V12>(target);
+        }
+
+        [DebuggerStepThrough]
+        public static 申告書BPage2扶養親族_V13 AsV130(this 申告書BPage2扶養控除 target)
+        {
+            return DownCastUtil.As<申告書BPage2扶養親族_V13>(target);
         }
     }
 
@@ -1401,6 +1437,17 @@ namespace Obtato.Kaikei.Shotoku.Data
         {
             // Gives the same object on success, so edits through the result change target.
             return DownCastUtil.As<申告書BFuhyoPage1本年分の損益通算前の分離課税配当所得金額等_V2_0>(target);
+        }
+    }
+    /// <summary>
+    /// 申告書BPage2社会保険料控除の版の変換
+    /// </summary>
+    public static class 申告書BPage2社会保険料控除DownCastExtension
+    {
+        [DebuggerStepThrough]
+        public static 申告書BPage2社会保険料控除_V9 AsV90(this 申告書BPage2社会保険料控除 target)
+        {
+            return DownCastUtil.As<申告書BPage2社会保険料控除_V9>(target);
         }
     }
 }

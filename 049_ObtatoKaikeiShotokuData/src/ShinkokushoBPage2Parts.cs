@@ -28,7 +28,7 @@ namespace Obtato.Kaikei.Shotoku.Data
     [System.Runtime.Serialization.KnownType(typeof(申告書BPage2_V11))]
     [System.Runtime.Serialization.KnownType(typeof(申告書BPage2_V12))]
     [System.Runtime.Serialization.KnownType(typeof(申告書BPage2_V13))]
-    public class 申告書BPage2_V2_0 : 申告書BPage2, System.ComponentModel.INotifyPropertyChanged
+    public partial class 申告書BPage2_V2_0 : 申告書BPage2, System.ComponentModel.INotifyPropertyChanged
     {
         private System.Collections.ObjectModel.ObservableCollection<申告書BPage2扶養控除_V2_0> 扶養控除_V2Field;
         private System.Collections.ObjectModel.ObservableCollection<申告書BPage2住民税_16歳未満の扶養親族> 住民税_16歳未満の扶養親族Field;
@@ -92,6 +92,9 @@ namespace Obtato.Kaikei.Shotoku.Data
         public override void CreatePage()
         {
             this.所得内訳リスト作成();
+            // One separate-taxation mark per income breakdown row (the return's models clear and set
+            // them row by row).
+            申告書B.CreateList<申告書BPage2所得内訳_申告分離課税に該当する>(this.所得内訳_申告分離課税に該当する, this.所得内訳.Count);
             申告書B.CreateList<申告書BPage2事業専従者_V2_0, 申告書BPage2事業専従者>(this.事業専従者, 事業専従者に関する事項_項目数);
             this.雑所得等リスト作成();
             this.社会保険料控除リスト作成();
@@ -221,7 +224,7 @@ namespace Obtato.Kaikei.Shotoku.Data
     [System.Runtime.Serialization.KnownType(typeof(申告書BPage2_V11))]
     [System.Runtime.Serialization.KnownType(typeof(申告書BPage2_V12))]
     [System.Runtime.Serialization.KnownType(typeof(申告書BPage2_V13))]
-    public class 申告書BPage2_V6_0 : 申告書BPage2_V5_0, System.ComponentModel.INotifyPropertyChanged
+    public partial class 申告書BPage2_V6_0 : 申告書BPage2_V5_0, System.ComponentModel.INotifyPropertyChanged
     {
         private 個人番号Type 配偶者控除_個人番号_eTax用Field;
         private System.Collections.ObjectModel.ObservableCollection<申告書BPage2事業専従者_V2_0> 事業専従者_V2Field;
@@ -472,6 +475,7 @@ namespace Obtato.Kaikei.Shotoku.Data
         private string 場所Field;
         private decimal? 収入金額Field;
         private decimal? 必要経費Field;
+        private decimal? 差引金額Field;
 
         public 申告書BPage2雑所得等()
         {
@@ -508,6 +512,14 @@ namespace Obtato.Kaikei.Shotoku.Data
         {
             get { return this.必要経費Field; }
             set { if (!object.Equals(this.必要経費Field, value)) { this.必要経費Field = value; this.OnPropertyChanged("必要経費"); } }
+        }
+
+        [System.Xml.Serialization.XmlElement(IsNullable = true, Order = 4)]
+        [System.Runtime.Serialization.DataMember]
+        public decimal? 差引金額
+        {
+            get { return this.差引金額Field; }
+            set { if (!object.Equals(this.差引金額Field, value)) { this.差引金額Field = value; this.OnPropertyChanged("差引金額"); } }
         }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;

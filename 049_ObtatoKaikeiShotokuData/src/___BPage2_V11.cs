@@ -12,7 +12,7 @@ namespace Obtato.Kaikei.Shotoku.Data
 	[DataContractAttribute(Name="申告書BPage2_V11")]
 	[KnownType(typeof(申告書BPage2_V12))]
 	[KnownType(typeof(申告書BPage2_V13))]
-	public class 申告書BPage2_V11 : 申告書BPage2_V10
+	public partial class 申告書BPage2_V11 : 申告書BPage2_V10
 	{
         #region Static members
         /// <summary>

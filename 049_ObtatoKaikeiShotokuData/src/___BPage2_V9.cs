@@ -17,7 +17,7 @@ namespace Obtato.Kaikei.Shotoku.Data
     [KnownType(typeof(申告書BPage2_V13))]
     [XmlRoot(IsNullable = true)]
     [DataContract]
-    public class 申告書BPage2_V9 : 申告書BPage2_V7_0
+    public partial class 申告書BPage2_V9 : 申告書BPage2_V7_0
     {
         /// <summary>
         /// 譲渡一時所得の件数

@@ -3,7 +3,7 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-using Obtato.Kaikei.Shotoku.Data.申告設定;
+using static Obtato.Kaikei.Shotoku.Data.申告設定;
 using Obtato.Kaikei.Shotoku.Library;
 
 namespace Obtato.Kaikei.Shotoku.Models {

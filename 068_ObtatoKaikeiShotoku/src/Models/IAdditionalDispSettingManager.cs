@@ -1,4 +1,4 @@
-using Obtato.Kaikei.Shotoku.Data.申告設定;
+using static Obtato.Kaikei.Shotoku.Data.申告設定;
 
 namespace Obtato.Kaikei.Shotoku.Models
 {

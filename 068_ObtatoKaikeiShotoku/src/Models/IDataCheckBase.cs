@@ -1,4 +1,3 @@
-using Obtato.Kaikei.Shotoku.ModelCommon;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using Obtato.Kaikei.Shotoku.Data.Misc;
 using System;
 using System.ComponentModel;
 

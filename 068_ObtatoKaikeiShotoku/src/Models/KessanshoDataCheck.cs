@@ -20,7 +20,7 @@ namespace Obtato.Kaikei.Shotoku.Models
         /// </summary>
         public override bool 控除額チェック失敗か
         {
-            get { return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.青色控除額No9); }
+            get { return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.A009); }
         }
 
         /// <summary>
@@ -49,9 +49,9 @@ namespace Obtato.Kaikei.Shotoku.Models
             var report = (青色申告決算書_農業所得用)data;
 
             //お知らせリンクをクリア
-            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo1, BOOT_MODULE.青色決算書_農業);
-            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo2, BOOT_MODULE.青色決算書_農業);
-            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo3, BOOT_MODULE.青色決算書_農業);
+            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.B202, BOOT_MODULE.青色決算書_農業);
+            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.B203, BOOT_MODULE.青色決算書_農業);
+            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.B204, BOOT_MODULE.青色決算書_農業);
 
             //2ページ目
             _2ページ目データチェック(report);
@@ -289,13 +289,13 @@ namespace Obtato.Kaikei.Shotoku.Models
                     link.Add(item);
                     // This message ID is shared with the real estate check; the link records which
                     // form raised it.
-                    Set(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo3, link);
+                    Set(お知らせメッセージ一覧, お知らせメッセージID.B204, link);
                 }
                 else
                 {
                     // With no negative balance the message is removed outright, not just its link,
                     // so the notice disappears once the balances are corrected.
-                    Remove(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo3);
+                    Remove(お知らせメッセージ一覧, お知らせメッセージID.B204);
                 }
             }
             catch (Exception)
@@ -352,11 +352,11 @@ namespace Obtato.Kaikei.Shotoku.Models
                 // the flag and the print check both branch on IsFudosanKengyo the same way.
                 if (Container.JigyoshoAdp.IsFudosanKengyo)
                 {
-                    return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.青色控除額_不動産_兼業_No10);
+                    return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.A010);
                 }
                 else
                 {
-                    return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.青色控除額No9);
+                    return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.A009);
                 }
             }
         }
@@ -385,9 +385,9 @@ namespace Obtato.Kaikei.Shotoku.Models
             var report = (青色申告決算書_不動産所得用)data;
 
             //お知らせリンクをクリア
-            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo1, BOOT_MODULE.青色決算書_不動産);
-            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo2, BOOT_MODULE.青色決算書_不動産);
-            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo3, BOOT_MODULE.青色決算書_不動産);
+            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.B202, BOOT_MODULE.青色決算書_不動産);
+            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.B203, BOOT_MODULE.青色決算書_不動産);
+            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.B204, BOOT_MODULE.青色決算書_不動産);
 
             //2ページ目
             _2ページ目データチェック(report);
@@ -582,11 +582,11 @@ namespace Obtato.Kaikei.Shotoku.Models
                     item.page = ERR_PAGE.青色決算書_資産負債及び専従者給与;
                     item.name = Resources.発生場所_決算書4_貸借対照表;
                     link.Add(item);
-                    Set(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo3, link);
+                    Set(お知らせメッセージ一覧, お知らせメッセージID.B204, link);
                 }
                 else
                 {
-                    Remove(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo3);
+                    Remove(お知らせメッセージ一覧, お知らせメッセージID.B204);
                 }
             }
             catch (Exception)
@@ -642,7 +642,7 @@ namespace Obtato.Kaikei.Shotoku.Models
         /// </summary>
         public override bool 控除額チェック失敗か
         {
-            get { return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.白色控除額No11); }
+            get { return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.A011); }
         }
 
         /// <summary>
@@ -669,8 +669,8 @@ namespace Obtato.Kaikei.Shotoku.Models
             var report = (収支内訳書_一般用)data;
 
             //お知らせリンクをクリア
-            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo1, BOOT_MODULE.白色申告決算書_一般);
-            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo2, BOOT_MODULE.白色申告決算書_一般);
+            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.B202, BOOT_MODULE.白色申告決算書_一般);
+            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.B203, BOOT_MODULE.白色申告決算書_一般);
 
             //1ページ目
             _1ページ目データチェック(report);
@@ -840,7 +840,7 @@ namespace Obtato.Kaikei.Shotoku.Models
         private void 令和5年分より追加された項目が保存できるかチェック(収支内訳書_一般用 data)
         {
             // Cleared each run so the notice disappears once the condition no longer holds.
-            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo4, BOOT_MODULE.白色申告決算書_一般);
+            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.B205, BOOT_MODULE.白色申告決算書_一般);
 
             var page2 = data.Page2.First();
             // Older page 2 shapes lack the added items and are skipped, so no notice appears for
@@ -861,7 +861,7 @@ namespace Obtato.Kaikei.Shotoku.Models
                     link.Add(item);
                     item.name = Resources.発生場所_決算書2_本年中における特殊事情;
                     link.Add(item);
-                    Set(お知らせメッセージ一覧, お知らせメッセージID.内訳金額のチェックNo4, link);
+                    Set(お知らせメッセージ一覧, お知らせメッセージID.B205, link);
                 }
             }
         }

@@ -1,4 +1,3 @@
-using Obtato.Kaikei.Shotoku.Contract.Data;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel;
@@ -25,12 +24,12 @@ namespace Obtato.Kaikei.Shotoku.Models
         /// <returns></returns>
         private List<お知らせメッセージID> 外部エラーメッセージID一覧_決算書共通 = new List<お知らせメッセージID>()
         {
-            お知らせメッセージID.エラーが検出されました20,
-            お知らせメッセージID.電子申告検証エラーがあります1,
-            お知らせメッセージID.決算書検証エラーがあります2,
-            お知らせメッセージID.決算書集計エラーがあります3,
-            お知らせメッセージID.決算書データチェックエラーがあります5,
-            お知らせメッセージID.帳票作成失敗,
+            お知らせメッセージID.A001,
+            お知らせメッセージID.A002,
+            お知らせメッセージID.A003,
+            お知らせメッセージID.A004,
+            お知らせメッセージID.A005,
+            お知らせメッセージID.A013,
         };
 
         #endregion
@@ -123,7 +122,7 @@ namespace Obtato.Kaikei.Shotoku.Models
             // earlier on other pages stay reported.
             if (!result.メッセージ表示が必要か)
             {
-                this.Remove(お知らせメッセージ一覧,お知らせメッセージID.決算書経理補助エラー,page);
+                this.Remove(お知らせメッセージ一覧,お知らせメッセージID.B202,page);
                 return;
             }
             IList<お知らせメッセージ追加文言ID> extraMessageIds = new List<お知らせメッセージ追加文言ID>();
@@ -131,17 +130,17 @@ namespace Obtato.Kaikei.Shotoku.Models
             // exists, since it relies on that data.
             if (result.減価償却費以外で不一致を検出したか && this.前年度のデータが存在するか)
             {
-                extraMessageIds.Add(お知らせメッセージ追加文言ID.決算書経理補助エラー_廃業年分を入力して更新);
+                extraMessageIds.Add(お知らせメッセージ追加文言ID.B202_01);
             }
             // The "enter closing year and aggregate" wording applies only to depreciation
             // mismatches and only when fixed assets are registered.
             if (result.減価償却費で不一致を検出したか && result.固定資産が登録されているか)
             {
-                extraMessageIds.Add(お知らせメッセージ追加文言ID.決算書経理補助エラー_廃業年分を入力して集計);
+                extraMessageIds.Add(お知らせメッセージ追加文言ID.B202_02);
             }
 
             お知らせリンク links = this.発生場所リンク作成(result.NG発生帳票, result.NG発生ページ, result.NG発生場所名);
-            this.Set(お知らせメッセージ一覧, お知らせメッセージID.決算書経理補助エラー, page, links, extraMessageIds);
+            this.Set(お知らせメッセージ一覧, お知らせメッセージID.B202, page, links, extraMessageIds);
         }
         /// <summary>
         /// お知らせメッセージにより発生箇所を通知するデータチェック用ベースメソッド
@@ -153,11 +152,11 @@ namespace Obtato.Kaikei.Shotoku.Models
             // regardless of page.
             if (!result.メッセージ表示が必要か)
             {
-                this.Remove(お知らせメッセージ一覧, お知らせメッセージID.帳票17メッセージ);
+                this.Remove(お知らせメッセージ一覧, お知らせメッセージID.B203);
                 return;
             }
             お知らせリンク links = this.発生場所リンク作成(result.NG発生帳票, result.NG発生ページ, result.NG発生場所名);
-            this.Set(お知らせメッセージ一覧, お知らせメッセージID.帳票17メッセージ, links);
+            this.Set(お知らせメッセージ一覧, お知らせメッセージID.B203, links);
         }
 
         /// <summary>
@@ -206,11 +205,11 @@ namespace Obtato.Kaikei.Shotoku.Models
         /// <summary>
         /// 減価償却チェック失敗時 ?
         /// </summary>
-        public virtual bool 減価償却チェック失敗か { get { return this.お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.帳票17メッセージ) && (this.お知らせメッセージ一覧[お知らせメッセージID.帳票17メッセージ].エラー画面 & お知らせ項目.帳票名Toエラー帳票ID(帳票名)) != BOOT_MODULE.何も起動しない; } }
+        public virtual bool 減価償却チェック失敗か { get { return this.お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.B203) && (this.お知らせメッセージ一覧[お知らせメッセージID.B203].エラー画面 & お知らせ項目.帳票名Toエラー帳票ID(帳票名)) != BOOT_MODULE.何も起動しない; } }
         /// <summary>
         /// 普通償却チェック失敗時 ?
         /// </summary>
-        public virtual bool 普通償却チェック失敗か { get { return this.お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.残金額不同2) && (this.お知らせメッセージ一覧[お知らせメッセージID.残金額不同2].エラー画面 & お知らせ項目.帳票名Toエラー帳票ID(帳票名)) != BOOT_MODULE.何も起動しない; } }
+        public virtual bool 普通償却チェック失敗か { get { return this.お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.B201) && (this.お知らせメッセージ一覧[お知らせメッセージID.B201].エラー画面 & お知らせ項目.帳票名Toエラー帳票ID(帳票名)) != BOOT_MODULE.何も起動しない; } }
         /// <summary>
         /// 外部エラーが存在するか？
         /// </summary>
@@ -273,39 +272,39 @@ namespace Obtato.Kaikei.Shotoku.Models
         /// </summary>
         protected List<お知らせメッセージID> 外部エラーメッセージID一覧_白一 = new List<お知らせメッセージID>()
         {
-            お知らせメッセージID.エラーが検出されました20,
-            お知らせメッセージID.電子申告検証エラーがあります1,
-            お知らせメッセージID.決算書検証エラーがあります2,
-            お知らせメッセージID.決算書集計エラーがあります3,
-            お知らせメッセージID.決算書データチェックエラーがあります5,
-            お知らせメッセージID.決算書_消費税帳票上の仮受金額と本体行の差額が税率毎に発生,
-            お知らせメッセージID.帳票25メッセージ,
-            お知らせメッセージID.帳票作成失敗,
+            お知らせメッセージID.A001,
+            お知らせメッセージID.A002,
+            お知らせメッセージID.A003,
+            お知らせメッセージID.A004,
+            お知らせメッセージID.A005,
+            お知らせメッセージID.A007,
+            お知らせメッセージID.A008,
+            お知らせメッセージID.A013,
         };
         /// <summary>
         /// 白色不動産兼業外部エラーメッセージID一覧
         /// </summary>
         protected List<お知らせメッセージID> 外部エラーメッセージID一覧_白不 = new List<お知らせメッセージID>()
         {
-            お知らせメッセージID.エラーが検出されました20,
-            お知らせメッセージID.電子申告検証エラーがあります1,
-            お知らせメッセージID.決算書検証エラーがあります2,
-            お知らせメッセージID.決算書集計エラーがあります3,
-            お知らせメッセージID.決算書データチェックエラーがあります5,
-            お知らせメッセージID.左記8以外の異常値が見つかりました,
-            お知らせメッセージID.帳票作成失敗,
+            お知らせメッセージID.A001,
+            お知らせメッセージID.A002,
+            お知らせメッセージID.A003,
+            お知らせメッセージID.A004,
+            お知らせメッセージID.A005,
+            お知らせメッセージID.A008,
+            お知らせメッセージID.A013,
         };
         /// <summary>
         /// 印刷エラー判定用の外部エラーメッセージID一覧（決算書共通）
         /// </summary>
         private List<お知らせメッセージID> 印刷エラー判定用共通外部エラーメッセージID一覧 = new List<お知らせメッセージID>
         {
-            お知らせメッセージID.エラーが検出されました20,
-            お知らせメッセージID.電子申告検証エラーがあります1,
-            お知らせメッセージID.決算書検証エラーがあります2,
-            お知らせメッセージID.決算書集計エラーがあります3,
-            お知らせメッセージID.決算書データチェックエラーがあります5,
-            お知らせメッセージID.帳票作成失敗,
+            お知らせメッセージID.A001,
+            お知らせメッセージID.A002,
+            お知らせメッセージID.A003,
+            お知らせメッセージID.A004,
+            お知らせメッセージID.A005,
+            お知らせメッセージID.A013,
         };
 
         /// <summary>
@@ -313,12 +312,12 @@ namespace Obtato.Kaikei.Shotoku.Models
         /// </summary>
         protected List<お知らせメッセージID> 印刷エラー判定用青色共通エラーメッセージ一覧 = new List<お知らせメッセージID>
         {
-            お知らせメッセージID.決算書_月別荷物_合計未集計,
-            お知らせメッセージID.残金額不同2,
-            お知らせメッセージID.決算書経理補助エラー,
-            お知らせメッセージID.帳票17メッセージ,
-            お知らせメッセージID.複数申告リンクメッセージ,
-            お知らせメッセージID.入力集計_うち軽減税率対象,
+            お知らせメッセージID.A006,
+            お知らせメッセージID.B201,
+            お知らせメッセージID.B202,
+            お知らせメッセージID.B203,
+            お知らせメッセージID.B204,
+            お知らせメッセージID.C402,
         };
 
         /// <summary>
@@ -326,58 +325,58 @@ namespace Obtato.Kaikei.Shotoku.Models
         /// </summary>
         protected List<お知らせメッセージID> 印刷エラー判定用青色控除額エラーメッセージ一覧 = new List<お知らせメッセージID>
         {
-            お知らせメッセージID.控除額チェック不一致,
+            お知らせメッセージID.A009,
         };
         /// <summary>
         /// 印刷エラー判定用の青色控除額外部エラーメッセージID一覧（不動産用独自）
         /// </summary>
         protected List<お知らせメッセージID> 印刷エラー判定用青色控除額不動産兼業エラーメッセージ一覧 = new List<お知らせメッセージID>
         {
-            お知らせメッセージID.控除額チェックチェック機能不一致,
+            お知らせメッセージID.A010,
         };
         /// <summary>
         /// 印刷エラー判定用の外部エラーメッセージID一覧（白色共通）
         /// </summary>
         protected List<お知らせメッセージID> 印刷エラー判定用白色一般エラーメッセージ一覧 = new List<お知らせメッセージID>
         {
-            お知らせメッセージID.決算書_月別荷物_合計未集計,
-            お知らせメッセージID.残金額不同2,
-            お知らせメッセージID.決算書経理補助エラー,
-            お知らせメッセージID.帳票17メッセージ,
-            お知らせメッセージID.決算書_消費税帳票上の仮受金額と本体行の差額が税率毎に発生,
-            お知らせメッセージID.帳票25メッセージ,
-            お知らせメッセージID.予備,
+            お知らせメッセージID.A006,
+            お知らせメッセージID.B201,
+            お知らせメッセージID.B202,
+            お知らせメッセージID.B203,
+            お知らせメッセージID.A007,
+            お知らせメッセージID.A008,
+            お知らせメッセージID.A007,
         };
         /// <summary>
         /// 印刷エラー判定用の外部エラーメッセージID一覧（白色不動産兼業共通）
         /// </summary>
         protected List<お知らせメッセージID> 印刷エラー判定用白色不動産兼業エラーメッセージ一覧 = new List<お知らせメッセージID>
         {
-            お知らせメッセージID.決算書_月別荷物_合計未集計,
-            お知らせメッセージID.残金額不同2,
-            お知らせメッセージID.決算書経理補助エラー,
-            お知らせメッセージID.帳票17メッセージ,
-            お知らせメッセージID.左記8以外の異常値が見つかりました,
-            お知らせメッセージID.帳票18メッセージ,
+            お知らせメッセージID.A006,
+            お知らせメッセージID.B201,
+            お知らせメッセージID.B202,
+            お知らせメッセージID.B203,
+            お知らせメッセージID.A008,
+            お知らせメッセージID.A006,
         };
         /// <summary>
         /// 印刷エラー判定用の外部エラーメッセージID一覧（白色不動産専業共通）
         /// </summary>
         protected List<お知らせメッセージID> 印刷エラー判定用白色不動産専業エラーメッセージ一覧 = new List<お知らせメッセージID>
         {
-            お知らせメッセージID.決算書_月別荷物_合計未集計,
-            お知らせメッセージID.残金額不同2,
-            お知らせメッセージID.決算書経理補助エラー,
-            お知らせメッセージID.帳票17メッセージ,
-            お知らせメッセージID.左記8以外の異常値が見つかりました,
-            お知らせメッセージID.予備,
+            お知らせメッセージID.A006,
+            お知らせメッセージID.B201,
+            お知らせメッセージID.B202,
+            お知らせメッセージID.B203,
+            お知らせメッセージID.A008,
+            お知らせメッセージID.A007,
         };
         /// <summary>
         /// eTax出力時判定用の外部エラーメッセージID一覧（決算書共通）
         /// </summary>
         protected List<お知らせメッセージID> eTax出力エラー判定用エラーメッセージ一覧 = new List<お知らせメッセージID>
         {
-            お知らせメッセージID.電子申告検証エラーがあります2,
+            お知らせメッセージID.B205,
         };
 
         #endregion
@@ -476,7 +475,7 @@ namespace Obtato.Kaikei.Shotoku.Models
         {
             // Only these three IDs are tracked per form; every other ID is delegated unchanged to
             // the base registration.
-            if (id != お知らせメッセージID.決算書経理補助エラー && id != お知らせメッセージID.帳票17メッセージ && id != お知らせメッセージID.複数申告リンクメッセージ)
+            if (id != お知らせメッセージID.B202 && id != お知らせメッセージID.B203 && id != お知らせメッセージID.B204)
             {
                 base.Set(noticeMessageDic, id, links);
                 return;
@@ -568,7 +567,7 @@ namespace Obtato.Kaikei.Shotoku.Models
             // IDが[帳票17メッセージ]または[複数申告リンクメッセージ]の場合は、選択中の帳票の
             // エラー画面のみを削除する
 
-            if (id != お知らせメッセージID.帳票17メッセージ && id != お知らせメッセージID.複数申告リンクメッセージ)
+            if (id != お知らせメッセージID.B203 && id != お知らせメッセージID.B204)
             {
                 base.Remove(noticeMessageDic, id);
                 return;
@@ -596,7 +595,7 @@ namespace Obtato.Kaikei.Shotoku.Models
         {
             // Non-page IDs are handled immediately through the callback; returning false tells the
             // caller to skip its page-specific work.
-            if (id != お知らせメッセージID.決算書経理補助エラー)
+            if (id != お知らせメッセージID.B202)
             {
                 callback(noticeMessageDic, id);
                 return false;

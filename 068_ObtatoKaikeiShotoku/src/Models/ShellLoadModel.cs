@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using Obtato.Kaikei.Shotoku.Library.Wrapper;
+using Obtato.Kaikei.Shotoku.Utilities;
 
 namespace Obtato.Kaikei.Shotoku.Models
 {
@@ -59,7 +60,7 @@ namespace Obtato.Kaikei.Shotoku.Models
             // 年度 must be set before ロード区分. Both branch helpers read 該当年度か, which compares 年度, so
             // swapping the two lines would pick the module from the previous year, or from null.
             年度 = DateUtility.DateToSeirekiNendo(jigyoshoAdp.BOP);
-            ロード区分 = (jigyoshoAdp.ShinkokuKind == Data.ShinkokuKind.青色申告系) ?
+            ロード区分 = (jigyoshoAdp.ShinkokuKind == Data.ShinkokuKind.Aoiro) ?
                 Get青色申告系起動区分(jigyoshoAdp) : Get白色申告系起動区分(jigyoshoAdp);
         }
         #endregion

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Obtato.Kaikei.Shotoku.ServiceContract;
 using Obtato.Kaikei.Shotoku.ServiceProxy;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
+using static Obtato.Kaikei.Shotoku.Data.申告設定;
 using Obtato.Kaikei.Shotoku.Data;
 
 namespace Obtato.Kaikei.Shotoku.Models

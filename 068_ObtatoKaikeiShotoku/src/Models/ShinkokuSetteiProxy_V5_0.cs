@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
+using static Obtato.Kaikei.Shotoku.Data.申告設定;
 using Obtato.Kaikei.Shotoku.ServiceContract;
 using Obtato.Kaikei.Shotoku.ServiceProxy;
 

@@ -323,7 +323,7 @@ namespace Obtato.Kaikei.Shotoku.Models
 
             var selectKessanshoModels = new List<IShinkokuModel>();
 
-            if (JigyoshoAdp.ShinkokuKind == ShinkokuKind.青色申告)
+            if (JigyoshoAdp.ShinkokuKind == ShinkokuKind.Aoiro)
                 selectKessanshoModels = KessanshoModelsBlue;
             else
                 selectKessanshoModels = KessanshoModelsWhite;
@@ -364,7 +364,7 @@ namespace Obtato.Kaikei.Shotoku.Models
             // 白色申告なら何もチェックしない。
             if (data.AsV20().事業所情報.申告区分 == Data.申告区分.白色申告)
             {
-                return 青色申告特別控除エラー.なし;
+                return 青色申告特別控除エラー.エラーなし;
             }
 
             // 控除前所得の金額を取得して、65万円控除をしてもよい前提の条件に該当するか判定する。
@@ -384,33 +384,33 @@ namespace Obtato.Kaikei.Shotoku.Models
             // 前提 : 所得が55万円以下
             if ((控除前所得合計 + 不動産兼業時控除前所得) <= 550000.0m)
             {
-                return 青色申告特別控除エラー.なし;
+                return 青色申告特別控除エラー.エラーなし;
             }
 
             // 青色申告特別控除額を取得して、65万円または55万円の控除かどうか判定する。
             // また、その条件に現在の状態が該当するかどうか判定する。
-            青色申告特別控除エラー 控除エラー = 青色申告特別控除エラー.なし;
-            if (data.控除額設定.青色申告特別控除_65万円の == Data.申告設定.控除額設定.青色申告特別控除.控除額65万円の控除)
+            青色申告特別控除エラー 控除エラー = 青色申告特別控除エラー.エラーなし;
+            if (data.控除額設定.青色申告特別控除_65万円の == Data.申告設定.控除額設定.青色申告特別控除._65万円の青色申告特別控除を受ける)
             {
-                控除エラー = 青色申告特別控除エラー.青色申告特別控除控除額65万円の控除;
+                控除エラー = 青色申告特別控除エラー.控除額65万円設定;
             }
-            else if (data.控除額設定.青色申告特別控除_65万円の == Data.申告設定.控除額設定.青色申告特別控除.控除区は控除額65万円)
+            else if (data.控除額設定.青色申告特別控除_65万円の == Data.申告設定.控除額設定.青色申告特別控除._55万円の青色申告特別控除を受ける)
             {
                 // 「控除区分は控除額65万円」の場合、「65万円提出用の控除チェック」が入ってない場合でも、
                 // 必然的に65万円控除してもよい条件となる為。
-                控除エラー = 青色申告特別控除エラー.青色申告特別控除控除区分は控除額65万円;
+                控除エラー = 青色申告特別控除エラー.控除額55万円設定;
             }
             else
             {
-                return 青色申告特別控除エラー.なし; // 65万円控除していれば、エラーメッセージを出す必要はないので抜ける。
+                return 青色申告特別控除エラー.エラーなし; // 65万円控除していれば、エラーメッセージを出す必要はないので抜ける。
             }
 
             // 「年分以外の所得税及び復興特別所得税の確定申告書の提出の有無等について」の申告書Cのチェック状態を取得する。
             第一表収入金等区分判定Result 区分判定結果 = 判定ツール_Model.第一表収入金等区分判定(data.申告書B.AsV100());
 
-            if (区分判定結果 == 第一表収入金等区分判定Result.判定対象ではない)
+            if (区分判定結果 == 第一表収入金等区分判定Result.金額がすべて空欄)
             {
-                return 青色申告特別控除エラー.なし;
+                return 青色申告特別控除エラー.エラーなし;
             }
 
             // 「給与」、「株式」、「山林」、「譲渡」、「一時」、「先物」金額はすべて区分１（各所得が生じたものがない）であれば、新たに65万円控除してもよい条件に
@@ -420,13 +420,13 @@ namespace Obtato.Kaikei.Shotoku.Models
                 // When all income categories are classification 1, an explicit 650,000 deduction
                 // is allowed. When only the classification is set to 650,000, a different error is
                 // raised.
-                if (控除エラー == 青色申告特別控除エラー.青色申告特別控除控除額65万円の控除)
+                if (控除エラー == 青色申告特別控除エラー.控除額65万円設定)
                 {
-                    控除エラー = 青色申告特別控除エラー.なし;
+                    控除エラー = 青色申告特別控除エラー.エラーなし;
                 }
-                else if (控除エラー == 青色申告特別控除エラー.青色申告特別控除控除区分は控除額65万円)
+                else if (控除エラー == 青色申告特別控除エラー.控除額55万円設定)
                 {
-                    控除エラー = 青色申告特別控除エラー.青色申告特別控除控除区分のみ65万円のとき同区分氏名未入力;
+                    控除エラー = 青色申告特別控除エラー.控除額55万円設定で区分がすべて1;
                 }
             }
 
@@ -464,7 +464,7 @@ namespace Obtato.Kaikei.Shotoku.Models
             model.個人番号_Model = myNumberModel;
 
             // 書類種別によって、有効となるModelが異なるのでここで指定しておく。
-            if (container.JigyoshoAdp.ShinkokuKind == ShinkokuKind.青色申告)
+            if (container.JigyoshoAdp.ShinkokuKind == ShinkokuKind.Aoiro)
                 model.Models = model.Models.Concat(model.KessanshoModelsBlue).ToList();
             else
                 model.Models = model.Models.Concat(model.KessanshoModelsWhite).ToList();
@@ -497,7 +497,7 @@ namespace Obtato.Kaikei.Shotoku.Models
             model.KessanshoModelsWhite = 収支内訳書Model.DummyModelFactory(container, mesasageDic);
 
             // 書類種別によって、有効となるModelが異なるのでここで指定しておく。
-            if (container.JigyoshoAdp.ShinkokuKind == ShinkokuKind.青色申告)
+            if (container.JigyoshoAdp.ShinkokuKind == ShinkokuKind.Aoiro)
                 model.Models = model.Models.Concat(青色申告決算書_Model.DummyModelFactory(container, mesasageDic)).ToList();
             else
                 model.Models = model.Models.Concat(収支内訳書Model.DummyModelFactory(container, mesasageDic)).ToList();

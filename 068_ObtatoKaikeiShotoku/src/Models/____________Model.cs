@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
+using Obtato.Kaikei.Shotoku.Utilities;
 
 namespace Obtato.Kaikei.Shotoku.Models
 {
@@ -65,9 +66,9 @@ namespace Obtato.Kaikei.Shotoku.Models
         {
             // Set or Remove runs on every call, so the message always matches the current year.
             if (該当年度か == false)
-                Set(お知らせメッセージ一覧, お知らせメッセージID.E_対応モジュールチェック);
+                Set(お知らせメッセージ一覧, お知らせメッセージID.C401);
             else
-                Remove(お知らせメッセージ一覧, お知らせメッセージID.E_対応モジュールチェック);
+                Remove(お知らせメッセージ一覧, お知らせメッセージID.C401);
         }
         #endregion
 

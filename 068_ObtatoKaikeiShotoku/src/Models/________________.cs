@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.収支内訳書;
-using Obtato.Kaikei.Shotoku.Data.損益金額;
 using Obtato.Kaikei.Shotoku.Library.Wrapper;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.Properties;
@@ -25,9 +23,9 @@ namespace Obtato.Kaikei.Shotoku.Models
                 // message IDs for the same deduction check, so the lookup must match the business
                 // type.
                 if (Container.JigyoshoAdp.IsFudosanKengyo)
-                    return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.K31819);
+                    return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.A012);
                 else
-                    return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.Y31819);
+                    return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.A011);
             }
         }
 
@@ -50,8 +48,8 @@ namespace Obtato.Kaikei.Shotoku.Models
 
             // These two links are cleared before the page checks run, so a mismatch fixed since
             // the last run no longer shows a stale link.
-            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.K31824, BOOT_MODULE.収支内訳書_不動産);
-            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.K31826, BOOT_MODULE.収支内訳書_不動産);
+            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.B202, BOOT_MODULE.収支内訳書_不動産);
+            Clearお知らせリンク(お知らせメッセージ一覧, お知らせメッセージID.B203, BOOT_MODULE.収支内訳書_不動産);
 
             _1ページ目データチェック(検査対象データ);
             _2ページ目データチェック(検査対象データ);

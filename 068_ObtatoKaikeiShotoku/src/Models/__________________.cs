@@ -1,4 +1,3 @@
-using Obtato.Kaikei.Shotoku.Contract.Data;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.Properties;
@@ -18,7 +17,7 @@ namespace Obtato.Kaikei.Shotoku.Models
         /// <summary>
         /// 控除額チェック失敗時
         /// </summary>
-        public override bool 控除額チェック失敗か { get { return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.控除額チェック不一致); } }
+        public override bool 控除額チェック失敗か { get { return お知らせメッセージ一覧.ContainsKey(お知らせメッセージID.A009); } }
 
         /// <summary>
         /// データチェッククラスインスタンスの初期化を行う
@@ -40,9 +39,9 @@ namespace Obtato.Kaikei.Shotoku.Models
             青色申告決算書_一般用 bdd = (青色申告決算書_一般用)data;
 
             //データの整合性をチェックする前に、お知らせリンクをクリアする
-            this.Clearお知らせリンク(this.お知らせメッセージ一覧, お知らせメッセージID.決算書経理補助エラー, BOOT_MODULE.青色申告一般用);
-            this.Clearお知らせリンク(this.お知らせメッセージ一覧, お知らせメッセージID.帳票17メッセージ, BOOT_MODULE.青色申告一般用);
-            this.Clearお知らせリンク(this.お知らせメッセージ一覧, お知らせメッセージID.複数申告リンクメッセージ, BOOT_MODULE.青色申告一般用);
+            this.Clearお知らせリンク(this.お知らせメッセージ一覧, お知らせメッセージID.B202, BOOT_MODULE.青色申告一般用);
+            this.Clearお知らせリンク(this.お知らせメッセージ一覧, お知らせメッセージID.B203, BOOT_MODULE.青色申告一般用);
+            this.Clearお知らせリンク(this.お知らせメッセージ一覧, お知らせメッセージID.B204, BOOT_MODULE.青色申告一般用);
 
             // The order matters: the derived flags set at the end read the messages these checks
             // just registered or removed.
@@ -243,11 +242,11 @@ namespace Obtato.Kaikei.Shotoku.Models
                     link.name = Resources.発生場所_決算書4_貸借対照表;
                     links.Add(link);
 
-                    this.Set(this.お知らせメッセージ一覧, お知らせメッセージID.複数申告リンクメッセージ, links);
+                    this.Set(this.お知らせメッセージ一覧, お知らせメッセージID.B204, links);
                 }
                 else
                 {
-                    this.Remove(this.お知らせメッセージ一覧, お知らせメッセージID.複数申告リンクメッセージ);
+                    this.Remove(this.お知らせメッセージ一覧, お知らせメッセージID.B204);
                 }
 
             }
@@ -263,7 +262,7 @@ namespace Obtato.Kaikei.Shotoku.Models
         /// </summary>
         private void うち軽減税率対象の集計可能チェック(青色申告決算書_一般用 data)
         {
-            Clearお知らせリンク(this.お知らせメッセージ一覧, お知らせメッセージID.入力集計_うち軽減税率対象, BOOT_MODULE.青色申告一般用);
+            Clearお知らせリンク(this.お知らせメッセージ一覧, お知らせメッセージID.C402, BOOT_MODULE.青色申告一般用);
             // Only the first page-2 row's check flag decides this message.
             if (!data.Page2[0].AsV80().月別売上仕入_うち軽減税率対象_Bizチェック)
             {
@@ -273,7 +272,7 @@ namespace Obtato.Kaikei.Shotoku.Models
                 link.page = ERR_PAGE.決算書2ページ;
                 link.name = Resources.発生場所_決算書2_うち軽減税率対象;
                 links.Add(link);
-                this.Set(this.お知らせメッセージ一覧, お知らせメッセージID.入力集計_うち軽減税率対象, links);
+                this.Set(this.お知らせメッセージ一覧, お知らせメッセージID.C402, links);
             }
         }
 
@@ -284,7 +283,7 @@ namespace Obtato.Kaikei.Shotoku.Models
         /// </summary>
         private void 令和5年分より追加された項目が保存できるかチェック(青色申告決算書_一般用 data)
         {
-            Clearお知らせリンク(this.お知らせメッセージ一覧, お知らせメッセージID.電子申告検証エラーがあります2, BOOT_MODULE.青色申告一般用);
+            Clearお知らせリンク(this.お知らせメッセージ一覧, お知らせメッセージID.B205, BOOT_MODULE.青色申告一般用);
             //除外条件は、関係する項目がv28以前のバージョンで入力を開始していた場合。
             var page3 = data.Page3[0] as 青色申告決算書_一般用Page3_V12;
             // The message is raised only for page-3 data of this type whose flag is explicitly
@@ -304,7 +303,7 @@ namespace Obtato.Kaikei.Shotoku.Models
                 links.Add(link1);
                 link1.name = Resources.発生場所_決算書3_本年中における特殊事情;
                 links.Add(link1);
-                this.Set(this.お知らせメッセージ一覧, お知らせメッセージID.電子申告検証エラーがあります2, links);
+                this.Set(this.お知らせメッセージ一覧, お知らせメッセージID.B205, links);
             }
         }
 

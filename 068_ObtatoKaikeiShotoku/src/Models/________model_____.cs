@@ -80,7 +80,7 @@ namespace Obtato.Kaikei.Shotoku.Models
             }
 
             // 申告書からの場合、白色申告系はチェックなし
-            if (Container.JigyoshoAdp.ShinkokuKind == ShinkokuKind.白色申告系 && 決算書か == false)
+            if (Container.JigyoshoAdp.ShinkokuKind == ShinkokuKind.Shiro && 決算書か == false)
             {
                 // Returns without touching the list, so earlier messages for these ids remain.
                 return;
@@ -183,7 +183,7 @@ namespace Obtato.Kaikei.Shotoku.Models
             // "専従者".
             base.Set(noticeMessageDic, id, お知らせリンク取得(id));
             string kind = string.Empty;
-            if (Container.JigyoshoAdp.ShinkokuKind == ShinkokuKind.青色申告系)
+            if (Container.JigyoshoAdp.ShinkokuKind == ShinkokuKind.Aoiro)
             {
                 kind = "青色申告特別";
             }
@@ -209,25 +209,25 @@ namespace Obtato.Kaikei.Shotoku.Models
                 if (isMain)
                 {
                     //決算書：メイン判定
-                    if (Container.JigyoshoAdp.ShinkokuKind != ShinkokuKind.青色申告系)
+                    if (Container.JigyoshoAdp.ShinkokuKind != ShinkokuKind.Aoiro)
                     {
-                        return お知らせメッセージID.W_専従者控除;
+                        return お知らせメッセージID.A011;
                     }
                     else
                     {
-                        return お知らせメッセージID.W_青色申告特別控除;
+                        return お知らせメッセージID.A009;
                     }
                 }
                 else
                 {
                     //決算書：サブ判定
-                    if (Container.JigyoshoAdp.ShinkokuKind != ShinkokuKind.青色申告系)
+                    if (Container.JigyoshoAdp.ShinkokuKind != ShinkokuKind.Aoiro)
                     {
-                        return お知らせメッセージID.W_専従者控除_白色;
+                        return お知らせメッセージID.A012;
                     }
                     else
                     {
-                        return お知らせメッセージID.W_青色申告特別控除_白色;
+                        return お知らせメッセージID.A010;
                     }
                 }
             }
@@ -236,12 +236,12 @@ namespace Obtato.Kaikei.Shotoku.Models
                 if (isMain)
                 {
                     //申告書：青色申告特別
-                    return お知らせメッセージID.Y_青色申告特別控除;
+                    return お知らせメッセージID.A102;
                 }
                 else
                 {
                     //申告書：専従者控除
-                    return お知らせメッセージID.Y_専従者控除;
+                    return お知らせメッセージID.A103;
                 }
             }
         }
@@ -265,7 +265,7 @@ namespace Obtato.Kaikei.Shotoku.Models
 
             switch (id)
             {
-                case お知らせメッセージID.W_青色申告特別控除:
+                case お知らせメッセージID.A009:
                     {
                         // 青色申告特別控除
                         if (Container.JigyoshoAdp.IsIppan)
@@ -287,13 +287,13 @@ namespace Obtato.Kaikei.Shotoku.Models
                         // and no link is added.
                         break;
                     }
-                case お知らせメッセージID.W_青色申告特別控除_白色:
+                case お知らせメッセージID.A010:
                     {
                         // 青色申告特別控除　白色
                         link.帳票 = BOOT_MODULE.不動産決算書;
                         break;
                     }
-                case お知らせメッセージID.W_専従者控除:
+                case お知らせメッセージID.A011:
                     {
                         // 専従者控除
                         if (Container.JigyoshoAdp.IsIppan)
@@ -309,21 +309,21 @@ namespace Obtato.Kaikei.Shotoku.Models
                         link.name = Properties.Resources.発生場所_決算書1_専従者控除;
                         break;
                     }
-                case お知らせメッセージID.W_専従者控除_白色:
+                case お知らせメッセージID.A012:
                     {
                         // 専従者控除　白色
                         link.帳票 = BOOT_MODULE.不動産決算書2;
                         link.name = Properties.Resources.発生場所_決算書1_専従者控除;
                         break;
                     }
-                case お知らせメッセージID.Y_青色申告特別控除:
+                case お知らせメッセージID.A102:
                     {
                         // 青色申告特別控除
                         link.帳票 = BOOT_MODULE.所得税の確定申告書;
                         link.name = Properties.Resources.発生場所_第一表_青色申告特別控除額;
                         break;
                     }
-                case お知らせメッセージID.Y_専従者控除:
+                case お知らせメッセージID.A103:
                     {
                         // 専従者控除
                         link.帳票 = BOOT_MODULE.所得税の確定申告書;

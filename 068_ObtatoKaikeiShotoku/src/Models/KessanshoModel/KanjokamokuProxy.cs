@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using System.Collections.Generic;
 using System;
-using Obtato.Kaikei.Shotoku.Contract.Main;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.ServiceContract;
 using Obtato.Kaikei.Shotoku.ServiceProxy;

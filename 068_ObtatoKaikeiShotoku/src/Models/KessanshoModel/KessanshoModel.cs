@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using Obtato.CommonApp.Core.Utility;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.DependencyResolver;
-using Obtato.Kaikei.Shotoku.Library.Printing;
 using Obtato.Kaikei.Shotoku.Library.Toolkit;
 using Obtato.Kaikei.Shotoku.ServiceContract;
 using Obtato.Kaikei.Shotoku.ServiceProxy;
@@ -786,7 +783,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
                 tmp.月額 = this.DummyMaxDecimal(11);
                 tmp.年額 = this.DummyMaxDecimal(11);
                 // The type is stored as the enum's integer value because the field is an int?.
-                tmp.礼金権利金更新料_種別 = Convert.ToInt32(Data.青色申告決算書_不動産所得用Page2不動産所得収入内訳礼金権利金更新料種別.敷引き額);
+                tmp.礼金権利金更新料_種別 = Convert.ToInt32(Data.青色申告決算書_不動産所得用Page2不動産所得収入内訳礼金権利金更新料種別.礼金);
                 tmp.礼金権利金更新料_金額 = this.DummyMaxDecimal(11);
                 tmp.その他 = this.DummyMaxDecimal(11); // 数字列を桁溢れしないように符号付して流し込む
                 tmp.保証金 = this.DummyMaxDecimal(11);

@@ -3,12 +3,8 @@ using System.ServiceModel;
 using Microsoft.Practices.Unity;
 using Obtato.CommonApp.Print.Xps;
 using Obtato.Kaikei.Shotoku.Contract;
-using Obtato.Kaikei.Shotoku.Contract.Main;
-using Obtato.Kaikei.Shotoku.Contract.Utility;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Library.PageCommunication;
 using Obtato.Kaikei.Shotoku.Library.Toolkit;
-using Obtato.Kaikei.Shotoku.Library.UI;
 using Obtato.Kaikei.Shotoku.Library.Wrapper;
 using Obtato.Kaikei.Shotoku.Models;
 

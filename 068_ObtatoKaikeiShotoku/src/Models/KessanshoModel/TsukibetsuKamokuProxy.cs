@@ -1,4 +1,3 @@
-using Obtato.Kaikei.Shotoku.Contract.Main;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.ServiceContract;
 using Obtato.Kaikei.Shotoku.ServiceProxy;

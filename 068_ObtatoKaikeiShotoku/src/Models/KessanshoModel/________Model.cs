@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Logger;
-using Obtato.Kaikei.Shotoku.Contract.Proxy;
-using Obtato.Kaikei.Shotoku.Models.KessanshoModel.bean;
-using Obtato.Kaikei.Commonlib;
 
 namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
 {

@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
-using CommonApp.WPF.Control.Misc;
 using Microsoft.Practices.Unity;
 using Obtato.CommonApp.Print.Xps;
 using Obtato.Kaikei.Shotoku.Contract;
-using Obtato.Kaikei.Shotoku.Contract.Main;
-using Obtato.Kaikei.Shotoku.Contract.Utility;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Library.PageCommunication;
 using Obtato.Kaikei.Shotoku.Library.Toolkit;
-using Obtato.Kaikei.Shotoku.Library.UI;
 using Obtato.Kaikei.Shotoku.Library.Wrapper;
 using Obtato.Kaikei.Shotoku.Models;
 using Obtato.Kaikei.Shotoku.Properties;
@@ -118,7 +113,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
         /// </summary>
         protected void Set(IDictionary<お知らせメッセージID, お知らせ項目> noticeMessageDic, お知らせメッセージID id, 確定B共通エラー項目 item)
         {
-            if ((お知らせメッセージID.確定B共通 == id) && noticeMessageDic.ContainsKey(お知らせメッセージID.確定B共通))
+            if ((お知らせメッセージID.A101 == id) && noticeMessageDic.ContainsKey(お知らせメッセージID.A101))
             {
             }
             else
@@ -132,21 +127,21 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
             {
                 // Each of these cases formats the notice's own template text in place, so the
                 // entry must exist; the base Set call above ensures that.
-                case お知らせメッセージID.複合科目:
+                case お知らせメッセージID.A003:
                     errStrWork = string.Format(noticeMessageDic[id].内容, this.kaikeiDataCheckAdapter.複合科目名);
                     break;
-                case お知らせメッセージID.繰戻額等:
+                case お知らせメッセージID.A006:
                     errStrWork = string.Format(noticeMessageDic[id].内容, Obtato.Kaikei.Shotoku.Contract.Properties.Resources.繰戻額等);
                     break;
-                case お知らせメッセージID.繰入額等:
+                case お知らせメッセージID.A007:
                     errStrWork = string.Format(noticeMessageDic[id].内容, Obtato.Kaikei.Shotoku.Contract.Properties.Resources.繰入額等);
                     break;
-                case お知らせメッセージID.専従給与:
+                case お知らせメッセージID.A008:
                     errStrWork = string.Format(noticeMessageDic[id].内容, Obtato.Kaikei.Shotoku.Contract.Properties.Resources.専従給与);
                     break;
                 // Flags are ORed into the shared entry, so several checks can report through the
                 // one notice and none overwrites another.
-                case お知らせメッセージID.確定B共通:
+                case お知らせメッセージID.A101:
                     noticeMessageDic[id].確定B共通エラー項目 |= item;
                     return;
                 default:
@@ -161,7 +156,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
         /// </summary>
         protected void Remove(IDictionary<お知らせメッセージID, お知らせ項目> noticeMessageDic, お知らせメッセージID id, 確定B共通エラー項目 item)
         {
-            if (お知らせメッセージID.確定B共通 != id)
+            if (お知らせメッセージID.A101 != id)
             {
                 this.Remove(noticeMessageDic, id);
                 return;
@@ -193,15 +188,15 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
 
             // In statement mode every check has its own notice; otherwise all checks share one
             // notice and are told apart by their flag.
-            var tgtId = (this.決算書か) ? お知らせメッセージID.前期以前の仕訳承認 : お知らせメッセージID.確定B共通;
+            var tgtId = (this.決算書か) ? お知らせメッセージID.A001 : お知らせメッセージID.A101;
 
             if (!this.kaikeiDataCheckAdapter.IsValidShoninPrevNendo())
             {
-                this.Set(noticeMessageDic, tgtId, 確定B共通エラー項目.前期以前の仕訳承認);
+                this.Set(noticeMessageDic, tgtId, 確定B共通エラー項目.前期以前の仕分);
             }
             else
             {
-                this.Remove(noticeMessageDic, tgtId, 確定B共通エラー項目.前期以前の仕訳承認);
+                this.Remove(noticeMessageDic, tgtId, 確定B共通エラー項目.前期以前の仕分);
             }
         }
 
@@ -222,15 +217,15 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
         {
             ThrowIfDisposed();
 
-            var tgtId = (this.決算書か) ? お知らせメッセージID.今期の仕訳承認 : お知らせメッセージID.確定B共通;
+            var tgtId = (this.決算書か) ? お知らせメッセージID.A002 : お知らせメッセージID.A101;
 
             if (!this.kaikeiDataCheckAdapter.IsValidShonin())
             {
-                this.Set(noticeMessageDic, tgtId, 確定B共通エラー項目.今期の仕訳承認);
+                this.Set(noticeMessageDic, tgtId, 確定B共通エラー項目.今期の仕分承認);
             }
             else
             {
-                this.Remove(noticeMessageDic, tgtId, 確定B共通エラー項目.今期の仕訳承認);
+                this.Remove(noticeMessageDic, tgtId, 確定B共通エラー項目.今期の仕分承認);
             }
         }
 
@@ -250,7 +245,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
         {
             ThrowIfDisposed();
 
-            var tgtId = (this.決算書か) ? お知らせメッセージID.複合科目 : お知らせメッセージID.確定B共通;
+            var tgtId = (this.決算書か) ? お知らせメッセージID.A003 : お知らせメッセージID.A101;
 
             if (!this.kaikeiDataCheckAdapter.IsValidFukugoZandaka())
             {
@@ -277,15 +272,15 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
         {
             ThrowIfDisposed();
 
-            var tgtId = (this.決算書か) ? お知らせメッセージID.勘定科目 : お知らせメッセージID.確定B共通;
+            var tgtId = (this.決算書か) ? お知らせメッセージID.A004 : お知らせメッセージID.A101;
 
             if (!this.kaikeiDataCheckAdapter.IsValidMikakuteiKanjo())
             {
-                this.Set(noticeMessageDic, tgtId, 確定B共通エラー項目.未確定勘定科目);
+                this.Set(noticeMessageDic, tgtId, 確定B共通エラー項目.未確定勘定);
             }
             else
             {
-                this.Remove(noticeMessageDic, tgtId, 確定B共通エラー項目.未確定勘定科目);
+                this.Remove(noticeMessageDic, tgtId, 確定B共通エラー項目.未確定勘定);
             }
         }
 
@@ -304,7 +299,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
         {
             ThrowIfDisposed();
 
-            お知らせメッセージID id1 = (this.決算書か) ? お知らせメッセージID.科目残高バランス : お知らせメッセージID.確定B共通;
+            お知らせメッセージID id1 = (this.決算書か) ? お知らせメッセージID.A005 : お知らせメッセージID.A101;
 
             if (!this.kaikeiDataCheckAdapter.IsValidBeginBalance())
             {
@@ -345,7 +340,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
                 return;
             }
 
-            お知らせメッセージID id = お知らせメッセージID.普通償却費;
+            お知らせメッセージID id = お知らせメッセージID.B201;
             var 普通償却費s = this.kaikeiDataCheckAdapter.GetFutsuShokyakuAmounts(true);
 
             BOOT_MODULE eDFormErr = BOOT_MODULE.なし;
@@ -358,7 +353,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
                     // A blue-return filer maps to the form-3 variants and stops at the first
                     // negative amount. A white-return filer falls through to the form-2 variants,
                     // which have no agriculture form.
-                    if (Container.JigyoshoAdp.ShinkokuKind == ShinkokuKind.青色申告)
+                    if (Container.JigyoshoAdp.ShinkokuKind == ShinkokuKind.Aoiro)
                     {
                         eDFormErr |= (Container.JigyoshoAdp.IsIppan ? BOOT_MODULE.決算書3 : BOOT_MODULE.なし);
                         eDFormErr |= (Container.JigyoshoAdp.IsFudosan ? BOOT_MODULE.決算書3_不動産 : BOOT_MODULE.なし);
@@ -379,7 +374,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
                 {
                     if (普通償却費Sub < 0 && 普通償却費Sub.HasValue)
                     {
-                        eDFormErr |= (Container.JigyoshoAdp.ShinkokuKind == ShinkokuKind.青色申告 ? BOOT_MODULE.決算書3_不動産 : BOOT_MODULE.決算書2_不動産);
+                        eDFormErr |= (Container.JigyoshoAdp.ShinkokuKind == ShinkokuKind.Aoiro ? BOOT_MODULE.決算書3_不動産 : BOOT_MODULE.決算書2_不動産);
                         break;
                     }
                 }
@@ -460,7 +455,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
 
             // Account category checks apply only to white-return filers; for other filers any
             // existing notices are left untouched.
-            if (Container.JigyoshoAdp.ShinkokuKind != ShinkokuKind.白色申告)
+            if (Container.JigyoshoAdp.ShinkokuKind != ShinkokuKind.Shiro)
             {
                 return;
             }
@@ -479,7 +474,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
             // shared notice, so the per-category lookups below are skipped.
             if (!決算書か)
             {
-                Set(noticeMessageDic, お知らせメッセージID.確定B共通, 確定B共通エラー項目.科目区分);
+                Set(noticeMessageDic, お知らせメッセージID.A101, 確定B共通エラー項目.科目区分);
                 return;
             }
                 
@@ -490,11 +485,11 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
             var 繰入額_等_ids = FilterErrItemIdArray(主業分_ids, 繰入額区分一覧);
             var 専従給与_ids = FilterErrItemIdArray(主業分_ids, 専従給与一覧);
 
-            RemoveOrSetMessageId(noticeMessageDic, お知らせメッセージID.繰戻額等, 繰戻額_等_ids.Length == 0);
-            RemoveOrSetMessageId(noticeMessageDic, お知らせメッセージID.繰入額等, 繰入額_等_ids.Length == 0);
+            RemoveOrSetMessageId(noticeMessageDic, お知らせメッセージID.A006, 繰戻額_等_ids.Length == 0);
+            RemoveOrSetMessageId(noticeMessageDic, お知らせメッセージID.A007, 繰入額_等_ids.Length == 0);
             // The salary notice also shows for any sideline error, since the sideline IDs are not
             // split by category.
-            RemoveOrSetMessageId(noticeMessageDic, お知らせメッセージID.専従給与, 専従給与_ids.Length == 0 && 副業分_ids.Length == 0);
+            RemoveOrSetMessageId(noticeMessageDic, お知らせメッセージID.A008, 専従給与_ids.Length == 0 && 副業分_ids.Length == 0);
 
         }
 
@@ -533,12 +528,12 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
             {
                 if (決算書か)
                 {
-                    Remove(noticeMessageDic, お知らせメッセージID.繰戻額等, 確定B共通エラー項目.科目区分);
-                    Remove(noticeMessageDic, お知らせメッセージID.繰入額等, 確定B共通エラー項目.科目区分);
-                    Remove(noticeMessageDic, お知らせメッセージID.専従給与, 確定B共通エラー項目.科目区分);
+                    Remove(noticeMessageDic, お知らせメッセージID.A006, 確定B共通エラー項目.科目区分);
+                    Remove(noticeMessageDic, お知らせメッセージID.A007, 確定B共通エラー項目.科目区分);
+                    Remove(noticeMessageDic, お知らせメッセージID.A008, 確定B共通エラー項目.科目区分);
                     return result;
                 }
-                Remove(noticeMessageDic, お知らせメッセージID.確定B共通, 確定B共通エラー項目.科目区分);
+                Remove(noticeMessageDic, お知らせメッセージID.A101, 確定B共通エラー項目.科目区分);
             }
 
             return result;
@@ -550,14 +545,14 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
             // cleared and an empty array is returned.
             if (!Container.JigyoshoAdp.IsFudosanKengyo)
             {
-                Remove(noticeMessageDic, 決算書か ? お知らせメッセージID.専従給与 : お知らせメッセージID.確定B共通, 確定B共通エラー項目.科目区分);
+                Remove(noticeMessageDic, 決算書か ? お知らせメッセージID.A008 : お知らせメッセージID.A101, 確定B共通エラー項目.科目区分);
                 return new int[0];
             }
 
             int[] result = kaikeiDataCheckAdapter.IsValidZandakaShiroiro(false);
             if (result.Length == 0)
             {
-                Remove(noticeMessageDic, 決算書か ? お知らせメッセージID.専従給与 : お知らせメッセージID.確定B共通, 確定B共通エラー項目.科目区分);
+                Remove(noticeMessageDic, 決算書か ? お知らせメッセージID.A008 : お知らせメッセージID.A101, 確定B共通エラー項目.科目区分);
             }
             return result;
         }
@@ -576,7 +571,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
         {
             ThrowIfDisposed();
 
-            お知らせメッセージID id1 = (this.決算書か) ? お知らせメッセージID.利用制限仕訳 : お知らせメッセージID.確定B共通;
+            お知らせメッセージID id1 = (this.決算書か) ? お知らせメッセージID.A013 : お知らせメッセージID.A101;
             if (!this.kaikeiDataCheckAdapter.IsValidUsageLimitShiwake())
             {
                 this.Set(noticeMessageDic, id1, 確定B共通エラー項目.利用制限仕訳);

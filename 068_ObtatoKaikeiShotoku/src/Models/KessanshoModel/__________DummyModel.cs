@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Obtato.Kaikei.Shotoku.Data;
+using Obtato.Kaikei.Shotoku.Utilities;
 
 namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
 {
@@ -25,7 +26,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
 			data.収支内訳書_一般用.事業期間_自 = defaultDateTime;
 			data.収支内訳書_一般用.事業期間_至 = defaultDateTime;
 			data.収支内訳書_一般用.提出年月日 = defaultDateTime;
-			data.収支内訳書_一般用.年分 = Library.DateUtility.DateToNenbun( defaultDateTime );
+			data.収支内訳書_一般用.年分 = DateUtility.DateToNenbun( defaultDateTime );
 
 			data.収支内訳書_一般用.Page1.Add( SetPage1() );
 			data.収支内訳書_一般用.Page2.Add( SetPage2() );
@@ -285,7 +286,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
 				page2.地代家賃[i].賃借物件.Value = DummyMaxFullString( 20 );
 				// Every rent row uses the same fixed key-money/renewal-fee type; only the amount
 				// changes.
-				page2.地代家賃[i].権利金または更新料.種別 = 収支内訳書_一般用Page2地代家賃権利金または更新料種別._;
+				page2.地代家賃[i].権利金または更新料.種別 = 収支内訳書_一般用Page2地代家賃権利金または更新料種別.権利金;
 				page2.地代家賃[i].権利金または更新料.金額 = DummyMaxDecimal( 11 );
 				page2.地代家賃[i].賃借料 = DummyMaxDecimal( 11 );
 				page2.地代家賃[i].必要経費算入額 = DummyMaxDecimal( 11 );

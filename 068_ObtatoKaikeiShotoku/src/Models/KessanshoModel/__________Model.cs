@@ -1,7 +1,7 @@
 using System;
 using log4net;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
+using static Obtato.Kaikei.Shotoku.Data.申告設定;
 using Obtato.Kaikei.Shotoku.Library.DataCopy;
 
 namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel

@@ -1,9 +1,8 @@
 using System;
 using System.Linq;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Logic;
-using Obtato.Kaikei.Shotoku.Libraries.Common.DataIO;
 using Obtato.Kaikei.Shotoku.Properties;
+using Obtato.Kaikei.Shotoku.Utilities;
 
 namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
 {

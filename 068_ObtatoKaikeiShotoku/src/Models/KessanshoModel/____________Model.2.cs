@@ -3,17 +3,10 @@ using System.Linq;
 using System.Windows.Controls;
 
 using Obtato.Kaikei.Shotoku.Contract;
-using Obtato.Kaikei.Shotoku.Contract.Service;
-using Obtato.Kaikei.Shotoku.Contract.Toolkit;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
+using static Obtato.Kaikei.Shotoku.Data.申告設定;
 using Obtato.Kaikei.Shotoku.Library.DataCopy;
-using Obtato.Kaikei.Shotoku.Library.Logging;
-using Obtato.Kaikei.Shotoku.Library.MaskedTextBox;
 using Obtato.Kaikei.Shotoku.Library.Toolkit;
-using Obtato.Kaikei.Shotoku.Library.UI;
-using Obtato.Kaikei.Shotoku.Library.UI.PrintPreviewCommand;
-using Obtato.Kaikei.Shotoku.Library.UI.ProgressIndicator;
 
 namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
 {

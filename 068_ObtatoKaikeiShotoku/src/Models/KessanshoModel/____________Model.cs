@@ -1,6 +1,6 @@
 using System;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
+using static Obtato.Kaikei.Shotoku.Data.申告設定;
 using Obtato.Kaikei.Shotoku.Library.DataCopy;
 
 namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Obtato.Kaikei.Shotoku.Data;
+using Obtato.Kaikei.Shotoku.Utilities;
 
 namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
 {

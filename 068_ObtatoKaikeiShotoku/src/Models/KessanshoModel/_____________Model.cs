@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Library;
-using Obtato.Kaikei.Shotoku.Library.ApplicationInformation;
 using Obtato.Kaikei.Shotoku.Library.DataCopy;
 
 namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel

@@ -2,6 +2,7 @@ using System;
 
 using Obtato.Kaikei.Shotoku.Data;
 using data = Obtato.Kaikei.Shotoku.Data;
+using Obtato.Kaikei.Shotoku.Utilities;
 
 namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
 {

@@ -146,7 +146,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
                 data.不動産所得収入内訳[index].年額 = rec.年額;
                 // The kind is fixed to 敷引 instead of being taken from the record, so every row
                 // prints the same kind regardless of rec.
-                data.不動産所得収入内訳[index].礼金権利金更新料.種別 = 青色申告決算書_不動産所得用Page2不動産所得収入内訳礼金権利金更新料種別.敷引;
+                data.不動産所得収入内訳[index].礼金権利金更新料.種別 = 青色申告決算書_不動産所得用Page2不動産所得収入内訳礼金権利金更新料種別.礼金;
                 data.不動産所得収入内訳[index].礼金権利金更新料.金額 = rec.礼金権利金更新料_金額;
                 data.不動産所得収入内訳[index].その他 = rec.その他;
                 data.不動産所得収入内訳[index].保証金 = rec.保証金;
@@ -242,7 +242,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
                 data.地代家賃[i].氏名.Value = DummyMaxFullString(20);
                 data.地代家賃[i].賃借物件.Value = DummyMaxFullString(20);
                 // The kind is fixed to 敷引 on every row, as on Page2.
-                data.地代家賃[i].権利金または更新料.種別 = 青色申告決算書_不動産所得用Page3地代家賃権利金または更新料種別.敷引;
+                data.地代家賃[i].権利金または更新料.種別 = 青色申告決算書_不動産所得用Page3地代家賃権利金または更新料種別.権利金;
                 data.地代家賃[i].権利金または更新料.金額 = DummyMaxDecimal(11);
                 data.地代家賃[i].賃借料 = DummyMaxDecimal(11);
                 data.地代家賃[i].必要経費算入額 = DummyMaxDecimal(11);

@@ -18,8 +18,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             var goukei = (Amount)申告書B_第一表_Model.Get合計所得金額(data.Page1, false);
 
             // 女性の場合、または男性で合計所得金額が500万円以下の場合
-            if (data.Page1.性別 == 申告書BPage1性別._女 ||
-                (data.Page1.性別 == 申告書BPage1性別._男 && 5000000 >= goukei))
+            if (data.Page1.性別 == 申告書BPage1性別.女 ||
+                (data.Page1.性別 == 申告書BPage1性別.男 && 5000000 >= goukei))
             {
                 control = true;
             }
@@ -43,7 +43,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // and only when the widow deduction is enabled and checked.
             if (sd.本人該当事項.寡婦控除_制御 == true &&
                 sd.本人該当事項.寡婦控除 == true &&
-                data.Page1.性別 == 申告書BPage1性別._女 &&
+                data.Page1.性別 == 申告書BPage1性別.女 &&
                 5000000 >= goukei)
             {
                 control = true;
@@ -140,19 +140,19 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // Reads the page 2 flag written by the previous step, so it must run after it.
             if (sd.本人該当事項.寡婦控除_制御 == true && data.Page2Main.寡婦控除 == true)
             {
-                if (sd.本人該当事項.要因 == 申告書B_ダイアログ本人該当事項等本人該当事項要因._死別)
+                if (sd.本人該当事項.要因 == 申告書B_ダイアログ本人該当事項等本人該当事項要因.死別)
                 {
                     data.Page2Main.寡婦控除_要因_死別 = true;
                 }
-                else if (sd.本人該当事項.要因 == 申告書B_ダイアログ本人該当事項等本人該当事項要因._離婚)
+                else if (sd.本人該当事項.要因 == 申告書B_ダイアログ本人該当事項等本人該当事項要因.離婚)
                 {
                     data.Page2Main.寡婦控除_要因_離婚 = true;
                 }
-                else if (sd.本人該当事項.要因 == 申告書B_ダイアログ本人該当事項等本人該当事項要因._生死不明)
+                else if (sd.本人該当事項.要因 == 申告書B_ダイアログ本人該当事項等本人該当事項要因.生死不明)
                 {
                     data.Page2Main.寡婦控除_要因_生死不明 = true;
                 }
-                else if (sd.本人該当事項.要因 == 申告書B_ダイアログ本人該当事項等本人該当事項要因._未帰還)
+                else if (sd.本人該当事項.要因 == 申告書B_ダイアログ本人該当事項等本人該当事項要因.未帰還)
                 {
                     data.Page2Main.寡婦控除_要因_未帰還 = true;
                 }
@@ -172,7 +172,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // available.
             if (sd.本人該当事項.寡婦控除_制御 == true &&
                 data.Page2Main.寡婦控除 == true &&
-                sd.本人該当事項.要因 != 申告書B_ダイアログ本人該当事項等本人該当事項要因._死別)
+                sd.本人該当事項.要因 != 申告書B_ダイアログ本人該当事項等本人該当事項要因.死別)
             {
                 sd.配偶者.控除対象 = false;
             }

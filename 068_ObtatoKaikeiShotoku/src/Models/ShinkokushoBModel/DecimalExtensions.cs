@@ -54,5 +54,15 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
             return values.Where(v => v != null).Max();
         }
+
+        public static decimal? SumOrNull(params decimal?[] values)
+        {
+            return ((IEnumerable<decimal?>)values).SumOrNull();
+        }
+
+        public static decimal? MinOrNull(params decimal?[] values)
+        {
+            return ((IEnumerable<decimal?>)values).MinOrNull();
+        }
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Integrator;
-using Obtato.Kaikei.Shotoku.Models.確定申告Model;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Obtato.Kaikei.Shotoku.Common;
 using Obtato.Kaikei.Shotoku.Contract;
 using Obtato.Kaikei.Shotoku.Data;
 
@@ -59,14 +58,14 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 // detail cleared; later pages are blank objects holding detail rows only.
                 if (pageNumber == 0) //1ページ目は明細データ以外をDeepCopyする
                 {
-                    etaxList[pageNumber] = shotoku.DeepCopy();
+                    etaxList[pageNumber] = DataContractUtil.DeepCopy(shotoku);
                     etaxList[pageNumber].明細.Clear();
                 }
                    
 
                 //DeepCopyしたObserbaleCollectionを使わず、使用側の明細リストに個々にDeepCopyしたオブジェクトを追加
                 for (int i = 0; i < tempList[pageNumber].Count; i++)
-                    etaxList[pageNumber].明細.Add(tempList[pageNumber][i].DeepCopy());
+                    etaxList[pageNumber].明細.Add(DataContractUtil.DeepCopy(tempList[pageNumber][i]));
             }
 
             return SumupResult.NoError;

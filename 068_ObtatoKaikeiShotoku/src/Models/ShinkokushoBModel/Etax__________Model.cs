@@ -130,14 +130,14 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 {
                     // Only the first page carries the header and the computed totals, taken from a
                     // deep copy of the source. Later pages hold detail rows only.
-                    target[i] = source.DeepCopy();
+                    target[i] = DataContractUtil.DeepCopy(source);
                     target[i].明細.Clear();
                 }
                 for (int j = 0; j < splittedMeisaiList[i].Count; j++)
                 {
                     // Rows are deep-copied so that editing the e-Tax pages never changes the
                     // source statement.
-                    target[i].明細.Add(splittedMeisaiList[i][j].DeepCopy());
+                    target[i].明細.Add(DataContractUtil.DeepCopy(splittedMeisaiList[i][j]));
                 }
             }
             return SumupResult.NoError;

@@ -25,26 +25,26 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel {
 		
 		public static Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分 Parse( this Data.申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分 kbn ) {
 			// A source value with no same-named member in the target enum comes back as ビットエンドフラグ.
-			return EnumConvert(kbn, 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.ビットエンドフラグ);
+			return EnumConvert(kbn, 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.指定なし);
 		}
 		
 
 		
 
 		public static Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分 Parse( this Data.申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分 kbn ) {
-			return EnumConvert(kbn, 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.ビットエンドフラグ);
+			return EnumConvert(kbn, 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.指定なし);
 		}
 
 		public static Data.申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分
 			Parse( this Data.申告書BTochiTatePage4譲渡所得金額の計算1長短期区分 kbn ) {
 			// Long/short codes with no same-named member fall back to ビットエンドフラグ, so callers must
 			// treat that value as "no match".
-			return EnumConvert( kbn, 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.ビットエンドフラグ );
+			return EnumConvert( kbn, 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.指定なし );
 		}
 
 		public static Data.申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分
 			Parse( this Data.申告書BTochiTatePage4譲渡所得金額の計算2長短期区分 kbn ) {
-			return EnumConvert( kbn, 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.ビットエンドフラグ );
+			return EnumConvert( kbn, 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.指定なし );
 		}
 
 		/// <summary>
@@ -62,27 +62,23 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel {
 			// This mapping is fixed by hand, not by name; a new 明細種別 member falls to the default
 			// until a case is added here.
 			switch ( type ) {
-				case 分離課税の譲渡所得金額の計算_明細種別.譲渡等のあった土地等に係る譲渡所得の金額の計算_短期譲渡:
-					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.区分B
-						;
-				case 分離課税の譲渡所得金額の計算_明細種別.譲渡等のあった土地等に係る譲渡所得の金額の計算_長期譲渡:
-					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.区分B分B分2
-						;
-				case 分離課税の譲渡所得金額の計算_明細種別.株式等に係る譲渡所得:
-					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.区分A;
-				case 分離課税の譲渡所得金額の計算_明細種別.先物取引に係る雑所得等の金額の計算:
-					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.区分A分A分雑;
-				case 分離課税の譲渡所得金額の計算_明細種別.金地金の譲渡所得金額の計算書_短期:
-					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.区分A分A分譲
-						;
-				case 分離課税の譲渡所得金額の計算_明細種別.金地金の譲渡所得金額の計算書_長期:
-					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.区分A分雑;
-				case 分離課税の譲渡所得金額の計算_明細種別.金地金の譲渡所得金額の計算書_総合長期:
-					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.区分A分A分短;
+				case 分離課税の譲渡所得金額の計算_明細種別.短期一般:
+					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.短期一般;
+				case 分離課税の譲渡所得金額の計算_明細種別.短期軽減:
+					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.短期軽減;
+				case 分離課税の譲渡所得金額の計算_明細種別.長期一般:
+					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.長期一般;
+				case 分離課税の譲渡所得金額の計算_明細種別.長期特定:
+					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.長期特定;
+				case 分離課税の譲渡所得金額の計算_明細種別.長期軽課:
+					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.長期軽課;
+				case 分離課税の譲渡所得金額の計算_明細種別.短期_譲渡_合計:
+					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.短期合算;
+				case 分離課税の譲渡所得金額の計算_明細種別.長期_譲渡_合計:
+					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.長期合算;
 				default:
-					// Unmapped kinds return ビットエンドフラグ rather than throwing.
-					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.ビットエンドフラグ
-					        	;
+					// Unmapped kinds return 指定なし rather than throwing.
+					return 申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.指定なし;
 			}
 		}
 

@@ -39,7 +39,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // chosen.
             if (本人該当事項.寡婦控除_制御)
             {
-                if ((本人該当事項.寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.該当) || (本人該当事項.寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.特定))
+                if ((本人該当事項.寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.寡婦) || (本人該当事項.寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.ひとり親))
                 {
                     result = true;
                 }
@@ -57,13 +57,13 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             var 本人該当事項 = data.申告書B_スライディングボード.本人該当事項等_V2_0.本人該当事項.AsV90();
             if (本人該当事項.寡婦控除_制御)
             {
-                if (本人該当事項.寡婦ひとり親控除 == Shotoku.Data.寡婦ひとり親控除区分.該当)
+                if (本人該当事項.寡婦ひとり親控除 == Shotoku.Data.寡婦ひとり親控除区分.寡婦)
                 {
                     // 該当 gives 270,000 and 特定 gives 350,000; any other category, or failing the
                     // income limit, gives null.
                     result = 270000M;
                 }
-                else if (本人該当事項.寡婦ひとり親控除 == Shotoku.Data.寡婦ひとり親控除区分.特定)
+                else if (本人該当事項.寡婦ひとり親控除 == Shotoku.Data.寡婦ひとり親控除区分.ひとり親)
                 {
                     result = 350000M;
                 }
@@ -99,7 +99,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
                 if (本人該当事項.寡婦控除_制御)
                 {
-                    if (本人該当事項.寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.特定)
+                    if (本人該当事項.寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.ひとり親)
                     {
                         // Only 特定 sets the category flag to 1; 該当 or no category leaves it null.
                         info = 1M;
@@ -123,8 +123,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             bool 寡婦特別 = false;
             if (本人該当事項.寡婦控除_制御)
             {
-                寡婦控除 = 本人該当事項.寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.該当;
-                寡婦特別 = 本人該当事項.寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.特定;
+                寡婦控除 = 本人該当事項.寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.寡婦;
+                寡婦特別 = 本人該当事項.寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.ひとり親;
             }
 
             // Both flags are always written, so a taxpayer over the income limit has any earlier
@@ -152,7 +152,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 // The reason flags are set only for 該当; under 特定 all four are cleared, so they
                 // never carry over from an earlier choice.
-                if (本人該当事項.寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.該当)
+                if (本人該当事項.寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.寡婦)
                 {
                     死別 = (本人該当事項.要因 == Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.死別);
                     離婚 = (本人該当事項.要因 == Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.離婚);
@@ -181,7 +181,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (本人該当事項.本人該当事項.AsV90().寡婦控除_制御)
             {
                 // 寡婦が該当のばあいに限り
-                if (本人該当事項.本人該当事項.AsV90().寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.該当)
+                if (本人該当事項.本人該当事項.AsV90().寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.寡婦)
                 {
                     // 事由が「死別」以外は制御
                     if (本人該当事項.本人該当事項.要因 != Data.申告書B_ダイアログ本人該当事項等本人該当事項要因.死別)
@@ -190,11 +190,11 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     }
                 }
                 // もしくは、ひとり親が該当、かつ婚姻無の場合は非該当としている。
-                else if (本人該当事項.本人該当事項.AsV90().寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.特定)
+                else if (本人該当事項.本人該当事項.AsV90().寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.ひとり親)
                 {
                     // For 特定, the spouse deduction is switched off unless the reason is 婚姻無; with
                     // 婚姻無 it stays on.
-                    if (本人該当事項.本人該当事項.AsV90().ひとり親控除要因 != Data.ひとり親控除要因区分.婚姻無)
+                    if (本人該当事項.本人該当事項.AsV90().ひとり親控除要因 != Data.ひとり親控除要因区分.指定なし)
                     {
                         result = false;
                     }

@@ -25,5 +25,21 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             amt = amt * roundValue;
             return amt;
         }
+
+        /// <summary>
+        /// 金額として扱います(空欄は空欄の金額)。
+        /// </summary>
+        public static Amount AsAmount(this decimal? value)
+        {
+            return value;
+        }
+
+        /// <summary>
+        /// 金額として扱います(そのまま)。
+        /// </summary>
+        public static Amount AsAmount(this Amount value)
+        {
+            return value;
+        }
     }
 }

@@ -204,8 +204,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
     for (var i=0;i<100;i++) {
       var v = new 生命保険料控除証明書();
-      v.年末調整 = 年末調整等での申告.申告あり;
-      v.区分 = 生命保険料の区分.一般の生命保険料新算式;
+      v.年末調整 = 年末調整等での申告.年末調整;
+      v.区分 = 生命保険料の区分.一般新契約;
       v.保険会社の名称 = DummyMaxFullString(30);
       v.支払保険料 = DummyMaxDecimal(8);
       shinkokushoB.生命保険料情報.証明書記載事項.Add(v);
@@ -220,11 +220,11 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
     // Earthquake insurance gets only 10 certificates, against 100 for the other deduction lists.
     for (var i=0;i<10;i++) {
       var v = new 地震保険料控除証明書_V12();
-      v.年末調整 = 年末調整等での申告.申告あり;
+      v.年末調整 = 年末調整等での申告.年末調整;
       v.保険会社の名称 = DummyMaxFullString(30);
       v.地震保険料 = DummyMaxDecimal(8);
       v.旧長期損害保険料 = DummyMaxDecimal(8);
-      v.地震保険料控除額計算の採用側 = 地震保険料控除額計算種別.地震保険料;
+      v.地震保険料控除額計算の採用側 = 地震保険料控除額計算種別.地震保険料計算選択;
       shinkokushoB.地震保険料情報.証明書記載事項.Add(v);
     }
 
@@ -245,7 +245,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
     //配偶者・扶養親族明細入力
     shinkokushoB.退職所得配偶者情報 = new 退職所得配偶者();
-    shinkokushoB.退職所得配偶者情報.寡婦ひとり親区分 = 寡婦ひとり親控除区分.勤労学生控除;
+    shinkokushoB.退職所得配偶者情報.寡婦ひとり親区分 = 寡婦ひとり親控除区分.指定なし;
     shinkokushoB.退職所得配偶者情報.退職所得配偶者明細 = new ObservableCollection<退職所得配偶者明細>();
     for(var i=0;i<10;i++) {
       shinkokushoB.退職所得配偶者情報.退職所得配偶者明細.Add(new 退職所得配偶者明細() {
@@ -257,7 +257,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         合計所得金額 = DummyMaxDecimal(9),
         退職所得金額 = DummyMaxDecimal(9),
         障害者区分 = 障害者区分.なし,
-        調整 = 配偶者扶養親族調整区分.なし,
+        調整 = 配偶者扶養親族調整区分.指定なし,
       });
     }
     

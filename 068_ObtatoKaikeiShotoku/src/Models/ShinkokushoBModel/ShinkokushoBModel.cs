@@ -3,13 +3,12 @@ using System.Collections.Generic;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel.SlidingBoard;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Library.Toolkit;
-using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel.SlidingBoard.医療費;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {
     public class 未使用帳票データクリア_第三表_Model : ShinkokushoBSumUpModelBase
     {
-        public override SumupResult SumUp(Data.申告書B_V2_0 data, Models.外部データ_Model_Base kessanData)
+        public override SumupResult SumUp(Data.申告書B_V2_0 data, 外部データ_Model_Base kessanData)
         {
             // This runs only when the third schedule is not selected. In that case every figure on
             // it is reset, so that stale amounts cannot feed later steps or the printed form.
@@ -105,7 +104,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         /// </summary>
         /// <param name="kessanData">決算書データモデル</param>
         /// <returns></returns>
-        public override SumupResult SumUp(Data.申告書B_V2_0 data, Models.外部データ_Model_Base kessanData)
+        public override SumupResult SumUp(Data.申告書B_V2_0 data, 外部データ_Model_Base kessanData)
         {
             // V2.0に旧バージョンのデータを流し込む
             var dataV20Clone = Data.申告書B_V2_0.CreateDefault((Data.JNendo)int.Parse(Properties.Resources.該当年度));
@@ -129,7 +128,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         }
     }
 
-    public class 損失額又は所得金額計算_公的年金等以外_Model : Models.ShinkokushoBModel.SlidingBoard.損失額又は所得金額計算_第四表_Model
+    public class 損失額又は所得金額計算_公的年金等以外_Model : 損失額又は所得金額計算_第四表_Model
     {
         /// <summary>
         /// 給与
@@ -182,7 +181,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         /// </summary>
         /// <param name="kessanData"></param>
         /// <returns></returns>
-        public override SumupResult SumUp(Data.申告書B_V2_0 data, Models.外部データ_Model_Base kessanData)
+        public override SumupResult SumUp(Data.申告書B_V2_0 data, 外部データ_Model_Base kessanData)
         {
             // The base offset result is taken first, because the transfer below reads the offset
             // statement that the base call has just filled in. The base result is returned
@@ -231,7 +230,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
     public class 未使用帳票データクリア_第四表_Model : ShinkokushoBSumUpModelBase
     {
-        public override SumupResult SumUp(Data.申告書B_V2_0 data, Models.外部データ_Model_Base kessanData)
+        public override SumupResult SumUp(Data.申告書B_V2_0 data, 外部データ_Model_Base kessanData)
         {
             // This runs only when the fourth schedule is not selected, and it clears both of its
             // pages.
@@ -380,7 +379,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
     public class 本年分の一般株式等及び上場株式等に係る譲渡所得等から差し引く繰越損失額の転記_第四表2_Model :
         ShinkokushoBSumUpModelBase
     {
-        public override SumupResult SumUp(Data.申告書B_V2_0 data, Models.外部データ_Model_Base kessanData)
+        public override SumupResult SumUp(Data.申告書B_V2_0 data, 外部データ_Model_Base kessanData)
         {
             var page = data.Shinkoku4Page2;
             // The dialog object is cast through object to the V4_0 sliding-board type. If the
@@ -404,7 +403,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
     public class 上場株式等に係る譲渡損失の損益通算及び繰越控除用からの転記_第四表2_Model :
         ShinkokushoBSumUpModelBase
     {
-        public override SumupResult SumUp(Data.申告書B_V2_0 data, Models.外部データ_Model_Base kessanData)
+        public override SumupResult SumUp(Data.申告書B_V2_0 data, 外部データ_Model_Base kessanData)
         {
             var page = data.Shinkoku4Page2;
             var ふ表 = data.FuhyoPage2.AsV20();

@@ -12,6 +12,14 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
     public abstract class ShinkokushoBSumUpModelBase : IShinkokushoBSumUpModel
     {
         /// <summary>
+        /// 集計結果
+        /// </summary>
+        public enum SumupResult
+        {
+            NoError,
+        }
+
+        /// <summary>
         /// デフォルトコンストラクタ
         /// </summary>
         protected ShinkokushoBSumUpModelBase()
@@ -48,7 +56,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // Non-negative amounts, and every amount under NoMinus, are shown without a sign; with
             // NoMinus a negative -1200 shows as 1,200.
-            if (金額 >= 0 || 符号表示 == MinusSignType.NoMinus)
+            if (金額 >= 0 || 符号表示 == MinusSignType.None)
             {
                 return string.Format(Resources.括弧付き金額フォーマット, string.Empty, string.Format("{0:N0}", 金額.Value));
             }
@@ -61,7 +69,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         }
 
 
-        internal static string Get国外転出課税制度括弧付き金額(decimal? 金額, MinusSignType 符号表示, bool ゼロ表示 = false)
+        internal static string Get国外転出課税制度括弧付き金額(decimal? 金額, MinusSignType 符号表示 = MinusSignType.Triangle, bool ゼロ表示 = false)
         {
             // Zero is blanked unless ゼロ表示 is set; null falls through and is blanked by Get括弧付き金額.
             if (金額 == 0 && ゼロ表示 == false) return string.Empty;

@@ -265,11 +265,11 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 foreach (var tochiTate in data.TochiTate)
                 {
                     var page1 = tochiTate.TochiTatePage1;
-                    var page2 = tochiTate.TochiTatePage2;
+                    var tochiTatePage2 = tochiTate.TochiTatePage2;
                     var page3 = tochiTate.TochiTatePage3;
                     var page4 = tochiTate.TochiTatePage4;
                     page1.提出枚数_Bizチェック = false;   		
-                    page2.譲渡価額_Bizチェック = false;   		
+                    tochiTatePage2.譲渡価額_Bizチェック = false;   		
                     page3.取得費の計算_取得費_Bizチェック = false;   		
                     page3.譲渡売却するために支払った費用_譲渡費用_Bizチェック = false;   		
                     page3.償却費相当額の計算_ハ償却費相当額_Bizチェック = false; 
@@ -331,7 +331,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             var place = new お知らせリンク();
             place.Add(linkitemP1);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第1表の3期分の導入カ_延納届出残無し, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.A105, place);
         }
 
         /// <summary>
@@ -395,7 +395,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             var place = new お知らせリンク();
             place.Add(linkitemP1);
 
-            this.Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第1表の総所得金額_非課税所得の合計額_災害減免額_外国税額控除, place);
+            this.Setお知らせメッセージ(targetFlag, お知らせメッセージID.A106, place);
         }
 
         /// <summary>
@@ -427,7 +427,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             var place = new お知らせリンク();
             place.Add(linkitem);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第1表の09の合計額が損益通算の計算書の所得金額に記載されている長期_分離を引いた額, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.C501, place);
         }
 
         /// <summary>
@@ -462,7 +462,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             var place = new お知らせリンク();
             place.Add(linkitem);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第1表の雑損控除を除いた総所得金額と山林所得金額が合計所得金額を超過している, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.C502, place);
         }
 
         /// <summary>
@@ -541,7 +541,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             お知らせリンク place = new お知らせリンク();
             place.Add(linkitem);
-            this.Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第1表の勤労学生控除Ａ欄4, place);
+            this.Setお知らせメッセージ(targetFlag, お知らせメッセージID.B319, place);
         }
 
         /// <summary>
@@ -622,7 +622,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // touched.
             if (!帳票選択.譲渡所得の内訳書_土地_建物用)
             {
-                Setお知らせメッセージ(false, お知らせメッセージID.エラー_第1表の土地または建物等の譲渡所得があるのに内訳書が附属319, null);
+                Setお知らせメッセージ(false, お知らせメッセージID.C507, null);
                 return;
             }
 
@@ -631,7 +631,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 targetFlag |= Check譲渡所得の内訳書_あなたの持分_ForOneSet(data, i, place);
             }
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第1表の土地または建物等の譲渡所得があるのに内訳書が附属319, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.C507, place);
         }
 
         /// <summary>
@@ -674,7 +674,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         {
             if (!帳票選択.譲渡所得の内訳書_土地_建物用)
             {
-                Setお知らせメッセージ(false, お知らせメッセージID.エラー_第1表の分離課税の短期長期譲渡所得の金額29欄と30欄か37欄と38欄に記載があるのに第四表314と転記欄の317または336と337の非課税所得の金額に記載, null);
+                Setお知らせメッセージ(false, お知らせメッセージID.B303, null);
                 return;
             }
 
@@ -684,7 +684,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 targetFlag |= Check譲渡所得の内訳書_償却費相当額_ForOneSet(data, i, place);
             }
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第1表の分離課税の短期長期譲渡所得の金額29欄と30欄か37欄と38欄に記載があるのに第四表314と転記欄の317または336と337の非課税所得の金額に記載, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B303, place);
         }
 
         /// <summary>
@@ -799,8 +799,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             if (!帳票選択.譲渡所得の内訳書_土地_建物用)
             {
-                Setお知らせメッセージ(false, お知らせメッセージID.エラー_付表32枚以上の譲渡所得があるときの譲渡価額, null);
-                Setお知らせメッセージ(false, お知らせメッセージID.エラー_付表32枚以上の譲渡所得があるときの取得費と譲渡費用, null);
+                Setお知らせメッセージ(false, お知らせメッセージID.B304, null);
+                Setお知らせメッセージ(false, お知らせメッセージID.B316, null);
                 return;
             }
 
@@ -817,8 +817,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
 
             // お知らせメッセージ一覧に追加
-            this.Setお知らせメッセージ(targetFlag1, お知らせメッセージID.エラー_付表32枚以上の譲渡所得があるときの譲渡価額, place.First);
-            this.Setお知らせメッセージ(targetFlag2, お知らせメッセージID.エラー_付表32枚以上の譲渡所得があるときの取得費と譲渡費用, place.Second);
+            this.Setお知らせメッセージ(targetFlag1, お知らせメッセージID.B304, place.First);
+            this.Setお知らせメッセージ(targetFlag2, お知らせメッセージID.B316, place.Second);
         }
 
         /// <summary>
@@ -839,9 +839,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 // A segment counts as blank only when every field is at its default: unselected
                 // term, ordinary category, both clause rows null and all amounts null.
                 if (segment.譲渡所得金額の計算_長期短期区分
-                        == 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.未選択
+                        == 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.指定なし
                     && segment.譲渡所得金額の計算_所措法区分
-                        == 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.一般
+                        == 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.所法
                     && segment.特例適用条文[0].条名 == null
                     && segment.特例適用条文[0].枝番号 == null
                     && segment.特例適用条文[1].条名 == null
@@ -901,7 +901,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         {
             if (!帳票選択.譲渡所得の内訳書_土地_建物用)
             {
-                Setお知らせメッセージ(false, お知らせメッセージID.エラー_譲渡内訳書の譲渡所得金額の計算は山林譲渡の計算との重複入力不可325, null);
+                Setお知らせメッセージ(false, お知らせメッセージID.A107, null);
                 return;
             }
 
@@ -911,7 +911,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 targetFlag |= Check譲渡所得の内訳書_譲渡所得金額の計算_重複_ForOneSet(data, in 帳票選択, i, place);
             }
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_譲渡内訳書の譲渡所得金額の計算は山林譲渡の計算との重複入力不可325, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.A107, place);
         }
 
         private bool IsInput譲渡所得の内訳書4面6(申告書B_V2_0 data, 申告設定.帳票選択 帳票選択, int indexOfTargetSet)
@@ -922,14 +922,14 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 var page4 = data.TochiTate[indexOfTargetSet].TochiTatePage4;
                 // Any non-default field in either of the two page 4 calculations counts as input.
-                if (page4.譲渡所得金額の計算1長短期区分 == 申告書BTochiTatePage4譲渡所得金額の計算1長短期区分.未選択
-                    && page4.譲渡所得金額の計算1特例適用条文_所措法区分 == 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.一般
+                if (page4.譲渡所得金額の計算1長短期区分 == 申告書BTochiTatePage4譲渡所得金額の計算1長短期区分.指定なし
+                    && page4.譲渡所得金額の計算1特例適用条文_所措法区分 == 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.所法
                     && page4.譲渡所得金額の計算1特例適用条文_条名 == null
                     && page4.譲渡所得金額の計算1特例適用条文_枝番号1 == null
                     && page4.譲渡所得金額の計算1F収入金額 == null
                     && page4.譲渡所得金額の計算1G必要経費 == null
                     && page4.譲渡所得金額の計算1H譲渡所得金額 == null
-                    && page4.譲渡所得金額の計算2長短期区分 == 申告書BTochiTatePage4譲渡所得金額の計算2長短期区分.未選択
+                    && page4.譲渡所得金額の計算2長短期区分 == 申告書BTochiTatePage4譲渡所得金額の計算2長短期区分.指定なし
                     && page4.譲渡所得金額の計算2特例適用条文_条名 == null
                     && page4.譲渡所得金額の計算2特例適用条文_枝番号1 == null
                     && page4.譲渡所得金額の計算2J収入金額 == null
@@ -959,7 +959,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 // A segment with a nonzero amount but no term selected is an error. Only the first
                 // such segment per sheet adds a link.
-                if (segment.譲渡所得金額の計算_長期短期区分 == 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.未選択
+                if (segment.譲渡所得金額の計算_長期短期区分 == 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.指定なし
                     && (segment.譲渡所得金額の計算_収入金額.AsAmount() != 0m
                     || segment.譲渡所得金額の計算_必要経費.AsAmount() != 0m
                     || segment.譲渡所得金額の計算_特別控除額.AsAmount() != 0m))
@@ -978,7 +978,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     break;
                 }
             }
-            if (page4.譲渡所得金額の計算1長短期区分 == 申告書BTochiTatePage4譲渡所得金額の計算1長短期区分.未選択
+            if (page4.譲渡所得金額の計算1長短期区分 == 申告書BTochiTatePage4譲渡所得金額の計算1長短期区分.指定なし
                     && (page4.譲渡所得金額の計算1F収入金額.AsAmount() != 0m || page4.譲渡所得金額の計算1G必要経費.AsAmount() != 0m))
             {
                 targetFlag = true;
@@ -993,7 +993,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 linkitem.additionalLinkText = $"{index + 1}枚目" + "：" + linkitem.name;
                 発生場所.Add(linkitem);
             }
-            if (page4.譲渡所得金額の計算2長短期区分 == 申告書BTochiTatePage4譲渡所得金額の計算2長短期区分.未選択
+            if (page4.譲渡所得金額の計算2長短期区分 == 申告書BTochiTatePage4譲渡所得金額の計算2長短期区分.指定なし
                     && (page4.譲渡所得金額の計算2J収入金額.AsAmount() != 0m || page4.譲渡所得金額の計算2K必要経費.AsAmount() != 0m))
             {
                 targetFlag = true;
@@ -1035,7 +1035,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 }
             }
 
-            this.Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_付表34孫の内容に入力があるとあるのに付表326または付表446区分に入力1, place);
+            this.Setお知らせメッセージ(targetFlag, お知らせメッセージID.C508, place);
 
             // The message text is a format string. {0} becomes the page 3 name when page 3 is
             // selected, otherwise the page 4 name. Set above must run first so that the entry
@@ -1044,8 +1044,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 var name = 帳票選択.第三表 ? Resources.発生場所_第三表
                         : Resources.発生場所_第四表;
-                お知らせメッセージ一覧[お知らせメッセージID.エラー_付表34孫の内容に入力があるとあるのに付表326または付表446区分に入力1]
-                    .内容 = string.Format(お知らせメッセージ一覧[お知らせメッセージID.エラー_付表34孫の内容に入力があるとあるのに付表326または付表446区分に入力1].内容, name);
+                お知らせメッセージ一覧[お知らせメッセージID.C508]
+                    .内容 = string.Format(お知らせメッセージ一覧[お知らせメッセージID.C508].内容, name);
             }
         }
 
@@ -1063,7 +1063,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 {
                     // Only clauses on non-ordinary segments count. Page 4 calculation 2 counts
                     // whenever a clause name is present, regardless of category.
-                    if (segment.譲渡所得金額の計算_所措法区分 != 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.一般)
+                    if (segment.譲渡所得金額の計算_所措法区分 != 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.所法)
                     {
                         foreach (var tojou in segment.特例適用条文)
                         {
@@ -1076,7 +1076,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 }
 
                 var page4 = tochiTate.TochiTatePage4;
-                if (page4.譲渡所得金額の計算1特例適用条文_所措法区分 != 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.一般)
+                if (page4.譲渡所得金額の計算1特例適用条文_所措法区分 != 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.所法)
                 {
                     if (page4.譲渡所得金額の計算1特例適用条文_条名 != null)
                     {
@@ -1143,7 +1143,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             var place = new お知らせリンク();
             place.Add(linkitem);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_付表3の特例適用条文の入力できる上限の条文数を超えています, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B306, place);
 
             return;
         }
@@ -1218,7 +1218,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 place.Add(linkitem);
             }
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_付表3の352または353または351または354特例適用条文に入力不備があります, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B314, place);
         }
 
         /// <summary>
@@ -1236,7 +1236,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             var kakkoFlag = false;
             foreach (var segment in page3.譲渡所得金額の計算等)
             {
-                if (segment.譲渡所得金額の計算_所措法区分 != 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.一般)
+                if (segment.譲渡所得金額の計算_所措法区分 != 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.所法)
                 {
                     // A non-ordinary segment with no clause name or branch number is incomplete
                     // and stops the scan.
@@ -1261,7 +1261,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     // An ordinary segment with any clause data is flagged, and so is a branch
                     // number without an article, under either category.
                     if (segment.譲渡所得金額の計算_所措法区分
-                        == 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.一般)
+                        == 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.所法)
                     {
                         if (item.条名 != null || item.枝番号 != null)
                         {
@@ -1303,7 +1303,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 // must have an article. Calculation 2 only checks for a branch number without an
                 // article.
                 if (page4.譲渡所得金額の計算1特例適用条文_所措法区分
-                        == 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.一般)
+                        == 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.所法)
                 {
                     if (page4.譲渡所得金額の計算1特例適用条文_条名 != null || page4.譲渡所得金額の計算1特例適用条文_枝番号1 != null)
                     {
@@ -1361,7 +1361,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // Both the land statement and page 3 are required. Otherwise the notice is cleared.
             if (!帳票選択.譲渡所得の内訳書_土地_建物用 || !帳票選択.第三表)
             {
-                Setお知らせメッセージ(false, お知らせメッセージID.エラー_付表3_4特例適用条文に入力不備があります, null);
+                Setお知らせメッセージ(false, お知らせメッセージID.C503, null);
                 return;
             }
 
@@ -1370,7 +1370,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 targetFlag |= Check第三表_特例適用条文_入力不備_譲渡_ForOneSet(data.TochiTate[i], place, i);
             }
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_付表3_4特例適用条文に入力不備があります, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.C503, place);
         }
 
         /// <summary>
@@ -1385,7 +1385,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             foreach (var segment in page3.譲渡所得金額の計算等)
             {
-                if (segment.譲渡所得金額の計算_所措法区分 != 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.一般)
+                if (segment.譲渡所得金額の計算_所措法区分 != 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.所法)
                 {
                     foreach (var tojou in segment.特例適用条文)
                     {
@@ -1397,7 +1397,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 }
             }
 
-            if (page4.譲渡所得金額の計算1特例適用条文_所措法区分 != 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.一般)
+            if (page4.譲渡所得金額の計算1特例適用条文_所措法区分 != 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.所法)
             {
                 if (page4.譲渡所得金額の計算1特例適用条文_条名 != null)
                 {
@@ -1470,7 +1470,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 place.Add(linkitem);
             }
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_付表3特例適用条文の入力内容が第1表に転記されないため未選択と判断します, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B318, place);
         }
 
         /// <summary>
@@ -1503,7 +1503,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             linkitem.name = Resources.発生場所_第三表_所得金額_山林;
             place.Add(linkitem);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第3表76と7の7と7の7の2に記載があるのに4の17の所得金額に入力がないので16の所得金額山林の未選択と, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B320, place);
 
         }
 
@@ -1535,7 +1535,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             linkitem.name = Resources.発生場所_第三表_税金の計算_76;
             place.Add(linkitem);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.第3表76に入力がないので4の17の所得金額に記載があると, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B321, place);
         }
 
         /// <summary>
@@ -1566,7 +1566,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             linkitem.name = Resources.発生場所_第三表_所得金額_退職;
             place.Add(linkitem);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第3表の77に記載があるのに4の15の差引所得金額に記載がない, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B322, place);
         }
 
         /// <summary>
@@ -1597,7 +1597,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             linkitem.name = Resources.発生場所_第三表_税金の計算_77;
             place.Add(linkitem);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第3表の4の15の差引所得金額に記載があるのに77欄に記載がない, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B323, place);
         }
 
         /// <summary>
@@ -1664,7 +1664,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
 
             //第四表
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第4表一番下に入力があるのに33欄と34欄の翌年以降に35欄に該当しないか, new お知らせリンク());
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B324, new お知らせリンク());
         }
 
         /// <summary>
@@ -1693,7 +1693,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             linkitem.name = Resources.発生場所_第一表_公的年金等;
             place.Add(linkitem);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_公的年金等がある方の生年月日が未入力, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B325, place);
         }
 
         /// <summary>
@@ -1756,7 +1756,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 placeAll.Add(linkitem);
             }
 
-            Setお知らせメッセージ(target, お知らせメッセージID.エラー_戸籍上の氏名が未入力か本国にの101配偶者または20控除対象扶養親族の氏名の個人番号未入力, placeAll);
+            Setお知らせメッセージ(target, お知らせメッセージID.B327, placeAll);
         }
 
         /// <summary>
@@ -1840,8 +1840,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // それ以外で個人番号が未入力の親族が判定対象
             var 明細で判定対象 = 転記対象親族.
                 Where(x => (
-                申告書B_扶養_Model.Get住宅特個(x) == 住宅特個区分.要 ||
-                x.調整 != 配偶者扶養親族調整区分.あり
+                申告書B_扶養_Model.Get住宅特個(x) == 住宅特個区分.該当 ||
+                x.調整 != 配偶者扶養親族調整区分.調整あり
                 ) && 個人番号が未入力か(x.個人番号)
                 ).ToList();
 
@@ -1971,7 +1971,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             linkitem.additionalLinkText = "1枚目：" + Resources.発生場所_付表3_5面;
             place.Add(linkitem);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_付表55面の情報がある場合は付表328区分のパターン5面にチェック, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B328, place);
         }
 
         /// <summary>
@@ -2009,7 +2009,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             linkitem.additionalLinkText = "1枚目：" + Resources.発生場所_付表3_被相続人居住用家屋の敷地等に該当する部分;
             place.Add(linkitem);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_譲渡内訳書の被相続人居住用家屋の敷地等に該当しない321または322, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B329, place);
         }
 
         /// <summary>
@@ -2031,7 +2031,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             linkitem.name = Resources.発生場所_第一表_所得から差し引かれる金額;
             place.Add(linkitem);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第1表が正誤になっているのでデータを保持できない, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.C506, place);
         }
 
         /// <summary>
@@ -2065,7 +2065,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             place.Add(linkitem);
 
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第4表の被災事業用資産の損失額の差額が損失額が生じているのに32欄に記載がない, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.A108, place);
         }
 
         /// <summary>
@@ -2124,7 +2124,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     }
                 }
             }
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.警告_編集チェックボックスに入力があります, 発生場所);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.C504, 発生場所);
         }
 
         /// <summary>
@@ -2139,9 +2139,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // 寡婦（一人親）控除欄で寡婦がチェックされている、かつ要因が未入力の場合はNG
             // ひとり親がチェックされている、かつひとり親控除要因が未入力の場合もNG
             if (honninDialog.寡婦控除_制御
-                && ((honninDialog.寡婦ひとり親控除 == 寡婦ひとり親控除区分.寡婦 && honninDialog.要因 == 申告書B_ダイアログ本人該当事項等本人該当事項要因.未入力)
+                && ((honninDialog.寡婦ひとり親控除 == 寡婦ひとり親控除区分.寡婦 && honninDialog.要因 == 申告書B_ダイアログ本人該当事項等本人該当事項要因.指定なし)
                     || (honninDialog.寡婦ひとり親控除 == 寡婦ひとり親控除区分.ひとり親
-                        && honninDialog.ひとり親控除要因 == ひとり親控除要因区分.未入力)))
+                        && honninDialog.ひとり親控除要因 == ひとり親控除要因区分.未設定)))
             {
                 honninDialog.要因未選択エラー = true;
             }
@@ -2169,21 +2169,21 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 {
                     if (string.IsNullOrEmpty(haigushaDialog.氏名.Value))
                     {
-                        haigushaDialog.氏名生年月日設定エラー = 氏名生年月日設定エラー.生年月日にのみデータあり;
+                        haigushaDialog.氏名生年月日設定エラー = 氏名生年月日設定エラー.生年月日にのみ入力あり;
                     }
                     else
                     {
-                        haigushaDialog.氏名生年月日設定エラー = 氏名生年月日設定エラー.氏名にのみデータあり;
+                        haigushaDialog.氏名生年月日設定エラー = 氏名生年月日設定エラー.氏名にのみ入力あり;
                     }
                 }
                 else
                 {
-                    haigushaDialog.氏名生年月日設定エラー = 氏名生年月日設定エラー.なし;
+                    haigushaDialog.氏名生年月日設定エラー = 氏名生年月日設定エラー.エラーなし;
                 }
             }
             else
             {
-                haigushaDialog.氏名生年月日設定エラー = 氏名生年月日設定エラー.なし;
+                haigushaDialog.氏名生年月日設定エラー = 氏名生年月日設定エラー.エラーなし;
             }
 
             // Dependants are checked regardless of any deduction flag, unlike the spouse.
@@ -2197,16 +2197,16 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     if (string.IsNullOrEmpty(
                         oyakenchi.氏名.Value))
                     {
-                        oyakenchi.氏名生年月日設定エラー = 氏名生年月日設定エラー.生年月日にのみデータあり;
+                        oyakenchi.氏名生年月日設定エラー = 氏名生年月日設定エラー.生年月日にのみ入力あり;
                     }
                     else
                     {
-                        oyakenchi.氏名生年月日設定エラー = 氏名生年月日設定エラー.氏名にのみデータあり;
+                        oyakenchi.氏名生年月日設定エラー = 氏名生年月日設定エラー.氏名にのみ入力あり;
                     }
                 }
                 else
                 {
-                    oyakenchi.氏名生年月日設定エラー = 氏名生年月日設定エラー.なし;
+                    oyakenchi.氏名生年月日設定エラー = 氏名生年月日設定エラー.エラーなし;
                 }
             }
         }
@@ -2248,7 +2248,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             data.Page2Main.AsV50().事業専従者_控除額_Bizチェック = false;
 
             // 青色申告の場合はエラー判定を行わない
-            if (data.申告区分 == 申告書B申告区分.青色)
+            if (data.申告区分 == 申告書B申告区分.青申)
             {
                 return;
             }
@@ -2286,7 +2286,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             linkitem.name = Resources.発生場所_第二表_専従者控除額;
             place.Add(linkitem);
 
-            Setお知らせメッセージ(isError, お知らせメッセージID.エラー_第2表専従者控除額との関連, place);
+            Setお知らせメッセージ(isError, お知らせメッセージID.A111, place);
 
             // 念のため
             data.Page2Main.AsV50().事業専従者_控除額_Bizチェック = isError;
@@ -2363,7 +2363,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             linkitem.name = Resources.発生場所_第一表_本年分で差し引く繰越損失額;
             place.Add(linkitem);
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_第1表に本年分で差し引く繰越損失額が入力されていない, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.C509, place);
         }
 
         /// <summary>
@@ -2444,7 +2444,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // 雑　業務の記帳区分は雑のダイアログ管轄なのでビジはなし
 
-            Setお知らせメッセージ(targetFlag, お知らせメッセージID.エラー_収入金額等の営業業農業不動産の収入金額等または所得金額の記入があれば区分の数値が含まれていない事, place);
+            Setお知らせメッセージ(targetFlag, お知らせメッセージID.B332, place);
         }
 
         /// <summary>
@@ -2460,7 +2460,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (
                 data.申告書B_スライディングボード.雑所得.AsV90()
                 .業務の金額.AsV110().前々年分の収入金額
-                == 前々年分の収入金額区分.未入力
+                == 前々年分の収入金額区分.指定なし
                 )
             {
                 if (
@@ -2481,7 +2481,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             Setお知らせメッセージ(
                 targetFlag
-                , お知らせメッセージID.エラー_雑所得の業務の金額の前々年分の収入金額の計上がnullの時の雑所得の業務の金額の差引金額の記入
+                , お知らせメッセージID.C510
                 , place
              );
         }
@@ -2509,7 +2509,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 var items = 第二表_項目複写Model.Get転記対象親族(data).ToList();
                 foreach (var item in items)
                 {
-                    if (申告書B_扶養_Model.Get住宅特個(item) == 住宅特個区分.要)
+                    if (申告書B_扶養_Model.Get住宅特個(item) == 住宅特個区分.該当)
                     {
                         return true;
                     };
@@ -2542,7 +2542,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             Setお知らせメッセージ(
                 page1.配偶者や親族に関する事項の住宅_Bizチェック
-                , お知らせメッセージID.エラー_特定増改築等住宅借入金等特別控除の金額に0円が転記されている場合と住宅耐震改修特別控除の金額欄に0円が転記されている場合に障害者区分に記載がある
+                , お知らせメッセージID.B333
                 , place
             );
         }
@@ -2576,7 +2576,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             Setお知らせメッセージ(
                 page115.令和6年分特別税額控除_人数_Bizチェック
-                , お知らせメッセージID.エラー_令和6年分特別税額控除_人数
+                , お知らせメッセージID.B334
                 , place
             );
         }
@@ -2605,7 +2605,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             Setお知らせメッセージ(
                 page115.令和6年分特別税額控除_金額_Bizチェック
-                , お知らせメッセージID.エラー_令和6年分特別税額控除_金額
+                , お知らせメッセージID.B335
                 , place
             );
         }

@@ -1,3 +1,5 @@
+using Obtato.Kaikei.Shotoku.Data;
+
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {
     /// <summary>
@@ -49,10 +51,10 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 switch (kbn.Value)
                 {
-                    case Data.申告書B申告区分.確定申告:
-                        return Data.申告書BPage2_V2_0申告区分.確定申告;
-                    case Data.申告書B申告区分.修正申告:
-                        return Data.申告書BPage2_V2_0申告区分.修正申告;
+                    case Data.申告書B申告区分.青申:
+                        return Data.申告書BPage2_V2_0申告区分.青申;
+                    case Data.申告書B申告区分.白申:
+                        return Data.申告書BPage2_V2_0申告区分.白申;
                 }
             }
             return null;

@@ -1,3 +1,5 @@
+using Obtato.Kaikei.Shotoku.Data;
+
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {
     /// <summary>

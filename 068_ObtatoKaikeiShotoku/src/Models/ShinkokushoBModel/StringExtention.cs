@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {
@@ -20,6 +21,12 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             return target.Replace(oldVal, newVal);
         }
 
-
+        /// <summary>
+        /// 全角の英数字・記号を半角にします。
+        /// </summary>
+        public static string WideToNarrow(this string target)
+        {
+            return target == null ? null : target.Normalize(NormalizationForm.FormKC);
+        }
     }
 }

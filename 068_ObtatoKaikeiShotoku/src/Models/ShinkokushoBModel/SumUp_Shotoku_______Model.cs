@@ -1,4 +1,3 @@
-using Obtato.Kaikei.Shotoku.Common;
 using Obtato.Kaikei.Shotoku.Data;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel

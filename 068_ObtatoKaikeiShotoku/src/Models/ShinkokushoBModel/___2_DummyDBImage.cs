@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Library.UI;
 using Obtato.CommonApp.Print.Xps;
 using Obtato.Kaikei.Shotoku.Library.Toolkit;
 

@@ -1,7 +1,4 @@
-using Obtato.Kaikei.Logger.Internal;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.DataDefinition;
-using Obtato.Kaikei.Shotoku.Library.UI.Common;
 using Obtato.Kaikei.Shotoku.Library.Wrapper;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel.SlidingBoard;
@@ -107,7 +104,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             //第二表へのサマリ
             _sumUpModels.Add(new 申告設定の反映_第二表_Model());
             _sumUpModels.Add(new 決算書の反映_第二表_Model());
-            _sumUpModels.Add(new 第一表_項目複写Model());
+            _sumUpModels.Add(new 第二表_項目複写Model());
 
             //株式等の譲渡所得等の計算明細書・第一表へのサマリ
             _sumUpModels.Add(new 申告設定の反映_株式等の譲渡所得等の計算明細書_第一表_Model());

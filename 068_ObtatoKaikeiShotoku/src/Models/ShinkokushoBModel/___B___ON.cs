@@ -4,7 +4,6 @@ using System.Linq;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Contract;
 using System.Reflection;
-using Obtato.Kaikei.Shotoku.Contract.Data;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {
@@ -636,7 +635,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // 事業営業等金額の非表示処理
 
-            if (otherData.科目体系 != 申告書B科目体系.個人青色営業等)
+            if (otherData.科目体系 != 申告書B科目体系.一般)
             {
                 outList.Add("事業_営業等_ア_編集");
                 outList.Add("事業_営業等_01_編集");
@@ -645,7 +644,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // 事業農業金額の非表示処理
 
-            if (otherData.科目体系 != 申告書B科目体系.個人青色農業)
+            if (otherData.科目体系 != 申告書B科目体系.農業)
             {
                 outList.Add("事業_農業_イ_編集");
                 outList.Add("事業_農業_02_編集");
@@ -677,7 +676,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // 青色特別控除額の非表示処理
 
-            if (otherData.申告区分 != 申告書B申告区分.青色申告)
+            if (otherData.申告区分 != 申告書B申告区分.青申)
             {
                 outList.Add("青色申告特別控除額_編集チェック");
             }

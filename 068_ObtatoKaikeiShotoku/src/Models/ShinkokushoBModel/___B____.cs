@@ -52,7 +52,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 		/// <param name="data"></param>
 		/// <param name="kessanData"></param>
 		/// <returns></returns>
-		public SumupResult SumUp(Obtato.Kaikei.Shotoku.Data.申告書B_V2_0 data, 外部データ_Model_Base kessanData)
+		public ShinkokushoBSumUpModelBase.SumupResult SumUp(Obtato.Kaikei.Shotoku.Data.申告書B_V2_0 data, 外部データ_Model_Base kessanData)
 		{
 			// 所得金額の計算
 			var page1 = data.Page1;
@@ -110,7 +110,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 			// the sample.
 			data.損益の通算の計算書.損益通算の要不要 = DummyBoolean();
 
-			return SumupResult.NoError;
+			return ShinkokushoBSumUpModelBase.SumupResult.NoError;
 		}
 	}
 }

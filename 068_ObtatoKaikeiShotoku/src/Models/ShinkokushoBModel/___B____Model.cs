@@ -54,7 +54,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         public static bool Is別居(同居区分 kubun)
         {
             // All three 別居 values count as living apart, whether or not the address differs.
-            return kubun == 同居区分.別居_その他の事情_住所が同じ || kubun == 同居区分.別居_単身赴任_住所が異なる || kubun == 同居区分.別居_転勤_住所が異なる;
+            return kubun == 同居区分.別居 || kubun == 同居区分.別居 || kubun == 同居区分.別居;
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         {
             // Only the two living-apart values with a different address count here;
             // 別居_その他の事情_住所が同じ does not.
-            return kubun == 同居区分.別居_単身赴任_住所が異なる || kubun == 同居区分.別居_転勤_住所が異なる;
+            return kubun == 同居区分.別居 || kubun == 同居区分.別居;
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
 
             // Without the control flag the result is always 該当しない, whatever 住宅特個 holds.
-            return 住宅特個区分.該当しない;
+            return 住宅特個区分.指定なし;
         }
         #endregion // 配偶者
 
@@ -102,7 +102,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 return item.住宅特個.Value;
             }
 
-            return 住宅特個区分.該当しない;
+            return 住宅特個区分.指定なし;
         }
         #endregion // 扶養親族
     }

@@ -83,7 +83,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             _log.DebugFormat("データ取得後性別:{0}", data.申告書B.Page1.性別);
 
             // 土地建物等の譲渡をしたときの所得金額上限超過行を外す
-            for (int i = data.申告書B.AsV20().TochiTate.Count - 1; i >= 申告書BTochiTate.MaxNumSet; i--)
+            for (int i = data.申告書B.AsV20().TochiTate.Count - 1; i >= 申告所BTochiTate.MaxNumSet; i--)
             {
                 data.申告書B.AsV20().TochiTate.RemoveAt(i);
             }

@@ -81,7 +81,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
 
             //青色申告特別
-            SetMessage(seisho, お知らせメッセージID.SBTSG03002, otherData);
+            SetMessage(seisho, お知らせメッセージID.A102, otherData);
 
             if (seisho)
             {
@@ -93,7 +93,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
 
             //青色申告特別(専従者)
-            SetMessage(sennin, お知らせメッセージID.SBTSG03003, otherData);
+            SetMessage(sennin, お知らせメッセージID.A103, otherData);
             if (sennin)
             {
                 data.申告書B.Page2Main.事業税_青色申告特別控除額_Bizチェック = false;
@@ -118,7 +118,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 string 申告区分 = string.Empty;
                 // A null otherData is treated like a blue return.
-                if (otherData == null || otherData.申告区分 == 申告書B申告区分.青色申告)
+                if (otherData == null || otherData.申告区分 == 申告書B申告区分.青申)
                 {
                     //Bのみ
                     申告区分 = "青色申告特別";
@@ -136,7 +136,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 li.帳票 = BOOT_MODULE.SHINKOKU;
 
                 // Only these two IDs get a link. Any other ID gets a notice with no location.
-                if (id == お知らせメッセージID.SBTSG03002)
+                if (id == お知らせメッセージID.A102)
                 {
                     //青色申告特別
                     li.page = ERR_PAGE.SHOTOKU231;
@@ -144,7 +144,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
                     _お知らせメッセージ一覧[id].発生場所.Add(li);
                 }
-                else if (id == お知らせメッセージID.SBTSG03003)
+                else if (id == お知らせメッセージID.A103)
                 {
                     //青色申告特別
                     li.page = ERR_PAGE.SHOTOKU232;

@@ -127,7 +127,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             //完成申告書Bの転記をいずれもしていないこと。
             if (is転記チェック全ON(data))
             {
-                _外部データチェック.お知らせメッセージ一覧.Remove(お知らせメッセージID.完成申告書);
+                _外部データチェック.お知らせメッセージ一覧.Remove(お知らせメッセージID.A101);
                 //Bの入力チェック項目を全て満たした場合はにダイアログで入力された値もチェックに含める
                 _isNeedCheck = true;
                 return;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Models.CommonModel;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.Contract;
 
@@ -63,54 +62,18 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 return;
             }
 
-            // Not all of these IDs are raised by checks in this file. Some, such as SBIR03101,
-            // differ from the IDs used by the medical check (SBIRG03101). A duplicate entry only
-            // repeats a lookup.
+            // The error notices (A) that the return's checks raise; a warning or information
+            // notice does not stop the form from printing.
             お知らせメッセージID[] idarray ={
-お知らせメッセージID.完成申告書,
-お知らせメッセージID.SBTSG03002,
-お知らせメッセージID.SBTSG03003,
-お知らせメッセージID.SBIR03101,
-お知らせメッセージID.SBIR03102,
-お知らせメッセージID.雑損控除申告誤り,
-お知らせメッセージID.SBSH03402,
-お知らせメッセージID.SBTG03501,
-お知らせメッセージID.SBTG03502,
-お知らせメッセージID.SBTG03503,
-お知らせメッセージID.SBTG03504,
-お知らせメッセージID.SBSNSG03941,
-お知らせメッセージID.SBKY03A01,
-お知らせメッセージID.SBKY03A02,
-お知らせメッセージID.SBKY03B01,
-お知らせメッセージID.SBKY03B02,
-お知らせメッセージID.SBKY03C01,
-お知らせメッセージID.SBHJY03D01,
-お知らせメッセージID.SBKK03E01,
-お知らせメッセージID.SBKK03E02,
-
-お知らせメッセージID.営業等_イズレカ入力がありません,
-お知らせメッセージID.農業_イズレカ入力がありません,
-お知らせメッセージID.総所得金額等_イズレカ入力がありません,
-お知らせメッセージID.収入金額等計_何らかの計算エラー,
-
-お知らせメッセージID.資産負債_核チェックAND,
-お知らせメッセージID.資産負債_核チェックOR,
-
-お知らせメッセージID.SBSH03401,
-お知らせメッセージID.SBIR03103,
-お知らせメッセージID.SBHJY03D02,
-
-お知らせメッセージID.SKS027,
-お知らせメッセージID.SKS028,
-お知らせメッセージID.SKS029,
-お知らせメッセージID.雑損控除申告誤り,
-お知らせメッセージID.SBTG03505,
-お知らせメッセージID.SBSNSG03942,
-お知らせメッセージID.SBKK03E03,
-お知らせメッセージID.SBKK03E04,
-お知らせメッセージID.SBHJY03D03,
-お知らせメッセージID.SBHJY03D04,
-};
+                お知らせメッセージID.A101,
+                お知らせメッセージID.A102,
+                お知らせメッセージID.A103,
+                お知らせメッセージID.A105,
+                お知らせメッセージID.A106,
+                お知らせメッセージID.A107,
+                お知らせメッセージID.A108,
+                お知らせメッセージID.A111,
+            };
 
             // The old error state is cleared first, so a form with no matching notice ends up
             // unmarked.

@@ -45,19 +45,19 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             申告書BIryouhi_V7_0 iryo = data.申告書B.AsV20().Iryouhi.AsV70();
             // Both IDs are removed first. Add below therefore never meets an existing key, and a
             // warning that has cleared leaves no notice behind.
-            _お知らせメッセージ一覧.Remove(お知らせメッセージID.SBIRG03101);
-            _お知らせメッセージ一覧.Remove(お知らせメッセージID.SBIRG03102);
+            _お知らせメッセージ一覧.Remove(お知らせメッセージID.B330);
+            _お知らせメッセージ一覧.Remove(お知らせメッセージID.B331);
 
             // 0 means no warning. Only the two warnings listed below produce a notice.
             お知らせメッセージID id = 0;
 
-            if (iryo.Warning == 医療費控除に関する警告.控除区分間で引ききれない)
+            if (iryo.Warning == 医療費控除に関する警告.セルフメディケーションの方がお得)
             {
-                id = お知らせメッセージID.SBIRG03101;
+                id = お知らせメッセージID.B330;
             }
-            else if (iryo.Warning == 医療費控除に関する警告.限度額を超え差引不能)
+            else if (iryo.Warning == 医療費控除に関する警告.通常の医療費控除の方がお得)
             {
-                id = お知らせメッセージID.SBIRG03102;
+                id = お知らせメッセージID.B331;
             }
 
             if (id != 0)

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Controls;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Library.UI.UserControls.Other;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {
@@ -32,7 +31,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             var dummyDate = new DateTime(2018, 12, 31, 23, 59, 59);
 
             page2.年分 = year;
-            page2.申告区分 = 申告書BPage2_V2_0申告区分.申告;
+            page2.申告区分 = 申告書BPage2_V2_0申告区分.青申;
 
             // 第一表
             page2.番号 = DummyMaxString(8);
@@ -230,7 +229,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             page2.事業税_譲渡損失など = this.DummyMaxDecimal(9);
 
             // 前年中の開廃業
-            page2.前年中の開廃業.区分 = 申告書BPage2前年中の開廃業区分.開業;
+            page2.前年中の開廃業.区分 = 申告書BPage2前年中の開廃業区分.開始;
             page2.前年中の開廃業.年月日 = dummyDate;
             page2.前年中の開廃業.他都道府県事務所 = DummyBoolean();
 

@@ -31,7 +31,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             decimal? income = null;
             var page1 = ((申告書B)data).Page1;
             // Only a positive 配偶者特別控除_22 counts; zero or negative leaves field 44 empty.
-            if (page1.差引金額.配偶者特別控除_22.IsPlus)
+            if (page1.差引金額.配偶者特別控除_22.AsAmount().IsPlus)
             {
                 income = ((申告書B)data).申告書B_スライディングボード.本人該当事項等_V2_0.配偶者.合計所得金額;
             }

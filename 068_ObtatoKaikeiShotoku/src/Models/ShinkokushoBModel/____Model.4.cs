@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.ViewModel;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Integrator;
-using Obtato.Kaikei.Shotoku.Logics;
-using Obtato.Kaikei.Shotoku.Models.確定申告Model;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {

@@ -1,4 +1,5 @@
 using Obtato.Kaikei.Shotoku.Data;
+using Obtato.Kaikei.Shotoku.Utilities;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {

@@ -3,8 +3,6 @@ using System.Collections.ObjectModel;
 
 using Microsoft.Practices.Unity;
 
-using Obtato.Kaikei.Shotoku.Contract.Business.ShinkokushoB.Interface;
-using Obtato.Kaikei.Shotoku.Contract.Business.ShinkokushoB.Structures;
 using Obtato.Kaikei.Shotoku.Data;
 
 
@@ -92,7 +90,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             dialog.本人該当事項.学校名_制御 = this.DummyBoolean();
             dialog.本人該当事項.学校名 = this.DummyMaxFullString(24);
 
-            dialog.本人該当事項.障害者区分 = 障害者区分.一般の障害者;
+            dialog.本人該当事項.障害者区分 = 障害者区分.その他障害者;
             dialog.本人該当事項.障害者控除額 = this.DummyMaxDecimal(6);
             // The type checks on the runtime class make fields that exist only in newer versions
             // get values, while older instances are left alone.
@@ -111,7 +109,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             dialog.配偶者.控除対象 = this.DummyBoolean();
             dialog.配偶者.同居 = this.DummyBoolean();
             dialog.配偶者.合計所得金額 = this.DummyMaxDecimal(9);
-            dialog.配偶者.障害者区分 = 障害者区分.同居特別障害者;
+            dialog.配偶者.障害者区分 = 障害者区分.特別障害者;
             dialog.配偶者.配偶者控除額 = this.DummyMaxDecimal(12);
             dialog.配偶者.障害者控除額 = this.DummyMaxDecimal(12);
             if (dialog.配偶者 is Data.申告書B_ダイアログ本人該当事項等配偶者_V2_0)
@@ -122,11 +120,11 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (dialog.配偶者 is Data.申告書B_ダイアログ本人該当事項等配偶者_V3_0)
             {
                 dialog.配偶者.AsV30().個人番号.Value = this.DummyMaxString(12);
-                dialog.配偶者.AsV30().同居区分 = 同居区分.別居住所異同無なし;
+                dialog.配偶者.AsV30().同居区分 = 同居区分.別居;
             }
             if (dialog.配偶者 is Data.配偶者_V9)
             {
-                dialog.配偶者.AsV90().調整 = 配偶者扶養親族調整区分.廃止;
+                dialog.配偶者.AsV90().調整 = 配偶者扶養親族調整区分.指定なし;
             }
             #endregion
 
@@ -144,7 +142,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     v20.扶養親族_V2_0[i].続柄.Value = this.DummyMaxFullString(6);
                     v20.扶養親族_V2_0[i].同居 = this.DummyBoolean();
                     v20.扶養親族_V2_0[i].老親等 = this.DummyBoolean();
-                    v20.扶養親族_V2_0[i].障害者区分 = 障害者区分.一般の障害者;
+                    v20.扶養親族_V2_0[i].障害者区分 = 障害者区分.その他障害者;
                     v20.扶養親族_V2_0[i].扶養控除 = this.DummyMaxDecimal(12);
                     v20.扶養親族_V2_0[i].障害者控除 = this.DummyMaxDecimal(12);
                     v20.扶養親族_V2_0[i].別居の場合の住所_上段.Value = this.DummyMaxFullString(30);
@@ -152,11 +150,11 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     if (v20.扶養親族_V2_0[i] is Data.申告書B_ダイアログ本人該当事項等扶養親族_V3_0)
                     {
                         v20.扶養親族_V2_0[i].AsV30().個人番号.Value = this.DummyMaxString(12);
-                        v20.扶養親族_V2_0[i].AsV30().同居区分 = 同居区分.別居住所異同無なし;
+                        v20.扶養親族_V2_0[i].AsV30().同居区分 = 同居区分.別居;
                     }
                     if (v20.扶養親族_V2_0[i] is Data.扶養親族_V9)
                     {
-                        v20.扶養親族_V2_0[i].AsV90().調整 = 配偶者扶養親族調整区分.廃止;
+                        v20.扶養親族_V2_0[i].AsV90().調整 = 配偶者扶養親族調整区分.指定なし;
                     }
                     if (v20.扶養親族_V2_0[i] is Data.扶養親族_V12)
                     {

@@ -1,8 +1,7 @@
 using System;
 using Obtato.App.Kaikei.Plugin.VelleVex;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.DataDefinition;
-using Obtato.Kaikei.Shotoku.Library.UI.Common;
+using Obtato.Kaikei.Shotoku.Utilities;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {
@@ -45,9 +44,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
 
             if (accInfo.is青色) {
-                _shinkokuKubun = 申告書B申告区分.青色;
+                _shinkokuKubun = 申告書B申告区分.青申;
             } else {
-                _shinkokuKubun = 申告書B申告区分.白色;
+                _shinkokuKubun = 申告書B申告区分.白申;
             }
             // The year is derived from the start date, not the end date. Fiscal dates that span
             // two years take the year of the start date.

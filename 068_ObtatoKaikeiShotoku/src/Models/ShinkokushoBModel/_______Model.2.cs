@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Integrator;
-using Obtato.Kaikei.Shotoku.Logics;
-using Obtato.Kaikei.Shotoku.Models.確定申告Model;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {
@@ -72,7 +69,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     result.Amount = (result.Amount ?? 0) + model.地震保険料;
                     result.地震保険料_計 = (result.地震保険料_計 ?? 0) + model.地震保険料;
 
-                    if (model.年末調整 == 年末調整等での申告.年末調整以外)
+                    if (model.年末調整 == 年末調整等での申告.年末調整等ではない)
                     {
                         result.地震保険料_うち年末調整等以外 = (result.地震保険料_うち年末調整等以外 ?? 0) + model.地震保険料;
                     }
@@ -82,7 +79,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     result.Amount = (result.Amount ?? 0) + model.旧長期損害保険料;
                     result.旧長期損害保険料_計 = (result.旧長期損害保険料_計 ?? 0) + model.旧長期損害保険料;
 
-                    if (model.年末調整 == 年末調整等での申告.年末調整以外)
+                    if (model.年末調整 == 年末調整等での申告.年末調整等ではない)
                     {
                         result.旧長期損害保険料_うち年末調整等以外 = (result.旧長期損害保険料_うち年末調整等以外 ?? 0) + model.旧長期損害保険料;
                     }

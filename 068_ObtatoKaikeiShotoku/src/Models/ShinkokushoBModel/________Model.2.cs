@@ -477,15 +477,15 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             else
             {
                 decimal? newIppan = null, newIppanAifter = null;
-                区分毎の生命保険料集計(dataModel, Data.生命保険料の区分.新生命一般保険料, ref newIppan, ref newIppanAifter);
+                区分毎の生命保険料集計(dataModel, Data.生命保険料の区分.一般新契約, ref newIppan, ref newIppanAifter);
                 decimal? ippan = null, ippanAfter = null;
-                区分毎の生命保険料集計(dataModel, Data.生命保険料の区分.旧生命一般保険料, ref ippan, ref ippanAfter);
+                区分毎の生命保険料集計(dataModel, Data.生命保険料の区分.一般旧契約, ref ippan, ref ippanAfter);
                 decimal? newKojin = null, newKojinAfter = null;
-                区分毎の生命保険料集計(dataModel, Data.生命保険料の区分.個人年金保険料, ref newKojin, ref newKojinAfter);
+                区分毎の生命保険料集計(dataModel, Data.生命保険料の区分.個人年金新契約, ref newKojin, ref newKojinAfter);
                 decimal? kojin = null, kojinAfter = null;
-                区分毎の生命保険料集計(dataModel, Data.生命保険料の区分.旧生命年金保険料, ref kojin, ref kojinAfter);
+                区分毎の生命保険料集計(dataModel, Data.生命保険料の区分.個人年金旧契約, ref kojin, ref kojinAfter);
                 decimal? newKaigo = null, newKaigoAfter = null;
-                区分毎の生命保険料集計(dataModel, Data.生命保険料の区分.新生命介護医療保険料, ref newKaigo, ref newKaigoAfter);
+                区分毎の生命保険料集計(dataModel, Data.生命保険料の区分.介護医療新契約, ref newKaigo, ref newKaigoAfter);
                 dst.生命保険料控除_一般_計 = ippan;
                 dst.生命保険料控除_個人年金_計 = kojin;
                 dst.生命保険料控除_一般_計_新 = newIppan;
@@ -676,8 +676,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 dst_name = 配偶者.氏名.Value;
                 dst_birth = 配偶者.生年月日;
-                dst_その他_調整 = ( 配偶者.調整 == 配偶者扶養親族調整区分.マイナスを調整する);
-                dst_住宅特個 = (申告書B_扶養_Model.Get住宅特個(配偶者) == Data.住宅特個区分.住宅特別個人);
+                dst_その他_調整 = ( 配偶者.調整 == 配偶者扶養親族調整区分.調整あり);
+                dst_住宅特個 = (申告書B_扶養_Model.Get住宅特個(配偶者) == Data.住宅特個区分.該当);
                 dst_その他区分 = Get配偶者その他区分(配偶者, data);
                 dst_住民税_別居 = Get別居欄(dst_住宅特個.Value, dst_その他_調整.Value, ((申告書B_ダイアログ本人該当事項等配偶者_V3_0)配偶者).同居区分, dst_その他区分);
 
@@ -692,10 +692,10 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 else if (dst_その他_調整 == false)
                 {
                     dst_kokusai = ((申告書B_ダイアログ本人該当事項等配偶者_V3_0)配偶者).個人番号.Value;
-                    dst_障害者 = (配偶者.障害者控除_制御 && 配偶者.障害者区分 == 障害者区分.障害者);
+                    dst_障害者 = (配偶者.障害者控除_制御 && 配偶者.障害者区分 == 障害者区分.その他障害者);
                     dst_特別障害者 = (配偶者.障害者控除_制御 && 配偶者.障害者区分 == 障害者区分.特別障害者);
                     dst_国外 = 申告書B_扶養_Model.Is国外居住(((申告書B_ダイアログ本人該当事項等配偶者_V3_0)配偶者).同居区分);
-                    dst_国外居住_年調 = (((申告書B_ダイアログ本人該当事項等配偶者_V3_0)配偶者).同居区分 == 同居区分.国外居住);
+                    dst_国外居住_年調 = (((申告書B_ダイアログ本人該当事項等配偶者_V3_0)配偶者).同居区分 == 同居区分.別居);
                     dst_住民税_同一 = 同一生計配偶者かどうか(data);
                 }
             }
@@ -723,9 +723,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         /// </summary>
         private static decimal? Get配偶者その他区分(配偶者_V13 配偶者, 申告書B_V2_0 data)
         {
-            if (申告書B_扶養_Model.Get住宅特個(配偶者) == Data.住宅特個区分.住宅特別個人)
+            if (申告書B_扶養_Model.Get住宅特個(配偶者) == Data.住宅特個区分.該当)
             {
-                if (配偶者.調整 == 配偶者扶養親族調整区分.マイナスを調整する &&
+                if (配偶者.調整 == 配偶者扶養親族調整区分.調整あり &&
                   data.Page1.AsV60().収入金額等.AsV90().給与_カ > 8500000 &&
                   配偶者.合計所得金額.GetValueOrDefault() <= 480000)
                 {
@@ -735,14 +735,14 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
             else
             {
-                if (配偶者.調整 == 配偶者扶養親族調整区分.マイナスを調整する)
+                if (配偶者.調整 == 配偶者扶養親族調整区分.調整あり)
                 {
                     return 1;
                 }
 
                 if (!data.Page1.AsV60().差引金額.AsV90().小計_編集)
                 {
-                    if (配偶者.同居区分 == Data.同居区分.通常同居非居住 || 配偶者.同居区分 == Data.同居区分.別居)
+                    if (配偶者.同居区分 == Data.同居区分.別居 || 配偶者.同居区分 == Data.同居区分.別居)
                     {
                         if (data.Page1.AsV110().合計所得金額.GetValueOrDefault() <= 18050000)
                         {
@@ -796,8 +796,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
 
             // 住宅特別個人か、その他調整済み
-            if (配偶者.調整 != 配偶者扶養親族調整区分.マイナスを調整する &&
-                申告書B_扶養_Model.Get住宅特個(配偶者) != Data.住宅特個区分.住宅特別個人)
+            if (配偶者.調整 != 配偶者扶養親族調整区分.調整あり &&
+                申告書B_扶養_Model.Get住宅特個(配偶者) != Data.住宅特個区分.該当)
             {
                 if (!data.Page2Main.AsV90().内訳省略)
                 {
@@ -822,7 +822,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
 
             // 住宅特別個人, もしくはその他調整済みであった。
-            if (配偶者.調整 == 配偶者扶養親族調整区分.マイナスを調整する)
+            if (配偶者.調整 == 配偶者扶養親族調整区分.調整あり)
             {
                 if (data.Page1.AsV60().収入金額等.AsV90().給与_カ > 8500000 &&
                     ((申告書B_ダイアログ本人該当事項等配偶者)配偶者).合計所得金額.GetValueOrDefault() <= 480000)
@@ -830,7 +830,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     return true;
                 }
             }
-            if (申告書B_扶養_Model.Get住宅特個(配偶者) == Data.住宅特個区分.住宅特別個人)
+            if (申告書B_扶養_Model.Get住宅特個(配偶者) == Data.住宅特個区分.該当)
             {
                 return true;
             }
@@ -907,8 +907,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 {
                     // 調整
                     var 調整 = added.AsV90().調整;
-                    if (調整 != 配偶者扶養親族調整区分.マイナスを調整する
-                        && 申告書B_扶養_Model.Get住宅特個(added) != Data.住宅特個区分.住宅特別個人)
+                    if (調整 != 配偶者扶養親族調整区分.調整あり
+                        && 申告書B_扶養_Model.Get住宅特個(added) != Data.住宅特個区分.該当)
                     {
                         if (data.Page2Main.AsV90().内訳省略)
                         {
@@ -925,11 +925,11 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     }
                     else
                     {
-                        if (added.AsV90().調整 == 配偶者扶養親族調整区分.マイナスを調整する && 給与カ > 8500000)
+                        if (added.AsV90().調整 == 配偶者扶養親族調整区分.調整あり && 給与カ > 8500000)
                         {
                             fuyoShinzoku.Add(added);
                         }
-                        else if (申告書B_扶養_Model.Get住宅特個(added) == Data.住宅特個区分.住宅特別個人)
+                        else if (申告書B_扶養_Model.Get住宅特個(added) == Data.住宅特個区分.該当)
                         {
                             fuyoShinzoku.Add(added);
                         }
@@ -1067,8 +1067,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         /// <param name="data"></param>
         public static void Set親族に関する事項(扶養親族_V13 src, 申告書BPage2扶養親族_V13 dst, 申告書B_V2_0 data)
         {
-            var 配偶者扶養親族調整は有効 = src.調整 == 配偶者扶養親族調整区分.マイナスを調整する;
-            var 住特個かどうか = 申告書B_扶養_Model.Get住宅特個(src) == Data.住宅特個区分.住宅特別個人;
+            var 配偶者扶養親族調整は有効 = src.調整 == 配偶者扶養親族調整区分.調整あり;
+            var 住特個かどうか = 申告書B_扶養_Model.Get住宅特個(src) == Data.住宅特個区分.該当;
             var 国外居住 = 申告書B_扶養_Model.Is国外居住(((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分);
             dst.氏名.Value = ((申告書B_ダイアログ本人該当事項等扶養親族)src).氏名.Value;
             dst.続柄.Value = ((申告書B_ダイアログ本人該当事項等扶養親族)src).続柄.Value;
@@ -1092,9 +1092,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             else if (配偶者扶養親族調整は有効 == false)
             {
                 dst.個人番号.Value = ((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).個人番号.Value;
-                dst.障害者 = (((申告書B_ダイアログ本人該当事項等扶養親族)src).障害者区分 == Data.障害者区分.障害者);
+                dst.障害者 = (((申告書B_ダイアログ本人該当事項等扶養親族)src).障害者区分 == Data.障害者区分.その他障害者);
                 dst.特別障害者 = (((申告書B_ダイアログ本人該当事項等扶養親族)src).障害者区分 == Data.障害者区分.特別障害者);
-                dst.国外居住_年調 = (((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分 == Data.同居区分.国外居住);
+                dst.国外居住_年調 = (((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分 == Data.同居区分.別居);
                 dst.住民税_16 = 扶養親族_16歳未満か(((申告書B_ダイアログ本人該当事項等扶養親族)src).生年月日);
                 dst.国外居住 = 国外居住;
                 dst.国外居住区分 = src.国外居住区分;
@@ -1103,9 +1103,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
         public static decimal? Get親族に関する事項その他区分(扶養親族_V13 src, 申告書B_V2_0 data)
         {
-            if (申告書B_扶養_Model.Get住宅特個(src) == Data.住宅特個区分.住宅特別個人)
+            if (申告書B_扶養_Model.Get住宅特個(src) == Data.住宅特個区分.該当)
             {
-                if (src.調整 == Data.配偶者扶養親族調整区分.マイナスを調整する &&
+                if (src.調整 == Data.配偶者扶養親族調整区分.調整あり &&
                   data.Page1.AsV60().収入金額等.AsV90().給与_カ > 8500000)
                 {
                     return 1;
@@ -1114,14 +1114,14 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
             else
             {
-                if (src.調整 == Data.配偶者扶養親族調整区分.マイナスを調整する)
+                if (src.調整 == Data.配偶者扶養親族調整区分.調整あり)
                 {
                     return 1;
                 }
 
                 if (!data.Page1.AsV60().差引金額.AsV90().小計_編集)
                 {
-                    if (((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分 == Data.同居区分.通常同居非居住 || ((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分 == Data.同居区分.別居)
+                    if (((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分 == Data.同居区分.別居 || ((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分 == Data.同居区分.別居)
                     {
                         // Unlike the spouse, a dependant needs no income test of its own for
                         // category 2; only the taxpayer's total income of 18,050,000 or less is
@@ -1225,7 +1225,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 if (申告書B_扶養_Model.IsValidPerson(name, birthday))
                 {
-                    if (chosei == 配偶者扶養親族調整区分.マイナスを調整しない)
+                    if (chosei == 配偶者扶養親族調整区分.指定なし)
                     {
                         return true;
                     }
@@ -1414,7 +1414,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 dst.退職所得のある配偶者親族 = new ObservableCollection<退職所得のある配偶者親族明細>();
             }
 
-            var ippan = data.申告書B_ダイアログ.AsV90().本人該当事項等_V2_0;
+            var ippan = data.申告書B_スライディングボード.AsV90().本人該当事項等_V2_0;
             var src = data.退職所得配偶者情報;
             if (src == null)
             {
@@ -1429,7 +1429,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             switch (src.寡婦ひとり親区分)
             {
-                case 寡婦ひとり親控除区分.いずれでもない:
+                case 寡婦ひとり親控除区分.しない:
                     dst.住民税上の寡婦 = false;
                     dst.住民税上のひとり親 = false;
                     break;
@@ -1557,7 +1557,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // otherwise it keeps the value set at construction.
             if (is850万Over)
             {
-                result.調整 = 調整 == 配偶者扶養親族調整区分.マイナスを調整する;
+                result.調整 = 調整 == 配偶者扶養親族調整区分.調整あり;
             }
 
             // Disability and personal number are filled only for people without the adjustment, in
@@ -1566,7 +1566,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 switch (((申告書B_ダイアログ本人該当事項等配偶者)src).障害者区分)
                 {
-                    case 障害者区分.障害者:
+                    case 障害者区分.その他障害者:
                         result.一般障害者 = true;
                         break;
                     case 障害者区分.特別障害者:
@@ -1597,14 +1597,14 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             if (is850万Over)
             {
-                result.調整 = (調整 == 配偶者扶養親族調整区分.マイナスを調整する);
+                result.調整 = (調整 == 配偶者扶養親族調整区分.調整あり);
             }
 
             if (result.調整 == false)
             {
                 switch (((申告書B_ダイアログ本人該当事項等扶養親族)src).障害者区分)
                 {
-                    case 障害者区分.障害者:
+                    case 障害者区分.その他障害者:
                         result.一般障害者 = true;
                         break;
                     case 障害者区分.特別障害者:
@@ -1634,14 +1634,14 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             if (is850万Over)
             {
-                result.調整 = src.調整 == 配偶者扶養親族調整区分.マイナスを調整する;
+                result.調整 = src.調整 == 配偶者扶養親族調整区分.調整あり;
             }
 
             if (result.調整 == false)
             {
                 switch (src.障害者区分)
                 {
-                    case 障害者区分.障害者:
+                    case 障害者区分.その他障害者:
                         result.一般障害者 = true;
                         break;
                     case 障害者区分.特別障害者:

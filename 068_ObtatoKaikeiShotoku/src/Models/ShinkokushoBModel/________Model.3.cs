@@ -287,12 +287,12 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // Up to 20,000,000 the rate is 10%; above it the excess is taxed at 15% on top of a
             // fixed 2,000,000, e.g. 30,000,000 gives 10,000,000 × 0.15 + 2,000,000 = 3,500,000.
-            var calc2 = ta0 <= 20000000M ? ta0 * 0.10M : Sub(ta0, 20000000M) * 0.15M + 2000000M;
+            var calc2 = ta0 <= 20000000M ? (decimal?)(ta0 * 0.10M) : Sub(ta0, 20000000M) * 0.15M + 2000000M;
             Amount c = RoundDown(calc2, 1);
 
             // Same shape with a 60,000,000 break and a fixed 6,000,000, e.g. 70,000,000 gives
             // 1,500,000 + 6,000,000 = 7,500,000.
-            var calc3 = ta1 <= 60000000M ? ta1 * 0.10M : Sub(ta1, 60000000M) * 0.15M + 6000000M;
+            var calc3 = ta1 <= 60000000M ? (decimal?)(ta1 * 0.10M) : Sub(ta1, 60000000M) * 0.15M + 6000000M;
             Amount c0 = RoundDown(calc3, 1);
 
             p.税金の計算_税額_対応分_75 = Sum(calc1, c, c0);

@@ -22,7 +22,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel {
 
 			// Each branch writes every refund field on page 1, so values left over from an earlier
 			// choice are blanked out.
-			if ( f.受取場所区分 == 還付金受取場所区分.金融機関口座 ) {
+			if ( f.受取場所区分 == 還付金受取場所区分.銀行等 ) {
 				p1.銀行名 = f.金融機関名;
 				p1.銀行区分 = f.金融機関区分;
 				p1.本支店名 = f.支店名;
@@ -52,7 +52,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel {
 				p1.郵便局名 = String.Empty;
 				p1.公金受取口座登録 = f.公金受取口座登録;
 				p1.公金受取口座利用 = false;
-			} else if ( f.受取場所区分 == Data.還付金受取場所区分.ゆうちょ銀行記号番号 ) {
+			} else if ( f.受取場所区分 == Data.還付金受取場所区分.ゆうちょ銀行 ) {
 				p1.銀行名 = String.Empty;
 				p1.銀行区分 = null;
 				p1.本支店名 = String.Empty;
@@ -65,7 +65,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel {
 				p1.郵便局名 = String.Empty;
 				p1.公金受取口座登録 = f.公金受取口座登録;
 				p1.公金受取口座利用 = false;
-			} else if ( f.受取場所区分 == Data.還付金受取場所区分.郵便局 ) {
+			} else if ( f.受取場所区分 == Data.還付金受取場所区分.ゆうちょ窓口 ) {
 				p1.銀行名 = String.Empty;
 				p1.銀行区分 = null;
 				p1.本支店名 = String.Empty;
@@ -76,7 +76,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel {
 				p1.郵便局名 = f.郵便局名等;
 				p1.公金受取口座登録 = false;
 				p1.公金受取口座利用 = false;
-			} else if ( f.受取場所区分 == Data.還付金受取場所区分.公金受取口座検索 ) {
+			} else if ( f.受取場所区分 == Data.還付金受取場所区分.公金受取口座 ) {
 				p1.銀行名 = String.Empty;
 				p1.銀行区分 = null;
 				p1.本支店名 = String.Empty;

@@ -9,13 +9,13 @@ public class 所得税額Model : ShinkokushoBSumUpModelBase
 		if (!page.税金の計算.課税対象所得金額_26_編集)
 		{
 			decimal? 課税対象額 = 申告書B_第一表_Model.税額計算の初期値を設定(page, decimal.Zero);
-			ShinkokushoBSumUpModelBase.Amount 所得金額合計 = page.所得金額.合計_09;
-			ShinkokushoBSumUpModelBase.Amount 所得控除合計 = page.差引金額.合計_25;
+			Amount 所得金額合計 = page.所得金額.合計_09;
+			Amount 所得控除合計 = page.差引金額.合計_25;
 			// With both figures zero the initial value is kept. Otherwise the difference is cut
 			// down to thousands, and only 1,000 or more replaces it.
 			if (所得金額合計 != new decimal?(decimal.Zero) || 所得控除合計 != new decimal?(decimal.Zero))
 			{
-				ShinkokushoBSumUpModelBase.Amount 差引額 = 所得金額合計 - 所得控除合計;
+				Amount 差引額 = 所得金額合計 - 所得控除合計;
 				差引額.RoundDown1000();
 				if (new decimal?(1000m) <= 差引額)
 				{

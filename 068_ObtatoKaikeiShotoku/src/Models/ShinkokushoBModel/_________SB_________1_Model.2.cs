@@ -27,7 +27,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 			// Only revenue and pre-offset income are copied for forest income; the other forest
 			// cells on this page are not touched here.
 			var shinkoku4_1 = data.Shinkoku4Page1;
-			var sb = data.申告書B_ダイアログ.山林所得金額の計算;
+			var sb = data.申告書B_スライディングボード.山林所得金額の計算;
 
 			shinkoku4_1.C_山林_A収入金額 = sb.収入金額;
 			shinkoku4_1.C_山林_E損失額又は所得金額 = sb.所得金額_通算前;

@@ -29,7 +29,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 			// Both sides are taken through AsV110 because the short-term and specified-officer
 			// columns written below exist only on the V11 shapes.
 			申告書BShinkoku4Page1_V11 shinkoku4_1 = data.Shinkoku4Page1.AsV110();
-			退職所得金額の計算_V11 sb = data.申告書B_ダイアログ.退職所得金額の計算.AsV110();
+			退職所得金額の計算_V11 sb = data.申告書B_スライディングボード.退職所得金額の計算.AsV110();
 
 			//「区分」の状態によって、転記先を切り替えます
 			//もし、何れかが一致しなかったら、転記先をクリアしてしまいます

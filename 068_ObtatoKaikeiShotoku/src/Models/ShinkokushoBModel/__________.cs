@@ -10,16 +10,16 @@ public class 災害減免額Model : ShinkokushoBSumUpModelBase
 		decimal? 減免額 = default(decimal?);
 		if (dialog.災害減免額_チェック)
 		{
-			ShinkokushoBSumUpModelBase.Amount 総所得金額 = data.Page1.総所得金額;
-			ShinkokushoBSumUpModelBase.Amount 特別控除額合計 = new decimal?(0m);
+			Amount 総所得金額 = data.Page1.総所得金額;
+			Amount 特別控除額合計 = new decimal?(0m);
 			if (kessanData.帳票選択.第三表 || kessanData.帳票選択.第四表)
 			{
 				// Each special deduction is capped at the item's net gain and floored at zero. For
 				// example, a 500,000 deduction against a 300,000 gain counts 300,000.
-				Func<分離課税の譲渡所得金額の計算_明細, ShinkokushoBSumUpModelBase.Amount> calc = delegate (分離課税の譲渡所得金額の計算_明細 meisai)
+				Func<分離課税の譲渡所得金額の計算_明細, Amount> calc = delegate (分離課税の譲渡所得金額の計算_明細 meisai)
 				{
-					ShinkokushoBSumUpModelBase.Amount 特別控除額 = meisai.特別控除額;
-					ShinkokushoBSumUpModelBase.Amount 差引金額 = meisai.差引金額_区分通算後;
+					Amount 特別控除額 = meisai.特別控除額;
+					Amount 差引金額 = meisai.差引金額_区分通算後;
 					if (差引金額 < 特別控除額)
 					{
 						特別控除額 = 差引金額;
@@ -36,8 +36,8 @@ public class 災害減免額Model : ShinkokushoBSumUpModelBase
 			}
 			// The income used for the relief table excludes the separate-taxation special
 			// deductions.
-			ShinkokushoBSumUpModelBase.Amount 所得金額 = ShinkokushoBSumUpModelBase.Sub(総所得金額, 特別控除額合計);
-			ShinkokushoBSumUpModelBase.Amount 差引所得税額 = data.Page1.税金の計算.差引所得税額_36;
+			Amount 所得金額 = ShinkokushoBSumUpModelBase.Sub(総所得金額, 特別控除額合計);
+			Amount 差引所得税額 = data.Page1.税金の計算.差引所得税額_36;
 			減免額 = 計算ツール_Model.災害減免額テーブル(所得金額, 差引所得税額);
 		}
 		// An unchecked box clears the relief amount to null.

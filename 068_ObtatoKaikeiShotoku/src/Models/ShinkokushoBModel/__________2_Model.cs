@@ -1,4 +1,5 @@
-using Obtato.Kaikei.Logger.Category;
+using Obtato.Kaikei.Shotoku.Data;
+using Obtato.Kaikei.Shotoku.Utilities;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {
@@ -67,7 +68,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // 「青色申告者の損失の金額A」計算
             // 1. 転記元が確定申告の場合
-            if (kessanData.申告区分 == Obtato.Kaikei.Shotoku.Data.申告書B申告区分.確定申告)
+            if (kessanData.申告区分 == Obtato.Kaikei.Shotoku.Data.申告書B申告区分.青申)
             {
                 // 「申告書B２ページ（１）- 損失額又は所得金額の合計額」が入力がある場合
                 var p42_A = 青色申告者の損失の金額の計算(p41, data.Page1);
@@ -107,7 +108,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             差引損失額の計算(p42);
 
             // 被災事業用資産の損失額_山林の計算
-            if (kessanData.申告区分 == Obtato.Kaikei.Shotoku.Data.申告書B申告区分.還付申告)
+            if (kessanData.申告区分 == Obtato.Kaikei.Shotoku.Data.申告書B申告区分.白申)
             {
                 p42.山林所得に係る被災事業用資産の損失額 = 山林所得に係わる被災事業用資産の損失額の計算(p41, p42);
             }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Obtato.Kaikei.Common.UIModel;
 using Obtato.Kaikei.Shotoku.Contract;
 using Obtato.Kaikei.Shotoku.Data;
 

@@ -17,7 +17,7 @@ public class 差引所得税額Model : ShinkokushoBSumUpModelBase
 		税額 = ShinkokushoBSumUpModelBase.Sub(税額, page.税金の計算.住宅耐震改修特別控除等_金額);
 		if (税額 != null)
 		{
-			ShinkokushoBSumUpModelBase.Amount 差引額 = 税額;
+			Amount 差引額 = 税額;
 			差引額.SetZeroIfMinus();
 			税額 = 差引額;
 		}

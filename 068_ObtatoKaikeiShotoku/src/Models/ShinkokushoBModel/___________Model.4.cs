@@ -20,7 +20,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             申告書BPage1 p1 = data.Page1;
             // This must run before the copy below. Setting the edit flag on non-blue returns marks
             // the field as manual, so the closing data never overwrites it.
-            if (kessanData.科目体系 != 申告書B科目体系.青色申告)
+            if (kessanData.科目体系 != 申告書B科目体系.一般)
             {
                 p1.収入金額等.事業_営業等_ア_編集 = true;
                 p1.収入金額等.AsV100().事業_営業等_区分_編集 = true;
@@ -32,7 +32,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
             if (!p1.収入金額等.AsV100().事業_営業等_区分_編集)
             {
-                if (kessanData.科目体系 == 申告書B科目体系.青色申告)
+                if (kessanData.科目体系 == 申告書B科目体系.一般)
                 {
                     //青色申告
                     if (kessanData.IsDenshiChoboOn)
@@ -49,7 +49,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
 
             //事業（農業）
-            if (kessanData.科目体系 != 申告書B科目体系.白色農業)
+            if (kessanData.科目体系 != 申告書B科目体系.農業)
             {
                 p1.収入金額等.事業_農業_イ_編集 = true;
                 p1.収入金額等.AsV100().事業_農業_区分_編集 = true;
@@ -60,7 +60,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
             if (!p1.収入金額等.AsV100().事業_農業_区分_編集)
             {
-                if (kessanData.科目体系 == 申告書B科目体系.白色農業)
+                if (kessanData.科目体系 == 申告書B科目体系.農業)
                 {
                     if (kessanData.IsDenshiChoboOn)
                     {
@@ -74,7 +74,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
 
             //所得金額　事業（営業等）
-            if (kessanData.科目体系 != 申告書B科目体系.青色申告)
+            if (kessanData.科目体系 != 申告書B科目体系.一般)
             {
                 p1.所得金額.事業_営業等_01_編集 = true;
             }
@@ -84,7 +84,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
 
             //所得金額　事業（農業）
-            if (kessanData.科目体系 != 申告書B科目体系.白色農業)
+            if (kessanData.科目体系 != 申告書B科目体系.農業)
             {
                 p1.所得金額.事業_農業_02_編集 = true;
             }

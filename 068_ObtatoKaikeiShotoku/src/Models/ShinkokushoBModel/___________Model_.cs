@@ -208,7 +208,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (条名 == null && 枝番号 == null)
             {
                 // 空を返す
-                return Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分._0;
+                return Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分.指定なし;
             }
 
             return kbn;
@@ -221,13 +221,13 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         private Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分 Get所措法区分(Data.申告書BTochiTatePage4譲渡所得金額の計算2長短期区分 区分, decimal? 条)
         {
             if (KbnExtension.Parse(区分) !=
-                Data.申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分._0
+                Data.申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.指定なし
                 || 条 != null)
             {
-                return Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分._2;
+                return Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分.措法;
             }
 
-            return Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分._0;
+            return Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分.指定なし;
         }
 
         /// <summary>
@@ -240,12 +240,12 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             List<Data.申告書BShinkoku3特例適用条文> list)
         {
             // 特例適用の項目が何も入力されていない場合
-            if (区分 == Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分._0 && 条 == null && 枝番号 == null)
+            if (区分 == Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分.指定なし && 条 == null && 枝番号 == null)
             {
                 // リストに追加しない
                 return false;
             }
-            else if (区分 != Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分._0 && 条 != null)
+            else if (区分 != Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分.指定なし && 条 != null)
             {
                 // リストに追加する
                 list.Add(CreateInstance(区分, 条, 枝番号));
@@ -272,13 +272,13 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 bool isErr_upper = false;
                 bool isErr_lower = false;
 
-                var target = CreateInstanceFrom特例適用条文(Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分._2, page1.特例適用条文上段_条文, page1.特例適用条文上段_枝番号, out isErr_upper);
+                var target = CreateInstanceFrom特例適用条文(Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分.措法, page1.特例適用条文上段_条文, page1.特例適用条文上段_枝番号, out isErr_upper);
                 if (target != null)
                 {
                     list.Add(target);
                 }
 
-                target = CreateInstanceFrom特例適用条文(Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分._2, page1.特例適用条文下段_条文, page1.特例適用条文下段_枝番号, out isErr_lower);
+                target = CreateInstanceFrom特例適用条文(Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分.措法, page1.特例適用条文下段_条文, page1.特例適用条文下段_枝番号, out isErr_lower);
                 if (target != null)
                 {
                     list.Add(target);
@@ -332,7 +332,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // Article 32 with branch number 3 and no second branch number is stored with the 3 in
             // 項 rather than as a branch number.
-            if (区分 == Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分._2
+            if (区分 == Data.申告書BShinkoku3特例適用条文特例適用条文_所措法区分.措法
                 && 条 == RESULT_STOCK_32
                 && 枝番号1 == RESULT_LAND_3
                 && 枝番号2 == null)

@@ -11,7 +11,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 			decimal? 差引額 = ShinkokushoBSumUpModelBase.Sub(data.Page1.税金の計算.差引所得税額_36, 税金の計算.災害減免額);
 			if (差引額 != null)
 			{
-				ShinkokushoBSumUpModelBase.Amount amount = 差引額;
+				Amount amount = 差引額;
 				差引額 = amount.SetZeroIfMinus();
 			}
 			税金の計算.再差引所得税額 = 差引額;

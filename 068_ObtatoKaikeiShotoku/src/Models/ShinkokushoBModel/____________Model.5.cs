@@ -90,13 +90,13 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             decimal? result = null;
 
             // 障害者の場合
-            if (hontei.本人該当事項.障害者区分 == 障害者区分.普通)
+            if (hontei.本人該当事項.障害者区分 == 障害者区分.その他障害者)
             {
                 // 金額は 27万円 ( 固定 ) とします。
                 result = 270000;
             }
             // 特別障害者の場合
-            else if (hontei.本人該当事項.障害者区分 == 障害者区分.特別)
+            else if (hontei.本人該当事項.障害者区分 == 障害者区分.特別障害者)
             {
                 // 金額は 40万円 ( 固定 ) とします。
                 result = 400000;
@@ -128,9 +128,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 if (申告書B_扶養_Model.IsValidPerson(item.氏名.Value, item.生年月日))
                 {
                     // 更に < 配偶者の親族調整 > が 0 : 追加控除ではない の場合
-                    if (item.調整 == 配偶者扶養親族調整区分.対象外 &&
+                    if (item.調整 == 配偶者扶養親族調整区分.指定なし &&
                         // かつ　住宅特個　区分が 対象外 の場合
-                        申告書B_扶養_Model.Get住宅特個(item) == 住宅特個区分.対象外)
+                        申告書B_扶養_Model.Get住宅特個(item) == 住宅特個区分.指定なし)
                     {
                         // 金額を編集します。
                         result2 = new CalcDisabledKojoCommon(!申告書B_扶養_Model.Is別居(item.同居区分), item.障害者区分).KojoAmount;
@@ -159,9 +159,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 if (申告書B_扶養_Model.IsValidPerson(item.氏名.Value, item.生年月日))
                 {
                     // 更に < 配偶者の親族調整 > が 0 : 追加控除ではない の場合
-                    if (item.調整 == 配偶者扶養親族調整区分.対象外 &&
+                    if (item.調整 == 配偶者扶養親族調整区分.指定なし &&
                         // かつ　住宅特個　区分が 対象外 の場合
-                        申告書B_扶養_Model.Get住宅特個(item) == 住宅特個区分.対象外)
+                        申告書B_扶養_Model.Get住宅特個(item) == 住宅特個区分.指定なし)
                     {
                         // 金額を編集します。
                         result = new CalcDisabledKojoCommon(!申告書B_扶養_Model.Is別居(item.同居区分), item.障害者区分).KojoAmount;
@@ -258,11 +258,11 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             bool? result2 = null;
             // At most one of the two page 2 flags is set true. The other stays null rather than
             // false, and 非該当 leaves both null.
-            if (item.本人該当事項.障害者区分 == 障害者区分.普通)
+            if (item.本人該当事項.障害者区分 == 障害者区分.その他障害者)
             {
                 result1 = true;
             }
-            else if (item.本人該当事項.障害者区分 == 障害者区分.特別)
+            else if (item.本人該当事項.障害者区分 == 障害者区分.特別障害者)
             {
                 result2 = true;
             }
@@ -306,12 +306,12 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 var list細分化 = new[]
                     {
-                        new { isDokyo = true, disbledKbn = 障害者区分.非該当, kojo = (decimal?)null },
-                        new { isDokyo = true, disbledKbn = 障害者区分.普通, kojo = (decimal?)270000 },
-                        new { isDokyo = true, disbledKbn = 障害者区分.特別, kojo = (decimal?)750000 },
-                        new { isDokyo = false, disbledKbn = 障害者区分.非該当, kojo = (decimal?)null },
-                        new { isDokyo = false, disbledKbn = 障害者区分.普通, kojo = (decimal?)270000 },
-                        new { isDokyo = false, disbledKbn = 障害者区分.特別, kojo = (decimal?)400000 },
+                        new { isDokyo = true, disbledKbn = 障害者区分.なし, kojo = (decimal?)null },
+                        new { isDokyo = true, disbledKbn = 障害者区分.その他障害者, kojo = (decimal?)270000 },
+                        new { isDokyo = true, disbledKbn = 障害者区分.特別障害者, kojo = (decimal?)750000 },
+                        new { isDokyo = false, disbledKbn = 障害者区分.なし, kojo = (decimal?)null },
+                        new { isDokyo = false, disbledKbn = 障害者区分.その他障害者, kojo = (decimal?)270000 },
+                        new { isDokyo = false, disbledKbn = 障害者区分.特別障害者, kojo = (decimal?)400000 },
             }
                     ;
                 // First() picks the single row matching both keys and throws

@@ -1,3 +1,4 @@
+using Obtato.Kaikei.Shotoku.Utilities;
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {
     using System;
@@ -63,11 +64,11 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             p1.氏名.Value = k.氏名;
             p1.職業.Value = k.職業;
             p1.屋号.Value = k.屋号;
-            if (p1.電話番号種別 == 申告書BPage1電話番号種別.事業所)
+            if (p1.電話番号種別 == 申告書BPage1電話番号種別.勤務先)
             {
                 // An office phone is copied only for blue returns. On other returns the office
                 // choice leaves the phone fields as they were.
-                if (kessanData.科目体系 == 申告書B科目体系.青色申告)
+                if (kessanData.科目体系 == 申告書B科目体系.一般)
                 {
                     p1.電話番号_市外局番.Value = k.電話番号_事業所_市外局番;
                     p1.電話番号_市内局番.Value = k.電話番号_事業所_市内局番;
@@ -112,12 +113,12 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 //第三表の時
                 if (kessanData.帳票選択.第三表)
                 {
-                    p1v20.種類 = 申告書BPage1_V2_0種類.所得の内訳書_種類;
+                    p1v20.種類 = 申告書BPage1_V2_0種類.損失;
                 }
                 //第四表の時
                 else if (kessanData.帳票選択.第四表)
                 {
-                    p1v20.種類 = 申告書BPage1_V2_0種類.所得の内訳書_次葉;
+                    p1v20.種類 = 申告書BPage1_V2_0種類.分離;
                 }
                 else
                 {

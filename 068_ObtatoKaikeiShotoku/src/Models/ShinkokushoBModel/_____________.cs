@@ -12,7 +12,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 			decimal? 差引額 = ShinkokushoBSumUpModelBase.Sub(税金の計算.再差引所得税額, 税金の計算.令和6年分特別税額控除_金額);
 			if (差引額 != null)
 			{
-				ShinkokushoBSumUpModelBase.Amount amount = 差引額;
+				Amount amount = 差引額;
 				差引額 = amount.SetZeroIfMinus();
 			}
 			税金の計算.再々差引所得税額 = 差引額;

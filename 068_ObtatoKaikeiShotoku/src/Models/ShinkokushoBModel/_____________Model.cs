@@ -1,4 +1,3 @@
-using Obtato.Kaikei.Shotoku.Common;
 using Obtato.Kaikei.Shotoku.Contract;
 using Obtato.Kaikei.Shotoku.Data;
 

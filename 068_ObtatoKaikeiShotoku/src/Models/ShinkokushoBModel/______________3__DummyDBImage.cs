@@ -2,10 +2,6 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {
     using System;
     using CommonApp.WPF.Control;
-    using CommonApp.WPF.Control.CategoryInputArrowArea;
-    using CommonApp.WPF.Control.CategoryInputArrowArea.ArrowArea.Default;
-    using Library.CommonController.DocumentID;
-    using Library.Models;
     using Obtato.Kaikei.Shotoku.Data;
 
     /// <summary>

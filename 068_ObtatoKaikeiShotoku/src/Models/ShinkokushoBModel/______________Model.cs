@@ -39,7 +39,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // The warning starts neutral and is changed only when the regime that was not chosen
             // would give a larger deduction.
-            送る医療費の明細書.Warning = 医療費控除に関する警告.その他;
+            送る医療費の明細書.Warning = 医療費控除に関する警告.なし;
 
             decimal 比較値1 = 0;
             decimal 比較値2 = 0;
@@ -61,7 +61,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
                 if (比較値2 > 比較値1)
                 {
-                    送る医療費の明細書.Warning = 医療費控除に関する警告.セルフメディケーション税制が適用されない;
+                    送る医療費の明細書.Warning = 医療費控除に関する警告.通常の医療費控除の方がお得;
                 }
 
                 // With no self-medication detail rows, nothing is reported, even though a
@@ -84,7 +84,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
                 if (比較値1 > 比較値2)
                 {
-                    送る医療費の明細書.Warning = 医療費控除に関する警告.セルフメディケーション税制が適用される;
+                    送る医療費の明細書.Warning = 医療費控除に関する警告.セルフメディケーションの方がお得;
                 }
 
                 if (送る医療費の明細書.Enum医療費控除の明細().Count() == 0)

@@ -24,7 +24,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 // With more than one short-term row, the category is always 複数の事業の所得, replacing
                 // the first row's category.
                 if (1 < rows.Count()) 
-                    p41.B_譲渡_短期_分離_区分 = 申告書BShinkoku4Page1B_譲渡_短期_分離_区分.複数の事業の所得;
+                    p41.B_譲渡_短期_分離_区分 = 申告書BShinkoku4Page1B_譲渡_短期_分離_区分.一般等;
 
                 //税種区分集計CHKboxをセット
                 p41.B_譲渡_短期_分離_区分_一般分_etax = p41.B_譲渡_短期_分離_区分_軽減分_etax = false;
@@ -46,7 +46,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 // Every field is cleared so that figures from an earlier posting do not remain
                 // once the worksheet is empty.
-                p41.B_譲渡_短期_分離_区分 = 申告書BShinkoku4Page1B_譲渡_短期_分離_区分.なし;
+                p41.B_譲渡_短期_分離_区分 = 申告書BShinkoku4Page1B_譲渡_短期_分離_区分.指定なし;
 
                 //税種区分集計CHKboxをクリア
                 p41.B_譲渡_短期_分離_区分_一般分_etax = p41.B_譲渡_短期_分離_区分_軽減分_etax = false;
@@ -80,12 +80,12 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 {
                     if (rows.Any(v => v.Index == 分離課税の譲渡所得金額の計算_明細種別.長期一般))
                     {
-                        p41.B_譲渡_長期_分離_区分 = 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.長期特別一般;
+                        p41.B_譲渡_長期_分離_区分 = 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.一般等;
                         p41.B_譲渡_長期_分離_所得の生ずる場所.Value = sbData.明細[(int)分離課税の譲渡所得金額の計算_明細種別.長期一般].所得の生ずるところ;
                     }
                     else if (rows.Any(v => v.Index == 分離課税の譲渡所得金額の計算_明細種別.長期特定))
                     {
-                        p41.B_譲渡_長期_分離_区分 = 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.長期特別譲渡;
+                        p41.B_譲渡_長期_分離_区分 = 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.特定等;
                         p41.B_譲渡_長期_分離_所得の生ずる場所.Value = sbData.明細[(int)分離課税の譲渡所得金額の計算_明細種別.長期特定].所得の生ずるところ;
                     }
                 }
@@ -115,7 +115,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
             else
             {
-                p41.B_譲渡_長期_分離_区分 = 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.なし;
+                p41.B_譲渡_長期_分離_区分 = 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.指定なし;
 
                 //税種区分集計CHKboxをクリア
                 p41.B_譲渡_長期_分離_区分_一般分_etax = p41.B_譲渡_長期_分離_区分_特定分_etax = p41.B_譲渡_長期_分離_区分_軽課分_etax = false;

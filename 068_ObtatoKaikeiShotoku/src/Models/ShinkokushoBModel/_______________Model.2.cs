@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Obtato.Kaikei.Shotoku.Contract.具体例_申告システム用データセット;
 using Obtato.Kaikei.Shotoku.Data;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel

@@ -26,7 +26,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 			//     また、2017/09/08現時点で帳票に対応する項目は存在せず、印字位置が不明なため
 			page42.山林所得に係る被災事業用資産の損失額 = null;
 
-            if (kessanData.申告区分 == Obtato.Kaikei.Shotoku.Data.申告書B申告区分.青色)
+            if (kessanData.申告区分 == Obtato.Kaikei.Shotoku.Data.申告書B申告区分.青申)
             {
                 // Returns null when the income total is zero or more, and that result closes the
                 // field below.
@@ -60,7 +60,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 			// net loss computed here.
 			差引損失額の計算(page42);
 
-            if (kessanData.申告区分 == 申告書B申告区分.白色)
+            if (kessanData.申告区分 == 申告書B申告区分.白申)
             {
                 // 山林所得に係る被災事業用資産の損失額
                 page42.山林所得に係る被災事業用資産の損失額 = 山林所得に係わる被災事業用資産の損失額の計算(page42, page41);

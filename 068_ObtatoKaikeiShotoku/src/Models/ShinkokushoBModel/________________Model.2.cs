@@ -93,8 +93,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             keijoC = Add(keijoC, intp1.不動産_03);                  //不動産
             keijoC = Add(keijoC, intp1.利子_04);                    //利子
             keijoC = Add(keijoC, intp1.配当_05);                    //配当
-            keijoC = Add(keijoC, intp1.給与_06);                    //給与
-            keijoC = Add(keijoC, intp1.雑_07);                      //雑
+            keijoC = Add(keijoC, Get給与(data));                    //給与
+            keijoC = Add(keijoC, Get雑(data));                      //雑
 
             var slb = data.Shinkoku4Page1;
             // A user-edited ordinary income on the page is kept. The computed value still goes to
@@ -103,6 +103,22 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 slb.A_経常所得 = keijoC;
 
             data.損益の通算の計算書.経常所得.経常所得 = keijoC;
+        }
+
+        /// <summary>
+        /// 給与
+        /// </summary>
+        protected virtual decimal? Get給与(申告書B_V2_0 data)
+        {
+            return data.Page1.所得金額.給与_06;
+        }
+
+        /// <summary>
+        /// 雑
+        /// </summary>
+        protected virtual decimal? Get雑(申告書B_V2_0 data)
+        {
+            return data.Page1.所得金額.雑_07;
         }
         #endregion
 

@@ -1,6 +1,7 @@
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {
     using Obtato.Kaikei.Shotoku.Data;
+    using Obtato.Kaikei.Shotoku.Utilities;
 
     /// <summary>
     /// 申告設定の反映の処理を行う。

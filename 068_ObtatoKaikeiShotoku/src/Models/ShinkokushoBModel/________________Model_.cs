@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
+using static Obtato.Kaikei.Shotoku.Data.申告設定;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {

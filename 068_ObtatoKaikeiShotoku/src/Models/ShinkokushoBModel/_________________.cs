@@ -105,7 +105,7 @@ public class 専従者給与控除額の合計額Model : ShinkokushoBSumUpModelB
 			}
 		}
 		// The salary is copied only for blue returns; other filers keep whatever the dialog holds.
-		if (申告区分 == 申告書B申告区分.青色)
+		if (申告区分 == 申告書B申告区分.青申)
 		{
 			dist.専従者給与額 = src.専従者給与額;
 		}

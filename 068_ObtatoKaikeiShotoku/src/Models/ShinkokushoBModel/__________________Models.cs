@@ -266,7 +266,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (is控除対象配偶者(data) && (配偶者.調整 !=
                                   配偶者扶養親族調整区分.国外に居住し留学ビザ等を得た配偶者 &&
                                   (申告書B_扶養_Model.Get住宅特個(配偶者)
-                                   != 住宅特個区分.が該当)))
+                                   != 住宅特個区分.該当)))
             {
                 var temp = 計算ツール_Model.配偶者控除額テーブル(合計所得金額, 
                     配偶者.生年月日, 
@@ -289,7 +289,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             if (is控除対象配偶者(data) && (
                 配偶者.調整 != 配偶者扶養親族調整区分.国外に居住し留学ビザ等を得た配偶者 &&
-                (申告書B_扶養_Model.Get住宅特個(配偶者) != 住宅特個区分.が該当)))
+                (申告書B_扶養_Model.Get住宅特個(配偶者) != 住宅特個区分.該当)))
             {
                 var temp = 計算ツール_Model.配偶者特別控除額テーブル(合計所得金額, (Amount)配偶者.合計所得金額);
                 // Same zero-to-null rule as the spouse deduction, so a blank field means nothing
@@ -375,7 +375,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 return;
             }
 
-            if (申告書B_扶養_Model.Get住宅特個(item) == 住宅特個区分.が該当)
+            if (申告書B_扶養_Model.Get住宅特個(item) == 住宅特個区分.該当)
             {
                 item.国外居住区分 = 5;
                 return;
@@ -394,7 +394,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
             // The disability check comes before the category checks, so a disabled dependent aged
             // 30 to 69 gets 3 whatever category is chosen.
-            if (age < 70 && (item.障害者区分 != 障害者区分.非該当))
+            if (age < 70 && (item.障害者区分 != 障害者区分.なし))
             {
                 item.国外居住区分 = 3;
                 return;
@@ -442,8 +442,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 // The amount is calculated only when there is no adjustment and the 住宅特個 value is
                 // には非該当; otherwise the stored deduction becomes null.
-                if (item.AsV90().調整 == 配偶者扶養親族調整区分.非該当 &&
-                    申告書B_扶養_Model.Get住宅特個(item.AsV130()) == 住宅特個区分.には非該当)
+                if (item.AsV90().調整 == 配偶者扶養親族調整区分.指定なし &&
+                    申告書B_扶養_Model.Get住宅特個(item.AsV130()) == 住宅特個区分.指定なし)
                 {
                     var age = 計算ツール_Model.年齢計算(item.生年月日);
                     var isOldDependent = IsAvialabelOldDependents(item);
@@ -456,12 +456,12 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     var isGaitou
                         = (item.AsV120().該当内容_制御
                            &&
-                           (item.AsV120().該当内容 != 扶養親族該当内容区分.非該当));
+                           (item.AsV120().該当内容 != 扶養親族該当内容区分.なし));
 
                     var isShougai = (item.AsV120().該当内容_制御
                                      && (item.AsV120().障害者区分
                                          !=
-                                         障害者区分.非該当));
+                                         障害者区分.なし));
 
                     var r = new DependentsKojoCommon(isOldDependent,
                         isDokyo,
@@ -563,14 +563,14 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (判定対象.Count(
                                x
                                    =>
-                               x.同居区分 == 同居区分.国内同居) > 0)
+                               x.同居区分 == 同居区分.同居) > 0)
             {
                 data.Page1.差引金額.AsV90().扶養控除区分 = 1;
             }
             else if (判定対象.Count(
                                     x
                                         =>
-                                    x.同居区分 == 同居区分.国内別居
+                                    x.同居区分 == 同居区分.別居
                              ) > 0)
             {
                 data.Page1.差引金額.AsV90().扶養控除区分 = 2;

@@ -1,5 +1,4 @@
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Extentions;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {

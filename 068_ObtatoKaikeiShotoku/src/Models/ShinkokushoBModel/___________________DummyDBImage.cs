@@ -104,7 +104,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // These shared page fields are set whatever version the page has. The fields above are
             // filled only for a V2.0 page.
-            fp1.納税地.種別 = 申告書BPage1納税地種別.納税地;
+            fp1.納税地.種別 = 申告書BPage1納税地種別.事業所;
             fp1.納税地.事務所所在地_上段.Value = DummyMaxFullString(30);
             fp1.納税地.事務所所在地_下段.Value = DummyMaxFullString(30);
             

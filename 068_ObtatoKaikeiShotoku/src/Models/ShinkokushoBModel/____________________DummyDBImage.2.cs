@@ -26,7 +26,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     if (i < data2.参考_V2_0.Count)
                     {
                         データ型.申告書BJotoPage2参考_V2_0 参考 = data2.参考_V2_0[i];
-                        参考.参考_上場区分 = データ型.申告書BJotoPage2参考参考_上場区分.上場でない分;
+                        参考.参考_上場区分 = データ型.申告書BJotoPage2参考参考_上場区分.未公開分;
                         参考.参考_譲渡年月日 = DummyDate;
                         参考.参考_譲渡した株式等の銘柄 = DummyMaxFullString(30);
                         参考.参考_数量_本書き = DummyMaxDecimal(4);
@@ -52,7 +52,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                         // the 12 used when an existing row is overwritten.
                         var doronpa = new データ型.申告書BJotoPage2参考_V2_0
                         {
-                            参考_上場区分 = データ型.申告書BJotoPage2参考参考_上場区分.上場でない分,
+                            参考_上場区分 = データ型.申告書BJotoPage2参考参考_上場区分.未公開分,
                             参考_譲渡年月日 = DummyDate,
                             参考_譲渡した株式等の銘柄 = DummyMaxFullString(30),
                             参考_数量_本書き = DummyMaxDecimal(4),
@@ -118,7 +118,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     pageData.申告する特定口座の株式に係る譲渡所得等.Add(koza);
                 }
                 koza.源泉徴収税額 = DummyMaxDecimal(12);
-                koza.口座等の区分 = データ型.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.特定口座;
+                koza.口座等の区分 = データ型.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.源泉口座;
                 koza.差引金額 = DummyMaxDecimal(13);
                 koza.取引先 = new データ型.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先();
                 koza.取引先.区分 = データ型.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先区分.証券会社;

@@ -255,7 +255,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // selection straight back to "その他", and the radio could never be changed.
             if (item.区分 != item.区分Cache)
             {
-                if (item.区分 != Data.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先区分._3_その他)
+                if (item.区分 != Data.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先区分.その他)
                     item.区分_その他 = string.Empty;
             }
 
@@ -263,7 +263,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // radio cannot disagree.
             if (string.IsNullOrEmpty(item.区分_その他) == false)
             {
-                item.区分 = Data.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先区分._3_その他;
+                item.区分 = Data.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先区分.その他;
             }
             else
             {
@@ -272,7 +272,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 item.区分_その他 = string.Empty;
                 // "その他" selected with no text left is not a valid pair, so the selection is
                 // cleared to null rather than kept as an empty "その他".
-                if (item.区分 == Data.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先区分._3_その他)
+                if (item.区分 == Data.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先区分.その他)
                     item.区分 = null;
             }
 
@@ -288,20 +288,20 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // the selection back.
             if (item.本支店区分 != item.本支店区分Cache)
             {
-                if (item.本支店区分 != Data.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先本支店区分._4_その他)
+                if (item.本支店区分 != Data.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先本支店区分.その他)
                     item.本支店区分_その他 = string.Empty;
             }
 
             // A non-empty branch "その他" text always forces the branch choice to _4_その他.
             if (string.IsNullOrEmpty(item.本支店区分_その他) == false)
             {
-                item.本支店区分 = Data.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先本支店区分._4_その他;
+                item.本支店区分 = Data.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先本支店区分.その他;
             }
             else
             {
                 item.本支店区分_その他 = string.Empty;
                 // An empty text with _4_その他 selected clears the branch choice to null.
-                if (item.本支店区分 == Data.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先本支店区分._4_その他)
+                if (item.本支店区分 == Data.申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先本支店区分.その他)
                     item.本支店区分 = null;
             }
 

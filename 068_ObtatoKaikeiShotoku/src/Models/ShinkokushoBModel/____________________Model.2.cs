@@ -111,7 +111,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         {
             // Rows are split on 上場区分 alone, so a row with any other value is counted in neither
             // group.
-            System.Collections.Generic.List<申告書BJotoPage2参考_V2_0> lstMishokaibun = pageData.参考_V2_0.ToList().FindAll(m => m.参考_上場区分 == 申告書BJotoPage2参考参考_上場区分.上場でない分);
+            System.Collections.Generic.List<申告書BJotoPage2参考_V2_0> lstMishokaibun = pageData.参考_V2_0.ToList().FindAll(m => m.参考_上場区分 == 申告書BJotoPage2参考参考_上場区分.未公開分);
             System.Collections.Generic.List<申告書BJotoPage2参考_V2_0> lstKamijo = pageData.参考_V2_0.ToList().FindAll(m => m.参考_上場区分 == 申告書BJotoPage2参考参考_上場区分.上場分);
 
             // All twelve totals are cleared up front so that a group with no rows ends as null and

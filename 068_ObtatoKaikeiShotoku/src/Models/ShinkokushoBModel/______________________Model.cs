@@ -28,7 +28,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         public static SumupResult 集計(申告書BSakimonoMeisai data)
         {
             // 総収入金額
-            if (data.所得区分 == 先物取引計算明細書所得区分.Type1)
+            if (data.所得区分 == 先物取引計算明細書所得区分.雑所得用)
             {
                 // Each item holds three columns, indexed 0 to 2, with separate 本書き and 外書き values
                 // that are always totalled apart.
@@ -61,7 +61,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
 
             // 必要経費等の計
-            if (data.所得区分 == 先物取引計算明細書所得区分.Type1)
+            if (data.所得区分 == 先物取引計算明細書所得区分.雑所得用)
             {
                 // Only Type1 includes the acquisition cost of item 2. The other branch leaves it
                 // out even when it has a value.

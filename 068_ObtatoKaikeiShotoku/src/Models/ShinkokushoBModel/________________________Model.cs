@@ -1,5 +1,4 @@
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Contract.MethodRetType;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {

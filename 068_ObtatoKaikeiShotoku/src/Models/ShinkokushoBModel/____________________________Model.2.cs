@@ -32,13 +32,13 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 if (fp1.株式等に係る譲渡所得等の金額_外書き != null && fp1.株式等に係る譲渡所得等の金額_外書き != 0)
                 {
                     fp1.株式等に係る譲渡所得等の金額_外書きの有無 = true;
-                    fp1.株式等に係る譲渡所得等の金額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.株式等に係る譲渡所得等の金額_外書き.Value, MinusSignType.半角マイナス, false);
+                    fp1.株式等に係る譲渡所得等の金額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.株式等に係る譲渡所得等の金額_外書き.Value, MinusSignType.Minus, false);
                 }
 
                 if (fp1.上場株式等による譲渡損失の計算_外書き != null && fp1.上場株式等による譲渡損失の計算_外書き != 0)
                 {
                     fp1.上場株式等による譲渡損失の計算_外書きの有無 = true;
-                    fp1.上場株式等による譲渡損失の計算_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.上場株式等による譲渡損失の計算_外書き.Value, MinusSignType.半角マイナス, false);
+                    fp1.上場株式等による譲渡損失の計算_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.上場株式等による譲渡損失の計算_外書き.Value, MinusSignType.Minus, false);
                 }
 
                 return SumupResult.NoError;
@@ -117,7 +117,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (fp1.株式等に係る譲渡所得等の金額_外書き != null && fp1.株式等に係る譲渡所得等の金額_外書き != 0)
             {
                 fp1.株式等に係る譲渡所得等の金額_外書きの有無 = true;
-                fp1.株式等に係る譲渡所得等の金額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.株式等に係る譲渡所得等の金額_外書き.Value, MinusSignType.半角マイナス, false);
+                fp1.株式等に係る譲渡所得等の金額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.株式等に係る譲渡所得等の金額_外書き.Value, MinusSignType.Minus, false);
             }
 
 
@@ -141,7 +141,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (fp1.上場株式等による譲渡損失の計算_外書き != null && fp1.上場株式等による譲渡損失の計算_外書き != 0)
             {
                 fp1.上場株式等による譲渡損失の計算_外書きの有無 = true;
-                fp1.上場株式等による譲渡損失の計算_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.上場株式等による譲渡損失の計算_外書き.Value, MinusSignType.半角マイナス, false);
+                fp1.上場株式等による譲渡損失の計算_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.上場株式等による譲渡損失の計算_外書き.Value, MinusSignType.Minus, false);
             }
         }
     }

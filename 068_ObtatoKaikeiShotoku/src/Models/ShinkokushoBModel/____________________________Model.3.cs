@@ -141,7 +141,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     {
                         // 区分
                         src.分離課税の短期_長期譲渡所得に関する事項_区分 =
-                            申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.短期_所有期間5年以下のもの;
+                            申告書BShinkoku3分離課税の短期_長期譲渡所得に関する事項分離課税の短期_長期譲渡所得に関する事項_区分.指定なし;
 
                         src.分離課税の短期_長期譲渡所得に関する事項_所得の生ずる場所_住所.Value = string.Empty;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Contract.MethodRetType;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {

@@ -41,7 +41,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 if (課税明細書.配当等の収入金額_外書き != null && 課税明細書.配当等の収入金額_外書き != 0)
                 {
                     課税明細書.配当等の収入金額_外書きの有無 = true;
-                    課税明細書.配当等の収入金額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(課税明細書.配当等の収入金額_外書き.Value, MinusSignType.半角マイナス, false);
+                    課税明細書.配当等の収入金額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(課税明細書.配当等の収入金額_外書き.Value, MinusSignType.Minus, false);
                 }
             }
             fp1.配当等の収入金額税込み合計額_外書き括弧付き文字 = string.Empty;
@@ -49,7 +49,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (fp1.配当等の収入金額税込み合計額_外書き != null && fp1.配当等の収入金額税込み合計額_外書き != 0)
             {
                 fp1.配当等の収入金額税込み合計額_外書きの有無 = true;
-                fp1.配当等の収入金額税込み合計額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.配当等の収入金額税込み合計額_外書き.Value, MinusSignType.半角マイナス, false);
+                fp1.配当等の収入金額税込み合計額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.配当等の収入金額税込み合計額_外書き.Value, MinusSignType.Minus, false);
             }
 
             fp1.負債の利子合計額 =
@@ -72,7 +72,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 if (課税明細書.負債の利子_外書き != null && 課税明細書.負債の利子_外書き != 0)
                 {
                     課税明細書.負債の利子_外書きの有無 = true;
-                    課税明細書.負債の利子_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(課税明細書.負債の利子_外書き.Value, MinusSignType.半角マイナス, false);
+                    課税明細書.負債の利子_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(課税明細書.負債の利子_外書き.Value, MinusSignType.Minus, false);
                 }
             }
 
@@ -89,7 +89,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (fp1.負債の利子合計額_外書き != null && fp1.負債の利子合計額_外書き != 0)
             {
                 fp1.負債の利子合計額_外書きの有無 = true;
-                fp1.負債の利子合計額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.負債の利子合計額_外書き.Value, MinusSignType.半角マイナス, false);
+                fp1.負債の利子合計額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.負債の利子合計額_外書き.Value, MinusSignType.Minus, false);
             }
 
             // 本書き
@@ -117,7 +117,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (fp1.本年分の損益通算前の分離課税配当所得金額_外書き != null && fp1.本年分の損益通算前の分離課税配当所得金額_外書き != 0)
             {
                 fp1.本年分の損益通算前の分離課税配当所得金額_外書きの有無 = true;
-                fp1.本年分の損益通算前の分離課税配当所得金額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.本年分の損益通算前の分離課税配当所得金額_外書き.Value, MinusSignType.半角マイナス, false);
+                fp1.本年分の損益通算前の分離課税配当所得金額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.本年分の損益通算前の分離課税配当所得金額_外書き.Value, MinusSignType.Minus, false);
             }
         }
 
@@ -155,7 +155,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (fp1.本年分の損益通算前の上場株式等に係る譲渡損失の金額_外書き != null && fp1.本年分の損益通算前の上場株式等に係る譲渡損失の金額_外書き != 0)
             {
                 fp1.本年分の損益通算前の上場株式等に係る譲渡損失の金額_外書きの有無 = true;
-                fp1.本年分の損益通算前の上場株式等に係る譲渡損失の金額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.本年分の損益通算前の上場株式等に係る譲渡損失の金額_外書き.Value, MinusSignType.半角マイナス, false);
+                fp1.本年分の損益通算前の上場株式等に係る譲渡損失の金額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(fp1.本年分の損益通算前の上場株式等に係る譲渡損失の金額_外書き.Value, MinusSignType.Minus, false);
             }
         }
     }

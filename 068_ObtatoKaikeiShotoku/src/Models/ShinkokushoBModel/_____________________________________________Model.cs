@@ -1,5 +1,6 @@
 using Obtato.App.Kaikei.Plugin.VelleVex;
 using Obtato.Kaikei.Shotoku.Data;
+using Obtato.Kaikei.Shotoku.Utilities;
 
 namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 {

@@ -8,7 +8,7 @@ namespace Obtato.Kaikei.Shotoku
     /// </summary>
     public struct Amount : IEquatable<Amount>, IComparable<Amount>
     {
-        private readonly decimal? value;
+        private decimal? value;
 
         public Amount(decimal? value)
         {
@@ -57,6 +57,11 @@ namespace Obtato.Kaikei.Shotoku
         public static Amount operator *(Amount a, Amount b)
         {
             return Combine(a, b, (x, y) => x * y);
+        }
+
+        public static Amount operator /(Amount a, Amount b)
+        {
+            return Combine(a, b, (x, y) => x / y);
         }
 
         public static bool operator ==(Amount a, Amount b)
@@ -112,6 +117,100 @@ namespace Obtato.Kaikei.Shotoku
         public override string ToString()
         {
             return this.value.HasValue ? this.value.Value.ToString() : string.Empty;
+        }
+
+        // The figures the income-tax models (part 068) read and the adjustments they make in
+        // place. Each adjustment leaves a blank amount blank and returns the adjusted amount.
+
+        public bool HasValue
+        {
+            get { return this.value.HasValue; }
+        }
+
+        /// <summary>計算に使う値: a blank amount counts as 0.</summary>
+        public decimal CalcValue
+        {
+            get { return this.OrZero; }
+        }
+
+        public bool IsMinus
+        {
+            get { return this.value < 0; }
+        }
+
+        public bool IsPlus
+        {
+            get { return this.value > 0; }
+        }
+
+        public bool IsZero
+        {
+            get { return this.OrZero == 0; }
+        }
+
+        public Amount SetZeroIfMinus()
+        {
+            if (this.value < 0)
+            {
+                this.value = 0;
+            }
+            return this;
+        }
+
+        public Amount SetZeroIfPlus()
+        {
+            if (this.value > 0)
+            {
+                this.value = 0;
+            }
+            return this;
+        }
+
+        /// <summary>上限: an amount over the limit becomes the limit.</summary>
+        public Amount LimitUpper(decimal limit)
+        {
+            if (this.value > limit)
+            {
+                this.value = limit;
+            }
+            return this;
+        }
+
+        /// <summary>1円未満切捨て</summary>
+        public Amount RoundDown()
+        {
+            return this.RoundDown(1m);
+        }
+
+        /// <summary>1円未満切上げ</summary>
+        public Amount RoundUp()
+        {
+            if (this.value.HasValue)
+            {
+                this.value = Math.Ceiling(this.value.Value);
+            }
+            return this;
+        }
+
+        /// <summary>100円未満切捨て</summary>
+        public Amount RoundDown100()
+        {
+            return this.RoundDown(100m);
+        }
+
+        /// <summary>1,000円未満切捨て</summary>
+        public Amount RoundDown1000()
+        {
+            return this.RoundDown(1000m);
+        }
+
+        private Amount RoundDown(decimal unit)
+        {
+            if (this.value.HasValue)
+            {
+                this.value = Math.Truncate(this.value.Value / unit) * unit;
+            }
+            return this;
         }
     }
 

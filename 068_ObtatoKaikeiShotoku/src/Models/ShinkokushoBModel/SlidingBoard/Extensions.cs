@@ -32,16 +32,16 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel.SlidingBoard
         /// </summary>
         public static 申告書BShinkoku4Page1B_譲渡_短期_分離_区分 To申告書BShinkoku4Page1B_譲渡_短期_分離_区分(this 分離課税の譲渡所得金額の計算_明細種別 src) => src switch
         {
-            分離課税の譲渡所得金額の計算_明細種別.短期_一般分 => 申告書BShinkoku4Page1B_譲渡_短期_分離_区分.B4マイホーム,
-            分離課税の譲渡所得金額の計算_明細種別.短期_軽減分 => 申告書BShinkoku4Page1B_譲渡_短期_分離_区分.B4短期_委託手数料,
-            _ => 申告書BShinkoku4Page1B_譲渡_短期_分離_区分.Null
+            分離課税の譲渡所得金額の計算_明細種別.短期_一般分 => 申告書BShinkoku4Page1B_譲渡_短期_分離_区分.一般,
+            分離課税の譲渡所得金額の計算_明細種別.短期_軽減分 => 申告書BShinkoku4Page1B_譲渡_短期_分離_区分.軽減,
+            _ => 申告書BShinkoku4Page1B_譲渡_短期_分離_区分.指定なし
         };
         public static 申告書BShinkoku4Page1B_譲渡_長期_分離_区分 To申告書BShinkoku4Page1B_譲渡_長期_分離_区分(this 分離課税の譲渡所得金額の計算_明細種別 src) => src switch
         {
-            分離課税の譲渡所得金額の計算_明細種別.長期_一般分 => 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.B4軽減地会_整廻一種一,
-            分離課税の譲渡所得金額の計算_明細種別.長期_特定分 => 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.B4軽減地会_整廻一種二ト,
-            分離課税の譲渡所得金額の計算_明細種別.長期_軽課分 => 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.B4軽減地会_整廻二種ト三,
-            _ => 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.Null
+            分離課税の譲渡所得金額の計算_明細種別.長期_一般分 => 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.一般,
+            分離課税の譲渡所得金額の計算_明細種別.長期_特定分 => 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.特定,
+            分離課税の譲渡所得金額の計算_明細種別.長期_軽課分 => 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.軽課,
+            _ => 申告書BShinkoku4Page1B_譲渡_長期_分離_区分.指定なし
         };
     }
 }

@@ -11,7 +11,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel.SlidingBoard
         {
             分離課税の上場株式等の配当所得金額の計算 item = data.申告書B_スライディングボード.分離課税の上場株式等の配当所得金額の計算;
             // A fixed category is set so the dependent fields are shown.
-            item.区分 = 分離課税の上場株式等の配当所得金額の計算区分.配当割額等の所得;
+            item.区分 = 分離課税の上場株式等の配当所得金額の計算区分.配当;
             item.区分等 = DummyMaxFullString(6);
             item.所得の生ずる場所 = DummyMaxFullString(40);
             item.収入金額 = DummyMaxDecimal(13);

@@ -82,7 +82,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel.SlidingBoard
                     case 1:
                         {
                             長期短期区分 = src.譲渡所得金額の計算2長短期区分.ToString();
-                            所措法 = 申告書BTochiTatePage4譲渡所得金額の計算2特例適用条文_所措法区分.措.ToString();
+                            所措法 = 申告書BTochiTatePage4譲渡所得金額の計算2特例適用条文_所措法区分.措法.ToString();
                             条文 = new 特例適用条文[]
                             {
                                 new 特例適用条文(src.譲渡所得金額の計算2特例適用条文_条名, src.譲渡所得金額の計算2特例適用条文_枝番号1),
