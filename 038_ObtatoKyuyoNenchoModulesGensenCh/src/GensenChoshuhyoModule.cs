@@ -23,8 +23,13 @@ using Obtato.Kyuyo.Nencho.Modules.PrintFrame.SelectionViews;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Utilities;
 
 // PrintForm
-using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.Kalbas;
-using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.A4;
+using ObtatoPage_Gensen = Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.Kalbas.ObtatoPage_Gensen;
+using ObtatoPage_KyuyoShiharai = Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.Kalbas.ObtatoPage_KyuyoShiharai;
+using ObtatoPage_KyuyoShiharaiOnePerson = Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.Kalbas.ObtatoPage_KyuyoShiharaiOnePerson;
+using A4_Gensen = Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.A4.A4_Gensen;
+using A4_KyuyoShiharai = Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.A4.A4_KyuyoShiharai;
+using A4_EmployeeDelivery = Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.A4.A4_EmployeeDelivery;
+using A4_KyuyoShiharaiOnePerson = Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.A4.A4_KyuyoShiharaiOnePerson;
 
 namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo
 {

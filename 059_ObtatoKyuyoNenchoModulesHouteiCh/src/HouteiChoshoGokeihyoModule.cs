@@ -149,7 +149,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiChoshoGokeihyo
             // Container-controlled lifetime gives one presenter and one view for the module, so
             // the view in the region is the one resolved elsewhere.
             _container.RegisterType<HouteiChoshoGokeihyoPresenter, HouteiChoshoGokeihyoPresenter>(new ContainerControlledLifetimeManager());
-            _container.RegisterType<IHouteiChoshoGokeihyoView, HouteiChoshoGokeihyoView>(new ContainerControlledLifetimeManager());
+            _container.RegisterType<IHouteiChoshoGokeihyoView, HouteiChoshoGokeihyoView.HouteiChoshoGokeihyoView>(new ContainerControlledLifetimeManager());
         }
     }
 }

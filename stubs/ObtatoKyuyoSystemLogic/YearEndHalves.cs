@@ -117,12 +117,29 @@ public static partial class HouteiChoshoGokeiHyoAdapter
 {
 	private static HouteiChoshoGokeiHyoContainerData.給与所得の源泉徴収票合計表Type CalculateGensenChoshuhyoGokeihyoInternal()
 	{
-		return EngineStore.Get<HouteiChoshoGokeiHyoContainerData>("").給与所得の源泉徴収票合計表;
+		EngineStore.Get<HouteiChoshoGokeiHyoContainerData>("");
+		return GetHouteiChoshoGokeiHyoContainerDataInternal().給与所得の源泉徴収票合計表;
 	}
 
+	// The engine reads all six forms out of one record: every part is there, empty when nothing was entered,
+	// and a remark never entered is the empty text of its zeroed field.
 	private static HouteiChoshoGokeiHyoContainerData GetHouteiChoshoGokeiHyoContainerDataInternal()
 	{
-		return EngineStore.Find<HouteiChoshoGokeiHyoContainerData>("") ?? new HouteiChoshoGokeiHyoContainerData();
+		var data = EngineStore.Find<HouteiChoshoGokeiHyoContainerData>("") ?? new HouteiChoshoGokeiHyoContainerData();
+		data.全般 = data.全般 ?? new HouteiChoshoGokeiHyoContainerData.全般Type();
+		data.給与所得の源泉徴収票合計表 = data.給与所得の源泉徴収票合計表 ?? new HouteiChoshoGokeiHyoContainerData.給与所得の源泉徴収票合計表Type();
+		data.退職所得の源泉徴収票合計表 = data.退職所得の源泉徴収票合計表 ?? new HouteiChoshoGokeiHyoContainerData.退職所得の源泉徴収票合計表Type();
+		data.報酬_料金_契約金及び賞金の支払調書合計表 = data.報酬_料金_契約金及び賞金の支払調書合計表 ?? new HouteiChoshoGokeiHyoContainerData.報酬_料金_契約金及び賞金の支払調書合計表Type();
+		data.不動産の使用料等の支払調書合計表 = data.不動産の使用料等の支払調書合計表 ?? new HouteiChoshoGokeiHyoContainerData.不動産の使用料等の支払調書合計表Type();
+		data.不動産等の譲受けの対価の支払調書合計表 = data.不動産等の譲受けの対価の支払調書合計表 ?? new HouteiChoshoGokeiHyoContainerData.不動産等の譲受けの対価の支払調書合計表Type();
+		data.不動産等の売買又は貸付けのあっせん手数料の支払調書合計表 = data.不動産等の売買又は貸付けのあっせん手数料の支払調書合計表 ?? new HouteiChoshoGokeiHyoContainerData.不動産等の売買又は貸付けのあっせん手数料の支払調書合計表Type();
+		data.給与所得の源泉徴収票合計表.摘要 = data.給与所得の源泉徴収票合計表.摘要 ?? string.Empty;
+		data.退職所得の源泉徴収票合計表.摘要 = data.退職所得の源泉徴収票合計表.摘要 ?? string.Empty;
+		data.報酬_料金_契約金及び賞金の支払調書合計表.摘要 = data.報酬_料金_契約金及び賞金の支払調書合計表.摘要 ?? string.Empty;
+		data.不動産の使用料等の支払調書合計表.摘要 = data.不動産の使用料等の支払調書合計表.摘要 ?? string.Empty;
+		data.不動産等の譲受けの対価の支払調書合計表.摘要 = data.不動産等の譲受けの対価の支払調書合計表.摘要 ?? string.Empty;
+		data.不動産等の売買又は貸付けのあっせん手数料の支払調書合計表.摘要 = data.不動産等の売買又は貸付けのあっせん手数料の支払調書合計表.摘要 ?? string.Empty;
+		return data;
 	}
 
 	private static void SetHouteiChoshoGokeiHyoContainerDataInternal(HouteiChoshoGokeiHyoContainerData containerData)
@@ -181,7 +198,9 @@ public static partial class PCDeskRenkeiDataAdapter
 	private static PCDeskRenkeiData GetPCDeskRenkeiDataByIdYearInternal(int empId, int year)
 	{
 		EngineStore.Employee(empId);
-		return EngineStore.Find<PCDeskRenkeiData>(empId + "/" + year);
+		// An employee with no PC desk data yet gets an empty record of the year, as the engine's
+		// year table has a row for every employee.
+		return EngineStore.Find<PCDeskRenkeiData>(empId + "/" + year) ?? new PCDeskRenkeiData { EmployeeID = empId, NenchoNendo = year };
 	}
 }
 
@@ -190,7 +209,7 @@ public static partial class OtherSalaryPayerDataAdapter
 	private static OtherSalaryPayerData GetOtherSalaryPayerDataInternal(int empId, int year)
 	{
 		EngineStore.Employee(empId);
-		return EngineStore.Find<OtherSalaryPayerData>(empId + "/" + year);
+		return EngineStore.Find<OtherSalaryPayerData>(empId + "/" + year) ?? new OtherSalaryPayerData { EmployeeID = empId, NenchoNendo = year };
 	}
 
 	private static bool SetOtherSalaryPayerDataInternal(OtherSalaryPayerData data)

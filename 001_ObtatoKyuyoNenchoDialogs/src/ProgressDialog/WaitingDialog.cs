@@ -91,7 +91,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.ProgressDialog
         /// <summary>
         /// ダイアログの表示
         /// </summary>
-        public void ShowProgressDialog(Window owner)
+        public void ShowProgressDialog(Window owner = null)
         {
             _log.DebugFormat("_instanceCount={0}, _objectId={1}", _instanceCount, _objectId);
             if (_objectId != 1)

@@ -94,7 +94,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.EDataFile
             }
             else if (value.Length < length)
             {
-                if (lengthType == LengthType.Fixed)
+                if (lengthType == LengthType.FixedLength)
                 {
                     // 長さ調整
                     if (dataType == DataType.Number)

@@ -17,7 +17,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.EDataFile
         public const string 整理番号2BlankValue = "             ";
         protected const string FieldSeparator = ",";
         protected const string LineSeparator = "\r\n";
-        protected const string FileName = "315dat01.txt";
+        protected string FileName { get { return "315dat01.txt"; } }
         #endregion
 
         #region Protected Parts

@@ -40,7 +40,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.EDataFile
 		private EDataFileFormatter[] GetFileFormatters(EDataFileWriterArgs args)
 		{
 			var formatters = new List<EDataFileFormatter>();
-			if (args.GensenChoshuhyoType == GensenChoshuhyoType.光ディスク等)
+			if (args.GensenChoshuhyoType == GensenChoshuhyoType.HilariDisk)
 			{
 				formatters.Add(new GensenChoshuhyoHikariFormatter());
 			}
@@ -49,7 +49,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.EDataFile
 				formatters.Add(new GensenChoshuhyoEtaxFormatter());
 			}
 
-			if (args.KyuyoShiharaiHokokushoType == KyuyoShiharaiHokokushoType.光ディスク等)
+			if (args.KyuyoShiharaiHokokushoType == KyuyoShiharaiHokokushoType.HikariDisk)
 			{
 				formatters.Add(new KyuyoShiharaiHokokushoHikariFormatter());
 			}

@@ -25,6 +25,7 @@ using Obtato.Kyuyo.Nencho.Modules.ShinkokushoFrame.ShinkokushoToolBarView;
 using Obtato.Kyuyo.Nencho.Modules.ShinkokushoFrame.ShinkokushoToolBarView.Models;
 using Obtato.Kyuyo.Nencho.Dialogs.CompanyInfoInputDialog;
 using Obtato.Kyuyo.Nencho.Dialogs.CompanyInfoInputDialog.Models;
+using SortMethod = Obtato.Kyuyo.Nencho.BizService.Models.Employee.Sort.SortMethod;
 
 namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.GensenChoshuhyoView
 {
@@ -396,7 +397,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.GensenChoshuhyoView
         /// </summary>
         protected override void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.HTML源泉徴収票);
+            HelpManager.Instance.ShowHelp(HelpTopicID.源泉徴収票);
 
             // オペレーションログを書き出す。
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_源泉徴収票);

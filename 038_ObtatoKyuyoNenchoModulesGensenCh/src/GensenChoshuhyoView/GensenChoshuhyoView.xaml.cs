@@ -54,22 +54,22 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.GensenChoshuhyoView
 
         private void NameAscSortMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.SetSortMethod(BizService.Models.Employee.SortKind.EmployeeCode, ListSortDirection.Ascending);
+            _presenter.SetSortMethod(BizService.Models.Employee.SortKind.従業員コード, ListSortDirection.Ascending);
         }
 
         private void NameDescSortMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.SetSortMethod(BizService.Models.Employee.SortKind.EmployeeCode, ListSortDirection.Descending);
+            _presenter.SetSortMethod(BizService.Models.Employee.SortKind.従業員コード, ListSortDirection.Descending);
         }
 
         private void DestAscSortMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.SetSortMethod(BizService.Models.Employee.SortKind.Other, ListSortDirection.Ascending);
+            _presenter.SetSortMethod(BizService.Models.Employee.SortKind.報告書提出先, ListSortDirection.Ascending);
         }
 
         private void DestDescSortMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.SetSortMethod(BizService.Models.Employee.SortKind.Other, ListSortDirection.Descending);
+            _presenter.SetSortMethod(BizService.Models.Employee.SortKind.報告書提出先, ListSortDirection.Descending);
         }
 
 
@@ -153,13 +153,13 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.GensenChoshuhyoView
         private void SubmitOMenuItem_Click(object sender, RoutedEventArgs e)
         {
             var model = GetRecordModelFrom(sender);
-            _presenter.Update源泉徴収票提出(model, submit: true);
+            _presenter.Update源泉徴収票提出(model, Is提出: true);
         }
 
         private void SubmitXMenuItem_Click(object sender, RoutedEventArgs e)
         {
             var model = GetRecordModelFrom(sender);
-            _presenter.Update源泉徴収票提出(model, submit: false);
+            _presenter.Update源泉徴収票提出(model, Is提出: false);
         }
 
         private void SubmitAutoSetMenuItem_Click(object sender, RoutedEventArgs e)

@@ -15,7 +15,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Utilities
         {
             // Opens the help topic first, then records the help access for this screen in the
             // operation log.
-            HelpManager.Instance.ShowHelp(HelpTopicID.从業員ごとの源泉徴収票Ver8000);
+            HelpManager.Instance.ShowHelp(HelpTopicID.源泉徴収票印刷画面);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_源泉徴収票印刷画面);
         }
     }

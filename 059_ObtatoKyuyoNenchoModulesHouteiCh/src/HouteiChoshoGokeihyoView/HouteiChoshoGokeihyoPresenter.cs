@@ -113,7 +113,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiChoshoGokeihyo.HouteiChoshoGokeihyoV
         protected override void ShowHelp()
         {
             //法定調書合計表（提出用）
-            HelpManager.Instance.ShowHelp(HelpTopicID.法定調書合計表提出書類);
+            HelpManager.Instance.ShowHelp(HelpTopicID.法定調書合計表);
 
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_法定調書合計表);
         }

@@ -228,7 +228,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiChoshoGokeihyo.Models
             // saved.
             _container.Resolve<IEventAggregator>()
             .GetEvent<DataModifiedEvent>()
-            .Publish(new DataModifiedEventArgs("HouteiChoshoGokeihyoView",DataKind.CommonMaster));
+            .Publish(new DataModifiedEventArgs("HouteiChoshoGokeihyoView",DataKind.CompanyInfo));
         }
 
         internal void SaveHouteiChoshoGokeihyoContainerData()

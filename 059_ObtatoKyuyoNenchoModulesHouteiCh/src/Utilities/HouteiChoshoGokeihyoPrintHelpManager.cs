@@ -16,7 +16,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiChoshoGokeihyo.Utilities
         public void ShowPrintViewHelp()
         {
             // Help is shown before logging, so if ShowHelp throws, no help log is written.
-            HelpManager.Instance.ShowHelp(HelpTopicID.HouteiChoshoGokeihyo);
+            HelpManager.Instance.ShowHelp(HelpTopicID.法定調書合計表印刷画面);
             // Logged under the print screen's display ID.
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_法定調書合計表印刷画面);
         }

@@ -32,6 +32,8 @@ namespace Obtato.Kyuyo.Nencho.BizService.Events
         // The withholding-slip settings (submission flag, remarks) saved by the withholding-slip
         // module (part 038); no number of the payroll program's side.
         GENSENCHOSHUHYO = 20,
+        // The statutory report totals saved by the statutory report totals module (part 059).
+        GensenChoshuhyoGokeihyo = 21,
         // The name the dependant input dialog (part 001) uses: the employees changed after a
         // calculation in the payroll program.
         CalculationResult = Employee,

@@ -31,12 +31,12 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Models.BizLogics
         {
             // Both cohabiting and non-cohabiting elderly-relative categories count as elderly; any
             // other DependType, including a default value, returns false.
-            if (FuyoKojoShinkokushoContainerData.DependType.KyoujyuuShinzoku
+            if (FuyoKojoShinkokushoContainerData.DependType.Elderly
                 == dependType)
             {
                 return true;
             }
-            if (FuyoKojoShinkokushoContainerData.DependType.DokyoShinzoku
+            if (FuyoKojoShinkokushoContainerData.DependType.ElderlyParentEtc
                 == dependType)
             {
                 return true;

@@ -1,10 +1,6 @@
 using Microsoft.Practices.Unity;
 using System.Collections.Generic;
-using Obtato.CommonApp.Client.Service.Dialog;
-using Obtato.CommonApp.Client.Service.Helper;
-using Obtato.CommonApp.Client.Service;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.EDataFile;
-using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.FileCreate;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Config;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Logic;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Models;

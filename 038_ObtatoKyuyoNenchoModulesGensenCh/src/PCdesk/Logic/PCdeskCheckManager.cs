@@ -2,20 +2,13 @@ using Microsoft.Practices.Unity;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Obtato.CommonApp.Client.Service;
-using Obtato.Kyuyo.BizService.Models.BizLogics;
-using Obtato.Kyuyo.BizService.Models;
-using Obtato.Kyuyo.DataContract.OutputFile;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.Nencho.Modules.FuyoKojoShinkokuIchiranhyoWindow.Part2;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.EDataFile;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Config;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Models;
-using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Process.ShinkokushoProcess;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using System.Diagnostics;
-using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Analyzer;
 
 namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Logic
 {
@@ -362,7 +355,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Logic
                 return new List<FuyoKojoShinkokushoContainerData.DependantInfoData>();
             }
             //配偶者は除外
-            return fuyoKohjoData.Dependants.FindAll(dependant => { return dependant.DependType != FuyoKojoShinkokushoContainerData.DependType.Spouse; }) ?? new List<FuyoKojoShinkokushoContainerData.DependantInfoData>();
+            // The spouse is kept in SpouseInfo, never in Dependants, so the list holds no spouse.
+            return fuyoKohjoData.Dependants;
         }
 
         /// <summary>

@@ -148,7 +148,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Models
 
             int 控除対象扶養親族の人数 =
                 fuyoKohjoShinkokushoContainerData.Dependants.FindAll(dependant =>
-                    dependant.DependType == DataContract.FuyoKojoShinkokushoContainerData.DependType.Dependant).Count;
+                    dependant.DependType == DataContract.FuyoKojoShinkokushoContainerData.DependType.Younger).Count;
 
             // The spouse flag uses 1 for present and 2 for absent, unlike the 1/0 flags that
             // follow.
@@ -261,7 +261,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Models
             // Only dependants whose type is not Dependant are taken here. The list is in the order
             // of Dependants.
             var fuyoshinzokus = fuyoKohjoShinkokushoContainerData.Dependants
-                .FindAll(dependant => dependant.DependType != DataContract.FuyoKojoShinkokushoContainerData.DependType.Dependant);
+                .FindAll(dependant => dependant.DependType != DataContract.FuyoKojoShinkokushoContainerData.DependType.Younger);
 
             if (fuyoshinzokus == null || fuyoshinzokus.Count == 0)
             {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using Microsoft.Practices.Unity;
 
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View;
-using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.ViewModels;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Models;
 
 using Obtato.Kyuyo.DataContract;
@@ -389,7 +388,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Models
 				//提出区分が[国税]の従業員のうち、出力帳票が[１.全帳票 or ３.訂正ありのみ]になったものを返す
 				if (viewModel.ModelForPrint.SubmissionType == 2)
 				{
-					if (PCDeskOutputFormType.All == viewModel.出力帳票 || PCDeskOutputFormType.Both == viewModel.出力帳票)
+					if (PCDeskOutputFormType.GensenShoshuhyo == viewModel.出力帳票 || PCDeskOutputFormType.Both == viewModel.出力帳票)
 					{
 						result.Add(viewModel.Id);
 					}

@@ -470,7 +470,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View
         /// </summary>
         public void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.公的調書５);
+            HelpManager.Instance.ShowHelp(HelpTopicID.電子提出用CSV出力);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_電子提出出力ヘルプ);
         }
 
@@ -595,8 +595,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View
             }
 
             // 「新規登録分を提出する」区分からじゃないとき OR 「新規登録分を提出する」区分でかつ、準拠法区分が国外の時
-            if (senderModel.SubmissionType != (int)C_SUBMISSION_TYPE.ADD
-                || (senderModel.SubmissionType == (int)C_SUBMISSION_TYPE.ADD && senderModel.PCDeskRenekiModel.TypeOfDocument == (int)StatutoryReportType.K42))
+            if (senderModel.SubmissionType != (int)PCdeskConstant.TypeOfSubmission.Add
+                || (senderModel.SubmissionType == (int)PCdeskConstant.TypeOfSubmission.Add && senderModel.PCDeskRenekiModel.TypeOfDocument == (int)PCDeskOutputFormType.KyuyoShiharaiHokokusho))
             {
                 // A CorrectionDic entry is kept only for an ADD submission whose document type is
                 // not K42. Removing an absent key does nothing.

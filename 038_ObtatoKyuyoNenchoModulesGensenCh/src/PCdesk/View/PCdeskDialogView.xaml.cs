@@ -7,12 +7,8 @@ using System.Windows.Media.Animation;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.Common;
-using Obtato.Kyuyo.Common.Logger;
-using Obtato.Kyuyo.Common.Resource;
 using Obtato.Kyuyo.Common.Utilities;
-using Obtato.Kyuyo.Nencho.MainWindowLib.Constant;
 using Obtato.Kyuyo.Nencho.MainWindowLib.Views;
-using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.EventArguments;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Models;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View.ViewParts;
 

@@ -200,7 +200,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         /// </summary>
         /// <param name="targets">貼り付ける文字列配列</param>
         /// <returns>改行で文字列配列を貼り付けた文字列</returns>
-        public static string ConcatMultiLineString(string[] targets)
+        public static string ConcatMultiLineString(params string[] targets)
         {
             string result = string.Empty;
             

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Windows;
 using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;
-using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Presenter;
 
 namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View.Controls
 {

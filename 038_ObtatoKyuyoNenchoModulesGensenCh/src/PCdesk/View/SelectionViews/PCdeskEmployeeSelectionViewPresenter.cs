@@ -2,7 +2,6 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View.SelectionViews
 {
     using Infragistics.Windows.DataPresenter;
     using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Models;
-    using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Presenter;
     using Obtato.Kyuyo.Nencho.BizService.Util;
     using Microsoft.Practices.Unity;
     using System.ComponentModel;

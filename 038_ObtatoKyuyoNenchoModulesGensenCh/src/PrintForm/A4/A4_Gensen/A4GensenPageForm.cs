@@ -2,25 +2,15 @@ using System.Collections.Generic;
 
 using Microsoft.Practices.Unity;
 
-using Obtato.CommonApp.Print.ReportCommon.Forms;
-using Obtato.CommonApp.Print.ReportCommon.Utilities;
 using Obtato.CommonApp.Print.OutputDevice;
 using Obtato.CommonApp.Print.OutputDevice.Controls;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Models;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Utilities;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.Common.StringHelper;
-using Obtato.Kyuyo.Common.CommandLogHelper;
-using Obtato.Kyuyo.Common.PrintHelper;
 using System.Windows;
-using Obtato.CommonApp.Print.OutputDevice.Controls.Utilities;
-using Obtato.Kyuyo.Common.KeyEventHelpers;
-using Obtato.Kyuyo.Common.MessageDialogHelper;
 using System.Windows.Controls;
-using Obtato.CommonApp.Print.ReportCommon.Reports;
 using Microsoft.Practices.Composite.Presentation.Regions;
-using CommonApp.WPF.Control.Misc;
 
 namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.A4.A4_Gensen
 {

@@ -1,9 +1,7 @@
 using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Models.DispRender;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Utilities;
-using Obtato.Kyuyo.Nencho.Modules.MainWindowLib;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame;
-using Obtato.Kyuyo.Nencho.Modules.Shinkokusho.PrintForm;
 using Obtato.CommonApp.Print.OutputDevice.Controls;
 
 namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.Kalbas.ObtatoPage_Gensen

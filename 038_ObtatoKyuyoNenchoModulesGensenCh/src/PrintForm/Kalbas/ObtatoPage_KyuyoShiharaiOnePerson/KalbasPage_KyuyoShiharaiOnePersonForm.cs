@@ -5,7 +5,6 @@ using Obtato.CommonApp.Print.OutputDevice;
 using Obtato.CommonApp.Print.OutputDevice.Controls;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Models;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Models.BizLogics;
-using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Setting;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Utilities;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
