@@ -343,11 +343,11 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.KinsyuhyoView
                     {
                         // In any summary mode other than these two, a subtotal's 氏名ForExport is
                         // left unchanged from its previous value.
-                        if (this.ViewModel.SummaryMode == KinsyuhyoSummaryMode.部門別)
+                        if (this.ViewModel.SummaryMode == KinsyuhyoSummaryMode.Department)
                         {
                             record.氏名ForExport = record.部門;
                         }
-                        else if (this.ViewModel.SummaryMode == KinsyuhyoSummaryMode.支給形態別)
+                        else if (this.ViewModel.SummaryMode == KinsyuhyoSummaryMode.PaymentType)
                         {
                             record.氏名ForExport = record.支給形態;
                         }
@@ -391,7 +391,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.KinsyuhyoView
 
         protected override void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.SEIKYU_HYO_KINSHU_HYO);
+            HelpManager.Instance.ShowHelp(HelpTopicID.金種表);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_金種表);
         }
 

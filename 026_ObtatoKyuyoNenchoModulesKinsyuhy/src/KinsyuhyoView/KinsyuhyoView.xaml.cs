@@ -221,11 +221,12 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.KinsyuhyoView
                 fields[Field_一_枚数].Visibility = convFunc(kinsyuModel.IsSelected一);
                 fields[Field_一_金額].Visibility = convFunc(kinsyuModel.IsSelected一);
 
-                // 社員区分毎 shows all five hierarchy levels and the department; 部門別 shows only two
-                // levels plus pay type; any other mode hides every grouping column.
+                // Department grouping shows all five hierarchy levels and the department; payment-type
+                // grouping shows only two levels plus pay type; any other mode hides every grouping
+                // column.
                 switch (this._presenter.ViewModel.SummaryMode)
                 {
-                  case KinsyuhyoSummaryMode.社員区分毎:
+                  case KinsyuhyoSummaryMode.Department:
                     fields[Field_階層Label].Visibility = System.Windows.Visibility.Visible;
                     fields[Field_階層Lv1].Visibility = System.Windows.Visibility.Visible;
                     fields[Field_階層Lv2].Visibility = System.Windows.Visibility.Visible;
@@ -236,7 +237,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.KinsyuhyoView
                     fields[Field_支給形態].Visibility = System.Windows.Visibility.Collapsed;
                     break;
 
-                  case KinsyuhyoSummaryMode.部門別:
+                  case KinsyuhyoSummaryMode.PaymentType:
                     fields[Field_階層Label].Visibility = System.Windows.Visibility.Visible;
                     fields[Field_階層Lv1].Visibility = System.Windows.Visibility.Visible;
                     fields[Field_階層Lv2].Visibility = System.Windows.Visibility.Visible;

@@ -8,8 +8,8 @@ using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Obtato.Kyuyo.DataContract;
 using Obtato.Kyuyo.DataContract.EmployeeInfoData;
 using Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.Models.PaymentSummary;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
-using Obtato.Kyuyo.DataContract.EmployeeBasicInfoData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.EmployeeBasicInfoData;
 
 namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.Models
 {
@@ -226,11 +226,11 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.Models
         {
             switch (SummaryMode)
             {
-                case KinsyuhyoSummaryMode.なし:
+                case KinsyuhyoSummaryMode.None:
                     return this.Doグループ集計_なし();
-                case KinsyuhyoSummaryMode.所属部門:
+                case KinsyuhyoSummaryMode.Department:
                     return this.Doグループ集計_所属部門();
-                case KinsyuhyoSummaryMode.支給形態区分:
+                case KinsyuhyoSummaryMode.PaymentType:
                     return this.Doグループ集計_支給形態();
                 default:
                     throw new InvalidOperationException("グループ集計方法が不正です:" + SummaryMode);
@@ -362,9 +362,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.Models
             var totalRecord = new KinsyuhyoRecordModel(KinsyuhyoRecordModel.RecordKind.GrandTotal);
             var result = new KinsyuhyoRecordModelCollection();
 
-            // Groups appear in enum declaration order, and kinds with no matching employee are
-            // skipped.
-            foreach (支給形態区分 kbn in Enum.GetValues(typeof(支給形態区分)))
+            // Groups appear in enum value order, and kinds with no matching employee are skipped.
+            // The enum also holds other names for some kinds, so each value is taken once.
+            foreach (支給形態区分 kbn in Enum.GetValues(typeof(支給形態区分)).Cast<支給形態区分>().Distinct())
             {
                 KinsyuhyoRecordModel subRecord = null;
                 var emps =

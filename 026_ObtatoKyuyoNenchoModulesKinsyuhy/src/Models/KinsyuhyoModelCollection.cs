@@ -9,8 +9,8 @@ using Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.KinsyuhyoView;
 using Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.Models.PaymentSummary;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Items;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
-using Obtato.Kyuyo.DataContract.EmployeeBasicInfoData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.EmployeeBasicInfoData;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 
 namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.Models

@@ -205,15 +205,15 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.Models
 			get
 			{
 				// Collapsing and expanding need subtotal groups, so both are disabled when
-				// grouping is なし.
-				return this.SummaryMode != KinsyuhyoSummaryMode.なし && this.EmployeeShowCount > 0;
+				// grouping is None.
+				return this.SummaryMode != KinsyuhyoSummaryMode.None && this.EmployeeShowCount > 0;
 			}
 		}
 		public bool Can全明細表示
 		{
 			get
 			{
-				return this.SummaryMode != KinsyuhyoSummaryMode.なし && this.EmployeeShowCount > 0;
+				return this.SummaryMode != KinsyuhyoSummaryMode.None && this.EmployeeShowCount > 0;
 			}
 		}
 		public bool CanExport
@@ -253,7 +253,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.Models
 			Records = new List<KinsyuhyoRecordModel>();
 			if (resetSummaryMode)
 			{
-				SummaryMode = KinsyuhyoSummaryMode.なし;
+				SummaryMode = KinsyuhyoSummaryMode.None;
 			}
 		}
 

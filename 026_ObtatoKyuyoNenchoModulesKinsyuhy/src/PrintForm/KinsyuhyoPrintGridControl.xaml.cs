@@ -88,7 +88,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.PrintForm
 
                 // Department grouping uses all five tree levels and the department column; payment
                 // type grouping only uses two levels.
-                if (summaryMode == KinsyuhyoSummaryMode.部門)
+                if (summaryMode == KinsyuhyoSummaryMode.Department)
                 {
                     fields["階層Label"].Visibility = Visibility.Visible;
                     fields["階層Lv1"].Visibility = Visibility.Visible;
@@ -99,7 +99,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.PrintForm
                     fields["部門"].Visibility = Visibility.Visible;
                     fields["支給形態"].Visibility = Visibility.Collapsed;
                 }
-                else if (summaryMode == KinsyuhyoSummaryMode.支給形態)
+                else if (summaryMode == KinsyuhyoSummaryMode.PaymentType)
                 {
                     fields["階層Label"].Visibility = Visibility.Visible;
                     fields["階層Lv1"].Visibility = Visibility.Visible;

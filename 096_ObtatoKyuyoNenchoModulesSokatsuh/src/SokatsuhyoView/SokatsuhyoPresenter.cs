@@ -67,9 +67,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.Sokatsuhyo.SokatsuhyoView
             base.OnDataModified(args);
 
             //年税額画面でのデータ更新
-            if (args.ViewName == "NenzeigakuDialogView" && args.Kind == BizService.Events.DataKind.MasterData)
+            if (args.ViewName == "NenzeigakuDialogView" && args.Kind == BizService.Events.DataKind.CalculationResult)
             {
-                // Only master data changed from NenzeigakuDialogView shows this message. Other
+                // Only a new calculation result from NenzeigakuDialogView shows this message. Other
                 // updates just get the base handling.
                 MessageUtil.MSG024();
             }
@@ -105,7 +105,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Sokatsuhyo.SokatsuhyoView
         /// </summary>
         protected override void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.総括表);
+            HelpManager.Instance.ShowHelp(HelpTopicID.給与支払報告書_総括表);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_給与支払報告書_総括表);
         }
 

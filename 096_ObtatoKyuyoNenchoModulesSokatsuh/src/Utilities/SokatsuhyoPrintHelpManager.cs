@@ -17,7 +17,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Sokatsuhyo.Utilities
         {
             // Uses the print-screen help topic and display ID, which are separate from those the
             // main screen's presenter logs.
-            HelpManager.Instance.ShowHelp(HelpTopicID.印刷_給与支払報告書総括表印刷画面);
+            HelpManager.Instance.ShowHelp(HelpTopicID.給与支払報告書総括表印刷画面);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_給与支払報告書総括表印刷画面);
         }
 
