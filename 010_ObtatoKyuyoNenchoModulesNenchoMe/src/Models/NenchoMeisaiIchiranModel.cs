@@ -358,7 +358,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.Models
             _container.Resolve<IEventAggregator>().GetEvent<DataModifiedEvent>().Publish(
                 new DataModifiedEventArgs(
                     "NenchoMeisaiIchiranView",
-                    DataKind.NenchoSummaryData));
+                    DataKind.NenchoInfo));
         }
 
         /// <summary>
@@ -412,7 +412,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.Models
             // The collection reload and the icon notice happen only when FusenBizLogic reports
             // that a label was added or removed. An unchanged result costs nothing more.
             if (FusenBizLogic.SetLabelSL102(
-                EmployeeModel, _labelFilterModelCollection, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.Header))
+                EmployeeModel, _labelFilterModelCollection, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.Whole))
             {
                 _labelFilterModelCollection.Load();
                 NotifyPropertyChanged(() => ふせんIcon);

@@ -5,13 +5,11 @@ using System.Globalization;
 using Microsoft.Practices.Unity;
 
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;
-using Obtato.Kyuyo.Nencho.BizService.Services.Setting;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Obtato.Kyuyo.Nencho.BizService.Config;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
-using Obtato.Kyuyo.Nencho.Modules.PrintFrame.ViewModels;
 
 namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.Models
 {
@@ -142,7 +140,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.Models
             // that can be printed.
             SpecificDay = DateTime.Now;
 
-            PrintTarget = PrintingTarget.AllPages;
+            PrintTarget = PrintingTarget.All;
             PrintStartPageNo = 1;
             PrintEndPageNo = 1;
         }
@@ -287,10 +285,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.Models
         {
             get
             {
-                // Any date type other than Specific prints the current date, read fresh on every
+                // Any date type other than 指定日 prints the current date, read fresh on every
                 // call, so two reads close to midnight can differ.
                 DateTime result = DateTime.Now;
-                if (DateType == DateType.Specific)
+                if (DateType == DateType.指定日)
                 {
                     result = SpecificDate;
                 }

@@ -393,7 +393,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.NenchoMeisaiIchiranVie
         /// </summary>
         private void showFusenSetsumeiHelpButton_Click(object sender, RoutedEventArgs e)
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.nenchomeisai_i_fusen);
+            HelpManager.Instance.ShowHelp(HelpTopicID.ふせん説明);
         }
 
         private void ふせんImage_MouseEnter(object sender, MouseEventArgs e)

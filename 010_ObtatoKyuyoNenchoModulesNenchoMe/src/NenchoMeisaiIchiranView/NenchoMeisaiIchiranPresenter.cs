@@ -193,7 +193,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.NenchoMeisaiIchiranVie
         {
             // The wait dialog is shown first, because resetting the options and rebuilding the
             // data source can take time.
-            ProgressDialog.WaitingDialogUtil.DisplayWaitDialog(null);
+            WaitingDialogUtil.DisplayWaitDialog(null);
          
             //「入力項目」チェックボックス
             NenchoMeisaiIchiranViewModel.Is入力項目のみ表示 = false;
@@ -250,7 +250,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.NenchoMeisaiIchiranVie
         protected override void ShowHelp()
         {
             //ヘルプを表示する
-            HelpManager.Instance.ShowHelp(HelpTopicID.NenchoMeisaiIchiran);
+            HelpManager.Instance.ShowHelp(HelpTopicID.年調明細一覧);
 
             //操作ログの記録
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_年調明細一覧);

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Data;
 using System.Globalization;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.Controls;
 using Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.Models;
@@ -29,7 +29,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.PrintForm
 
                 switch (PrintDataGridLayer.yearCulture)
                 {
-                    case SalaryPaymentRule.日付の表示形式区分.和暦年_月_日:
+                    case SalaryPaymentRule.日付の表示形式区分.和暦:
                         // The era year is followed by a zero-padded month and day, so the 5th of
                         // March ends in "/03/05".
                         result = string.Format("{0}/{1}/{2}",
@@ -38,7 +38,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.PrintForm
                             IntToString(dateTimeValue.Day));
                         break;
 
-                    case SalaryPaymentRule.日付の表示形式区分.西暦年_月_日:
+                    case SalaryPaymentRule.日付の表示形式区分.西暦:
                         // Invariant culture keeps the "/" separator whatever the current culture
                         // is, for example "2019/03/05".
                         result = dateTimeValue.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);

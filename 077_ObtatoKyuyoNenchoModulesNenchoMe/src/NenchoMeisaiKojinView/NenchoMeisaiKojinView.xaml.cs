@@ -6,7 +6,6 @@ using Obtato.Kyuyo.DataContract;
 using Obtato.Kyuyo.Nencho.BizService.Events;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;
-using Obtato.Kyuyo.Nencho.BizService.Shinkokusho;
 using Obtato.Kyuyo.Nencho.Modules.ShinkokushoFrame.ShinkokushoToolBarView;
 
 namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiKojin.NenchoMeisaiKojinView

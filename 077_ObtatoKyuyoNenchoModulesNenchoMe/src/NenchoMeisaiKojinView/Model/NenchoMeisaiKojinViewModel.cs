@@ -7,8 +7,6 @@ using System.Linq.Expressions;
 using Microsoft.Practices.Unity;
 using Obtato.Kyuyo.Common;
 using Obtato.Kyuyo.Nencho.Modules.ShinkokushoFrame.ShinkokushoToolBarView.Models;
-using Nencho.Obtato.Kyuyo.ServiceContract.ParameterClasses;
-using Nencho.Obtato.Kyuyo.ServiceContract.ParameterClasses.Models;
 
 namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiKojin.NenchoMeisaiKojinView.Model
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiKojin.NenchoMeisaiKojinView.Model;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.DataContract.CommonMasterContainerData;
+using static Obtato.Kyuyo.DataContract.CommonMasterContainerData;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models;

@@ -122,7 +122,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiKojin.PrintForm.Model
 
         public ProductKind ProductKind
         {
-            get { return ProductKind.Unset; }
+            get { return ProductKind.PROC_KUBUN_NOT_SPECIFY; }
         }
 
         public IEnumerable<IModelForPrint> ModelForPrintEnum

@@ -209,6 +209,11 @@ namespace Infragistics.Windows.DataPresenter
         /// <summary>The layout the field belongs to.</summary>
         public FieldLayout Owner { get; internal set; }
 
+        /// <summary>The row and column set for the field's cell; this stand-in keeps them and lays fields out in their order.</summary>
+        public int Row { get; set; }
+
+        public int Column { get; set; }
+
         /// <summary>The index of the field in its layout's Fields.</summary>
         public int Index
         {

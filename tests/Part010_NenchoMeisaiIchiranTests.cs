@@ -1,0 +1,236 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using System.Xml.Linq;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Composite.Presentation.Regions;
+using Microsoft.Practices.Composite.Regions;
+using Microsoft.Practices.Unity;
+using Nencho.Obtato.Kyuyo.BizService;
+using Nencho.Obtato.Kyuyo.ServiceContract;
+using Obtato.Kyuyo.DataContract;
+using Obtato.Kyuyo.MainUnit.BizAdapter;
+using Obtato.Kyuyo.Nencho.BizService.Communication;
+using Obtato.Kyuyo.Nencho.BizService.Models;
+using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
+using Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.Models;
+using Xunit;
+
+namespace Obtato.Tests
+{
+    /// <summary>
+    /// The year-end detail list of module 010: one row (NenchoMeisaiIchiranModel) per employee, its
+    /// figures worked out by 075's logic from what the payroll program's KyuyoService (024) serves over
+    /// the engine stand-in's shipped data file (a company for 2024, employees 1 and 2) in a temp
+    /// folder, with each one's pay for the year and the summary and tax-table answers the engine holds.
+    /// The list's view model derives from the print frame's collection, whose page orientation is a
+    /// System.Printing type, and a row's Load ends in the housing-loan form's sticky notes
+    /// (ShinkokushoModelBase.FillFusenModel, WPF colours): Mono loads neither. So the rows are made as
+    /// the view model's CreateDataSource makes them, over employees loaded as the row's Load loads
+    /// them, with the two declaration models the figures read loaded as that Load does.
+    /// </summary>
+    public class Part010_NenchoMeisaiIchiranTests : IDisposable
+    {
+        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
+        private const int Year = 2024;
+        private static readonly XNamespace I = "http://www.w3.org/2001/XMLSchema-instance";
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part010_" + Guid.NewGuid().ToString("N"));
+        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly IUnityContainer container = new UnityContainer();
+
+        /// <summary>The container as the bootstrapper sets it up (the per-employee detail's tests, part 077, use it too).</summary>
+        internal IUnityContainer Container
+        {
+            get { return container; }
+        }
+
+        public Part010_NenchoMeisaiIchiranTests()
+        {
+            // The engine's answers: pay after the employment income deduction, the annual tax of a
+            // taxable income, and the summary of its annual calculation (the basic deduction, and a
+            // dependant for 2).
+            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
+            Directory.CreateDirectory(folder);
+            XDocument data = XDocument.Load(shipped);
+            AddEntry(data, "給与所得控除後の金額/4000000", 2760000m);
+            AddEntry(data, "給与所得控除後の金額/3600000", 2440000m);
+            AddEntry(data, "年税額/1680000", 84000m);
+            AddEntry(data, "年税額/1080000", 54000m);
+            AddSummary(data, new NenchoSummaryData { 従業員ID = 1, 給与所得控除後の金額 = 2760000m, 基礎控除 = 480000m });
+            AddSummary(data, new NenchoSummaryData { 従業員ID = 2, 給与所得控除後の金額 = 2440000m, 基礎控除 = 480000m, 扶養控除 = 380000m });
+            data.Save(Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"));
+            Environment.SetEnvironmentVariable(Setting, folder);
+            ClosingAdapter.NenchoModuleClosing();
+
+            // The year's pay: 1 has a salary of 4,000,000 yen; 2 a salary of 3,000,000 and a bonus
+            // of 600,000.
+            var pay = new PaymentSummaryContainerData();
+            pay.支給情報リスト.Add(Payment(1, 4000000m, 0m, 600000m, 90000m));
+            pay.支給情報リスト.Add(Payment(2, 3000000m, 600000m, 500000m, 40000m));
+            PaymentSummaryAdapter.SetPaymentSummaryContainerData(pay, Year);
+
+            // The models as the bootstrapper registers them, the employee selector made while the
+            // payroll program's service is not yet available; then the models are loaded.
+            container.RegisterInstance<IKyuyoService>(new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService()));
+            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+            container.RegisterInstance<IRegionManager>(new RegionManager());
+            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IDepartmentModelManager, DepartmentModelManager>(new ContainerControlledLifetimeManager());
+            container.RegisterType<LabelFilterModelCollection, LabelFilterModelCollection>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IEmployeeModelManager, EmployeeModelManager>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IEmployeeSelector, EmployeeSelector>(new ContainerControlledLifetimeManager());
+            ServiceState.BeUnavailable();
+            container.Resolve<IEmployeeModelManager>();
+            container.Resolve<IEmployeeSelector>();
+            ServiceState.BeAvailable();
+            container.Resolve<CommonMasterModel>().Load();
+            container.Resolve<LabelFilterModelCollection>().Load();
+            container.Resolve<IEmployeeModelManager>().Load();
+        }
+
+        public void Dispose()
+        {
+            ServiceState.BeUnavailable();
+            ClosingAdapter.NenchoModuleClosing();
+            Environment.SetEnvironmentVariable(Setting, previous);
+            Directory.Delete(folder, true);
+        }
+
+        private static string Source([CallerFilePath] string path = "")
+        {
+            return path;
+        }
+
+        private static void AddEntry(XDocument data, string key, decimal value)
+        {
+            XNamespace xs = "http://www.w3.org/2001/XMLSchema";
+            data.Root.Add(new XElement("Record", new XElement("Key", key),
+                new XElement("Value", new XAttribute(XNamespace.Xmlns + "xs", xs), new XAttribute(I + "type", "xs:decimal"), value)));
+        }
+
+        private static void AddSummary(XDocument data, NenchoSummaryData summary)
+        {
+            var written = new XDocument();
+            using (var writer = written.CreateWriter())
+            {
+                new DataContractSerializer(typeof(NenchoSummaryData)).WriteObject(writer, summary);
+            }
+            data.Root.Add(new XElement("Record", new XElement("Key", summary.従業員ID),
+                new XElement("Value", new XAttribute(I + "type", "c:NenchoSummaryData"), written.Root.Elements())));
+        }
+
+        internal static PaymentSummaryData Payment(long id, decimal salary, decimal bonus, decimal socialInsurance, decimal withheld)
+        {
+            return new PaymentSummaryData
+            {
+                従業員ID = id,
+                Salary = new 支給情報 { 課税支給額合計 = salary, 社会保険料合計 = socialInsurance, 源泉徴収額合計 = withheld },
+                Bonus = new 支給情報 { 課税支給額合計 = bonus },
+                PreviousJob = new ZenshokuInfoContainerData.PreviousJobInfoData(),
+            };
+        }
+
+        // The employees the selector shows, loaded as a row's Load loads them.
+        internal EmployeeModel[] LoadEmployees()
+        {
+            EmployeeModel[] employees = container.Resolve<IEmployeeModelManager>().GetEmployeeModelsByDefaultSelector().ToArray();
+            foreach (EmployeeModel employee in employees)
+            {
+                employee.LoadEmployeeBasicInfo();
+                employee.LoadEmployeeNenchoStatus();
+                employee.LoadNenchoSummaryData();
+                employee.LoadShinkokushoEmployeeInfo();
+                employee.LoadZenshokuInfo();
+                employee.LoadPaymentSummaryData();
+                employee.LoadJutakuLoanShinkokusho();
+            }
+            return employees;
+        }
+
+        // The list's rows for the employees the selector shows.
+        private NenchoMeisaiIchiranModel[] OpenList()
+        {
+            var list = new NenchoMeisaiIchiranModelCollection();
+            foreach (EmployeeModel employee in LoadEmployees())
+            {
+                var row = new NenchoMeisaiIchiranModel(employee, container, container.Resolve<IEventAggregator>(),
+                    container.Resolve<CommonMasterModel>(), container.Resolve<LabelFilterModelCollection>());
+                row.基配所控除Model.Load();
+                row.保険料控除Model.Load();
+                list.Add(row);
+            }
+            return list.ToArray();
+        }
+
+        [Fact]
+        public void TheListShowsEachEmployeesPayDeductionsTaxAndOverOrUnderPayment()
+        {
+            NenchoMeisaiIchiranModel[] rows = OpenList();
+
+            Assert.Equal(new[] { "見本 太郎", "見本 花子" }, rows.Select(r => r.氏名).ToArray());
+            Assert.Equal(new[] { "○", "○" }, rows.Select(r => r.年調対象String).ToArray());
+            Assert.Equal(new[] { 4000000m, 3600000m }, rows.Select(r => r.課税支給額_合計TA).ToArray());
+            Assert.Equal(new[] { 2760000m, 2440000m }, rows.Select(r => r.給与所得控除後の金額Amt).ToArray());
+            Assert.Equal(new[] { 600000m, 500000m }, rows.Select(r => r.社会保険料給与控除分_合計TA).ToArray());
+            Assert.Equal(new[] { 0m, 380000m }, rows.Select(r => r.扶養控除額DA).ToArray());
+            // Social insurance, the basic deduction and 2's dependant.
+            Assert.Equal(new[] { 1080000m, 1360000m }, rows.Select(r => r.所得控除額の合計額TDA).ToArray());
+            Assert.Equal(new[] { 1680000m, 1080000m }, rows.Select(r => r.差引課税給与所得Amt).ToArray());
+            Assert.Equal(new[] { 84000m, 54000m }, rows.Select(r => r.年税額TxA).ToArray());
+            // With the reconstruction surtax, cut to hundreds: 85,764 and 55,134.
+            Assert.Equal(new[] { 85700m, 55100m }, rows.Select(r => r.確定年税額TxA).ToArray());
+            Assert.Equal(new[] { 90000m, 40000m }, rows.Select(r => r.源泉徴収額_合計TA).ToArray());
+            Assert.Equal(new[] { -4300m, 15100m }, rows.Select(r => r.差引過不足_税額TxA).ToArray());
+            Assert.Equal(new[] { 4300m, 15100m }, rows.Select(r => r.差引過不足_税額_絶対値TxA).ToArray());
+            Assert.Equal(new[] { "超過", "不足" }, rows.Select(r => r.差引過不足_超過不足).ToArray());
+        }
+
+        [Fact]
+        public void AHousingLoanCreditEnteredInTheListIsStoredAndTakenOffTheTax()
+        {
+            NenchoMeisaiIchiranModel row = OpenList()[0];
+            row.住宅借入金特別控除_適用数 = 1;
+            row.住宅借入金特別控除_居住開始年月日_1回目 = new DateTime(2020, 3, 1);
+            row.住宅借入金特別控除額_1回目_DA = 20000m;
+            // The list saves the row as it does after its housing-loan dialog.
+            row.Save();
+
+            ClosingAdapter.NenchoModuleClosing();   // the engine reads its data file anew
+            NenchoMeisaiIchiranModel stored = OpenList()[0];
+            Assert.Equal(1, stored.住宅借入金特別控除_適用数);
+            Assert.Equal(new DateTime(2020, 3, 1), stored.住宅借入金特別控除_居住開始年月日_1回目);
+            Assert.Null(stored.住宅借入金特別控除_居住開始年月日_2回目);
+            Assert.Equal(20000m, stored.住宅借入金特別控除額_合計_TDA);
+            Assert.Equal(84000m, stored.年税額TxA);
+            Assert.Equal(64000m, stored.差引年税額TxA);
+            Assert.Equal(65300m, stored.確定年税額TxA);
+            Assert.Equal(-24700m, stored.差引過不足_税額TxA);
+        }
+
+        [Fact]
+        public void ACreditWithoutAHousingLoanAndPayOverTwentyMillionAreNotAdjusted()
+        {
+            // A credit typed in while no housing loan is applied counts for nothing.
+            NenchoMeisaiIchiranModel row = OpenList()[1];
+            row.住宅借入金特別控除額_1回目_DA = 30000m;
+            Assert.Equal(0m, row.住宅借入金特別控除額_1回目_DA);
+            Assert.Equal(0m, row.住宅借入金特別控除額_合計_TDA);
+            Assert.Equal(54000m, row.年税額TxA);
+            Assert.Equal(54000m, row.差引年税額TxA);
+
+            // Pay above 20 million yen leaves the employee out of the adjustment: no deductions,
+            // no tax and no over- or under-payment, and the row says why.
+            var pay = new PaymentSummaryContainerData();
+            pay.支給情報リスト.Add(Payment(1, 20000001m, 0m, 600000m, 90000m));
+            PaymentSummaryAdapter.SetPaymentSummaryContainerData(pay, Year);
+            NenchoMeisaiIchiranModel over = OpenList()[0];
+            Assert.Equal("(2000万超)", over.年調対象String);
+            Assert.Equal(0m, over.所得控除額の合計額TDA);
+            Assert.Equal(0m, over.差引課税給与所得Amt);
+            Assert.Equal(0m, over.差引過不足_税額TxA);
+            Assert.Equal("(年調未済)", over.差引過不足_超過不足);
+        }
+    }
+}
