@@ -1,5 +1,5 @@
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
+using static Obtato.Kaikei.Shotoku.Data.申告設定;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.Settei
 {

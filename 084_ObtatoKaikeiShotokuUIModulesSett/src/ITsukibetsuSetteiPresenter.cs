@@ -1,7 +1,5 @@
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Library.UI;
-using Obtato.Kaikei.Shotoku.Services;
-using Obtato.Kaikei.Shotoku.Library.Reporting;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.Settei
 {

@@ -133,7 +133,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
         /// </summary>
         public void ShowHelp()
         {
-            HelpTopicID id = HelpTopicID.YKC1020040;
+            HelpTopicID id = HelpTopicID.決算書項目への割り当て;
             HelpManager.Instance.ShowHelp(id);
 
             //オペレーションログを送信する
@@ -143,7 +143,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
             if (log_id != 0)
             {
                 WriteOperationLogEventArg arg = new WriteOperationLogEventArg();
-                arg.Type = OperationLogType.ウィンドウ;
+                arg.Type = OperationLogType.Help;
                 arg.Id = log_id;
                 this._writeOperationLogEvent.Publish(arg);
             }

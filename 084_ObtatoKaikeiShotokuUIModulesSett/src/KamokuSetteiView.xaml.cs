@@ -13,7 +13,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
     /// <summary>
     /// KamokuSetteiView.xaml の相互作用ロジック
     /// </summary>
-    public partial class KamokuSetteiView : SlidingBoardCtrlBase, IKamokuSetteiView
+    public partial class KamokuSetteiView : SlidingBoardCtrlBase, IKamokuSetteiView, IBoardContent
     {
         #region フィールド
 

@@ -1,13 +1,14 @@
 using Obtato.CommonApp.WPF.Control.Misc;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
+using static Obtato.Kaikei.Shotoku.Data.申告設定;
 using System;
 using Obtato.Kaikei.Shotoku.Library.ToolKit;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Models;
 using Obtato.Kaikei.Shotoku.Library.Toolkit.HelpLog;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
+using Obtato.Kaikei.Shotoku.Utilities;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.Settei
 {
@@ -293,7 +294,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
 
         private void _model_DataReloadEvent(object sender, EventArgs e)
         {
-            申告設定_Model model = _container.Resolve<申告設定_Model>();
+            所得税申告書_Model model = _container.Resolve<所得税申告書_Model>();
             所得税申告書 toukei = _container.Resolve<所得税申告書_V2_0>();
             // The cache is reloaded first, so the totals are computed from the newly saved
             // settings.
@@ -303,7 +304,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
 
         public void ShowHelp()
         {
-            HelpTopicID topicId = HelpTopicID.KihonSetteiGamen;
+            HelpTopicID topicId = HelpTopicID.申告設定ダイアログ;
             Library.ToolKit.HelpManager.Instance.ShowHelp(topicId);
 
             //操作履歴

@@ -62,9 +62,9 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
             // A null value makes this cast throw; enum values with no case give an empty string.
             switch ((MinusSignType)value)
             {
-                case MinusSignType.MINUS_SIGN_STYLE:
+                case MinusSignType.Minus:
                     return KihonSetteiResource.表示設定_マイナス;
-                case MinusSignType.WHITEOUT_TRIANGLE_STYLE:
+                case MinusSignType.Triangle:
                     return KihonSetteiResource.表示設定_白塗三角;
                 default:
                     return "";
@@ -92,13 +92,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
             // other value shows blank.
             switch ((Data.申告設定.控除額設定.青色申告特別控除)value)
             {
-                case Data.申告設定.控除額設定.青色申告特別控除.青色申告特別控除_65万円の:
+                case Data.申告設定.控除額設定.青色申告特別控除._65万円の青色申告特別控除を受ける:
                     return KihonSetteiResource.控除額_65万円;
-                case Data.申告設定.控除額設定.青色申告特別控除.青色申告特別控除_55万円の:
+                case Data.申告設定.控除額設定.青色申告特別控除._55万円の青色申告特別控除を受ける:
                     return KihonSetteiResource.控除額_55万円;
-                case Data.申告設定.控除額設定.青色申告特別控除.青色申告特別控除_10万円の:
+                case Data.申告設定.控除額設定.青色申告特別控除._10万円の青色申告特別控除を受ける:
                     return KihonSetteiResource.控除額_10万円;
-                case Data.申告設定.控除額設定.青色申告特別控除.青色申告特別控除_編集:
+                case Data.申告設定.控除額設定.青色申告特別控除.青色申告特別控除額を編集する:
                     return KihonSetteiResource.控除額定_編集;
                 default:
                     return "";

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
+using static Obtato.Kaikei.Shotoku.Data.申告設定;
 using Obtato.Kaikei.Shotoku.Library.UI.SlidingBoard;
 using Obtato.Kaikei.Shotoku.Library.ToolKit;
 using Obtato.Kaikei.Shotoku.Library.UserCtrls.SlidingBoardLayer;
@@ -160,9 +160,9 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
         List<MinusValueDispComboBoxItem> GetComboBoxDispContents_HyojiSettei()
         {
             List<MinusValueDispComboBoxItem> list = new List<MinusValueDispComboBoxItem>{
-               new MinusValueDispComboBoxItem{マイナス値の表示 = Obtato.App.Kaikei.Plugin.VelleVex.MinusSignType.FilledTriangle
+               new MinusValueDispComboBoxItem{マイナス値の表示 = Obtato.App.Kaikei.Plugin.VelleVex.MinusSignType.Triangle
                                       , 表示内容 = KihonSetteiResource.表示設定_白塗三角}
-              ,new MinusValueDispComboBoxItem{マイナス値の表示 = Obtato.App.Kaikei.Plugin.VelleVex.MinusSignType.Hyphen
+              ,new MinusValueDispComboBoxItem{マイナス値の表示 = Obtato.App.Kaikei.Plugin.VelleVex.MinusSignType.Minus
                                       , 表示内容 = KihonSetteiResource.表示設定_マイナス}
             };
 
@@ -369,13 +369,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
         List<AoiroKoujoComboBoxItem> GetComboBoxDispContents_Kojogaku()
         {
             List<AoiroKoujoComboBoxItem> list = new List<AoiroKoujoComboBoxItem>{
-               new AoiroKoujoComboBoxItem{青色申告特別控除_65万円の = 控除額設定.青色申告特別控除.青色申告特別控除_65万円
+               new AoiroKoujoComboBoxItem{青色申告特別控除_65万円の = 控除額設定.青色申告特別控除._65万円の青色申告特別控除を受ける
                                       , 表示内容 = KihonSetteiResource.控除額_65万円}
-              ,new AoiroKoujoComboBoxItem{青色申告特別控除_65万円の = 控除額設定.青色申告特別控除.青色申告特別控除_55万円
+              ,new AoiroKoujoComboBoxItem{青色申告特別控除_65万円の = 控除額設定.青色申告特別控除._55万円の青色申告特別控除を受ける
                                       , 表示内容 = KihonSetteiResource.控除額_55万円}
-              ,new AoiroKoujoComboBoxItem{青色申告特別控除_65万円の = 控除額設定.青色申告特別控除.青色申告特別控除_10万円
+              ,new AoiroKoujoComboBoxItem{青色申告特別控除_65万円の = 控除額設定.青色申告特別控除._10万円の青色申告特別控除を受ける
                                       , 表示内容 = KihonSetteiResource.控除額_10万円}
-              ,new AoiroKoujoComboBoxItem{青色申告特別控除_65万円の = 控除額設定.青色申告特別控除.青色申告特別控除_編集
+              ,new AoiroKoujoComboBoxItem{青色申告特別控除_65万円の = 控除額設定.青色申告特別控除.青色申告特別控除額を編集する
                                       , 表示内容 = KihonSetteiResource.控除額定_編集}
             };
 
@@ -459,7 +459,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
                 System.Windows.Media.Color.FromRgb(byte.Parse("196"), byte.Parse("213"), byte.Parse("234")));
 
             //編集にしていたときは編集できるように、その他は編集不可に
-            if(控除額設定.青色申告特別控除.青色申告特別控除_編集 == _presenter.BindData_控除額.青色申告特別控除_65万円の
+            if(控除額設定.青色申告特別控除.青色申告特別控除額を編集する == _presenter.BindData_控除額.青色申告特別控除_65万円の
                || 申告区分.白色申告 == _presenter.BindData_事業所.申告区分)
             {//---青色「編集」または白色は編集可能
                 this.控除額_StaticValueH1W2.Background = enableColor;
@@ -494,13 +494,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
 
             switch (_presenter.BindData_控除額.青色申告特別控除_65万円の)
             {
-                case Shotoku.Data.申告設定.控除額設定.青色申告特別控除.青色申告特別控除_65万円:
+                case Shotoku.Data.申告設定.控除額設定.青色申告特別控除._65万円の青色申告特別控除を受ける:
                     控除額説明文_65万円_TextBlock.Visibility = Visibility.Visible;
                     break;
-                case Shotoku.Data.申告設定.控除額設定.青色申告特別控除.青色申告特別控除_55万円:
+                case Shotoku.Data.申告設定.控除額設定.青色申告特別控除._55万円の青色申告特別控除を受ける:
                     控除額説明文_55万円_TextBlock.Visibility = Visibility.Visible;
                     break;
-                case Shotoku.Data.申告設定.控除額設定.青色申告特別控除.青色申告特別控除_編集:
+                case Shotoku.Data.申告設定.控除額設定.青色申告特別控除.青色申告特別控除額を編集する:
                     控除額説明文_編集_TextBlock.Visibility = Visibility.Visible;
                     break;
                 // The 10万円 choice has no guidance text, so all three stay hidden.
@@ -638,7 +638,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
         {
             // After Unload all child bindings and children are removed, so this instance cannot be
             // shown again. A new view must be created.
-            VisualUtility.RemoveChildsBindings(this); VisualUtility.RemoveChildren(this);
+            VisualUtility.RemoveChildsBindings<DependencyObject>(this); VisualUtility.RemoveChildren(this);
         }
 
         #region IRequestableContent メンバー

@@ -111,7 +111,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
         /// </summary>
         public void ShowHelp()
         {
-            HelpTopicID id = HelpTopicID.YKC1020050;
+            HelpTopicID id = HelpTopicID.決算書項目への割り当て_月別売上;
             HelpManager.Instance.ShowHelp(id);
 
             //オペレーションログを送信する
@@ -121,7 +121,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
             if (log_id != 0)
             {
                 WriteOperationLogEventArg arg = new WriteOperationLogEventArg();
-                arg.Type = OperationLogType.ウィンドウ;
+                arg.Type = OperationLogType.Help;
                 arg.Id = log_id;
                 this._writeOperationLogEvent.Publish(arg);
             }

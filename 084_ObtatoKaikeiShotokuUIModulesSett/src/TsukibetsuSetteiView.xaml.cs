@@ -21,7 +21,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
     /// <summary>
     /// TsukibetsuSetteiView.xaml の相互作用ロジック
     /// </summary>
-    public partial class TsukibetsuSetteiView : UserControl, ITsukibetsuSetteiView
+    public partial class TsukibetsuSetteiView : UserControl, ITsukibetsuSetteiView, IBoardContent
     {
         #region フィールド
 
