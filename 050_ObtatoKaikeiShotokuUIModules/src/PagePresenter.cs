@@ -224,7 +224,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules
             var shinkokusho = (Data.所得税申告書)_container.Resolve<Data.所得税申告書_V2_0>();
             // The Tag chosen here must be a BlockType name, or ShowKihonSetteiBoard returns
             // without opening.
-            if (shinkokusho.申告書B.科目体系 == Data.申告書B科目体系.法人)
+            if (shinkokusho.申告書B.科目体系 == null)
             {
                 elem.Tag = "事業主";
             }

@@ -85,7 +85,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules
 
             // 値変更のお知らせContorllerです。
             _showInfoEvent = _eventAggregator.GetEvent<ShowInfoEvent>();
-            _showInfoEvent.Publish(ShowInfoState.Default);
+            _showInfoEvent.Publish(ShowInfoState.Open);
 
             _writeOperationLogEvent = eventAggregator.GetEvent<WriteOperationLogEvent>();
 
@@ -139,7 +139,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules
                 // While the application is closing, the change notice is not published.
                 if (_container.Resolve<bool>("InCloseProcess") == false)
                 {
-                    _showInfoEvent.Publish(ShowInfoState.HasChanged);
+                    _showInfoEvent.Publish(ShowInfoState.StayOn);
                 }
             }
         }
@@ -200,7 +200,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules
                     _model.SumUpExternal(ref data);
                     AddEventHandler();
 
-                    _showInfoEvent.Publish(ShowInfoState.Default);
+                    _showInfoEvent.Publish(ShowInfoState.Open);
                 }
                 finally
                 {
@@ -216,9 +216,9 @@ namespace Obtato.Kaikei.Shotoku.UIModules
         {
             var selectTabItem = _view.SelectedTabItem;
 
-            // Always opens the Metadata topic; the selected tab and the viewName argument do not
+            // Always opens the general 所得税確定申告 topic; the selected tab and the viewName argument do not
             // affect which topic is shown.
-            var id = HelpTopicID.Metadata;
+            var id = HelpTopicID.所得税確定申告;
             HelpManager.Instance.ShowHelp(id);
 
             var openLogId = new OpeLogHelp().GetOpeLogId(id);
@@ -227,7 +227,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules
             {
                 var eventArg = new WriteOperationLogEventArg
                 {
-                    Type = OperationLogType.OpenWebHelp,
+                    Type = OperationLogType.Help,
                     Id = openLogId
                 };
                 _writeOperationLogEvent.Publish(eventArg);
@@ -253,7 +253,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules
             if (view != null)
             {
                 // 自身のViewと、子のViewに張り付けられているすべてのBindingを削除
-                VisualUtility.RemoveChildsBindings(view);
+                VisualUtility.RemoveChildsBindings<DependencyObject>(view);
 
                 // 参照を持っている子のViewをすべて削除
                 VisualUtility.RemoveChildren(view);

@@ -61,7 +61,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.HojinBangoWebApi
             // first.
             return string.Concat
             (
-                "https://api.houjin-bangou.nta.go.jp/", ApiVersion, "/num",
+                WebApiAddress.Get("HojinBangoWebApiAddress", "https://api.houjin-bangou.nta.go.jp/"), ApiVersion, "/num",
                 "?", "id=", ApplicationId,
                 "&", "number=", hojinBango,
                 "&", "type=", ResponseFormat,

@@ -17,7 +17,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.HojinBangoWebApi
         E3002 = 3002,
         E3400 = 3400,
         E3401 = 3401,
-        E1403 = 3403,
+        E3403 = 3403,
         E3404 = 3404,
         E3408 = 3408,
         E3413 = 3413,

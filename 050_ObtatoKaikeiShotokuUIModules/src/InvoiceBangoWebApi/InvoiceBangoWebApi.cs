@@ -29,7 +29,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.InvoiceBangoWebApi
 
         private string CreateRequestUrl(string torokuBango)
         {
-            return $"https://web-api.invoice-kohyo.nta.go.jp/{ApiVersion}/num?id={ApplicationId}&number={torokuBango}&type={ResponseFormat}&history={HistoryFlag}";
+            return $"{WebApiAddress.Get("InvoiceBangoWebApiAddress", "https://web-api.invoice-kohyo.nta.go.jp/")}{ApiVersion}/num?id={ApplicationId}&number={torokuBango}&type={ResponseFormat}&history={HistoryFlag}";
         }
 
         #region IInvoiceBangoWebApi メンバー

@@ -14,6 +14,11 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonninGaito
         申告書B_ダイアログ本人該当事項等_V2_0 BindData { get; set; }
 
         /// <summary>
+        /// 配偶者・扶養親族の欄にフォーカスを移して開くかどうか
+        /// </summary>
+        bool SetFocus配偶者扶養親族 { get; set; }
+
+        /// <summary>
         /// 再計算
         /// </summary>
         void Calculate();
