@@ -454,7 +454,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.Models
 
 			// ヘルプ操作ログを出力する
 			int helpOpeLogId = 0;
-			if (helpId == ToolKit.HelpTopicID.HELP_INDEX)
+			if (helpId == ToolKit.HelpTopicID.NONE)
 			{
 				helpOpeLogId = (int)OperationLogId.マスタ設定_ナビ割当一覧_ヘルプ;
 			}
@@ -467,7 +467,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.Models
 			if (helpOpeLogId != 0)
 			{
 				var triggerEvent = new WriteOperationLogEventArg();
-				triggerEvent.Type = OperationLogType.CollectedAndPublicProcess;
+				triggerEvent.Type = OperationLogType.Help;
 				triggerEvent.Id = helpOpeLogId;
 				_eventAggregator.GetEvent<WriteOperationLogEvent>().Publish(triggerEvent);
 			}

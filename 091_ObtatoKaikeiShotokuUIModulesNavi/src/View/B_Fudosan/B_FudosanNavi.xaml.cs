@@ -9,11 +9,11 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.View.B_Fudosan
 	using Microsoft.Practices.Composite.Presentation.Commands;
 	using Microsoft.Practices.Unity;
 	using Obtato.Kaikei.Shotoku.Library.Infrastructure.Events;
-	using Obtato.Kaikei.Shotoku.Data.操作ナビ;
+	using Obtato.Kaikei.Shotoku.Data;
+	using static Obtato.Kaikei.Shotoku.Data.操作ナビ;
 	using Obtato.Kaikei.Shotoku.Models;
 	using Obtato.Kaikei.Shotoku.UIModules.Navigation.Controls;
 	using Obtato.Kaikei.Shotoku.UIModules.Navigation.View.LightboxMessage;
-	using Obtato.Kaikei.Shotoku.Library.Toolkit.Presentation.TypeExtensions;
 	using Obtato.Kaikei.Shotoku.Library.UserCtrls.LightboxLayer;
 
 	/// <summary>

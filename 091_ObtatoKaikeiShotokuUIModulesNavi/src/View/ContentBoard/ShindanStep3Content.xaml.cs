@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Controls;
 using System.Windows;
-using Obtato.Kaikei.Shotoku.UIModules.Navigation.Support;
 using Obtato.Kaikei.Shotoku.UIModules.Navigation.Models;
 using Obtato.Kaikei.Shotoku.Library.Toolkit;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.UIModules.Navigation.Events;
 using Obtato.Kaikei.Shotoku.Library.UserCtrls.LightboxLayer;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.View.ContentBoard

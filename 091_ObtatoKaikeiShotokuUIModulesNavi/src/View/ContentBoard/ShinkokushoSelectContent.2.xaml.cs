@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Shapes;
 using Obtato.Kaikei.Shotoku.UIModules.Navigation.Controls;
-using Obtato.Kaikei.Shotoku.Data.操作ナビ;
+using static Obtato.Kaikei.Shotoku.Data.操作ナビ;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.View.ContentBoard
 {

@@ -8,7 +8,6 @@ using Obtato.Kaikei.Shotoku.Library.Infrastructure.Events;
 using Obtato.Kaikei.Shotoku.Library.UserCtrls.LightboxLayer;
 using Obtato.Kaikei.Shotoku.Library.UserCtrls;
 using Obtato.Kaikei.Shotoku.Library;
-using Obtato.Kaikei.Shotoku.UIModules.Navigation.Support;
 using Obtato.Kaikei.Shotoku.UIModules.Navigation.Models;
 using System.Windows.Markup;
 using Obtato.Kaikei.Shotoku.Data;

@@ -11,7 +11,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.View.KakuteiB
 	using Obtato.Kaikei.Shotoku.Library.Infrastructure.Events;
 	using Obtato.Kaikei.Shotoku.UIModules.Navigation.View.Launcher;
 	using Obtato.Kaikei.Shotoku.Library.UserCtrls.LightboxLayer;
-	using Obtato.Kaikei.Shotoku.Data.操作ナビ;
+	using Obtato.Kaikei.Shotoku.Data;
+	using static Obtato.Kaikei.Shotoku.Data.操作ナビ;
 
 	public struct Scene
 	{

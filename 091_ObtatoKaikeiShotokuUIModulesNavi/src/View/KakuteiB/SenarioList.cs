@@ -1,5 +1,3 @@
-using Obtato.Kaikei.Shotoku.Library.DataModel;
-using Obtato.Kaikei.Shotoku.Library.UI.Commons;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.View.KakuteiB
 {

@@ -4,7 +4,6 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.View.Launcher
 	using Microsoft.Practices.Unity;
 	using Obtato.Kaikei.Shotoku;
 	using Obtato.Kaikei.Shotoku.Models;
-	using Obtato.Kaikei.Shotoku.Services;
 	using Obtato.Kaikei.Shotoku.UIModules.Navigation.Models;
 
 	/// <summary>

@@ -99,5 +99,41 @@ namespace Obtato.Kaikei.Shotoku
         白色申告一般該当年度 = 白色申告一般 | TOP,
         白色申告不動産一般該当年度 = 白色申告不動産一般 | TOP,
         白色申告不動産該当年度 = 白色申告不動産 | TOP,
+
+        // Names used by the e-Tax plug-in (part 009) for the forms it outputs.
+        NULL = NONE,
+        IPPAN = B_IPPAN,
+        NOGYO = B_NOGYO,
+        JOTO = B_FUDOSAN,
+        SHIRO_IPPAN = W_IPPAN,
+        SHIRO_JOTO = W_FUDOSAN,
+        BHyo = KAKUTEI_B,
+        E1112 = B_IPPAN,
+        E1113 = B_NOGYO,
+        E1114 = B_FUDOSAN,
+        E1122 = W_IPPAN,
+        E1123 = W_FUDOSAN,
+        E1151 = KAKUTEI_B,
+
+        // Names used by the navigation board (part 091): the forms its launcher offers, and ALL,
+        // the statement bits whose combination picks the board's step numbering.
+        不動産所得 = B_FUDOSAN,
+        白色不動産所得 = W_FUDOSAN,
+        一般分離 = B_IPPAN,
+        一般総合 = W_IPPAN,
+        青色農業 = B_NOGYO,
+        確定Ｂ = KAKUTEI_B,
+        ALL = B_IPPAN | B_NOGYO | B_FUDOSAN | W_IPPAN | W_FUDOSAN,
+
+        // Names used by the income-tax shell (part 034): no particular screen, every screen, and
+        // the screens of its toolbar buttons.
+        Unknown = NONE,
+        全て = MAX,
+        申告所得税_一般帳票 = B_IPPAN,
+        申告所得税_農業帳票 = B_NOGYO,
+        申告所得税_不動産帳票 = B_FUDOSAN,
+        その他_一般帳票 = W_IPPAN,
+        その他_不動産帳票 = W_FUDOSAN,
+        各種照会 = KAKUTEI_B,
     }
 }
