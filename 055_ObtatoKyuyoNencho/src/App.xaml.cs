@@ -165,6 +165,9 @@ namespace Obtato.Kyuyo.Nencho
             // initialization.
             DebugPause();
 
+            // The forms write the operation log through the startup proxy (..\YmStartupProxy.dll).
+            OperationLogger.Setup();
+
             _bootStrapper = new Bootstrapper();
             _bootStrapper.Run();
             Logger.Instance.Info("アプリケーション開始処理【終了】");

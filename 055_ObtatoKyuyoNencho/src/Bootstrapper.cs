@@ -78,13 +78,13 @@ namespace Obtato.Kyuyo.Nencho
                 ServiceState.BeUnavailable();
                 Logger.Instance.Info("サービス利用不可に変更");
             }
-            else if (shinkokushoView.ViewKind == NenchoViewKind.メイン画面 || shinkokushoView.EmployeeID <= 0)
+            else if (shinkokushoView.ViewKind == NenchoViewKind.NenchoNavi || shinkokushoView.EmployeeID <= 0)
             {
                 // An employee ID of zero or less cannot name an employee, so the main screen opens
                 // with ID 0 whatever view kind was asked for.
                 Logger.Instance.Info("初期画面=メイン画面");
                 this.LoadModel();
-                service.OpenSpecificView(0, NenchoViewKind.メイン画面);
+                service.OpenSpecificView(0, NenchoViewKind.NenchoNavi);
             }
             else
             {

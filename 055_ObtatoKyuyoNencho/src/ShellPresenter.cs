@@ -124,9 +124,10 @@ namespace Obtato.Kyuyo.Nencho
             // the title stays unchanged until the model is set.
             if (this._commonMasterModel == null) return;
             string tyousei;
-            // Jumbi shows the plain title. Other kinds append the supported year, in Japanese era
-            // form when the payment rule's date display is 和暦 and as Western digits otherwise.
-            if(_commonMasterModel.NenchoViewKind == NenchoViewKind.Jumbi )
+            // The preparation view (NenchoNavi_NenchoJunbi) shows the plain title. Other kinds append
+            // the supported year, in Japanese era form when the payment rule's date display is 和暦
+            // and as Western digits otherwise.
+            if(_commonMasterModel.NenchoViewKind == NenchoViewKind.NenchoNavi_NenchoJunbi )
                 tyousei = "年末調整";
             else {
                 string 教育訓練給付金対応年度;

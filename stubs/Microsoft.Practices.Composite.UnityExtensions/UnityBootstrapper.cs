@@ -86,7 +86,9 @@ namespace Microsoft.Practices.Composite.UnityExtensions
 
             Container.RegisterInstance<ILoggerFacade>(logger);
             Container.RegisterInstance<IModuleCatalog>(moduleCatalog);
-            Container.RegisterInstance<IEventAggregator>(new EventAggregator());
+            // A mapping with a container-controlled lifetime, as Prism 2 registers it: a resolve of
+            // the EventAggregator class gives the same single instance as IEventAggregator.
+            Container.RegisterType<IEventAggregator, EventAggregator>(new ContainerControlledLifetimeManager());
             Container.RegisterInstance<IRegionManager>(new RegionManager());
             Container.RegisterInstance<IModuleInitializer>(moduleInitializer);
             Container.RegisterInstance<IModuleManager>(new ModuleManager(moduleInitializer, moduleCatalog, logger));

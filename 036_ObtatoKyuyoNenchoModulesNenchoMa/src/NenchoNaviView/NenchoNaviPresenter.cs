@@ -2,6 +2,7 @@ using System;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
+using Obtato.Kyuyo.Nencho.BizService.Communication;
 using Obtato.Kyuyo.Nencho.BizService.Events;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;
 using Obtato.Kyuyo.Nencho.Modules.NenchoMainFrame.NenchoNaviView.Models;
@@ -14,9 +15,12 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMainFrame.NenchoNaviView
     /// </summary>
     public class NenchoNaviPresenter : KyuyoPresenterBase<int, INenchoNaviView>
     {
+        private readonly IUnityContainer _container;
+
         public NenchoNaviPresenter(IUnityContainer container, IRegionManager regionManager, IEventAggregator eventAggregator)
             : base("NenchoNaviRegion", "NenchoNaviView", regionManager, eventAggregator)
         {
+            _container = container;
             NaviViewModel = container.Resolve<NaviViewModel>();
 
             EventAggregator.GetEvent<ShowNaviPageEvent>().Subscribe(ShowNaviPageEventHandler);
@@ -40,6 +44,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMainFrame.NenchoNaviView
         /// </summary>
         public override void DoAfterViewLoaded()
         {
+            // The payroll program (020's NenchoFacade.OpenSpecificView) waits for the guide frame
+            // through NenchoService.IsNaviFrameLoaded before it sends the screen it asked for again.
+            _container.Resolve<NenchoService>().IsNaviFrameInitialized = true;
             EventAggregator.GetEvent<ShowNaviPageEvent>().Publish(NaviViewModel.CurrentPageType);
         }
 
