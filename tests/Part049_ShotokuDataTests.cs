@@ -49,7 +49,7 @@ namespace Obtato.Tests
             Assert.IsType<申告書BPage2扶養親族_V13>(dependants[1]);
             Assert.Equal("山田 一郎", dependants[0].氏名.Value);
             // A dependant's My Number is not kept in the saved return.
-            Assert.Null(dependants[1].個人番号.Value);
+            Assert.Empty(dependants[1].個人番号.Value);
             Assert.IsType<青色申告決算書_農業所得用_V12>(read.青色申告決算書_農業所得用);
             Assert.Equal(6m, read.青色申告決算書_農業所得用.年分);
             Assert.IsType<収支内訳書_一般用Page2_V12>(read.収支内訳書_一般用.Page2[0]);

@@ -55,7 +55,9 @@ namespace Obtato.Kaikei.Shotoku.Data
     {
         指定無し = 0,
         Aoiro = 1,
-        Shiro = 2
+        Shiro = 2,
+        // The name the e-Tax plug-in (part 009) uses.
+        青色 = Aoiro,
     }
 
     public enum KamokuTaikei

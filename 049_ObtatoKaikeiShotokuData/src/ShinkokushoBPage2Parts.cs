@@ -299,6 +299,14 @@ namespace Obtato.Kaikei.Shotoku.Data
         public virtual int 事業専従者_V2_totalDigits { get { return 事業専従者に関する事項_項目数; } }
 
         public virtual int 所得内訳_申告分離課税に該当する_V2_totalDigits { get { return 2; } }
+
+        public override void CreatePage()
+        {
+            base.CreatePage();
+            // The employee rows of the page and of its print, which the models fill by index.
+            申告書B.CreateList(this.事業専従者_V2, 事業専従者_V2_totalDigits);
+            申告書B.CreateList(this.事業専従者_印刷_V2, 事業専従者_印刷_V2_totalDigits);
+        }
     }
 
     /// <summary>申告書B 第二表 所得の内訳</summary>

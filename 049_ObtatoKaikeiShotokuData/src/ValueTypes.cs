@@ -14,7 +14,8 @@ namespace Obtato.Kaikei.Shotoku.Data
     {
         private int maxbytesField;
 
-        private string valueField;
+        // An item not yet filled in is empty text, not null: the models trim it as it is.
+        private string valueField = string.Empty;
 
         protected 帳票文字列Type(int maxbytes)
         {

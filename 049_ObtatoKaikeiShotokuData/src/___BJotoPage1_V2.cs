@@ -4,7 +4,8 @@ namespace Obtato.Kaikei.Shotoku.Data {
     using System.Runtime.Serialization;
     
     
-    // The rest of 申告書BJotoPage1_V2_0 (its attributes stand on the main declaration).
+    // The rest of 申告書BJotoPage1_V2_0 (its attributes stand on the main declaration); its elements
+    // follow those of the main declaration, which run to Order 150.
     public partial class 申告書BJotoPage1_V2_0 : 申告書BJotoPage1 {
         
         private System.Nullable<decimal> _特定公社債等に係る株式等の譲渡所得等の金額の計算_差引金額_未公開分Field;
@@ -14,7 +15,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         private System.Nullable<decimal> _特定株式等総合課税の選択による所得金額への加算_上場分Field;
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=63)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=151)]
         [DataMember]
         public System.Nullable<decimal> 特定公社債等に係る株式等の譲渡所得等の金額の計算_差引金額_未公開分 {
             get {
@@ -30,7 +31,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=64)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=152)]
         [DataMember]
         public bool 特定公社債等に係る株式等の譲渡所得等の金額の計算_進捗チェック {
             get {
@@ -46,7 +47,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
         }
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=65)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=153)]
         [DataMember]
         public System.Nullable<decimal> 特定株式等総合課税の選択による所得金額への加算_上場分 {
             get {

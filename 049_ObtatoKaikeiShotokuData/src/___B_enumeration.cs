@@ -28,6 +28,18 @@ namespace Obtato.Kaikei.Shotoku.Data
         /// The invalid marker is 4, not 0, so an unset field defaults to 提出不要書類.
         /// </summary>
         無効 = 4,
+        // The kinds the e-Tax plug-in (part 009) gives the submitted documents (the check that sorts
+        // them, EtaxOutputPlugin.提出書類の識別, and the cover-sheet settings dialog that lists them):
+        // sent as data, attached when made, an original sent on paper, not sent, left out.
+        申告書等 = 5,
+        添付ありの書類 = 申告書等,
+        添付 = 6,
+        書類作成の要不要に応じて添付 = 添付,
+        添付_原本 = 郵送提出書類,
+        紙面で提出した添付書類 = 郵送提出書類,
+        送付不要 = 提出不要書類,
+        添付なしの書類 = 提出不要書類,
+        省略 = 要保管書類,
     }
 
     public enum 還付金受取場所区分

@@ -83,20 +83,19 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         }
 
         /// <summary>
-        /// The two tests are not exclusive: when one group is zero, both can be true, and the
-        /// offsetting branch then overwrites what the copy wrote. When either group total is null,
-        /// neither test is true and the first-pass columns are left as they were.
+        /// As in the second pass, anything not proven same-signed, including a null group total,
+        /// takes the offsetting branch, where an empty group offsets nothing and the other group's
+        /// columns are carried through.
         /// </summary>
         private void 第一次通算を行う(申告書BShinkoku4Page1 p41)
         {
             if (Is第一次通算を行う_通算なし(p41))
             {
                 第一次通算を行う_通算なし(p41);
+                return;
             }
-            if (Is第一次通算を行う_通算あり(p41))
-            {
-                第一次通算を行う_通算あり(p41);
-            }
+
+            第一次通算を行う_通算あり(p41);
         }
 
         private bool Is第一次通算を行う_通算なし(申告書BShinkoku4Page1 p41)

@@ -44,6 +44,12 @@ namespace Obtato.Kaikei.Shotoku
             return amount.value;
         }
 
+        /// <summary>A blank amount gives 0 (e.g. a limit worked out from a figure not entered).</summary>
+        public static explicit operator decimal(Amount amount)
+        {
+            return amount.OrZero;
+        }
+
         public static Amount operator +(Amount a, Amount b)
         {
             return Combine(a, b, (x, y) => x + y);
