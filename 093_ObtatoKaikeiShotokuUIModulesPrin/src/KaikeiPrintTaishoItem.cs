@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Obtato.CommonApp.Print.Window;
 using Obtato.CommonApp.Print.OutputDevice.Controls;
-using Obtato.CommonApp.Print.Preview.Controls;
 using Obtato.Kaikei.Shotoku;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.Print

@@ -1,6 +1,5 @@
 using Obtato.CommonApp.Print.Window;
 using Obtato.CommonApp.Print.OutputDevice.Controls;
-using Obtato.CommonApp.Print.Preview.Controls;
 using Obtato.Kaikei.Shotoku;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.Print

@@ -71,7 +71,10 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print
 		protected void RegisterViewsAndServices()
 		{
             // プレゼンター
-            Container.RegisterInstance<IPrintViewPresenter>( new PrintViewPresenter( Container, _eventAggregator ) );
+            // The view asks for the class, so the one instance stands under both names.
+            var presenter = new PrintViewPresenter( Container, _eventAggregator );
+            Container.RegisterInstance<IPrintViewPresenter>( presenter );
+            Container.RegisterInstance<PrintViewPresenter>( presenter );
 
             // ビュー
             Container.RegisterType<IPrintView, PrintView>( new ContainerControlledLifetimeManager() );

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Obtato.CommonApp.Print.OutputDevice.Controls;
-using Obtato.CommonApp.Print.Preview.Controls;
 using Obtato.CommonApp.Print.Window;
 using Obtato.Kaikei.Logger;
 using Obtato.Kaikei.Shotoku.Interface;

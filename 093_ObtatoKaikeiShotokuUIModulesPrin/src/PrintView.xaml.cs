@@ -172,7 +172,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print
             // names in older files match the renamed formats.
             ConvertConfigurationFile(path_xml);
 
-            PrintFormControl form = new PrintFormControl(null, path_xml, path_xml_default, PrintControlBase.ControlStyleMode.VERTICAL_占有率可変);
+            PrintFormControl form = new PrintFormControl(null, path_xml, path_xml_default, PrintControlBase.ControlStyleMode.KaikeiShinkoku);
             IPrintControlContext context = form.PrintContext;
 
             PrintControlBase.DialogTitle = "所得税確定申告モジュール";
@@ -823,7 +823,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print
             this._uchiwakeSetting = null;
             this._insatsuSetteiControl = null;
 
-            VisualUtility.RemoveChildsBindings(this);
+            VisualUtility.RemoveChildsBindings<DependencyObject>(this);
             VisualUtility.RemoveChildren(this);
 
         }

@@ -5,18 +5,38 @@ namespace Obtato.CommonApp.Print.Window {
     using System.Windows; 
     using System.Windows.Documents; 
     using System.Windows.Controls; 
+    using System.Windows.Controls.Primitives;
+    using System.Windows.Data;
+    using System.ComponentModel;
     using Obtato.CommonApp.Print.OutputDevice.Controls;
 
     /// <summary>
     /// One row of the selection tree. Level 0 is a group heading, level 1 a checkable section,
     /// level 2 a checkable child of the latest section.
     /// </summary>
-    public class PrintTaishoItem
+    public class PrintTaishoItem : INotifyPropertyChanged
     {
+        private bool _isSet;
         public string Meisho { get; set; }
         public int Level { get; set; }
-        public bool IsSet { get; set; }
+        /// <summary>
+        /// Bound to the row's check box, so a click and a set from code both reach it.
+        /// </summary>
+        public bool IsSet
+        {
+            get { return this._isSet; }
+            set
+            {
+                this._isSet = value;
+                if (this.PropertyChanged != null)
+                {
+                    this.PropertyChanged(this, new PropertyChangedEventArgs("IsSet"));
+                }
+            }
+        }
         public IEnumerable<PrintPage> Pages { get; set; }
+
+        public event PropertyChangedEventHandler PropertyChanged;
 
         public PrintTaishoItem(string s, int level, bool isSet)
         {
@@ -173,6 +193,11 @@ namespace Obtato.CommonApp.Print.Window {
 
         public event Action UpdatePreview;
 
+        /// <summary>
+        /// The rows last given to SetItem, in list order; null until then.
+        /// </summary>
+        public List<PrintTaishoItem> Items { get; private set; }
+
         public PrintTaishoControl()
             : this(null)
         {
@@ -197,6 +222,7 @@ namespace Obtato.CommonApp.Print.Window {
         public void SetItem(List<PrintTaishoItem> list)
         {
             if (list == null) { return; }
+            this.Items = list;
 
             if (this.TaishoListBox.Items.Count > 0)
             {
@@ -232,9 +258,9 @@ namespace Obtato.CommonApp.Print.Window {
                             var ccb1 = new CheckBox()
                             {
                                 Content = item.Meisho,
-                                IsChecked = item.IsSet,
                                 IsTabStop = true,
                             };
+                            ccb1.SetBinding(ToggleButton.IsCheckedProperty, new Binding("IsSet") { Source = item, Mode = BindingMode.TwoWay });
 
                             ccb1.Click += this.HeaderClicked;
 
@@ -254,8 +280,8 @@ namespace Obtato.CommonApp.Print.Window {
                             var ccb2 = new CheckBox()
                             {
                                 Content = item.Meisho,
-                                IsChecked = item.IsSet,
                             };
+                            ccb2.SetBinding(ToggleButton.IsCheckedProperty, new Binding("IsSet") { Source = item, Mode = BindingMode.TwoWay });
 
                             ccb2.Click += this.ChildClicked;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Obtato.CommonApp.Print.Containers;
 using Obtato.CommonApp.Print.Window;
 using Obtato.Kaikei.Shotoku.Library.UserCtrls;
 using System.Xml.Linq;

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Documents;
-using Obtato.CommonApp.Print.Containers;
 using Obtato.CommonApp.Print.OutputDevice.Controls;
 using Obtato.CommonApp.Print.Window;
 using Obtato.Kaikei.Shotoku.Library.Infrastructure.Events;
 using System.Windows.Media;
-using Obtato.APP;
-using Obtato.CommonApp.Toolkits.Library.Extentions;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.Print.View
 {

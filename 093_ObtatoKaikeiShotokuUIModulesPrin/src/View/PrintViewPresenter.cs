@@ -12,7 +12,6 @@ using log4net;
 using System.Reflection;
 using System.Windows.Threading;
 using System.Windows;
-using Obtato.Kaikei.Shotoku.UIModules.Dialogs.WaitingDialog;
 using Obtato.Kaikei.Shotoku.UIModules.Dialogs.ProgressDialog;
 using Obtato.Kaikei.Shotoku.Interface;
 using Obtato.Kaikei.Shotoku.Models;
@@ -105,13 +104,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print.View
             if (Handler == null) return;
             switch (param)
             {
-                case FitMode.WIDTH:
+                case FitMode.FitToWidth:
                     Handler.PreviewControl.FitToWidth();
                     break;
-                case FitMode.HEIGHT:
+                case FitMode.FitToHeight:
                     Handler.PreviewControl.FitToHeight();
                     break;
-                case FitMode.WHOLE:
+                case FitMode.FitToPage:
                     // Fitting one page across makes the whole page visible.
                     Handler.PreviewControl.FitToMaxPagesAcross(1);
                     break;
@@ -165,7 +164,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print.View
         /// </summary>
         public void RestrictChangeView()
         {
-            changeViewControlEvent.Publish(ChangeViewControl.Disabled);
+            changeViewControlEvent.Publish(ChangeViewControl.Restrict);
         }
 
         /// <summary>
@@ -173,7 +172,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print.View
         /// </summary>
         public void AllowChangeView()
         {
-            changeViewControlEvent.Publish(ChangeViewControl.Enabled);
+            changeViewControlEvent.Publish(ChangeViewControl.Allow);
         }
         #region UpdataViewイベントハンドラ
         /// <summary>
@@ -234,7 +233,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print.View
             if (opeLogId != 0)
             {
                 WriteOperationLogEventArg arg = new WriteOperationLogEventArg();
-                arg.Type = OperationLogType.OpeLogOfOutputLayoutScreen;
+                arg.Type = OperationLogType.Help;
                 arg.Id = opeLogId;
                 _writeOperationLogEvent.Publish(arg);
             }
@@ -286,7 +285,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print.View
             foreach (var id in listId)
             {
                 WriteOperationLogEventArg arg = new WriteOperationLogEventArg();
-                arg.Type = OperationLogType.OpeLogOfPrint;
+                arg.Type = OperationLogType.Print;
                 arg.Id = id;
                 _writeOperationLogEvent.Publish(arg);
             }

@@ -3,7 +3,6 @@ using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Obtato.CommonApp.Print;
 using Obtato.CommonApp.Print.Window;
-using Obtato.Kaikei.Shotoku.Library.Common;
 using Obtato.Kaikei.Shotoku.Models;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel;
 using System.Windows.Controls;

@@ -13,6 +13,8 @@ namespace Obtato.Kaikei.Shotoku.Library.ToolKit
         決算書項目への割り当て = 200004,
         決算書項目への割り当て_月別売上 = 200005,
         不動産所得内訳登録編集 = 200006,
+        // 印刷画面 (the print module's help request)
+        PrintSetup = 200007,
         確定申告書B_不動産所得の金額 = 500001,
         確定申告書B_配当所得の金額 = 500002,
         確定申告書B_雑所得の金額 = 500003,
