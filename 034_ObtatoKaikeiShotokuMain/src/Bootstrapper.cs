@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows;
 using Microsoft.Practices.Composite.Logging;
 using Microsoft.Practices.Composite.Modularity;
@@ -7,6 +8,9 @@ using Obtato.Kaikei.Shotoku.Library;
 using Obtato.Kaikei.Shotoku.Library.UI.Messages.StaticMsg;
 using Obtato.Kaikei.Shotoku.Library.UI.Theme;
 using Obtato.Kaikei.Shotoku.Library.UserCtrls.SlidingBoardLayer;
+using Obtato.Kaikei.Shotoku.Data;
+using Obtato.Kaikei.Shotoku.Models;
+using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 
 namespace Obtato.Kaikei.Shotoku.Main
 {
@@ -37,7 +41,39 @@ namespace Obtato.Kaikei.Shotoku.Main
             this.Container.RegisterType<IShellPresenter, ShellPresenter>();
             /// ------ Newによる生成終わり ------
 
+            this.RegisterModels();
+
             base.ConfigureContainer();
+        }
+
+        /// <summary>
+        /// Registers what the shell and the form modules share, one instance each: the return being
+        /// edited, its notices and form errors, and the models over the business service, built by
+        /// the return model's factory. "InCloseProcess" stays false until the shell window closes.
+        /// </summary>
+        private void RegisterModels()
+        {
+            this.Container.RegisterInstance(typeof(bool), "InCloseProcess", false);
+
+            var notices = new Dictionary<お知らせメッセージID, お知らせ項目>();
+            var chohyoErr = new 帳票エラー情報();
+            var adapters = KessanshoAdapterContainer.Create();
+            var settings = new 申告設定_Model();
+            var myNumber = new 個人番号_Model(settings);
+            var data = 所得税申告書_V2_0.CreateDefault((JNendo)int.Parse(Obtato.Kaikei.Shotoku.Properties.Resources.該当年度));
+
+            this.Container.RegisterInstance(notices);
+            this.Container.RegisterInstance<I帳票エラー情報>(chohyoErr);
+            this.Container.RegisterInstance(adapters);
+            this.Container.RegisterInstance(settings);
+            this.Container.RegisterInstance(myNumber);
+            this.Container.RegisterInstance(所得税申告書_Model.Factory(adapters, notices, settings, chohyoErr, myNumber));
+            this.Container.RegisterInstance(data);
+            this.Container.RegisterInstance<所得税申告書>(data);
+            this.Container.RegisterInstance<IShellLoadModel>(new ShellLoadModel());
+            this.Container.RegisterInstance(new 月別売上勘定科目設定_Model());
+            勘定科目設定_Model.主業用勘定科目設定登録(adapters, this.Container);
+            勘定科目設定_Model.副業用勘定科目設定登録(adapters, this.Container);
         }
 
         protected override DependencyObject CreateShell()

@@ -19,7 +19,7 @@ namespace Obtato.Kaikei.Shotoku.Main
         /// <param name="priority">書き込む優先順位。 </param>
         public void Log(string message, Category category, Priority priority)
         {
-            log4net.ILog logger = Logger.GetLogger();
+            log4net.ILog logger = Obtato.Kaikei.Logger.Logger.GetLogger();
 
             //--- log処理 ---
             switch (category)

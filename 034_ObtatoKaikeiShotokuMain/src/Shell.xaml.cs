@@ -722,7 +722,7 @@ namespace Obtato.Kaikei.Shotoku.Main
 
             _bootstrapModel.Update();
 
-            _presenter.SetFrontView(view.ToViewName(), MainViewChangedReason.JumpView);
+            _presenter.SetFrontView(view.ToViewName(), MainViewChangedReason.KaikeiOperation);
 
             if (isNotCreatedBootstrapModelBefore == false)
             {
@@ -1126,11 +1126,11 @@ namespace Obtato.Kaikei.Shotoku.Main
 #endif
                     foreach (var item in osBox.osBox.Children)
                     {
-                        if (level == お知らせ項目.Level.E || level == お知らせ項目.Level.W)
+                        if (level == お知らせ項目.Level.Error || level == お知らせ項目.Level.Warn)
                         {
                             var oitem = item as Obtato.Kaikei.Shotoku.Library.UserCtrls.OshiraseItem;
                             var args = new NotifyOperationLogEventArg();
-                            args.Type = (level == お知らせ項目.Level.E) ? (int)OperationLogType.メッセージ発生 : (int)OperationLogType.ワーニング発生;
+                            args.Type = (level == お知らせ項目.Level.Error) ? (int)OperationLogType.MessageA : (int)OperationLogType.MessageB;
                             args.Id = int.Parse(oitem.NotifyMessage.Substring(0, 4).Trim(new char[] { 'A', 'B', 'C' }));
                             this.NotifyOperationLog(this, args);
                         }
@@ -1259,7 +1259,7 @@ namespace Obtato.Kaikei.Shotoku.Main
 
             switch (state)
             {
-                case ShowInfoState.Auto:
+                case ShowInfoState.Open:
                     {
                         bool open = IsOpenMessage();
                         ShowMessage(お知らせ項目.Level.None);
@@ -1267,11 +1267,11 @@ namespace Obtato.Kaikei.Shotoku.Main
                     }
                     break;
 
-                case ShowInfoState.Force:
+                case ShowInfoState.Close:
                     ShowMessage(お知らせ項目.Level.None);
                     break;
 
-                case ShowInfoState.ForceRead:
+                case ShowInfoState.StayOn:
                     if (osButtonE.IsEnabled == false && osBoxE.Visibility == Visibility.Visible)
                     {
                         osBoxE.Visibility = Visibility.Hidden;
@@ -1334,7 +1334,7 @@ namespace Obtato.Kaikei.Shotoku.Main
                         {
                             var oitem = item as Obtato.Kaikei.Shotoku.Library.UserCtrls.OshiraseItem;
                             var args = new NotifyOperationLogEventArg();
-                            args.Type = (int)OperationLogType.メッセージ発生;
+                            args.Type = (int)OperationLogType.MessageA;
                             args.Id = int.Parse(oitem.NotifyMessage.Substring(0, 4).Trim(new char[] { 'A', 'B', 'C' }));
                             this.NotifyOperationLog(this, args);
                         }
@@ -1349,7 +1349,7 @@ namespace Obtato.Kaikei.Shotoku.Main
                         {
                             var oitem = item as Obtato.Kaikei.Shotoku.Library.UserCtrls.OshiraseItem;
                             var args = new NotifyOperationLogEventArg();
-                            args.Type = (int)OperationLogType.ワーニング発生;
+                            args.Type = (int)OperationLogType.MessageB;
                             args.Id = int.Parse(oitem.NotifyMessage.Substring(0, 4).Trim(new char[] { 'A', 'B', 'C' }));
                             this.NotifyOperationLog(this, args);
                         }
@@ -1369,9 +1369,9 @@ namespace Obtato.Kaikei.Shotoku.Main
         {
             switch (level)
             {
-                case お知らせ項目.Level.E: return this.osBoxE;
-                case お知らせ項目.Level.W: return this.osBoxW;
-                case お知らせ項目.Level.I: return this.osBoxI;
+                case お知らせ項目.Level.Error: return this.osBoxE;
+                case お知らせ項目.Level.Warn: return this.osBoxW;
+                case お知らせ項目.Level.Info: return this.osBoxI;
                 default: return null;
             }
         }
@@ -1428,20 +1428,20 @@ namespace Obtato.Kaikei.Shotoku.Main
             }
 
             // 青色申告特別控除のエラーもメッセージもない場合はそのまま印刷する
-            if (aoiroError == 青色申告特別控除エラー.OK &&
+            if (aoiroError == 青色申告特別控除エラー.エラーなし &&
                  hasDeclarationProperness == false)
             {
                 return true;
             }
 
             // 青色申告特別控除のエラーがなく、申告確認画面に記載のないメッセージしかない場合はそのまま印刷する
-            if (aoiroError == 青色申告特別控除エラー.OK)
+            if (aoiroError == 青色申告特別控除エラー.エラーなし)
             {
                  Func<Dictionary<お知らせメッセージID, お知らせ項目>, bool> existsErrNotListedInShinkokuKakunin = list =>
                 {
                     foreach (var key in list.Keys)
                     {
-                        if (お知らせメッセージID.E_申告確認画面に記載なし != key)
+                        if (お知らせメッセージID.None != key)
                             return true;
                     }
                     return false;
@@ -1456,13 +1456,13 @@ namespace Obtato.Kaikei.Shotoku.Main
             var message1 = Shotoku.Contract.Properties.Resources.MSG_0601;
             switch (aoiroError)
             {
-                case 青色申告特別控除エラー.SafariErrRyoueihanchuHokoku:
+                case 青色申告特別控除エラー.控除額65万円設定:
                     message1 += Shotoku.Contract.Properties.Resources.MSG_0606;
                     break;
-                case 青色申告特別控除エラー.EditNotMatchedRyouteihanchuHokoku:
+                case 青色申告特別控除エラー.控除額55万円設定:
                     message1 += Shotoku.Contract.Properties.Resources.MSG_0607;
                     break;
-                case 青色申告特別控除エラー.EditNotMatched所得金額の計算:
+                case 青色申告特別控除エラー.控除額55万円設定で区分がすべて1:
                     message1 += Shotoku.Contract.Properties.Resources.MSG_0608;
                     break;
             }
@@ -1493,7 +1493,7 @@ namespace Obtato.Kaikei.Shotoku.Main
 
             // e-Taxエラーの収集先になる。
             printerr.出力フィルター = BOOT_MODULE.なし;
-            foreach (var item in oshiraseList.Where(x => x.Value.種別 == お知らせ項目.Level.E))
+            foreach (var item in oshiraseList.Where(x => x.Value.種別 == お知らせ項目.Level.Error))
             {
                 printerr.出力フィルター |= item.Value.対象画面;
             }
@@ -1517,7 +1517,7 @@ namespace Obtato.Kaikei.Shotoku.Main
             {
                 // 分析するスコープは、それ以外になる。
                 printerr.出力フィルター = BOOT_MODULE.全て ^ scope;
-                hasDeclarationProperness = oshiraseList.Where(x => (x.Value.種別 != お知らせ項目.Level.E && ((x.Value.対象画面 ^ scope) != BOOT_MODULE.なし))).Count() > 0;
+                hasDeclarationProperness = oshiraseList.Where(x => (x.Value.種別 != お知らせ項目.Level.Error && ((x.Value.対象画面 ^ scope) != BOOT_MODULE.なし))).Count() > 0;
             }
             else
             {
@@ -1527,7 +1527,7 @@ namespace Obtato.Kaikei.Shotoku.Main
             }
 
             // 青色申告特別控除のエラーもメッセージもない場合はそのまま続行する
-            if (aoiroError == 青色申告特別控除エラー.OK &&
+            if (aoiroError == 青色申告特別控除エラー.エラーなし &&
                  hasDeclarationProperness == false)
             {
                 return true;
@@ -1536,8 +1536,8 @@ namespace Obtato.Kaikei.Shotoku.Main
             var message1 = Shotoku.Contract.Properties.Resources.MSG_0601;
             switch (aoiroError)
             {
-                case 青色申告特別控除エラー.EditNotMatchedRyouteihanchuHokoku:
-                case 青色申告特別控除エラー.EditNotMatched所得金額の計算:
+                case 青色申告特別控除エラー.控除額55万円設定:
+                case 青色申告特別控除エラー.控除額55万円設定で区分がすべて1:
                     message1 += Shotoku.Contract.Properties.Resources.MSG_0705;
                     break;
             }
@@ -2050,7 +2050,7 @@ namespace Obtato.Kaikei.Shotoku.Main
         public void WriteOperationLogEventHandler(WriteOperationLogEventArg e)
         {
             var args = new NotifyOperationLogEventArg() { Type = (int)e.Type };
-            if (e.Type == OperationLogType.起動時状態取得)
+            if (e.Type == OperationLogType.WebApi)
             {
                 args.Id = e.Id * 1000 + e.SubId;
             }

@@ -19,7 +19,7 @@ namespace Obtato.Kaikei.Shotoku.Main
         private static string fileName = global::Obtato.Kaikei.Shotoku.Library.Environment.ShellXmlPath();
         private ShellConfig Config;
         private static ShellConfigManager _instance = null;
-        private static ILog log = Logger.GetLogger();
+        private static ILog log = Obtato.Kaikei.Logger.Logger.GetLogger();
 
         public static ShellConfigManager Instance
         {

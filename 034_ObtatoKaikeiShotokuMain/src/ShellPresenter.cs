@@ -239,7 +239,7 @@ namespace Obtato.Kaikei.Shotoku.Main
             ChangeViewCommand = new DelegateCommand<string>(
                 (p) =>
                 {
-                    SetFrontView(p, MainViewChangedReason.Menu);
+                    SetFrontView(p, MainViewChangedReason.ToolButtonOperation);
                     SetNaviView(p);
                 },
                 (p) => {
@@ -268,7 +268,7 @@ namespace Obtato.Kaikei.Shotoku.Main
             );
 
             ToggleWarningMessage = new DelegateCommand<string>(
-                (p) => { ToggleMessage(お知らせ項目.Level.Warning); },
+                (p) => { ToggleMessage(お知らせ項目.Level.Warn); },
                 (p) => { return !IsPrintView(); }
             );
 
@@ -358,7 +358,7 @@ namespace Obtato.Kaikei.Shotoku.Main
             };
 
             // Shows the notify level once at construction.
-            ToggleMessage(お知らせ項目.Level.Notify);
+            ToggleMessage(お知らせ項目.Level.None);
         }
 
         public bool IsPrintView()
@@ -442,7 +442,7 @@ namespace Obtato.Kaikei.Shotoku.Main
                 progressDialog.Owner = Application.Current.MainWindow;
                 progressDialog.Show();
 
-                ToggleMessage(お知らせ項目.Level.Notify);
+                ToggleMessage(お知らせ項目.Level.None);
 
                 // 合計算
                 _log.Debug("Sumup Start");
@@ -452,16 +452,16 @@ namespace Obtato.Kaikei.Shotoku.Main
                 _log.Debug("Sumup End");
 
                 // 合計計算の通知
-                ShowInfoEventHandler(ShowInfoState.AfterDataSave);
+                ShowInfoEventHandler(ShowInfoState.StayOn);
 
                 Action showModal = () => { progressDialog.Close(); };
 
                 青色申告特別控除エラー error;
                 error = model.Check青色申告特別控除(data);
                 // 青色申告特別控除が65万円を超えていることは、送信対象外として処理。
-                if (error == 青色申告特別控除エラー.青色申告特別控除が65万円超)
+                if (error == 青色申告特別控除エラー.控除額65万円設定)
                 {
-                    error = 青色申告特別控除エラー.OK;
+                    error = 青色申告特別控除エラー.エラーなし;
                 }
                 // In print view the error dialog is told the form that was shown before Print;
                 // otherwise it gets Unknown.
@@ -521,7 +521,7 @@ namespace Obtato.Kaikei.Shotoku.Main
                         progressDialog.Owner = Application.Current.MainWindow;
                         progressDialog.Show();
 
-                        ToggleMessage(お知らせ項目.Level.Notify);
+                        ToggleMessage(お知らせ項目.Level.None);
 
 
 
@@ -533,7 +533,7 @@ namespace Obtato.Kaikei.Shotoku.Main
                         _log.Debug("Sumup End");
 
                         // 合計計算の通知
-                        ShowInfoEventHandler(ShowInfoState.AfterDataSave);
+                        ShowInfoEventHandler(ShowInfoState.StayOn);
 
                         // From here UpdateData only records pending work until
                         // ReturnProcessFromPrintView clears this flag.
@@ -650,7 +650,7 @@ namespace Obtato.Kaikei.Shotoku.Main
             AppResourceHelper.Register("UseIme", displaySetting.追加表示設定.IME設定);
             AppResourceHelper.Register("UseRoman", displaySetting.追加表示設定.文字入力方法設定);
             AppResourceHelper.Register("UseEffect", displaySetting.追加表示設定.エフェクト設定);
-            AppResourceHelper.Register("IsAoiro", data.申告書B.申告区分 == Data.申告書B申告区分.青色);
+            AppResourceHelper.Register("IsAoiro", data.申告書B.申告区分 == Data.申告書B申告区分.青申);
 
             var payload = new ChohyoSentaku();
             payload.SetResource(chohyoSentaku);
@@ -683,7 +683,7 @@ namespace Obtato.Kaikei.Shotoku.Main
             if (_previousViewName == null) { return; }
             // Only the view is switched back; this path does not close an open board or check the
             // printer.
-            setFrontViewCommandSet[_previousViewName].Execute(this, MainViewChangedReason.Previous);
+            setFrontViewCommandSet[_previousViewName].Execute(this, MainViewChangedReason.BackButtonOperation);
 
             ReturnProcessFromPrintView();
         }
@@ -836,7 +836,7 @@ namespace Obtato.Kaikei.Shotoku.Main
             }
 
             // In print view only the after-save state is processed.
-            if (_selectViewName != "Print" || state == ShowInfoState.AfterDataSave)
+            if (_selectViewName != "Print" || state == ShowInfoState.StayOn)
             {
                 // Queued at background priority so filtering runs after the current switch and
                 // layout work; the view is read again when it runs.
@@ -954,8 +954,8 @@ namespace Obtato.Kaikei.Shotoku.Main
         {
             var presenter = _container.Resolve<UIModules.Settei.IKihonSetteiPresenter>();
             var view = presenter.View;
-            // Always opens at the 申告者 block.
-            view.Initialize(presenter, UIModules.Settei.KihonSetteiView.BlockType.申告者);
+            // Always opens at the 事業主 block.
+            view.Initialize(presenter, UIModules.Settei.KihonSetteiView.BlockType.事業主);
 
             var host = View as IShotokuSlidingBoardHost;
             if (host == null)
@@ -985,7 +985,7 @@ namespace Obtato.Kaikei.Shotoku.Main
         {
             if (_selectViewName == "Print")
             {
-                _ea.GetEvent<FitZoomEvent>().Publish(FitMode.Height);
+                _ea.GetEvent<FitZoomEvent>().Publish(FitMode.FitToHeight);
             }
             else
             {
@@ -1015,7 +1015,7 @@ namespace Obtato.Kaikei.Shotoku.Main
         {
             if (_selectViewName == "Print")
             {
-                _ea.GetEvent<FitZoomEvent>().Publish(FitMode.Width);
+                _ea.GetEvent<FitZoomEvent>().Publish(FitMode.FitToWidth);
             }
             else
             {
@@ -1102,7 +1102,7 @@ namespace Obtato.Kaikei.Shotoku.Main
             if (payload.CurrentViewIsHidden(_selectViewName))
             {
                 //利益の内訳に飛ぶようにって
-                SetFrontView("KakuteiB", MainViewChangedReason.Stockmaterial);
+                SetFrontView("KakuteiB", MainViewChangedReason.OldViewCollapsed);
                 _ea.GetEvent<ChangeNaviContentEvent>().Publish("KakuteiB");
             }
         }
@@ -1112,11 +1112,11 @@ namespace Obtato.Kaikei.Shotoku.Main
 		{
 			switch (command)
 			{
-				case ChangeViewControl.Disable:
+				case ChangeViewControl.Restrict:
 					IsDisabledChangeView = true;
 					break;
 
-				case ChangeViewControl.Enable:
+				case ChangeViewControl.Allow:
 					IsDisabledChangeView = false;
 					break;
 			}

@@ -79,7 +79,8 @@ namespace Obtato.Kaikei.Shotoku.Main.Oshirase
         /// <param name="level"></param>
         private void SetMessageLevel(お知らせ項目.Level level)
         {
-            // Pack-relative paths, resolved relative to this control's location.
+            // Paths into this assembly's resources: the process host (079), not this assembly, is
+            // the application's resource assembly, so a path relative to it would not find them.
             string imgUrl = null; // 画像(Urlは相対で指定する必要があるため文字列型)
 
             // 色と文言設定
@@ -89,20 +90,20 @@ namespace Obtato.Kaikei.Shotoku.Main.Oshirase
                     BorderColor = Brushes.Red;
                     Background = new SolidColorBrush(Color.FromArgb(255, 255, 221, 221));
                     this.osTitle.Text = "申告できません";
-                    imgUrl = "../Images/Error.ico";
+                    imgUrl = "/Obtato.Kaikei.Shotoku.Shell;component/Images/Error.ico";
                     break;
-                case お知らせ項目.Level.Warning:
+                case お知らせ項目.Level.Warn:
                     BorderColor = new SolidColorBrush(Color.FromArgb(255, 245, 127, 189));
                     Background = new SolidColorBrush(Color.FromArgb(255, 254, 222, 236));
                     this.osTitle.Text = "正しくない内容があります";
-                    imgUrl = "../Images/Warning.ico";
+                    imgUrl = "/Obtato.Kaikei.Shotoku.Shell;component/Images/Warning.ico";
                     break;
                 // Info and any level not listed fall through to the blue information style.
                 default:
                     BorderColor = new SolidColorBrush(Color.FromArgb(255, 79, 129, 189));
                     Background = new SolidColorBrush(Color.FromArgb(255, 215, 227, 241));
                     this.osTitle.Text = "念のため確認してください";
-                    imgUrl = "../Images/Information.ico";
+                    imgUrl = "/Obtato.Kaikei.Shotoku.Shell;component/Images/Information.ico";
                     break;
             }
 

@@ -1,0 +1,49 @@
+using System;
+using System.Windows;
+using System.Windows.Media.Animation;
+
+namespace Obtato.Kaikei.Shotoku.Main
+{
+    /// <summary>
+    /// Animates a GridLength (the navigation column's Width) in pixels from From to To; WPF has no
+    /// animation of its own for that type.
+    /// </summary>
+    public class GridLengthAnimation : AnimationTimeline
+    {
+        public static readonly DependencyProperty FromProperty =
+            DependencyProperty.Register("From", typeof(GridLength), typeof(GridLengthAnimation));
+
+        public static readonly DependencyProperty ToProperty =
+            DependencyProperty.Register("To", typeof(GridLength), typeof(GridLengthAnimation));
+
+        public GridLength From
+        {
+            get { return (GridLength)GetValue(FromProperty); }
+            set { SetValue(FromProperty, value); }
+        }
+
+        public GridLength To
+        {
+            get { return (GridLength)GetValue(ToProperty); }
+            set { SetValue(ToProperty, value); }
+        }
+
+        public override Type TargetPropertyType
+        {
+            get { return typeof(GridLength); }
+        }
+
+        protected override Freezable CreateInstanceCore()
+        {
+            return new GridLengthAnimation();
+        }
+
+        public override object GetCurrentValue(object defaultOriginValue, object defaultDestinationValue, AnimationClock animationClock)
+        {
+            double from = From.Value;
+            double to = To.Value;
+            double progress = animationClock.CurrentProgress.GetValueOrDefault();
+            return new GridLength(from + (to - from) * progress, GridUnitType.Pixel);
+        }
+    }
+}
