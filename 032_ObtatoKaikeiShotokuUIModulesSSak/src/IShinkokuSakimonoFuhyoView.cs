@@ -6,11 +6,10 @@ using Obtato.Kaikei.Shotoku.Library.UserCtrls.LightboxLayer;
 namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View
 {
     /// <summary>
-    /// This combines closing, input, binding, localization, printing, resizing and
-    /// navigation-spotlight roles, so the view can be handled through each of them.
+    /// The form's main view, handled by ShinkokuSakimonoFuhyoViewPresenter through the shared
+    /// view interface.
     /// </summary>
-    public interface IShinkokuSakimonoFuhyoView : IClosableView, IInputableView,  IDataBindView,
-        ILocalized, IPrintableView, IPostBackResizableView, INaviSpotlight
+    public interface IShinkokuSakimonoFuhyoView : I_View
     {
         /// <summary>
         /// ライトボックスを表示するレイヤーを取得します。

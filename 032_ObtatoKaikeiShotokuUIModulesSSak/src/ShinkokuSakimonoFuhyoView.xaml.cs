@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using Obtato.Kaikei.Shotoku.Library.UserCtrls.LightboxLayer;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View
 {
@@ -13,12 +14,23 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View
         }
 
         /// <summary>
-        /// Always null. The view's XAML holds only an empty Grid, with no tab items.
+        /// Always null. The view's XAML holds only the page's region, with no tab items.
         /// </summary>
         public object SelectedTabItem
         {
             get { return null; }
         }
+
+        /// <summary>
+        /// The lightbox lives on the page views; like PageView, this view hands out a placeholder
+        /// layer rather than null.
+        /// </summary>
+        public LightboxLayer LightBoxLayer
+        {
+            get { return _lightBoxLayer; }
+        }
+
+        private readonly LightboxLayer _lightBoxLayer = new LightboxLayer();
 
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Library.Infrastructure.Events;

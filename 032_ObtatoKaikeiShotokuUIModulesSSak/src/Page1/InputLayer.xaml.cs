@@ -111,7 +111,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View.Page1
         /// </summary>
         private void Canvas_MouseLeftButtonDown_OpenHonnenKurikoshiSonshitsuDialog_Zennenbun(object sender, MouseButtonEventArgs e)
         {
-            OpenHonnenKurikoshiSonshitsuDialog(e.Source, Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurikoshiSonshitsuSlidingBoard.HonnenKurikoshiSonshitsuBlockType.前年分);
+            OpenHonnenKurikoshiSonshitsuDialog(e.Source, Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurikoshiSonshitsuSlidingBoard.HonnenKurikoshiSonshitsuBlockType.第一表);
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View.Page1
         /// </summary>
         private void Canvas_PreviewKeyDown_OpenHonnenKurikoshiSonshitsuDialog_Zennenbun(object sender, KeyEventArgs e)
         {
-            OpenHonnenKurikoshiSonshitsuDialog_KeyDown(sender, e, Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurikoshiSonshitsuSlidingBoard.HonnenKurikoshiSonshitsuBlockType.前年分);
+            OpenHonnenKurikoshiSonshitsuDialog_KeyDown(sender, e, Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurikoshiSonshitsuSlidingBoard.HonnenKurikoshiSonshitsuBlockType.第一表);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View.Page1
         /// </summary>
         private void Canvas_MouseLeftButtonDown_OpenHonnenKurikoshiSonshitsuDialog_Sakimono(object sender, MouseButtonEventArgs e)
         {
-            OpenHonnenKurikoshiSonshitsuDialog(e.Source, Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurikoshiSonshitsuSlidingBoard.HonnenKurikoshiSonshitsuBlockType.先物取引の失損);
+            OpenHonnenKurikoshiSonshitsuDialog(e.Source, Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurikoshiSonshitsuSlidingBoard.HonnenKurikoshiSonshitsuBlockType.第四表);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View.Page1
         /// </summary>
         private void Canvas_PreviewKeyDown_OpenHonnenKurikoshiSonshitsuDialog_Sakimono(object sender, KeyEventArgs e)
         {
-            OpenHonnenKurikoshiSonshitsuDialog_KeyDown(sender, e, Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurikoshiSonshitsuSlidingBoard.HonnenKurikoshiSonshitsuBlockType.先物取引の失損);
+            OpenHonnenKurikoshiSonshitsuDialog_KeyDown(sender, e, Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurikoshiSonshitsuSlidingBoard.HonnenKurikoshiSonshitsuBlockType.第四表);
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using Obtato.Kaikei.Shotoku.Models;
 using Obtato.Kaikei.Shotoku.Library.UIModels;
 using Obtato.Kaikei.Shotoku.Controllers;
 using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
 using System;
 

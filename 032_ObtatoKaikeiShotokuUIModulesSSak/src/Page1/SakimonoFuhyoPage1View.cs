@@ -58,7 +58,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View.Page1
             // The masking agent is registered with the input controls before the lightbox is
             // initialized, so the lightbox can dim around them.
             MaskingAgent agent = new MaskingAgent();
-            agent.RegisterItems(this.inputView.GetShotokuInputControls(true, false));
+            agent.RegisterItems(Utility.GetShotokuInputControls(this.inputView, true, false));
             this.lightbox.Initialize(agent);
 
             // This reads LightSpots, which builds the spot list through _initializeLightspots; the
@@ -147,7 +147,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View.Page1
                 // The rectangle is a fixed position on the Paper grid, and the zoom transform
                 // scales it together with the form.
                 spot.AddHighlight(new Rect(100.46, 302.86, 413.8, 78.28));
-                spot.AddDynamicHighlight(this.inputView.checkBox_本年分の先物取引に係る雑所得等の金額.GetShotokuInputControls(true));
+                spot.AddDynamicHighlight(this.inputView.checkBox_本年分の先物取引に係る雑所得等の金額);
                 spot.HighlightedControls.AddRange(new FrameworkElement[]
                                                       {
                                                           this.inputView.numBox_本年分の先物取引に係る雑所得等の金額,

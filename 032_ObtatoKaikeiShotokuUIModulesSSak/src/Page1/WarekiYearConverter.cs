@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Data;
-using Obtato.CommonApp.Print.OutputDevice;
+using Obtato.Kaikei.Shotoku.Utilities;
 using System.Windows.Markup;
 using System.Globalization;
 

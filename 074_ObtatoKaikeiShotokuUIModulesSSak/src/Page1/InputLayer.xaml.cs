@@ -176,13 +176,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoMeisai.View.Page1
             switch (controlName)
             {
                 case "事業所得用":
-                    presenter.所得区分 = 先物取引計算明細書所得区分.事業;
+                    presenter.所得区分 = 先物取引計算明細書所得区分.事業所得用;
                     break;
                 case "譲渡所得用":
-                    presenter.所得区分 = 先物取引計算明細書所得区分.譲渡;
+                    presenter.所得区分 = 先物取引計算明細書所得区分.譲渡所得用;
                     break;
                 case "雑所得用":
-                    presenter.所得区分 = 先物取引計算明細書所得区分.雑;
+                    presenter.所得区分 = 先物取引計算明細書所得区分.雑所得用;
                     break;
             }
         }

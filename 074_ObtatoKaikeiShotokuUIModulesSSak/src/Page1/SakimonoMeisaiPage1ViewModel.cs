@@ -390,7 +390,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoMeisai.View.Page1
             get
             {
                 return this.申告書B.SakimonoMeisai.所得区分 ==
-                    先物取引計算明細書所得区分.雑所得 ?
+                    先物取引計算明細書所得区分.雑所得用 ?
                     System.Windows.Visibility.Hidden :
                     System.Windows.Visibility.Visible;
             }
@@ -401,7 +401,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoMeisai.View.Page1
             get
             {
                 return this.申告書B.SakimonoMeisai.所得区分 !=
-                    先物取引計算明細書所得区分.雑所得 ?
+                    先物取引計算明細書所得区分.雑所得用 ?
                     System.Windows.Visibility.Hidden :
                     System.Windows.Visibility.Visible;
             }

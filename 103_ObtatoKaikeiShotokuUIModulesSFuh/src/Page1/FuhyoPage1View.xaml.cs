@@ -69,7 +69,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_Fuhyo_Jojo.View.Page1
             // controls and not the printed layers.
             var ma = new MaskingAgent();
             //入力コントロールのみを取得
-            ma.RegisterItems(Utility.GetShotokuInputControls(this.inputView));
+            ma.RegisterItems(Utility.GetShotokuInputControls(this.inputView, true, false));
 
             lightbox.Initialize(ma);
 
@@ -166,7 +166,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_Fuhyo_Jojo.View.Page1
                 // The coordinates are in Paper units. The second row starts 47.91 lower, at
                 // 556.91, with the same width and height.
                 sp.AddHighlight(new Rect(123, 509, 607, 59.91));
-                sp.AddDynamicHighlight(Utility.GetShotokuInputControls(this.inputView.checkBox_株式等に係る譲渡所得等の金額));
+                sp.AddDynamicHighlight(this.inputView.checkBox_株式等に係る譲渡所得等の金額);
                 sp.HighlightedControls.AddRange(new FrameworkElement[] {
                     this.inputView.株式等に係る譲渡所得等の金額,
                     this.inputView.checkBox_株式等に係る譲渡所得等の金額 });
@@ -175,7 +175,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_Fuhyo_Jojo.View.Page1
             if (paramerter.Substring(1, 1) == "1")
             {
                 sp.AddHighlight(new Rect(123, 556.91, 607, 59.91));
-                sp.AddDynamicHighlight(Utility.GetShotokuInputControls(this.inputView.checkBox_上場株式等による譲渡損失の計算));
+                sp.AddDynamicHighlight(this.inputView.checkBox_上場株式等による譲渡損失の計算);
                 sp.HighlightedControls.AddRange(new FrameworkElement[] {
                     this.inputView.上場株式等による譲渡損失の計算,
                     this.inputView.checkBox_上場株式等による譲渡損失の計算});

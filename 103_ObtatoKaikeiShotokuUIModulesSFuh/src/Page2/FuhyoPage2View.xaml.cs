@@ -90,11 +90,11 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_Fuhyo_Jojo.View.Page2
                 switch (this.PrintFormat)
                 {
                     case "A4/縦/カラー":
-                        return OpeLogPrintId.MakeChohyoId(8002001, (int)ClassKbn.Ａ４タテ);
+                        return OpeLogPrintId.MakeChohyoId(8002001, OpeLogShoshikiId.A4_TATE_COLOR);
                     case "A4/縦/モノクロプリンター用":
-                        return OpeLogPrintId.MakeChohyoId(8002001, (int)ClassKbn.Ａ４タテモノクロ);
+                        return OpeLogPrintId.MakeChohyoId(8002001, OpeLogShoshikiId.A4_TATE_MONO);
                     case "A4/縦/OCR用":
-                        return OpeLogPrintId.MakeChohyoId(8002001, (int)ClassKbn.Ａ４タテＯＣＲ用);
+                        return OpeLogPrintId.MakeChohyoId(8002001, OpeLogShoshikiId.A4_TATE_OCR);
                     default:
                         return 0;
                 }

@@ -5,6 +5,7 @@ using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Library.ToolKit;
 using Obtato.CommonApp.WPF.Control.Misc;
 using Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard;
+using HonnenKurikoshiSonshitsuSlidingBoard = Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurikoshiSonshitsuSlidingBoard;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.S_Fuhyo_Jojo.View.Page2
 {
@@ -39,12 +40,12 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_Fuhyo_Jojo.View.Page2
         #region ブロック①
         private void OpenSBHKuriSonJoujou(object sender, MouseButtonEventArgs e)
         {
-            this.OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuSlidingBoard.HonnenKurikoshiSonshitsuBlockType.ジョウトテキモノノソンシツキンノケイサン);
+            this.OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuSlidingBoard.HonnenKurikoshiSonshitsuBlockType.第三表);
         }
 
         private void OpenSBHKuriSonJoujou(object sender, KeyEventArgs e)
         {
-            OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuSlidingBoard.HonnenKurikoshiSonshitsuBlockType.ジョウトテキモノノソンシツキンノケイサン);
+            OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuSlidingBoard.HonnenKurikoshiSonshitsuBlockType.第三表);
         }
 
         /// <summary>
