@@ -11,7 +11,7 @@ namespace Obtato.CommonApp.WPF.Control.Misc
         /// <summary>
         /// スペースキーが押されたか。IME が処理したスペースは、文字入力の要素の上なら変換のためのものなので数えない。
         /// </summary>
-        public static bool IsSpaceKey(KeyEventArgs e)
+        public static bool IsSpaceKey(this KeyEventArgs e)
         {
             if (e.Key == Key.Space)
             {

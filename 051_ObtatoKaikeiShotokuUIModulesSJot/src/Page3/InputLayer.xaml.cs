@@ -195,59 +195,59 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page3
                 return;
             }
 
-            // id and the 無し default are always replaced by a matching case before use.
+            // id and the 指定なし default are always replaced by a matching case before use.
             Int32 id = 0;
-            var shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.無し;
+            var shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.指定なし;
             // The trailing _1 to _3 of the control name is the row and maps to index 0 to 2. For
-            // example, "譲渡所得金額の計算_特例適用条文_措法_2" gives id 1 with 措置法. The list must hold at least
+            // example, "譲渡所得金額の計算_特例適用条文_措法_2" gives id 1 with 措法. The list must hold at least
             // three entries.
             switch (controlName)
             {
                 case "譲渡所得金額の計算_特例適用条文_所法_1":
                     id = 0;
-                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.所得税法等;
+                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.所法;
                     break;
 
                 case "譲渡所得金額の計算_特例適用条文_所法_2":
                     id = 1;
-                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.所得税法等;
+                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.所法;
                     break;
 
                 case "譲渡所得金額の計算_特例適用条文_所法_3":
                     id = 2;
-                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.所得税法等;
+                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.所法;
                     break;
 
                 //----------------------------------------------------------------------
                 case "譲渡所得金額の計算_特例適用条文_措法_1":
                     id = 0;
-                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.措置法;
+                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.措法;
                     break;
 
                 case "譲渡所得金額の計算_特例適用条文_措法_2":
                     id = 1;
-                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.措置法;
+                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.措法;
                     break;
 
                 case "譲渡所得金額の計算_特例適用条文_措法_3":
                     id = 2;
-                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.措置法;
+                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.措法;
                     break;
                 //----------------------------------------------------------------------
 
                 case "譲渡所得金額の計算_特例適用条文_震法_1":
                     id = 0;
-                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.震災特例法;
+                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.震法;
                     break;
 
                 case "譲渡所得金額の計算_特例適用条文_震法_2":
                     id = 1;
-                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.震災特例法;
+                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.震法;
                     break;
 
                 case "譲渡所得金額の計算_特例適用条文_震法_3":
                     id = 2;
-                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.震災特例法;
+                    shotokuHouKubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.震法;
                     break;
                 // A name that matches no case returns here, so an unmatched control never changes
                 // row 0 through the default id.
@@ -266,7 +266,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page3
             else
             {
                 //既に同じ値がセットされている場合はクリアする
-                vm.譲渡所得金額の計算等[id].譲渡所得金額の計算_所措法区分 = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.無し;
+                vm.譲渡所得金額の計算等[id].譲渡所得金額の計算_所措法区分 = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_所措法区分.指定なし;
             }
         }
 
@@ -311,7 +311,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page3
             }
 
             Int32 id = 0;
-            var ban_Ki_Kubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.無し;
+            var ban_Ki_Kubun = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.指定なし;
 
             // This uses the same row mapping as the law marks. For example, "譲渡所得金額の計算_長期_3" gives
             // id 2 with 長期.
@@ -363,7 +363,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page3
             var vm = tatem.TochiTatePage3;
 
             // As with the law marks, short and long term exclude each other within a row. Clicking
-            // the mark that is already set returns the row to 無し.
+            // the mark that is already set returns the row to 指定なし.
             if (vm.譲渡所得金額の計算等[id].譲渡所得金額の計算_長期短期区分 != ban_Ki_Kubun)
             {
                 vm.譲渡所得金額の計算等[id].譲渡所得金額の計算_長期短期区分 = ban_Ki_Kubun;
@@ -371,7 +371,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page3
             else
             {
                 //既に同じ値がセットされている場合はクリアする
-                vm.譲渡所得金額の計算等[id].譲渡所得金額の計算_長期短期区分 = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.無し;
+                vm.譲渡所得金額の計算等[id].譲渡所得金額の計算_長期短期区分 = 申告書BTochiTatePage3譲渡所得金額の計算等譲渡所得金額の計算_長期短期区分.指定なし;
             }
         }
 

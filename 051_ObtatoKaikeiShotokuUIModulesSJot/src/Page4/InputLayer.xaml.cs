@@ -123,9 +123,9 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page4
 			if (DataContext == null)
 				return;
 
-			// なし doubles as the "unknown control" marker; any name outside the three cases returns
+			// 指定なし doubles as the "unknown control" marker; any name outside the three cases returns
 			// before the data is touched.
-			var newValue = 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.なし;
+			var newValue = 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.指定なし;
 			switch (controlName)
 			{
 				case "譲渡所得金額の計算_1_特例適用条文_所法":
@@ -144,15 +144,15 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page4
 
 			var bind = (申告所BTochiTate)DataContext;
 			// The three markers are mutually exclusive: picking another one replaces the value,
-			// picking the current one clears it to なし.
-			if (newValue != 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.なし)
+			// picking the current one clears it to 指定なし.
+			if (newValue != 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.指定なし)
 			{
 				if (bind.TochiTatePage4.譲渡所得金額の計算1特例適用条文_所措法区分 != newValue)
 				{
 					bind.TochiTatePage4.譲渡所得金額の計算1特例適用条文_所措法区分 = newValue;
 					return;
 				}
-				bind.TochiTatePage4.譲渡所得金額の計算1特例適用条文_所措法区分 = 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.なし;
+				bind.TochiTatePage4.譲渡所得金額の計算1特例適用条文_所措法区分 = 申告書BTochiTatePage4譲渡所得金額の計算1特例適用条文_所措法区分.指定なし;
 			}
 		}
 		#endregion
@@ -210,10 +210,10 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page4
 				return;
 
 
-			// Only one of the two values leaves なし per call, so each click changes at most one
+			// Only one of the two values leaves 指定なし per call, so each click changes at most one
 			// row.
-			var new1Value = 申告書BTochiTatePage4譲渡所得金額の計算1長短期区分.なし;
-			var new2Value = 申告書BTochiTatePage4譲渡所得金額の計算2長短期区分.なし;
+			var new1Value = 申告書BTochiTatePage4譲渡所得金額の計算1長短期区分.指定なし;
+			var new2Value = 申告書BTochiTatePage4譲渡所得金額の計算2長短期区分.指定なし;
 			switch (controlName)
 			{
 				case "譲渡所得金額の計算_1_区分_短期":
@@ -236,7 +236,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page4
 			var bind = (申告所BTochiTate)DataContext;
 			// Row 1 toggles like the law markers: a different choice replaces the value and the
 			// same choice clears it.
-			if (new1Value != 申告書BTochiTatePage4譲渡所得金額の計算1長短期区分.なし)
+			if (new1Value != 申告書BTochiTatePage4譲渡所得金額の計算1長短期区分.指定なし)
 			{
 				if (bind.TochiTatePage4.譲渡所得金額の計算1長短期区分 != new1Value)
 				{
@@ -244,18 +244,18 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page4
 				}
 				else
 				{
-					bind.TochiTatePage4.譲渡所得金額の計算1長短期区分 = 申告書BTochiTatePage4譲渡所得金額の計算1長短期区分.なし;
+					bind.TochiTatePage4.譲渡所得金額の計算1長短期区分 = 申告書BTochiTatePage4譲渡所得金額の計算1長短期区分.指定なし;
 				}
 			}
 			// Row 2 follows the same replace-or-clear rule independently of row 1.
-			if (new2Value != 申告書BTochiTatePage4譲渡所得金額の計算2長短期区分.なし)
+			if (new2Value != 申告書BTochiTatePage4譲渡所得金額の計算2長短期区分.指定なし)
 			{
 				if (bind.TochiTatePage4.譲渡所得金額の計算2長短期区分 != new2Value)
 				{
 					bind.TochiTatePage4.譲渡所得金額の計算2長短期区分 = new2Value;
 					return;
 				}
-				bind.TochiTatePage4.譲渡所得金額の計算2長短期区分 = 申告書BTochiTatePage4譲渡所得金額の計算2長短期区分.なし;
+				bind.TochiTatePage4.譲渡所得金額の計算2長短期区分 = 申告書BTochiTatePage4譲渡所得金額の計算2長短期区分.指定なし;
 			}
 
 		}

@@ -79,7 +79,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_KabuJotoSt.View.Page2
 			// Presses that arrive before BindData has set DataContext are ignored.
 			if (DataContext == null) return;
 			var row = 0;
-			申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分 kubun = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.源泉;
+			申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分 kubun = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.源泉口座;
 			// The case labels must match the x:Name values in InputLayer.xaml exactly. Row is the
 			// digit minus one, so 口座区分3_簡易 gives row 2. Unknown names leave the data untouched.
 			switch (controlName)
@@ -101,23 +101,23 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_KabuJotoSt.View.Page2
 				break;
 			case "口座区分1_簡易":
 				row = 0;
-				kubun = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.簡易;
+				kubun = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.簡易口座;
 				break;
 			case "口座区分2_簡易":
 				row = 1;
-				kubun = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.簡易;
+				kubun = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.簡易口座;
 				break;
 			case "口座区分3_簡易":
 				row = 2;
-				kubun = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.簡易;
+				kubun = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.簡易口座;
 				break;
 			case "口座区分4_簡易":
 				row = 3;
-				kubun = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.簡易;
+				kubun = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.簡易口座;
 				break;
 			case "口座区分5_簡易":
 				row = 4;
-				kubun = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.簡易;
+				kubun = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.簡易口座;
 				break;
 			default:
 				return;
@@ -126,13 +126,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_KabuJotoSt.View.Page2
 			// other object throws here.
 			var o = (申告書B_V2_0)DataContext;
 			// This is a two-state toggle per row. Pressing the other mark switches to it, and
-			// pressing the marked one again sets 未入力.
+			// pressing the marked one again sets 指定なし.
 			if (o.JotoPage2.申告する特定口座の株式に係る譲渡所得等[row].口座等の区分 != kubun)
 			{
 				o.JotoPage2.申告する特定口座の株式に係る譲渡所得等[row].口座等の区分 = kubun;
 				return;
 			}
-			o.JotoPage2.申告する特定口座の株式に係る譲渡所得等[row].口座等の区分 = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.未入力;
+			o.JotoPage2.申告する特定口座の株式に係る譲渡所得等[row].口座等の区分 = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等口座等の区分.指定なし;
 		}
 
 		private void ToggleCircle_MouseLeftButtonDown_TorihikiKubun(object sender, MouseButtonEventArgs e)
@@ -198,7 +198,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_KabuJotoSt.View.Page2
 				return;
 			}
 			// A second press on an already selected mark clears it to null only when 区分_その他 is
-			// empty. If that text is present, the value becomes クリック instead, so the typed text
+			// empty. If that text is present, the value becomes その他 instead, so the typed text
 			// stays tied to a state other than "no selection".
 			if (string.IsNullOrEmpty(o.JotoPage2.申告する特定口座の株式に係る譲渡所得等[row].取引先.区分_その他))
 			{
@@ -207,7 +207,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_KabuJotoSt.View.Page2
 				torihikisaki.区分 = empty;
 				return;
 			}
-			o.JotoPage2.申告する特定口座の株式に係る譲渡所得等[row].取引先.区分 = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先区分.クリック;
+			o.JotoPage2.申告する特定口座の株式に係る譲渡所得等[row].取引先.区分 = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先区分.その他;
 		}
 
 		private void ToggleCircle_MouseLeftButtonDown_HonshitenKubun(object sender, MouseButtonEventArgs e)
@@ -275,7 +275,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_KabuJotoSt.View.Page2
 				return;
 			}
 			// A second press on an already selected mark clears it to null only when 本支店区分_その他 is
-			// empty. Otherwise the value is set to クリック, so the typed text is kept.
+			// empty. Otherwise the value is set to その他, so the typed text is kept.
 			if (string.IsNullOrEmpty(o.JotoPage2.申告する特定口座の株式に係る譲渡所得等[row].取引先.本支店区分_その他))
 			{
 				var torihikisaki = o.JotoPage2.申告する特定口座の株式に係る譲渡所得等[row].取引先;
@@ -283,7 +283,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_KabuJotoSt.View.Page2
 				torihikisaki.本支店区分 = empty;
 				return;
 			}
-			o.JotoPage2.申告する特定口座の株式に係る譲渡所得等[row].取引先.本支店区分 = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先本支店区分.クリック;
+			o.JotoPage2.申告する特定口座の株式に係る譲渡所得等[row].取引先.本支店区分 = 申告書BJotoPage2申告する特定口座の株式に係る譲渡所得等取引先本支店区分.その他;
 		}
 
 		private void ToggleCircle_MouseLeftButtonDown_SankouKubun(object sender, MouseButtonEventArgs e)
@@ -321,7 +321,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_KabuJotoSt.View.Page2
 		{
 			if (DataContext == null) return;
 			var row = 0;
-			申告書BJotoPage2参考参考_上場区分 kubun = 申告書BJotoPage2参考参考_上場区分.未公開;
+			申告書BJotoPage2参考参考_上場区分 kubun = 申告書BJotoPage2参考参考_上場区分.未公開分;
 			switch (controlName)
 			{
 			case "参考区分1_未公開":
@@ -341,23 +341,23 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_KabuJotoSt.View.Page2
 				break;
 			case "参考区分1_上場":
 				row = 0;
-				kubun = 申告書BJotoPage2参考参考_上場区分.上場;
+				kubun = 申告書BJotoPage2参考参考_上場区分.上場分;
 				break;
 			case "参考区分2_上場":
 				row = 1;
-				kubun = 申告書BJotoPage2参考参考_上場区分.上場;
+				kubun = 申告書BJotoPage2参考参考_上場区分.上場分;
 				break;
 			case "参考区分3_上場":
 				row = 2;
-				kubun = 申告書BJotoPage2参考参考_上場区分.上場;
+				kubun = 申告書BJotoPage2参考参考_上場区分.上場分;
 				break;
 			case "参考区分4_上場":
 				row = 3;
-				kubun = 申告書BJotoPage2参考参考_上場区分.上場;
+				kubun = 申告書BJotoPage2参考参考_上場区分.上場分;
 				break;
 			case "参考区分5_上場":
 				row = 4;
-				kubun = 申告書BJotoPage2参考参考_上場区分.上場;
+				kubun = 申告書BJotoPage2参考参考_上場区分.上場分;
 				break;
 			default:
 				return;
@@ -366,13 +366,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_KabuJotoSt.View.Page2
 			// by the other toggles.
 			var o = ((申告書B_V2_0)DataContext).JotoPage2.AsV20();
 			// This toggle works like the account type one. The other mark switches the value, and
-			// the same mark again resets it to 未入力.
+			// the same mark again resets it to 指定なし.
 			if (((申告書BJotoPage2参考)o.参考_V2_0[row]).参考_上場区分 != kubun)
 			{
 				((申告書BJotoPage2参考)o.参考_V2_0[row]).参考_上場区分 = kubun;
 				return;
 			}
-			((申告書BJotoPage2参考)o.参考_V2_0[row]).参考_上場区分 = 申告書BJotoPage2参考参考_上場区分.未入力;
+			((申告書BJotoPage2参考)o.参考_V2_0[row]).参考_上場区分 = 申告書BJotoPage2参考参考_上場区分.指定なし;
 		}
 	}
 

@@ -45,7 +45,7 @@ namespace Obtato.Kaikei.Shotoku.Library.ToolKit
 		/// ユーザコントロールのコンテンツ以下にある該当のコントロールを抽出
 		/// </summary>
 		/// <param name="withRootPanel">rootになっているpanelをリストに含めるか</param>
-		public static List<FR> GetShotokuInputControls(UserControl parent, bool isAllGrandchildren, bool withRootPanel)
+		public static List<FR> GetShotokuInputControls(this UserControl parent, bool isAllGrandchildren, bool withRootPanel)
 		{
 			// Returns an empty list when Content is not a Panel.
 			return GetShotokuInputControls(parent.Content as Panel, isAllGrandchildren, withRootPanel);
@@ -54,7 +54,7 @@ namespace Obtato.Kaikei.Shotoku.Library.ToolKit
 		/// <summary>
 		/// ユーザコントロールのコンテンツ以下にある該当のコントロールを抽出
 		/// </summary>
-		public static List<FR> GetShotokuInputControls(UserControl parent, bool isAllGrandchildren)
+		public static List<FR> GetShotokuInputControls(this UserControl parent, bool isAllGrandchildren)
 		{
 			return GetShotokuInputControls(parent.Content as Panel, isAllGrandchildren);
 		}
@@ -63,7 +63,7 @@ namespace Obtato.Kaikei.Shotoku.Library.ToolKit
 		/// 指定したコントロール以下にある該当のコントロールを抽出
 		/// </summary>
 		/// <param name="withRootPanel">rootになっているpanelをリストに含めるか</param>
-		public static List<FR> GetShotokuInputControls(Panel parent, bool isAllGrandchildren ,bool withRootPanel)
+		public static List<FR> GetShotokuInputControls(this Panel parent, bool isAllGrandchildren ,bool withRootPanel)
 		{
 			if (parent == null)
 				return new List<FR>();
@@ -88,7 +88,7 @@ namespace Obtato.Kaikei.Shotoku.Library.ToolKit
 		/// <summary>
 		/// 指定したコントロール以下にある該当のコントロールを抽出
 		/// </summary>
-		public static List<FR> GetShotokuInputControls(Panel parent, bool isAllGrandchildren)
+		public static List<FR> GetShotokuInputControls(this Panel parent, bool isAllGrandchildren)
 		{
 			return GetShotokuInputControls(parent, isAllGrandchildren, true);
 		}

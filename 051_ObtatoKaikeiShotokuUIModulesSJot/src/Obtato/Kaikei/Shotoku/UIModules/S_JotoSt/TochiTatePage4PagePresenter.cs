@@ -19,7 +19,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt
 	{
 
 		/// <summary>領域選択用のNaviレイヤー</summary>
-		NaviLayer NaviLayer { get; set; }
+		NaviLayer NaviLayer { get; }
 	}
 
 	/// <summary>

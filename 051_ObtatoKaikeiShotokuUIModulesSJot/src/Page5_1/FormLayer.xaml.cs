@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page5_1
+{
+    /// <summary>
+    /// FormLayer.xaml の相互作用ロジック
+    /// </summary>
+    public partial class FormLayer : UserControl
+    {
+        public FormLayer()
+        {
+            InitializeComponent();
+        }
+    }
+}

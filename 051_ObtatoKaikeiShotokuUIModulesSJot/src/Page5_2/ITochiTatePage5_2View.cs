@@ -1,0 +1,22 @@
+namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page5_2
+{
+    /// <summary>
+    /// Page 5(2) of the statement (first sheet only), as the module registers it and its
+    /// presenter drives it.
+    /// </summary>
+    public interface ITochiTatePage5_2View
+    {
+        NaviLayer NaviLayer { get; }
+
+        void Zoom(double value);
+
+        void SetBindData();
+    }
+
+    /// <summary>
+    /// Page 5(2)'s presenter, which the page view and its layers share.
+    /// </summary>
+    public interface ITochiTatePage5_2PagePresenter : IPagePresenterBase
+    {
+    }
+}
