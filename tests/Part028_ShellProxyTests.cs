@@ -27,6 +27,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Obtato.Kaikei.Plugin;
 
 public static class AccountingProgram
@@ -36,7 +37,11 @@ public static class AccountingProgram
     {
         string folder = AppDomain.CurrentDomain.BaseDirectory;
         AppDomain.CurrentDomain.SetData(""ModuleEnvironment"", new ModuleEnvironment(AppDomain.CurrentDomain));
-        using (var catalog = File.OpenText(Path.Combine(folder, ""ShotokuModule.xml"")))
+        // The catalog without the e-Tax output (009): its settings dialog is a WPF window, so under
+        // Mono the plug-in container cannot read that assembly's types.
+        var module = XDocument.Load(Path.Combine(folder, ""ShotokuModule.xml""));
+        module.Descendants(""Assembly"").Where(a => (string)a.Attribute(""name"") == ""Obtato.Kaikei.eTax"").Remove();
+        using (var catalog = new StringReader(module.ToString()))
         using (var loader = new ModulePluginLoader(catalog, 2024, folder))
         {
             var forms = loader.SelectFrameWindowPlugins(""/Module/Plugins/Assembly[Type/@name='Obtato.Kaikei.Shotoku.ShellProxy.\u6240\u5f97\u7a0e\u78ba\u5b9a\u7533\u544a\u66f8B']"");
@@ -70,7 +75,7 @@ public static class AccountingProgram
             var dir = AppDomain.CurrentDomain.BaseDirectory;
             using (var compiler = new CSharpCodeProvider())
             {
-                var options = new CompilerParameters(new[] { "System.dll", "System.Core.dll", "System.Xml.dll", "System.Windows.Forms.dll",
+                var options = new CompilerParameters(new[] { "System.dll", "System.Core.dll", "System.Xml.dll", "System.Xml.Linq.dll", "System.Windows.Forms.dll",
                     Path.Combine(dir, "Obtato.Kaikei.Plugin.dll"), Path.Combine(dir, "Obtato.Kaikei.Plugin.Contract.dll") }, exe) { GenerateExecutable = true };
                 var compiled = compiler.CompileAssemblyFromSource(options, Program);
                 Assert.Empty(compiled.Errors);

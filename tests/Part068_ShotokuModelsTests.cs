@@ -170,7 +170,7 @@ namespace Obtato.Tests
         // A proxy object of the models whose service calls go to the service class in this process:
         // a call of the contract runs on IntegralServiceImpl, a member of an adapter wrapper runs the
         // service operation of that name (a property X: GetX), and closing does nothing.
-        private static T Service<T>(string address)
+        internal static T Service<T>(string address)
         {
             return (T)new Channel(typeof(T), address).GetTransparentProxy();
         }

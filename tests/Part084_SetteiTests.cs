@@ -111,7 +111,7 @@ namespace Obtato.Tests
 
         // The filer's numbers as a current accounting program (23.1 or later) keeps them, in its
         // data; the model asks the parent process's version through WPF's application properties.
-        private sealed class MyNumbers : 個人番号_Model
+        internal sealed class MyNumbers : 個人番号_Model
         {
             public MyNumbers(I申告設定_Model settings) : base(settings)
             {

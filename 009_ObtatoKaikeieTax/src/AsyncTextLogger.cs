@@ -6,12 +6,9 @@ using Microsoft.Practices.Composite.Logging;
 using System.Threading;
 using System.Reflection;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Data.Generated;
 using Obtato.Kaikei.Shotoku.Contract;
-using Obtato.Kaikei.Shotoku.Contract.Data;
 using System.ServiceModel;
 using Obtato.Kaikei.Common;
-using Obtato.Kaikei.Shotoku.Infrastructure;
 #endregion
 
 namespace Obtato.Kaikei.eTax

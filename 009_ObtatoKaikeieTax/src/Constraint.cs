@@ -80,7 +80,7 @@ namespace Obtato.Kaikei.eTax
 				{
 					// IsValid is called only when at least one source value exists, so subclasses
 					// may use First, Min or Max without an empty check.
-					return (this.IsValid(value)) ? (ConstraintResult.OK) : (ConstraintResult.NG);
+					return (this.IsValid(value)) ? (ConstraintResult.Valid) : (ConstraintResult.Failed);
 				}
 				else
 				{

@@ -91,7 +91,7 @@ namespace Obtato.Kaikei.eTax
             using (所得税申告書_Model model = 所得税申告書_Model.Factory(con, omdic, sm, 帳票エラー情報, kojinMd))
             {
                 //Load時には更新は行わない
-                var data = model.LoadData(読み込み時見積必要判定: true);
+                var data = model.LoadData(isEtax: true);
                 var dataChanged = model.データ更新が発生したか;
                 model.ReloadCache();
 
@@ -121,9 +121,8 @@ namespace Obtato.Kaikei.eTax
                 this.ChohyoDataLoaded?.Invoke(this, new ChohyoDataLoadedEventArgs(data));
 
 
-                // saveData is true, so totalling here also saves the data, although LoadData above
-                // does not.
-                model.SumUpAll(ref data, saveData: true);
+                // Totalled for e-Tax output, as the forms were loaded.
+                model.SumUpAll(ref data, isEtax: true);
 
                 // Raised only after SumUpAll, so subscribers see the totalled figures.
                 this.SummedUp?.Invoke(this, new ChohyoDataLoadedEventArgs(data));

@@ -14,11 +14,8 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Obtato.Kaikei.Shotoku;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Logging;
 using Obtato.Kaikei.Plugin.Contract;
 using StaticRes = Obtato.Kaikei.eTax.Res;
-using Obtato.Kaikei.Common.Logging;
-using Obtato.Kaikei.Shotoku.Library.UI.Dialogs;
 using Obtato.Kaikei.Shotoku.Contract;
 using Obtato.Kaikei.Shotoku.ServiceProxy;
 using Obtato.Kaikei.Common;
@@ -26,7 +23,7 @@ using Obtato.Kaikei.eTax.Config;
 using MessageBox = System.Windows.Forms.MessageBox;
 using Microsoft.Practices.Composite;
 using Microsoft.Practices.Composite.Logging;
-using Obtato.Kaikei.Shotoku.Data.申告設定;
+using static Obtato.Kaikei.Shotoku.Data.申告設定;
 using Obtato.Kaikei.Common.UI.DummyWindow;
 using Obtato.Kaikei.Shotoku.Models;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
@@ -38,7 +35,7 @@ namespace Obtato.Kaikei.eTax
 	[Export(typeof(IEtaxOutput))]
 	[Export(typeof(IEtaxMemoryOutput))]
 	[ExportMetadata("Type", typeof(EtaxOutputPlugin))]
-	public class EtaxOutputPlugin : MarshalByRefObject, IEtaxOutput, IEtaxMemoryOutput
+	public class EtaxOutputPlugin : MarshalByRefObject, IEtaxOutput2, IEtaxMemoryOutput
 	{
 		#region static members
 
@@ -1349,11 +1346,11 @@ namespace Obtato.Kaikei.eTax
 				// The form selection is rebuilt from the business settings each time: blue or
 				// white return, and business type in priority order general, farming, real estate.
 				dat.AsV20().帳票選択.申告区分 = (k.JigyoshoAdp.ShinkokuKind == Obtato.Kaikei.Shotoku.Data.ShinkokuKind.青色
-					? Kaikei.Shotoku.申告区分.青色
-					: Kaikei.Shotoku.申告区分.白色);
-				if (k.JigyoshoAdp.IsIppan) dat.AsV20().帳票選択.事業種別 = Kaikei.Shotoku.事業種別.一般;
-				else if (k.JigyoshoAdp.IsNogyo) dat.AsV20().帳票選択.事業種別 = Kaikei.Shotoku.事業種別.農業;
-				else if (k.JigyoshoAdp.IsFudosan) dat.AsV20().帳票選択.事業種別 = Kaikei.Shotoku.事業種別.不動産;
+					? Kaikei.Shotoku.Data.申告区分.青色
+					: Kaikei.Shotoku.Data.申告区分.白色);
+				if (k.JigyoshoAdp.IsIppan) dat.AsV20().帳票選択.事業種別 = Kaikei.Shotoku.Data.事業種別.一般;
+				else if (k.JigyoshoAdp.IsNogyo) dat.AsV20().帳票選択.事業種別 = Kaikei.Shotoku.Data.事業種別.農業;
+				else if (k.JigyoshoAdp.IsFudosan) dat.AsV20().帳票選択.事業種別 = Kaikei.Shotoku.Data.事業種別.不動産;
 				if (k.JigyoshoAdp.IsFudosanKengyo)
 					dat.AsV20().帳票選択.不動産兼業か = true;
 				return dat.AsV20();
@@ -1416,7 +1413,7 @@ namespace Obtato.Kaikei.eTax
 				soshinDoc_03_Daiyonhyo.書類種別 = Obtato.Kaikei.Shotoku.Data.送信票書類種別.送付不要;
 			}
 
-			if (data.帳票選択.申告区分 == Kaikei.Shotoku.申告区分.青色 && data.帳票選択.事業種別 == Kaikei.Shotoku.事業種別.一般)
+			if (data.帳票選択.申告区分 == Kaikei.Shotoku.Data.申告区分.青色 && data.帳票選択.事業種別 == Kaikei.Shotoku.Data.事業種別.一般)
 			{
 				soshinDoc_04_AoiroKessanIppan.書類種別 = Obtato.Kaikei.Shotoku.Data.送信票書類種別.申告書等;
 				soshinDoc_04_AoiroKessanIppan.Typed提出区分 = Obtato.Kaikei.Shotoku.Data.SoshinhyoTeishutsuKBN.電子送信;
@@ -1427,7 +1424,7 @@ namespace Obtato.Kaikei.eTax
 				soshinDoc_04_AoiroKessanIppan.書類種別 = Obtato.Kaikei.Shotoku.Data.送信票書類種別.送付不要;
 			}
 
-			if (data.帳票選択.申告区分 == Kaikei.Shotoku.申告区分.青色 && data.帳票選択.事業種別 == Kaikei.Shotoku.事業種別.農業)
+			if (data.帳票選択.申告区分 == Kaikei.Shotoku.Data.申告区分.青色 && data.帳票選択.事業種別 == Kaikei.Shotoku.Data.事業種別.農業)
 			{
 				soshinDoc_05_AoiroKessanNogyo.書類種別 = Obtato.Kaikei.Shotoku.Data.送信票書類種別.申告書等;
 				soshinDoc_05_AoiroKessanNogyo.Typed提出区分 = Obtato.Kaikei.Shotoku.Data.SoshinhyoTeishutsuKBN.電子送信;
@@ -1438,8 +1435,8 @@ namespace Obtato.Kaikei.eTax
 				soshinDoc_05_AoiroKessanNogyo.書類種別 = Obtato.Kaikei.Shotoku.Data.送信票書類種別.送付不要;
 			}
 
-			if (data.帳票選択.申告区分 == Kaikei.Shotoku.申告区分.青色 &&
-				(data.帳票選択.事業種別 == Kaikei.Shotoku.事業種別.不動産 || data.帳票選択.不動産兼業か))
+			if (data.帳票選択.申告区分 == Kaikei.Shotoku.Data.申告区分.青色 &&
+				(data.帳票選択.事業種別 == Kaikei.Shotoku.Data.事業種別.不動産 || data.帳票選択.不動産兼業か))
 			{
 				soshinDoc_06_AoiroKessanFudosan.書類種別 = Obtato.Kaikei.Shotoku.Data.送信票書類種別.申告書等;
 				soshinDoc_06_AoiroKessanFudosan.Typed提出区分 = Obtato.Kaikei.Shotoku.Data.SoshinhyoTeishutsuKBN.電子送信;
@@ -1450,7 +1447,7 @@ namespace Obtato.Kaikei.eTax
 				soshinDoc_06_AoiroKessanFudosan.書類種別 = Obtato.Kaikei.Shotoku.Data.送信票書類種別.送付不要;
 			}
 
-			if (data.帳票選択.申告区分 == Kaikei.Shotoku.申告区分.白色 && data.帳票選択.事業種別 == Kaikei.Shotoku.事業種別.一般)
+			if (data.帳票選択.申告区分 == Kaikei.Shotoku.Data.申告区分.白色 && data.帳票選択.事業種別 == Kaikei.Shotoku.Data.事業種別.一般)
 			{
 				soshinDoc_07_ShushiUchiwakeIppan.書類種別 = Obtato.Kaikei.Shotoku.Data.送信票書類種別.申告書等;
 				soshinDoc_07_ShushiUchiwakeIppan.Typed提出区分 = Obtato.Kaikei.Shotoku.Data.SoshinhyoTeishutsuKBN.電子送信;
@@ -1461,8 +1458,8 @@ namespace Obtato.Kaikei.eTax
 				soshinDoc_07_ShushiUchiwakeIppan.書類種別 = Obtato.Kaikei.Shotoku.Data.送信票書類種別.送付不要;
 			}
 
-			if (data.帳票選択.申告区分 == Kaikei.Shotoku.申告区分.白色 &&
-				(data.帳票選択.事業種別 == Kaikei.Shotoku.事業種別.不動産 || data.帳票選択.不動産兼業か))
+			if (data.帳票選択.申告区分 == Kaikei.Shotoku.Data.申告区分.白色 &&
+				(data.帳票選択.事業種別 == Kaikei.Shotoku.Data.事業種別.不動産 || data.帳票選択.不動産兼業か))
 			{
 				soshinDoc_08_ShushiUchiwakeFudosan.書類種別 = Obtato.Kaikei.Shotoku.Data.送信票書類種別.申告書等;
 				soshinDoc_08_ShushiUchiwakeFudosan.Typed提出区分 = Obtato.Kaikei.Shotoku.Data.SoshinhyoTeishutsuKBN.電子送信;
@@ -2007,6 +2004,9 @@ namespace Obtato.Kaikei.eTax
 		}
 	}
 
+#if XTX_FILE_OUTPUT_EXCEPTION_OTHER_VERSION
+	// Another version of the class that EtaxException.cs builds: it lacks the members the
+	// abstract base requires and the resource text it names, so it stays out of the build.
 	[Serializable]
 	public class XtxFileOutputException : EtaxOutputException
 	{
@@ -2051,6 +2051,7 @@ namespace Obtato.Kaikei.eTax
 			return message;
 		}
 	}
+#endif
 	[Serializable]
 	public class ManifestResourceNotFoundException : Exception
 	{

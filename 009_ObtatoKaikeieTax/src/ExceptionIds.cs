@@ -49,5 +49,19 @@ namespace Obtato.Kaikei.eTax
 		XmlConvert_Overflow,
 		/// <summary>負の値を許可しない。</summary> 
 		XmlDisallowNegativeValues,
+		/// <summary>An attribute the schema does not declare.</summary>
+		XmlSchema_UndeclaredAttribute,
+		/// <summary>A required attribute is missing.</summary>
+		XmlSchema_RequiredAttributeMissing,
+		/// <summary>A required element is missing.</summary>
+		XmlSchema_RequiredElementMissing,
+		/// <summary>An attribute that may not be left out.</summary>
+		XmlSchema_NotOptionalAttribute,
+		/// <summary>An element inside simple content.</summary>
+		XmlSchema_InvalidElementInSimpleContent,
+		/// <summary>An element the content does not allow.</summary>
+		XmlSchema_InvalidElementInContent,
+		/// <summary>An element outside the content model.</summary>
+		XmlSchema_UnexpectedElementInContentModel,
 	}
 }

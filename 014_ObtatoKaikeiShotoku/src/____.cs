@@ -81,7 +81,9 @@ namespace Obtato.Kaikei.Shotoku
             Error = 0,
             Warn,
             Info,
-            None
+            None,
+            // The name the e-Tax plug-in (part 009) uses for the lowest level.
+            OtherInfo = None
         }
         public Level 種別 { get; set; }
         public string 内容 { get; set; }
