@@ -55,7 +55,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Ippan.View.Page3
       // Lightspot setup is deferred through this delegate and run once later; InitializeLightspots
       // replaces it with a no-op on first call.
       this._initializeLightspots = InitializeLightspots;
-      ea.GetEvent<ShowInfoEvent>().Publish( ShowInfoState.AboutForm );
+      ea.GetEvent<ShowInfoEvent>().Publish( ShowInfoState.Open );
 
       var ma = new MaskingAgent();
       // Only input controls registered with the masking agent stay usable while the lightbox is

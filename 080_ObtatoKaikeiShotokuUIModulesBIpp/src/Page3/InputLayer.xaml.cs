@@ -250,12 +250,12 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Ippan.View.Page3
             // 順に回して登録
             shosaiMsg.Children.Clear();
 
-            // Only the two sales-breakdown title notices, for when target persons exist and when
-            // they do not, are shown on this page. Every other message is skipped.
+            // Only the two notices with detail text, the breakdown mismatch (B202) and the
+            // depreciation mismatch (B203), are shown on this page. Every other message is skipped.
             foreach (var item in messages)
             {
-                if (item.Key == お知らせメッセージID.正規_対象者がいる場合の売上明細内訳の題１
-                    || item.Key == お知らせメッセージID.正規_対象者がいない場合の売上明細内訳の題１)
+                if (item.Key == お知らせメッセージID.B202
+                    || item.Key == お知らせメッセージID.B203)
                 {
                     var targetComment = new Obtato.Kaikei.Shotoku.Library.UserCtrls.OshiraseItem(_presenter.GetEvent<WriteOperationLogEvent>());
 

@@ -21,7 +21,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Ippan.View.Page4
     /// Set only by BindData; every dialog handler dereferences it, so BindData must run before the
     /// user can click or press keys in the layer.
     /// </summary>
-    Obtato.Kaikei.Shotoku.Presentation.B_Ippan.Page4.B_IppanPage4Presenter _presenter;
+    B_IppanPage4Presenter _presenter;
 
     #endregion
 
@@ -68,7 +68,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Ippan.View.Page4
     /// データとのバインド。
     /// </summary>
     /// <param name="presenter">プレゼンター。</param>
-    public void BindData( Obtato.Kaikei.Shotoku.Presentation.B_Ippan.Page4.B_IppanPage4Presenter presenter )
+    public void BindData( B_IppanPage4Presenter presenter )
     {
       this._presenter = presenter;
       // The layer binds to the presenter's BindData object, not to the presenter itself.

@@ -23,7 +23,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Ippan.View.Page4
     /// データとのバインド。
     /// </summary>
     /// <param name="presenter">プレゼンター。</param>
-    public void BindData( Obtato.Kaikei.Shotoku.Presentation.B_Ippan.Page4.B_IppanPage4Presenter presenter )
+    public void BindData( B_IppanPage4Presenter presenter )
     {
       // Unlike InputLayer, the presenter is not kept; this layer only needs the binding data.
       this.DataContext = presenter.BindData;

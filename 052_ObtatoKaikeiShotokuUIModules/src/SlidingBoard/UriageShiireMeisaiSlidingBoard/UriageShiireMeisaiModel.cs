@@ -335,7 +335,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.SlidingBoard.UriageShiireMeisaiSliding
                 {
                     // SubId is 1 for a number that passes IsTorokuNumber and 2 for any other,
                     // matching the registry queried below.
-                    WriteOperationLogEventArg arg = new WriteOperationLogEventArg() { Type = OperationLogType.OperationTargetWebAPISubTarget, Id = this._detail.Parent.OperationTargetId, SubId = this._detail.登録番号または法人番号 != null && TorokuHojinNumberCheckTool.IsTorokuNumber(this._detail.登録番号または法人番号) ? SUBTARGET_TOROKU : SUBTARGET_HOJIN };
+                    WriteOperationLogEventArg arg = new WriteOperationLogEventArg() { Type = OperationLogType.WebApi, Id = this._detail.Parent.OperationTargetId, SubId = this._detail.登録番号または法人番号 != null && TorokuHojinNumberCheckTool.IsTorokuNumber(this._detail.登録番号または法人番号) ? SUBTARGET_TOROKU : SUBTARGET_HOJIN };
                     this._detail.Parent.WriteOperationLogEvent.Publish(arg);
                 }
 
@@ -352,7 +352,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.SlidingBoard.UriageShiireMeisaiSliding
                     // 適格請求書発行事業者公表システムへのデータ照会
                     var webApi = new InvoiceBangoWebApi.InvoiceBangoWebApi();
                     InvoiceJigyoshaJoho result = webApi.RequestJigyoshaJoho(this._detail.登録番号または法人番号);
-                    if (result.ErrorCode == InvoiceBangoWebApi.InvoiceBangoWebApiErrorCode.ERRORCODE_NONE)
+                    if (result.ErrorCode == InvoiceBangoWebApi.InvoiceBangoWebApiErrorCode.NoError)
                     {
                         hit = true;
                         支払先名 = result.Meisho;
@@ -368,8 +368,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.SlidingBoard.UriageShiireMeisaiSliding
                             result.ContainedNonSJISCharacter ? this._presenter.GetResourceWEBAPI_SJISCONV() : "");           // Shift-JISで表せない文字を含む場合は注記を追加
 
                     }
-                    else if (result.ErrorCode == InvoiceBangoWebApi.InvoiceBangoWebApiErrorCode.ERRORCODE_NOTEXIST
-                        || result.ErrorCode == InvoiceBangoWebApi.InvoiceBangoWebApiErrorCode.ERRORCODE_ETC)
+                    else if (result.ErrorCode == InvoiceBangoWebApi.InvoiceBangoWebApiErrorCode.E2000
+                        || result.ErrorCode == InvoiceBangoWebApi.InvoiceBangoWebApiErrorCode.E2999)
                     {
                         // "Not found" and the general error both use MSG003, which names the kind
                         // of information. Every other error code uses MSG002 with only the number
@@ -393,7 +393,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.SlidingBoard.UriageShiireMeisaiSliding
                     // 法人番号公表システムへのデータ照会
                     var webApi = new HojinBangoWebApi.HojinBangoWebApi();
                     HojinJoho result = webApi.RequestHojinJoho(this._detail.登録番号または法人番号);
-                    if (result.ErrorCode == HojinBangoWebApi.HojinBangoWebApiErrorCode.ERRORCODE_NONE)
+                    if (result.ErrorCode == HojinBangoWebApi.HojinBangoWebApiErrorCode.NoError)
                     {
                         hit = true;
                         支払先名 = result.Meisho;
@@ -406,8 +406,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.SlidingBoard.UriageShiireMeisaiSliding
                             result.ContainedNonSJISCharacter ? this._presenter.GetResourceWEBAPI_SJISCONV() : "");           // Shift-JISで表せない文字を含む場合は注記を追加
 
                     }
-                    else if (result.ErrorCode == HojinBangoWebApi.HojinBangoWebApiErrorCode.ERRORCODE_NOTEXIST
-                        || result.ErrorCode == HojinBangoWebApi.HojinBangoWebApiErrorCode.ERRORCODE_ETC)
+                    else if (result.ErrorCode == HojinBangoWebApi.HojinBangoWebApiErrorCode.E4000
+                        || result.ErrorCode == HojinBangoWebApi.HojinBangoWebApiErrorCode.E4999)
                     {
                         msg = string.Format(
                             this._presenter.GetResourceWEBAPI_MSG003(),

@@ -392,19 +392,19 @@ namespace Obtato.Kaikei.Shotoku.UIModules.SlidingBoard.UriageShiireMeisaiSliding
         {
             // This fallback is only reachable for a value outside the four cases, since every enum
             // member is mapped below.
-            var helpTopicId = HelpTopicID.蛍雪ビジネスヘルプ0186;
+            var helpTopicId = HelpTopicID.NONE;
             switch (_meisaiType)
             {
                 case 明細種別.青色申告決算書_売上:
                 case 明細種別.収支内訳書_売上:
                     {
-                        helpTopicId = HelpTopicID.蛍雪ビジネスヘルプ0184;
+                        helpTopicId = HelpTopicID.収支報告書決算書_売上明細;
                         break;
                     }
                 case 明細種別.青色申告決算書_仕入:
                 case 明細種別.収支内訳書_仕入:
                     {
-                        helpTopicId = HelpTopicID.蛍雪ビジネスヘルプ19036;
+                        helpTopicId = HelpTopicID.収支報告書決算書_仕入明細;
                         break;
                     }
             }

@@ -214,8 +214,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Ippan.View.Page2
 
         /// <summary>
         /// The presenter is taken and the close event subscribed only on the first call; later
-        /// calls rebuild the notice list only. Only the two compensation-related messages are
-        /// shown.
+        /// calls rebuild the notice list only. Only the two notices with detail text, the breakdown
+        /// mismatch (B202) and the depreciation mismatch (B203), are shown.
         /// </summary>
         public void MakeShosaiOshirase(Dictionary<お知らせメッセージID, お知らせ項目> messages, W_IppanPage2Presenter presenter)
         {
@@ -233,7 +233,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Ippan.View.Page2
 
             foreach (var message in messages)
             {
-                if (message.Key == お知らせメッセージID.営業等の所得調査対象補償金 || message.Key == お知らせメッセージID.営業等の所得対象補償金)
+                if (message.Key == お知らせメッセージID.B202 || message.Key == お知らせメッセージID.B203)
                 {
                     var item = new Library.UserCtrls.OshiraseItem(_presenter.GetEvent<WriteOperationLogEvent>());
                     item.NotifyMessage = message.Value.詳細メッセージ;

@@ -84,7 +84,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Ippan.View.Page2
             this.inputView.Page = this;
 
             //お知らせ項目を作成依頼
-            ea.GetEvent<ShowInfoEvent>().Publish(ShowInfoState.Hit);
+            ea.GetEvent<ShowInfoEvent>().Publish(ShowInfoState.Open);
 
             //入力レイヤー要素をライトボックスに登録
             var um = Utility.GetShotokuInputControls(this.inputView, true, false);

@@ -1,0 +1,7 @@
+namespace Obtato.Kaikei.Shotoku.Interface
+{
+    /// <summary>青色申告決算書（農業所得用）の印刷対象インタフェース</summary>
+    public interface IB_NougyoPrintTarget : IKaikeiPrintTarget
+    {
+    }
+}
