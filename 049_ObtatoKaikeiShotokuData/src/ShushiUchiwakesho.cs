@@ -467,5 +467,15 @@ namespace Obtato.Kaikei.Shotoku.Data
     [System.Runtime.Serialization.DataContract(Name = "収支内訳書_不動産所得用_V4_0")]
     public class 収支内訳書_不動産所得用_V4_0 : 収支内訳書_不動産所得用, System.ComponentModel.INotifyPropertyChanged
     {
+        private bool isFudosanKengyoField;
+
+        /// <summary>不動産兼業か（画面の入力規制に使う）</summary>
+        [System.Xml.Serialization.XmlElement(Order = 0)]
+        [System.Runtime.Serialization.DataMember]
+        public bool IsFudosanKengyo
+        {
+            get { return this.isFudosanKengyoField; }
+            set { if (this.isFudosanKengyoField != value) { this.isFudosanKengyoField = value; this.OnPropertyChanged("IsFudosanKengyo"); } }
+        }
     }
 }

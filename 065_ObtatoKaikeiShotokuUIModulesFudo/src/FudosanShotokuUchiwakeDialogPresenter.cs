@@ -125,7 +125,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku
 
         public void ShowHelp()
         {
-            HelpTopicID helpCode = HelpTopicID.Help_ID_200006;
+            HelpTopicID helpCode = HelpTopicID.不動産所得内訳登録編集;
 
             // ヘルプ表示
             HelpManager.Instance.ShowHelp(helpCode);

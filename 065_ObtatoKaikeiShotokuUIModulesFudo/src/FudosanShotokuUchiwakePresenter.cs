@@ -280,7 +280,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku
                     writeOperationLogEventArg = new Obtato.Kaikei.Shotoku.Library.Infrastructure.Events.
                         WriteOperationLogEventArg();
                 writeOperationLogEventArg.Type =
-                    Obtato.Kaikei.Shotoku.Library.Infrastructure.Events.OperationLogType.INITSCREEN;
+                    Obtato.Kaikei.Shotoku.Library.Infrastructure.Events.OperationLogType.Help;
                 writeOperationLogEventArg.Id = opeLogId; // その他ヘルプ
                 _writeOperationLogEvent.Publish(writeOperationLogEventArg);
             }

@@ -19,6 +19,9 @@ using Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku.DragDropUtils;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku
 {
+    // The grid helpers of Infragistics, not the business layer's Obtato.Kaikei.Shotoku.Utilities namespace.
+    using Utilities = Infragistics.Windows.Utilities;
+
     /// <summary>
     /// Interaction logic for FudosanShotokuUchiwakeView.xaml
     /// </summary>

@@ -158,7 +158,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku.View
                 {
                     // The id depends on both 申告区分 and the exact 書式 string; any other combination
                     // gives 0.
-                    if (申告区分 == Obtato.Kaikei.Shotoku.申告区分.確定) {
+                    if (申告区分 == Obtato.Kaikei.Shotoku.申告区分.青) {
                         switch (書式) {
                             case "A4/横/カラー":
                                 return 801020102;
@@ -169,7 +169,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku.View
                             case "A4/横/OCR用(表題の年分印刷あり)":
                                 return 801020105;
                         }
-                    } else if (申告区分 == Obtato.Kaikei.Shotoku.申告区分.修正) {
+                    } else if (申告区分 == Obtato.Kaikei.Shotoku.申告区分.収支内訳書不動産) {
                         switch (書式) {
                             case "A4/横/カラー":
                                 return 801040102;

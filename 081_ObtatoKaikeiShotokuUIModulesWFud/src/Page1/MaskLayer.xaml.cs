@@ -19,7 +19,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Fudosan.View.Page1 {
         /// Bind Data
         /// </summary>
         /// <param name="presenter">Model与Binder</param>
-        public void BindData(Obtato.Kaikei.Shotoku.UIModules.W_Fudosan.W_FudosanPage1Presenter presenter) {
+        public void BindData(W_FudosanPage1Presenter presenter) {
             // Sets the presenter's BindData as DataContext, so the mask rectangles resolve their
             // bindings against it; calling again replaces the context. A null presenter throws
             // here.

@@ -52,7 +52,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Fudosan.View.Page2
             this.inputView.Page = this;
 
             // 表紙へ戻す
-            ea.GetEvent<ShowInfoEvent>().Publish(ShowInfoState.InitialEntry);
+            ea.GetEvent<ShowInfoEvent>().Publish(ShowInfoState.Open);
 
             // ライトスポット用の事前準備
             var spotTarget = new MaskingAgent();

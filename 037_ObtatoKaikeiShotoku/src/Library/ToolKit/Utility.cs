@@ -92,5 +92,21 @@ namespace Obtato.Kaikei.Shotoku.Library.ToolKit
 		{
 			return GetShotokuInputControls(parent, isAllGrandchildren, true);
 		}
+
+		/// <summary>
+		/// 指定したパネル以下（孫要素を含む）にある該当のコントロールを抽出
+		/// </summary>
+		public static List<FR> GetShotokuInputControls(this Panel parent)
+		{
+			return GetShotokuInputControls(parent, true);
+		}
+
+		/// <summary>
+		/// 入力欄のチェックボックスそのもの（子要素を持たない入力コントロール）
+		/// </summary>
+		public static List<FR> GetShotokuInputControls(this UserCtrls.EditableCheckBox checkBox, bool isAllGrandchildren)
+		{
+			return new List<FR> { checkBox };
+		}
 	}
 }

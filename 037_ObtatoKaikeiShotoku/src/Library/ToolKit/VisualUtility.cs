@@ -122,7 +122,15 @@ namespace Obtato.Kaikei.Shotoku.Library.ToolKit
 			}
 		}
 
-		public static void RemoveChildsBindings<T>(System.Windows.DependencyObject root)
+		/// <summary>
+		/// The same for every element under root, called as VisualUtility.RemoveChildsBindings(root).
+		/// </summary>
+		public static void RemoveChildsBindings(this System.Windows.DependencyObject root)
+		{
+			RemoveChildsBindings<DependencyObject>(root);
+		}
+
+		public static void RemoveChildsBindings<T>(this System.Windows.DependencyObject root)
 			where T : DependencyObject
 		{
 			// The list is materialized first so that clearing bindings and DataContext cannot

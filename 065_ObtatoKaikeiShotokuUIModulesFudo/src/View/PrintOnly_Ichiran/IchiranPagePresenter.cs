@@ -152,11 +152,11 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku.View.PrintOnly_Ichiran
         {
             get
             {
-                if (申告区分 == Obtato.Kaikei.Shotoku.申告区分.確定申告)
+                if (申告区分 == Obtato.Kaikei.Shotoku.申告区分.青)
                 {
                     return 801020102;
                 }
-                else if (申告区分 == Obtato.Kaikei.Shotoku.申告区分.更正の請求)
+                else if (申告区分 == Obtato.Kaikei.Shotoku.申告区分.収支内訳書不動産)
                 {
                     return 801040102;
                 }

@@ -223,8 +223,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku.View.PrintOnly_Ichiran
                     // to any sum. The 礼権更 label is set only when an amount exists.
                     if (record.yachinAmount.HasValue)
                     {
-                        _sumYachin += record.yachinAmount.Value;
-                        sumYachin += record.yachinAmount.Value;
+                        _sumYachin += (decimal)record.yachinAmount.Value;
+                        sumYachin += (decimal)record.yachinAmount.Value;
                         // AmountFormat gives 1234567 as "1,234,567" and 0 as "0".
                         entity.礼権更金額 = record.yachinAmount.Value.ToString(AmountFormat);
                         entity.礼権更 = converter.Convert(record.yachinKBN, null, null, null) as string;
@@ -235,29 +235,29 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku.View.PrintOnly_Ichiran
                     }
                     if (record.monthAmount.HasValue)
                     {
-                        sumGetsugaku += record.monthAmount.Value;
-                        _sumGetsugaku += record.monthAmount.Value;
+                        sumGetsugaku += (decimal)record.monthAmount.Value;
+                        _sumGetsugaku += (decimal)record.monthAmount.Value;
                         entity.賃貸料月額 = record.monthAmount.Value.ToString(AmountFormat);
 
                     }
                     if (record.yearAmount.HasValue)
                     {
-                        sumNengaku += record.yearAmount.Value;
-                        _sumNengaku += record.yearAmount.Value;
+                        sumNengaku += (decimal)record.yearAmount.Value;
+                        _sumNengaku += (decimal)record.yearAmount.Value;
                         entity.賃貸料年額 = record.yearAmount.Value.ToString(AmountFormat);
 
                     }
                     if (record.kakikaeAmount.HasValue)
                     {
-                        sumKakikae += record.kakikaeAmount.Value;
-                        _sumKakikae += record.kakikaeAmount.Value;
+                        sumKakikae += (decimal)record.kakikaeAmount.Value;
+                        _sumKakikae += (decimal)record.kakikaeAmount.Value;
                         entity.名義書換料 = record.kakikaeAmount.Value.ToString(AmountFormat);
 
                     }
                     if (record.hoshoAmount.HasValue)
                     {
-                        sumHosho += record.hoshoAmount.Value;
-                        _sumHosho += record.hoshoAmount.Value;
+                        sumHosho += (decimal)record.hoshoAmount.Value;
+                        _sumHosho += (decimal)record.hoshoAmount.Value;
                         entity.保証金他 = record.hoshoAmount.Value.ToString(AmountFormat);
 
                     }
