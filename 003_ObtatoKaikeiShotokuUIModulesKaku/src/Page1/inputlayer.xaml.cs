@@ -225,11 +225,11 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page1
         /// <returns>使用する場合はtrue</returns>
         private bool IsUsePage4()
         {
-            // Page 4 is used only for the 確定 kind; this cast assumes the data context is the V2_0
-            // form.
+            // Page 4 (the loss return) is used only for the 損失 kind; this cast assumes the data
+            // context is the V2_0 form.
             switch (((申告書BPage1_V2_0)((申告書B_V2_0)DataContext).Page1).種類)
             {
-                case 申告書BPage1_V2_0種類.確定:
+                case 申告書BPage1_V2_0種類.損失:
                     return true;
                 default:
                     return false;
@@ -304,12 +304,12 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page1
         private void Canvas_MouseLeftButtonDown_OpenHonninGaitouJikouDialog(object sender, MouseButtonEventArgs e)
         {
             FrameworkElement elem = e.Source as FrameworkElement;
-            HonninGaitouJikouBlockType openBlock = HonninGaitouJikouBlockType.BlockKifujinOya;
+            HonninGaitouJikouBlockType openBlock = HonninGaitouJikouBlockType.None;
             // A tag of 配偶者や親族に関する事項 opens the spouse and relatives block; every other source opens
             // the 寡婦ひとり親 block.
             if (elem != null && elem.Tag != null && (string)elem.Tag == "配偶者や親族に関する事項")
             {
-                openBlock = HonninGaitouJikouBlockType.BlockHaigushaYasokuKankei;
+                openBlock = HonninGaitouJikouBlockType.HaigushaFuyoushinzoku;
             }
 
             Grid view = (this.Page as KakuteiBPage1).Paper;
@@ -384,7 +384,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page1
         /// <param name="e">マウスボタンクリックイベント情報</param>
         private void Canvas_MouseLeftButtonDown_OpenHonnenKurikoshiSonshitsuDialog(object sender, MouseButtonEventArgs e)
         {
-            _presenter.ShowHonnenKurikoshiSonshitsuSlidingBoard((this.Page as KakuteiBPage1).Paper, e.Source as FrameworkElement, this, HonnenKurikoshiSonshitsuBlockType.Blockj純損失);
+            _presenter.ShowHonnenKurikoshiSonshitsuSlidingBoard((this.Page as KakuteiBPage1).Paper, e.Source as FrameworkElement, this, HonnenKurikoshiSonshitsuBlockType.第一表);
         }
 
         #endregion 
@@ -762,10 +762,10 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page1
         private void Canvas_PreviewKeyDown_OpenHonninGaitouJikouDialog(object sender, KeyEventArgs e)
         {
             FrameworkElement elem = e.Source as FrameworkElement;
-            HonninGaitouJikouBlockType openBlock = HonninGaitouJikouBlockType.BlockKifujinOya;
+            HonninGaitouJikouBlockType openBlock = HonninGaitouJikouBlockType.None;
             if (elem != null && elem.Tag != null && (string)elem.Tag == "配偶者や親族に関する事項")
             {
-                openBlock = HonninGaitouJikouBlockType.BlockHaigushaYasokuKankei;
+                openBlock = HonninGaitouJikouBlockType.HaigushaFuyoushinzoku;
             }
 
             // 本人が該当する事項ボタンにフォーカスがありスペースキーを押下された場合
@@ -957,7 +957,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page1
             // 本年分で差し引く繰越損失額ボタンにフォーカスがありスペースキーを押下された場合
             if (Obtato.CommonApp.WPF.Control.Misc.ImeHelper.IsSpaceKey(e))
             {
-                _presenter.ShowHonnenKurikoshiSonshitsuSlidingBoard((this.Page as KakuteiBPage1).Paper, e.Source as FrameworkElement, this, HonnenKurikoshiSonshitsuBlockType.Blockj純損失);
+                _presenter.ShowHonnenKurikoshiSonshitsuSlidingBoard((this.Page as KakuteiBPage1).Paper, e.Source as FrameworkElement, this, HonnenKurikoshiSonshitsuBlockType.第一表);
                 e.Handled = true;
             }
 
@@ -1079,7 +1079,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page1
                         newType = 申告書BPage1納税地種別.事務所;
                         break;
                     case "居所など":
-                        newType = 申告書BPage1納税地種別.居所等;
+                        newType = 申告書BPage1納税地種別.居所など;
                         break;
                     default:
                         newType = 申告書BPage1納税地種別.事業所;
@@ -1109,7 +1109,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page1
         private void ToggleCircle_Nouzeichi_AddressSave(ref 申告書B data, 申告書BPage1納税地種別? oldType, 申告書BPage1納税地種別? newType)
         {
             //収支内訳書科目使用選択***********************************************
-            if(data.科目体系 == 申告書B科目体系.使用しない)
+            if(data.科目体系 == null)
             {
                 return;
             }
@@ -1137,7 +1137,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page1
         private void ToggleCircle_Nouzeichi_AddressLoad(ref 申告書B data, 申告書BPage1納税地種別? oldType, 申告書BPage1納税地種別? newType)
         {
             //収支内訳書科目使用選択***********************************************
-            if (data.科目体系 == 申告書B科目体系.使用しない)
+            if (data.科目体系 == null)
             {
                 return;
             }

@@ -550,7 +550,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page2
                 // it a fixed position.
                 if (Equals((string)sourceElement.Tag, "配偶者や親族に関する事項"))
                 {
-                    openBlock = HonninGaitouJikouBlockType.JokyoReisyo;
+                    openBlock = HonninGaitouJikouBlockType.HaigushaFuyoushinzoku;
                     subElement = this.配偶者や親族に関する事項スラボ;
                 }
                 else if (Equals((string)sourceElement.Tag, "別居控除対象者等"))
@@ -558,7 +558,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page2
                     // The separately-living dependants area opens the same block but keeps the
                     // clicked element as the anchor. Its canvas holds several input controls, so
                     // the board opens beside the one clicked.
-                    openBlock = HonninGaitouJikouBlockType.JokyoReisyo;
+                    openBlock = HonninGaitouJikouBlockType.HaigushaFuyoushinzoku;
                     // subElementには設定しない
                 }
             }
@@ -596,7 +596,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page2
                 if (Equals((string)sourceElement.Tag, "配偶者や親族に関する事項") ||
                     Equals((string)sourceElement.Tag, "別居控除対象者等"))
                 {
-                    openBlock = HonninGaitouJikouBlockType.JokyoReisyo;
+                    openBlock = HonninGaitouJikouBlockType.HaigushaFuyoushinzoku;
                 }
             }
 
@@ -854,24 +854,24 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page2
             // it, so the two marks behave like radio buttons that can also be deselected.
             if (controlName == "開始")
             {
-                if (page2.前年中の開廃業.区分 == Obtato.Kaikei.Shotoku.Data.申告書BPage2前年中の開廃業区分.開業)
+                if (page2.前年中の開廃業.区分 == Obtato.Kaikei.Shotoku.Data.申告書BPage2前年中の開廃業区分.開始)
                 {
                     page2.前年中の開廃業.区分 = null;
                 }
                 else
                 {
-                    page2.前年中の開廃業.区分 = Obtato.Kaikei.Shotoku.Data.申告書BPage2前年中の開廃業区分.開業;
+                    page2.前年中の開廃業.区分 = Obtato.Kaikei.Shotoku.Data.申告書BPage2前年中の開廃業区分.開始;
                 }
             }
             else if (controlName == "廃止")
             {
-                if (page2.前年中の開廃業.区分 == Obtato.Kaikei.Shotoku.Data.申告書BPage2前年中の開廃業区分.廃業)
+                if (page2.前年中の開廃業.区分 == Obtato.Kaikei.Shotoku.Data.申告書BPage2前年中の開廃業区分.廃止)
                 {
                     page2.前年中の開廃業.区分 = null;
                 }
                 else
                 {
-                    page2.前年中の開廃業.区分 = Obtato.Kaikei.Shotoku.Data.申告書BPage2前年中の開廃業区分.廃業;
+                    page2.前年中の開廃業.区分 = Obtato.Kaikei.Shotoku.Data.申告書BPage2前年中の開廃業区分.廃止;
                 }
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Library.Infrastructure.Events;

@@ -167,7 +167,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page3
 
             // The defaults are row index 0 and _1___所法. Each case overrides them as needed.
             int selector = 0;
-            申告書BShinkoku3特例適用条文特例適用条文_所措法区分 circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分._1___所法;
+            申告書BShinkoku3特例適用条文特例適用条文_所措法区分 circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.所法;
 
             // The trailing digit of the control name picks the row (1 to 3 gives index 0 to 2),
             // and the middle part picks the law kind. Names that match no case leave the data
@@ -177,12 +177,12 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page3
                 case "特例適用条文_法_所措法_所法1": selector = 0; break;
                 case "特例適用条文_法_所措法_所法2": selector = 1; break;
                 case "特例適用条文_法_所措法_所法3": selector = 2; break;
-                case "特例適用条文_法_所措法_措法1": selector = 0; circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分._2___措法; break;
-                case "特例適用条文_法_所措法_措法2": selector = 1; circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分._2___措法; break;
-                case "特例適用条文_法_所措法_措法3": selector = 2; circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分._2___措法; break;
-                case "特例適用条文_法_所措法_震法1": selector = 0; circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分._3___震法; break;
-                case "特例適用条文_法_所措法_震法2": selector = 1; circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分._3___震法; break;
-                case "特例適用条文_法_所措法_震法3": selector = 2; circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分._3___震法; break;
+                case "特例適用条文_法_所措法_措法1": selector = 0; circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.措法; break;
+                case "特例適用条文_法_所措法_措法2": selector = 1; circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.措法; break;
+                case "特例適用条文_法_所措法_措法3": selector = 2; circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.措法; break;
+                case "特例適用条文_法_所措法_震法1": selector = 0; circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.震法; break;
+                case "特例適用条文_法_所措法_震法2": selector = 1; circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.震法; break;
+                case "特例適用条文_法_所措法_震法3": selector = 2; circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.震法; break;
                 default: return;
             }
 
@@ -199,7 +199,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page3
             else
             {
                 //「○」の消去
-                card.Shinkoku3.特例適用条文[selector].特例適用条文_所措法区分 = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分._0___空;
+                card.Shinkoku3.特例適用条文[selector].特例適用条文_所措法区分 = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.指定なし;
             }
         }
 
@@ -423,33 +423,33 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page3
         {
             // The Tokutei, Joujou and Sakimono handlers differ only in the block type passed,
             // which chooses the section of the loss breakdown board.
-            OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.LT1To5);
+            OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.第一表_上場株式等);
         }
         private void OpenSBHKuriSonTokutei(object sender, KeyEventArgs e)
         {
-            OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.LT1To5);
+            OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.第一表_上場株式等);
         }
         /// <summary>
         /// 本年分以前で生じた純損失金額の内訳ボードの上場
         /// </summary>
         private void OpenSBHKuriSonJoujou(object sender, MouseButtonEventArgs e)
         {
-            OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.LT6To7);
+            OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.第三表);
         }
         private void OpenSBHKuriSonJoujou(object sender, KeyEventArgs e)
         {
-            OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.LT6To7);
+            OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.第三表);
         }
         /// <summary>
         /// 本年分以前で生じた純損失金額の内訳の先物
         /// </summary>
         private void OpenSBHKuriSonSakimono(object sender, MouseButtonEventArgs e)
         {
-            OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.Sakimono);
+            OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.第四表);
         }
         private void OpenSBHKuriSonSakimono(object sender, KeyEventArgs e)
         {
-            OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.Sakimono);
+            OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.第四表);
         }
 
         /// <summary>

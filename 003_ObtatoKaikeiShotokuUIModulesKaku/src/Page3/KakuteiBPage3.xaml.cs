@@ -169,55 +169,55 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page3
             {
                 sl.AddHighlight(AfterRenderTransform(91.52, 358.72, 287.52, 22.56));
                 sl.AddDynamicHighlight(inputView.checkBox_チ収入金額_分離課税_株式等の譲渡_未公開分.GetShotokuInputControls(true));
-                sl.HighlightedControls.AddRange(new[] { inputView.numBox_チ収入金額_分離課税_株式等の譲渡_未公開分, inputView.checkBox_チ収入金額_分離課税_株式等の譲渡_未公開分 });
+                sl.HighlightedControls.AddRange(new FrameworkElement[] { inputView.numBox_チ収入金額_分離課税_株式等の譲渡_未公開分, inputView.checkBox_チ収入金額_分離課税_株式等の譲渡_未公開分 });
             }
             if (paramerter.Substring(2, 1) == "1")
             {
                 sl.AddHighlight(AfterRenderTransform(91.52, 381.92, 287.52, 22.56));
                 sl.AddDynamicHighlight(inputView.checkBox_ツ収入金額_分離課税_株式等の譲渡_上場分.GetShotokuInputControls(true));
-                sl.HighlightedControls.AddRange(new[] { inputView.numBox_ツ収入金額_分離課税_株式等の譲渡_上場分, inputView.checkBox_ツ収入金額_分離課税_株式等の譲渡_上場分 });
+                sl.HighlightedControls.AddRange(new FrameworkElement[] { inputView.numBox_ツ収入金額_分離課税_株式等の譲渡_上場分, inputView.checkBox_ツ収入金額_分離課税_株式等の譲渡_上場分 });
             }
             if (paramerter.Substring(3, 1) == "1")
             {
                 sl.AddHighlight(AfterRenderTransform(91.52, 614.72, 287.52, 22.56));
                 sl.AddDynamicHighlight(inputView.checkBox_所得金額_分離課税_株式等の譲渡_未公開分.GetShotokuInputControls(true));
-                sl.HighlightedControls.AddRange(new[] { inputView.numBox_所得金額_分離課税_株式等の譲渡_未公開分, inputView.checkBox_所得金額_分離課税_株式等の譲渡_未公開分 });
+                sl.HighlightedControls.AddRange(new FrameworkElement[] { inputView.numBox_所得金額_分離課税_株式等の譲渡_未公開分, inputView.checkBox_所得金額_分離課税_株式等の譲渡_未公開分 });
             }
             if (paramerter.Substring(4, 1) == "1")
             {
                 sl.AddHighlight(AfterRenderTransform(91.52, 638.64, 287.52, 22.56));
                 sl.AddDynamicHighlight(inputView.checkBox_所得金額_分離課税_株式等の譲渡_上場分.GetShotokuInputControls(true));
-                sl.HighlightedControls.AddRange(new[] { inputView.numBox_所得金額_分離課税_株式等の譲渡_上場分, inputView.checkBox_所得金額_分離課税_株式等の譲渡_上場分 });
+                sl.HighlightedControls.AddRange(new FrameworkElement[] { inputView.numBox_所得金額_分離課税_株式等の譲渡_上場分, inputView.checkBox_所得金額_分離課税_株式等の譲渡_上場分 });
             }
             if (paramerter.Substring(5, 1) == "1")
             {
                 sl.AddHighlight(AfterRenderTransform(436.00, 242.72, 287.52, 22.72));
                 sl.AddDynamicHighlight(inputView.checkBox_税金の計算_税額_対応分_73.GetShotokuInputControls(true));
-                sl.HighlightedControls.AddRange(new[] { inputView.numBox_税金の計算_税額_対応分_73, inputView.checkBox_税金の計算_税額_対応分_73 });
+                sl.HighlightedControls.AddRange(new FrameworkElement[] { inputView.numBox_税金の計算_税額_対応分_73, inputView.checkBox_税金の計算_税額_対応分_73 });
             }
             if (paramerter.Substring(6, 1) == "1")
             {
                 sl.AddHighlight(AfterRenderTransform(436.00, 263.44, 287.52, 22.72));
                 sl.AddDynamicHighlight(inputView.checkBox_税金の計算_税額_対応分_74.GetShotokuInputControls(true));
-                sl.HighlightedControls.AddRange(new[] { inputView.numBox_税金の計算_税額_対応分_74, inputView.checkBox_税金の計算_税額_対応分_74 });
+                sl.HighlightedControls.AddRange(new FrameworkElement[] { inputView.numBox_税金の計算_税額_対応分_74, inputView.checkBox_税金の計算_税額_対応分_74 });
             }
             if (paramerter.Substring(7, 1) == "1")
             {
                 sl.AddHighlight(AfterRenderTransform(436.00, 288.80, 287.52, 22.72));
                 sl.AddDynamicHighlight(inputView.checkBox_税金の計算_税額_対応分_75.GetShotokuInputControls(true));
-                sl.HighlightedControls.AddRange(new[] { inputView.numBox_税金の計算_税額_対応分_75, inputView.checkBox_税金の計算_税額_対応分_75 });
+                sl.HighlightedControls.AddRange(new FrameworkElement[] { inputView.numBox_税金の計算_税額_対応分_75, inputView.checkBox_税金の計算_税額_対応分_75 });
             }
             if (paramerter.Substring(8, 1) == "1")
             {
                 sl.AddHighlight(AfterRenderTransform(436.00, 312.00, 287.52, 22.72));
                 sl.AddDynamicHighlight(inputView.checkBox_税金の計算_税額_対応分_76.GetShotokuInputControls(true));
-                sl.HighlightedControls.AddRange(new[] { inputView.numBox_税金の計算_税額_対応分_76, inputView.checkBox_税金の計算_税額_対応分_76 });
+                sl.HighlightedControls.AddRange(new FrameworkElement[] { inputView.numBox_税金の計算_税額_対応分_76, inputView.checkBox_税金の計算_税額_対応分_76 });
             }
             if (paramerter.Substring(9, 1) == "1")
             {
                 sl.AddHighlight(AfterRenderTransform(436.00, 335.36, 287.52, 22.56));
                 sl.AddDynamicHighlight(inputView.checkBox_税金の計算_税額_対応分_77.GetShotokuInputControls(true));
-                sl.HighlightedControls.AddRange(new[] { inputView.numBox_税金の計算_税額_対応分_77, inputView.checkBox_税金の計算_税額_対応分_77 });
+                sl.HighlightedControls.AddRange(new FrameworkElement[] { inputView.numBox_税金の計算_税額_対応分_77, inputView.checkBox_税金の計算_税額_対応分_77 });
             }
             if (paramerter.Substring(10, 1) == "1")
             {
@@ -238,7 +238,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page3
             {
                 sl.AddHighlight(AfterRenderTransform(390.08, 742.92, 333.6, 45.20));
                 sl.AddDynamicHighlight(inputView.checkBox_上場株式等の譲渡所得等_上場株式等の譲渡所得等の源泉徴収税額の合計額.GetShotokuInputControls(true));
-                sl.HighlightedControls.AddRange(new[]{inputView.numBox_上場株式等の譲渡所得等_上場株式等の譲渡所得等の源泉徴収税額の合計額,
+                sl.HighlightedControls.AddRange(new FrameworkElement[]{inputView.numBox_上場株式等の譲渡所得等_上場株式等の譲渡所得等の源泉徴収税額の合計額,
                     inputView.checkBox_上場株式等の譲渡所得等_上場株式等の譲渡所得等の源泉徴収税額の合計額});
             }
             if (paramerter.Substring(13, 1) == "1")

@@ -189,11 +189,11 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page4_2
         /// <param名="e"></param>
         void OpenSBHKuriSonHonnen(object sender, MouseButtonEventArgs e)
         {
-            this.OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.本年繰越損失額_本年分の純損失);
+            this.OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.第一表);
         }
         void OpenSBHKuriSonHonnen(object sender, KeyEventArgs e)
         {
-            this.OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.本年繰越損失額_本年分の純損失);
+            this.OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.第一表);
         }
 
         /// <summary>
@@ -203,11 +203,11 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page4_2
         /// <param名="e"></param>
         void OpenSBHKuriSonTokutei(object sender, MouseButtonEventArgs e)
         {
-            this.OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.本年繰越損失額_変更前の特定純損失の繰越額の計算);
+            this.OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.第一表_上場株式等);
         }
         void OpenSBHKuriSonTokutei(object sender, KeyEventArgs e)
         {
-            this.OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.本年繰越損失額_変更前の特定純損失の繰越額の計算);
+            this.OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.第一表_上場株式等);
         }
 
         /// <summary>
@@ -217,11 +217,11 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page4_2
         /// <param名="e"></param>
         void OpenSBHKuriSonJoujou(object sender, MouseButtonEventArgs e)
         {
-            this.OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.本年繰越損失額_常時建設労働者給与所得控除額);
+            this.OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.第三表);
         }
         void OpenSBHKuriSonJoujou(object sender, KeyEventArgs e)
         {
-            this.OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.本年繰越損失額_常時建設労働者給与所得控除額);
+            this.OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.第三表);
         }
 
         /// <summary>
@@ -231,11 +231,11 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page4_2
         /// <param名="e"></param>
         void OpenSBHKuriSonSakimono(object sender, MouseButtonEventArgs e)
         {
-            this.OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.本年繰越損失額_先物取引等の事業所得の金額の計算);
+            this.OpenSBHKuriSon(e.Source, HonnenKurikoshiSonshitsuBlockType.第四表);
         }
         void OpenSBHKuriSonSakimono(object sender, KeyEventArgs e)
         {
-            this.OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.本年繰越損失額_先物取引等の事業所得の金額の計算);
+            this.OpenSBHKuriSon_KeyDown(sender, e, HonnenKurikoshiSonshitsuBlockType.第四表);
         }
 
         /// <summary>

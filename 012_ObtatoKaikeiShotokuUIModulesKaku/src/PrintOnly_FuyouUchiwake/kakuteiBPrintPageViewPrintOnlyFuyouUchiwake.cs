@@ -3,7 +3,7 @@ using Obtato.CommonApp.Print.OutputDevice.Controls;
 using Obtato.Kaikei.Shotoku.Library.Report;
 using Obtato.Kaikei.Shotoku.Library.UI.PrintView;
 using Obtato.Kaikei.Shotoku.Library.UserCtrls;
-using Obtato.Kaikei.Shotoku.UIModules.KakuteiB.Library;
+using Obtato.Kaikei.Shotoku.Library;
 using Obtato.Kaikei.Shotoku.Data;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Composite.Events;

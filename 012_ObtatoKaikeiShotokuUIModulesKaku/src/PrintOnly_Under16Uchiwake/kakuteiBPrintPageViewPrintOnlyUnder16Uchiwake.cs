@@ -9,7 +9,7 @@ using Microsoft.Practices.Composite.Events;
 using Obtato.Kaikei.Shotoku.UIModules.KakuteiB.Event;
 using System.Windows;
 using Obtato.Kaikei.Shotoku.Library.UserCtrls;
-using Obtato.Kaikei.Shotoku.UIModules.KakuteiB.Library;
+using Obtato.Kaikei.Shotoku.Library;
 using Obtato.Kaikei.Shotoku.Data.Util;
 using Obtato.Kaikei.Shotoku.Data.Value;
 using Obtato.Kaikei.Shotoku.Library.UI;

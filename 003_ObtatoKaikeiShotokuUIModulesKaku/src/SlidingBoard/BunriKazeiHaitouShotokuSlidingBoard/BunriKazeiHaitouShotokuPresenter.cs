@@ -125,7 +125,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.BunriKazeiH
         /// </summary>
         public void ShowHelp()
         {
-            HelpTopicID topicId = HelpTopicID.分離課税の上場株式等の配当所得金額;
+            HelpTopicID topicId = HelpTopicID.確定申告書B_分離課税の上場株式等の配当所得金額の計算;
             Library.ToolKit.HelpManager.Instance.ShowHelp(topicId);
 
             OpeLogHelp opeLogHelp = new OpeLogHelp();
@@ -134,7 +134,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.BunriKazeiH
             if (0 != opeid)
             {
                 WriteOperationLogEventArg WOLEveArg = new WriteOperationLogEventArg();
-                WOLEveArg.Type = OperationLogType.MS_Help;
+                WOLEveArg.Type = OperationLogType.Help;
                 WOLEveArg.Id = opeid;
                 _writeOperationLogEvent.Publish(WOLEveArg);
             }

@@ -39,13 +39,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.BunriKazeiH
 
         public void OnLoad()
         {
-            // The three 整理番号 values are offered as strings, so the combo box items and the bound
+            // The three 区分 values are offered as strings, so the combo box items and the bound
             // value are their ToString text, not the enum.
             List<string> 区分List = new List<string>
             {
-                分離課税の上場株式等の配当所得金額の計算区分.整理番号_1.ToString(),
-                分離課税の上場株式等の配当所得金額の計算区分.整理番号_2.ToString(),
-                分離課税の上場株式等の配当所得金額の計算区分.整理番号_3.ToString(),
+                分離課税の上場株式等の配当所得金額の計算区分.配当.ToString(),
+                分離課税の上場株式等の配当所得金額の計算区分.分配.ToString(),
+                分離課税の上場株式等の配当所得金額の計算区分.利子.ToString(),
             };
             区分.ItemsSource = 区分List;
 

@@ -81,13 +81,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.BunriKazeiS
             // The section object from the clone is attached to the live return, then the B form
             // totals are recomputed from it.
             所得税申告書_V2_0.申告書B.AsV100().分離課税の先物取引の所得等金額の計算 = _originalData;
-            var 所得税申告書 = 所得税申告書_V2_0;
+            所得税申告書 所得税申告書 = 所得税申告書_V2_0;
             ((申告書B_Model)_container.Resolve<所得税申告書_Model>().Instance(typeof(申告書B_Model))).SumUp(ref 所得税申告書);
         }
 
         public void ShowHelp()
         {
-            var helpCode = HelpTopicID.分離課税の先物取引;
+            var helpCode = HelpTopicID.確定申告書B_分離課税の先物取引の所得等金額の計算;
             Library.ToolKit.HelpManager.Instance.ShowHelp(helpCode);
             var opelogHelp = new Obtato.Kaikei.Shotoku.Library.Toolkit.HelpLog.OpeLogHelp();
             int opeLogId = opelogHelp.GetOpeLogId(helpCode);
@@ -96,7 +96,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.BunriKazeiS
             if (opeLogId != 0) {
                 this._writeOperationLogEvent.Publish(new WriteOperationLogEventArg
                 {
-                    Type = OperationLogType.ヘルプ,
+                    Type = OperationLogType.Help,
                     Id = opeLogId,
                 });
             }

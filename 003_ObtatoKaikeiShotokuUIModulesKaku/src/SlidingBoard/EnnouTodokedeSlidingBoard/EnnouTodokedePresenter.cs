@@ -8,7 +8,7 @@ using Obtato.Kaikei.Shotoku.Library.Toolkit.HelpLog;
 using Obtato.Kaikei.Shotoku.Library.UI.SlidingBoard;
 using Obtato.Kaikei.Shotoku.Models;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel;
-using Obtato.Kaikei.Shotoku.Resources.KakuteiB;
+using Obtato.Kaikei.Shotoku.Properties;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Library.ToolKit;
 
@@ -105,7 +105,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.EnnouTodoke
         /// </summary>
         public void ShowHelp()
         {
-            var topicId = HelpTopicID.申告書作成_延納の届出のスライディングボードのヘルプ;
+            var topicId = HelpTopicID.確定申告書B_延納の届出;
             HelpManager.Instance.ShowHelp(topicId);
 
             var help = new OpeLogHelp();
@@ -116,7 +116,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.EnnouTodoke
             {
                 var obj = new WriteOperationLogEventArg();
 
-                obj.Type = OperationLogType.HELP;            // ヘルプの表示
+                obj.Type = OperationLogType.Help;            // ヘルプの表示
                 obj.Id = logId;                              // ヘルプのID
 
                 _writeOperationLogEvent.Publish(obj);

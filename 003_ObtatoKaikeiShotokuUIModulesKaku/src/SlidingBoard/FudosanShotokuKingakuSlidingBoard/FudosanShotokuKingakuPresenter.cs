@@ -6,7 +6,7 @@ using Obtato.Kaikei.Shotoku.Library.Toolkit.HelpLog;
 using Obtato.Kaikei.Shotoku.Library.UI.SlidingBoard;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel;
 using Obtato.Kaikei.Shotoku.IO.Xml;
-using Obtato.Kaikei.Shotoku.Resources.KakuteiB;
+using Obtato.Kaikei.Shotoku.Properties;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.IO.Zip;
 using Obtato.Kaikei.Shotoku.Models;
@@ -114,7 +114,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.FudosanShot
         /// </summary>
         public virtual void ShowHelp()
         {
-            var topicId = HelpTopicID.申告書作成_不動産所得金額のスライディングボードのヘルプ;
+            var topicId = HelpTopicID.確定申告書B_不動産所得の金額;
             HelpManager.Instance.ShowHelp(topicId);
 
             var help = new OpeLogHelp();
@@ -124,7 +124,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.FudosanShot
             if (logId != 0)
             {
                 var obj = new WriteOperationLogEventArg();
-                obj.Type = OperationLogType.HELP;            // ヘルプの表示
+                obj.Type = OperationLogType.Help;            // ヘルプの表示
                 obj.Id = logId;                              // ヘルプのID
                 _writeOperationLogEvent.Publish(obj);
             }

@@ -84,7 +84,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.GaikokuZeig
 
         public void ShowHelp()
         {
-            var helptopicId = HelpTopicID.外国税額控除等の金額;
+            var helptopicId = HelpTopicID.確定申告書B_外国税額控除等の金額;
             HelpManager.Instance.ShowHelp(helptopicId);
             Library.Toolkit.HelpLog.OpeLogHelp helpLog = new Library.Toolkit.HelpLog.OpeLogHelp();
             int logId = helpLog.GetOpeLogId(helptopicId);

@@ -100,7 +100,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HaitouShoto
         /// </summary>
         public virtual void ShowHelp()
         {
-            HelpTopicID topicID = HelpTopicID.申告書Bスライディング_配当所得;
+            HelpTopicID topicID = HelpTopicID.確定申告書B_配当所得の金額;
 
             HelpManager.Instance.ShowHelp(topicID);
 

@@ -99,7 +99,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HaitouSlidi
         /// </summary>
         public virtual void ShowHelp()
         {
-            HelpTopicID topicID = HelpTopicID.申告書Bスライディング_特例;
+            HelpTopicID topicID = HelpTopicID.確定申告書B_配当に関する住民税の特例;
 
             HelpManager.Instance.ShowHelp(topicID);
 

@@ -125,7 +125,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKabus
             //- ヘルプ表示
 
             // ヘルプトピックID取得
-            var helpTopicID = HelpTopicID.KKC000040;
+            var helpTopicID = HelpTopicID.確定申告書B_本年分で差し引く繰越損失額;
 
             // ヘルプ表示
             HelpManager.Instance.ShowHelp(helpTopicID);

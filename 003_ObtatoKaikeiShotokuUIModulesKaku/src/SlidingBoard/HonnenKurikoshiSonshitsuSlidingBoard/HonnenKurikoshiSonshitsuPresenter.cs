@@ -275,8 +275,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurik
         /// </remarks>
         private bool AoShiroInputCheck(ref int errorNenbun)
         {
-            var aoKeys = new[] { SonshitsuId.本年分の青色申告書の第一表から第四表までの損失申告額以外の金額, SonshitsuId.本年分の青色申告書の第一表損失申告額のうち本表で差し引く額 };
-            var shiroKeys = new[] { SonshitsuId.本年分の申告書第三表損失申告額, SonshitsuId.本年分の白色申告書の損失申告額, SonshitsuId.本年分の白色申告書の第一表損失申告額の差引き後の金額 };
+            var aoKeys = new[] { SonshitsuId.青山林以外, SonshitsuId.青山林 };
+            var shiroKeys = new[] { SonshitsuId.白変動, SonshitsuId.白山林以外, SonshitsuId.白山林 };
             for (int i = 0; i < 3; i++)
             {
                 // HasValue is used instead of a nonzero test, so an entered 0 counts as an amount.
@@ -313,7 +313,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurik
             // Index 0 gives seirekiYear − 3, 1 gives − 2 and 2 gives − 1, matching the labels in
             // numbers. The index must be 0–2.
             var nenbun = seirekiYear - (3 - index);
-            mozi += new DateTime(nenbun, 12, 31).ToWarekiNendoString(true, false);
+            mozi += Obtato.Kaikei.Shotoku.Library.Environment.ToWarekiNendoString(new DateTime(nenbun, 12, 31), true, false);
             mozi += "年";
             if (isReturn)
             {
@@ -333,7 +333,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurik
             if (Id != 0)
             {
                 var argument = new WriteOperationLogEventArg();
-                argument.Type = OperationLogType.操作ログ;
+                argument.Type = OperationLogType.Help;
                 argument.Id = Id;
                 _writeOperationLogEvent.Publish(argument);
             }

@@ -226,7 +226,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonninGaito
         public void ShowHelp()
         {
             //ヘルプ表示
-            var helpId = HelpTopicID.B0631;
+            var helpId = HelpTopicID.確定申告書B_本人該当事項_配偶者_扶養親族の情報;
             Library.ToolKit.HelpManager.Instance.ShowHelp(helpId);
 
             int opeLogId = new OpeLogHelp().GetOpeLogId(helpId);
@@ -235,7 +235,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonninGaito
             {
                 var eventArg = new WriteOperationLogEventArg();
                 //ヘルプ参照のログ出力
-                eventArg.Type = OperationLogType.help;
+                eventArg.Type = OperationLogType.Help;
                 eventArg.Id = opeLogId;
                 _writeOperationLogEvent.Publish(eventArg);
             }

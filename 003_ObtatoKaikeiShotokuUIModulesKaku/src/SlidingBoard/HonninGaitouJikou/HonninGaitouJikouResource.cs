@@ -5,7 +5,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonninGaito
     /// <summary>
     /// 同居区分
     /// </summary>
-    public class 同居区分Item : DataModel.Tuple<同居区分>
+    public class 同居区分Item : Tuple<同居区分>
     {
 
     }
@@ -13,7 +13,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonninGaito
     /// <summary>
     /// 扶養親族該当内容区分
     /// </summary>
-    public class 扶養親族該当内容区分Item : DataModel.Tuple<扶養親族該当内容区分>
+    public class 扶養親族該当内容区分Item : Tuple<扶養親族該当内容区分>
     {
 
     }
@@ -21,7 +21,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonninGaito
     /// <summary>
     /// 配偶者扶養親族調整区分
     /// </summary>
-    public class 調整区分Item : DataModel.Tuple<配偶者扶養親族調整区分>
+    public class 調整区分Item : Tuple<配偶者扶養親族調整区分>
     {
 
     }
@@ -29,7 +29,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonninGaito
     /// <summary>
     /// 障害者区分
     /// </summary>
-    public class 障害者区分Item : DataModel.Tuple<障害者区分>
+    public class 障害者区分Item : Tuple<障害者区分>
     {
 
     }
@@ -37,7 +37,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonninGaito
     /// <summary>
     /// 住宅特個区分
     /// </summary>
-    public class 住宅特個Item : DataModel.Tuple<住宅特個区分>
+    public class 住宅特個Item : Tuple<住宅特個区分>
     {
 
     }

@@ -133,7 +133,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonninGaito
             {
                 if (ShowMSG_KB_00051() != MessageBoxResult.Yes)
                 {
-                    if (_presenter.配偶者氏名生年月日エラー.氏名生年月日設定エラー == 氏名生年月日設定エラー.生年月日エラー)
+                    if (_presenter.配偶者氏名生年月日エラー.氏名生年月日設定エラー == 氏名生年月日設定エラー.氏名にのみ入力あり)
                     {
                         FocusUtility.ForceFocus(配偶者生年月日TextBox);
                     }
@@ -152,7 +152,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonninGaito
                     // Index comes from the presenter; ContainerFromIndex returns null when that
                     // item has no container yet, and this code does not check for that.
                     var container = 親族List.ItemContainerGenerator.ContainerFromIndex(_presenter.扶養親族氏名生年月日エラー.Index) as ContentPresenter;
-                    if (_presenter.扶養親族氏名生年月日エラー.氏名生年月日設定エラー == 氏名生年月日設定エラー.生年月日エラー)
+                    if (_presenter.扶養親族氏名生年月日エラー.氏名生年月日設定エラー == 氏名生年月日設定エラー.氏名にのみ入力あり)
                     {
                         FocusUtility.ForceFocus(container.FindVisualChildByName<DateBox>("PART_生年月日"));
                     }

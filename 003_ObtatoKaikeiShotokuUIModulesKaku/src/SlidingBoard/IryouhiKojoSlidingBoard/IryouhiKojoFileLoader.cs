@@ -651,5 +651,17 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.IryouhiKojo
             // elements, so index 1 is the second stored cell (column B per MeisaiLawData).
             return row.Descendants<Cell>().ElementAt(columnIndex);
         }
+
+        //指定されたセルの値を文字列で取得（共有文字列は文字列テーブルから引く。値の無いセルは空文字）
+        private static string GetValue(Cell cell, SharedStringTable stringTable) {
+            if (cell == null || cell.CellValue == null) {
+                return string.Empty;
+            }
+            string value = cell.CellValue.Text;
+            if (cell.DataType != null && cell.DataType.Value == CellValues.SharedString) {
+                return stringTable.ElementAt(int.Parse(value)).InnerText;
+            }
+            return value;
+        }
     }
 }

@@ -9,8 +9,8 @@ using Microsoft.Practices.Composite.Presentation.Events;
 using System.Windows;
 using System.Windows.Data;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.UIModules.Library;
-using Obtato.Kaikei.Shotoku.UIModules.KakuteiB.Library;
+using Obtato.Kaikei.Shotoku.Library;
+using Obtato.Kaikei.Shotoku.Library;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.IryouhiKojoSlidingBoard
 {

@@ -123,7 +123,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.IryouhiKojo
         /// </summary>
         public void ShowHelp()
         {
-            var topicID = HelpTopicID.支払った医療費の明細書;
+            var topicID = HelpTopicID.確定申告書B_医療費控除額;
             HelpManager.Instance.ShowHelp(topicID);
 
             var idHelp = new OpeLogHelp();

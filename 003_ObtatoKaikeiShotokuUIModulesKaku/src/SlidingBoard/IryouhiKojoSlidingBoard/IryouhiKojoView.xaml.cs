@@ -338,7 +338,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.IryouhiKojo
                     case 医療費控除に関する警告.なし:
                         break;
 
-                    case 医療費控除に関する警告.通常適用ならSM非適用医療費の適用が拡大する:
+                    case 医療費控除に関する警告.セルフメディケーションの方がお得:
                         if (_messageBox.Show(this.Window, IryouhiKojoResource.MSG_IHM_0040, Title,
                             System.Windows.MessageBoxButton.YesNo, MessageBoxImage.Warning, MessageBoxResult.No) == MessageBoxResult.No)
                         {
@@ -347,7 +347,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.IryouhiKojo
                         }
                         break;
 
-                    case 医療費控除に関する警告.SM適用なら健保補填部分が適用される:
+                    case 医療費控除に関する警告.通常の医療費控除の方がお得:
                         if (_messageBox.Show(this.Window, IryouhiKojoResource.MSG_IHM_0050, Title,
                             System.Windows.MessageBoxButton.YesNo, MessageBoxImage.Warning, MessageBoxResult.No) == MessageBoxResult.No)
                         {
@@ -543,7 +543,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.IryouhiKojo
             this._dg医療費.CommitEdit();
 
             var newModel = new IryouhiMeisaiModel();
-            newModel.医療費の区分 = IryouhiMeisaiModel.IryouhiKbn.医療費;
+            newModel.医療費の区分 = (int)医療区分.医療;
             ViewModel.医療費リスト.Add(newModel);
             this.FocusCell(this._dg医療費, newModel, this._dg医療費.Columns[0]);
         }
@@ -767,7 +767,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.IryouhiKojo
             this._dg購入費.CommitEdit();
 
             var newModel = new IryouhiMeisaiModel();
-            newModel.医療費の区分 = IryouhiMeisaiModel.IryouhiKbn.購入費;
+            newModel.医療費の区分 = (int)医療区分.購入;
             ViewModel.購入費リスト.Add(newModel);
             this.FocusCell(this._dg購入費, newModel, this._dg購入費.Columns[0]);
         }

@@ -103,7 +103,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.JotoIchijiS
             int operationID = new OpeLogHelp().GetOpeLogId(topicID);
             if (operationID != 0)
             {
-                var param = new WriteOperationLogEventArg { Type = OperationLogType.AP内操作, Id = operationID };
+                var param = new WriteOperationLogEventArg { Type = OperationLogType.Help, Id = operationID };
                 _writeOperationLogEvent.Publish(param);
             }
         }

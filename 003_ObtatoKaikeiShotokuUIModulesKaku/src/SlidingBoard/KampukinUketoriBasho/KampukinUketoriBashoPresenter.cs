@@ -139,7 +139,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KampukinUke
             // A zero ID means the topic has no operation log entry, so nothing is published.
             if (operationID != 0) 
             {
-                var param = new WriteOperationLogEventArg { Type = OperationLogType.AP内操作, Id = operationID };
+                var param = new WriteOperationLogEventArg { Type = OperationLogType.Help, Id = operationID };
                 _writeOperationLogEvent.Publish(param);
             }
         }

@@ -23,7 +23,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KampukinUke
             // The handler is called directly, not through the setter, because the setter ignores a
             // value equal to the current one. This way the sections start laid out for a bank
             // account whatever the field's default value is.
-            On受取場所区分Changed(還付金受取場所区分._銀行等へ);
+            On受取場所区分Changed(還付金受取場所区分.銀行等);
 
             // New entries default to 支店. Load overwrites this when a stored record exists.
             this.本支店区分 = 本支店区分.支店;
@@ -57,15 +57,15 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KampukinUke
         {
             switch (value)
             {
-                // Paying to the dependant hides every account section.
-                case 還付金受取場所区分._被扶養者:
+                // Paying to the registered public-fund account hides every account section.
+                case 還付金受取場所区分.公金受取口座:
                     Visibility口座セクションタイトル = Visibility.Collapsed;
                     Visibility銀行等 = Visibility.Collapsed;
                     Visibilityゆうちょ銀行 = Visibility.Collapsed;
                     Visibilityゆうちょ窓口 = Visibility.Collapsed;
                     公金受取口座登録可否 = false;
                     break;
-                case 還付金受取場所区分._銀行等へ:
+                case 還付金受取場所区分.銀行等:
                     Visibility口座セクションタイトル = Visibility.Visible;
                     口座セクションタイトル = "銀行等（ゆうちょ銀行以外）の預金口座";
                     Visibility銀行等 = Visibility.Visible;
@@ -73,7 +73,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KampukinUke
                     Visibilityゆうちょ窓口 = Visibility.Collapsed;
                     公金受取口座登録可否 = true;
                     break;
-                case 還付金受取場所区分._ゆうちょ銀行へ:
+                case 還付金受取場所区分.ゆうちょ銀行:
                     Visibility口座セクションタイトル = Visibility.Visible;
                     口座セクションタイトル = "ゆうちょ銀行の貯金口座";
                     Visibility銀行等 = Visibility.Collapsed;
@@ -83,7 +83,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KampukinUke
                     break;
                 // Counter payment shows only the post office name and cannot take public-fund
                 // registration.
-                case 還付金受取場所区分._ゆうちょ銀行の窓口等:
+                case 還付金受取場所区分.ゆうちょ窓口:
                     Visibility口座セクションタイトル = Visibility.Visible;
                     口座セクションタイトル = "ゆうちょ銀行の各店舗または郵便局窓口";
                     Visibility銀行等 = Visibility.Collapsed;
@@ -390,7 +390,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KampukinUke
             // Only the bank and Japan Post Bank choices are checked; the other places pass with no
             // required fields. Checks run in order, so the first failing field is the one reported
             // and focused.
-            if (受取場所区分 == 還付金受取場所区分._銀行等へ)
+            if (受取場所区分 == 還付金受取場所区分.銀行等)
             {
                 if (string.IsNullOrEmpty(金融機関名))
                     throw new KampukinUketoriBashoMissingValueException("金融機関名");
@@ -409,7 +409,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KampukinUke
                 if (string.IsNullOrEmpty(口座番号))
                     throw new KampukinUketoriBashoMissingValueException("口座番号");
             }
-            else if (受取場所区分 == 還付金受取場所区分._ゆうちょ銀行へ)
+            else if (受取場所区分 == 還付金受取場所区分.ゆうちょ銀行)
             {
                 // A missing or wrong-length symbol is reported as an invalid value, not a missing
                 // one. The symbol must be exactly 5 characters, so "1234" fails.
@@ -435,20 +435,6 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KampukinUke
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
         #endregion
-    }
-
-    /// <summary>
-    /// 本支店区分の列挙型
-    /// </summary>
-    public enum 本支店区分
-    {
-        /// <summary>
-        /// 指定なし is the first member, so it is the field's default. The presenter stores it as a
-        /// null 本支店区分.
-        /// </summary>
-        指定なし,
-        本店,
-        支店
     }
 
     /// <summary>

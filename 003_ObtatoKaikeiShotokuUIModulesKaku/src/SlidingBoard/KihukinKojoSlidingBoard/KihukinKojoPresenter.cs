@@ -43,7 +43,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KihukinKojo
 
 			// Total income feeds the deduction calculation and is read once here, so it is not
 			// refreshed while the board is open.
-			decimal? 総所得金額 = 申告書B_第一表_Model.Get総所得金額(taxForm.申告書B.Page1, bFixed: false);
+			decimal? 総所得金額 = 申告書B_第一表_Model.Get総所得金額(taxForm.申告書B.Page1, false);
 
 			ViewModel = new KihukinKojoViewModel(_originalData, 総所得金額,
 				taxForm.申告書B.会計期間_自, taxForm.申告書B.会計期間_至, taxForm.申告書B.MinusSign);
@@ -60,12 +60,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KihukinKojo
 			// The edited data is assigned into the live return and totals are recomputed, so other
 			// forms see the new deduction.
 			taxForm.申告書B.AsV100().寄附金情報 = _originalData;
-			taxForm.SumUp();
+			所得税申告書 target = taxForm;
+			((申告書B_Model)_container.Resolve<Obtato.Kaikei.Shotoku.Models.所得税申告書_Model>().Instance(typeof(申告書B_Model))).SumUp(ref target);
 		}
 
 		public void ShowHelp()
 		{
-			HelpTopicID helpID = HelpTopicID.寄附金控除_画面;
+			HelpTopicID helpID = HelpTopicID.確定申告書B_寄附金控除額;
 			HelpManager.Instance.ShowHelp(helpID);
 			// 操作ログに登録
 			int opeLogId = new OpeLogHelp().GetOpeLogId(helpID);
@@ -73,7 +74,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KihukinKojo
 			// nonzero operation-log id.
 			if (opeLogId != 0) {
 				WriteOperationLogEventArg arg = new WriteOperationLogEventArg();
-				arg.Type = OperationLogType.スライド内ヘルプ;
+				arg.Type = OperationLogType.Help;
 				arg.Id = opeLogId;
 				_writeOperationLogEvent.Publish(arg);
 			}

@@ -174,7 +174,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KihukinKojo
 			// can be refused while a cell is in edit mode.
 			_dg.CommitEdit();
 			_dg.Focus();
-			_dg.CurrentCell = new DataGridCellInfo(item, _dg.Columns[column]);
+			_dg.CurrentCell = new Microsoft.Windows.Controls.DataGridCellInfo(item, _dg.Columns[column]);
 			_dg.SelectedItem = _dg.CurrentItem;
 		}
 

@@ -71,12 +71,12 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.SaigaiGenme
 
         public void ShowHelp() {
 
-            var id = HelpTopicID.K07S1_9023;
+            var id = HelpTopicID.確定申告書B_災害減免額_外国税額控除;
             HelpManager.Instance.ShowHelp(id);
             int logId = new Library.Toolkit.HelpLog.OpeLogHelp().GetOpeLogId(id);
             if (logId != 0) {
                 var arg = new WriteOperationLogEventArg();
-                arg.Type = OperationLogType.参照した操作ガイド;
+                arg.Type = OperationLogType.Help;
                 arg.Id = logId;
                 this._writeOperationLogEvent.Publish(arg);
             }

@@ -112,7 +112,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.SanrinShoto
         /// </summary>
         public void ShowHelp()
         {
-            var topicId = HelpTopicID.山林所得金額スライド;
+            var topicId = HelpTopicID.確定申告書B_山林所得金額の計算;
             HelpManager.Instance.ShowHelp(topicId);
 
             // 操作ログ記録
@@ -122,7 +122,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.SanrinShoto
             if (helpId != 0)
             {
                 WriteOperationLogEventArg writeOperationLogEventArg = new WriteOperationLogEventArg();
-                writeOperationLogEventArg.Type = OperationLogType.ヘルプ;
+                writeOperationLogEventArg.Type = OperationLogType.Help;
                 writeOperationLogEventArg.Id = helpId;
 
                 this._writeOperationLogEvent.Publish(writeOperationLogEventArg);

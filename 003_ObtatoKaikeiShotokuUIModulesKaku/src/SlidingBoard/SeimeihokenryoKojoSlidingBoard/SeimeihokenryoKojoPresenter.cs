@@ -76,7 +76,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.Seimeihoken
 
         public void ShowHelp()
         {
-            var helpID = HelpTopicID.NenmatsuChoseiShinkokushoPrint_Nensho_Script;
+            var helpID = HelpTopicID.確定申告書B_生命保険料控除額;
             HelpManager.Instance.ShowHelp(helpID);
 
             var id = new OpeLogHelp().GetOpeLogId(helpID);

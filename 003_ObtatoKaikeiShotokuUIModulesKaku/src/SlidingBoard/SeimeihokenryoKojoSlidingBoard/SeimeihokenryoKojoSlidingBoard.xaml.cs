@@ -164,7 +164,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.Seimeihoken
             {
 				// With more than five undeclared entries of one insurance category the omission
 				// check is invalid, so focus goes to that checkbox.
-				if (e.Error == SeimeihokenryoKojoError.未申告の明細が5件超)
+				if (e.Error == SeimeihokenryoKojoError.明細件数超過)
 				{
 					string message = string.Format("年末調整等で未申告の「{0}」の明細が5件を超えています。第三者作成書類の提出省略はできません。", e.生命保険料の区分);
                     this._messageBox.Show(Window.GetWindow(this), message, Title, MessageBoxButton.OK, MessageBoxImage.Information);

@@ -22,7 +22,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.Seimeihoken
         {
             // A new row starts as year-end adjustment with the general life premium type.
             this._年末調整等での申告 = 年末調整等での申告.年末調整;
-            this._保険料の区分 = 生命保険料の区分.一般の生命保険料;
+            this._保険料の区分 = 生命保険料の区分.一般旧契約;
         }
 
         /// <summary>

@@ -66,7 +66,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.SengyoSenju
                 List<string> lstMyNumbers = new List<string>();
                 // One number per salary row, in row order, so LoadMyNumber can restore them by
                 // position.
-                for (int i = 0; i < BindData.専従者給与内訳.Length; i++) {
+                for (int i = 0; i < BindData.専従者給与内訳.Count; i++) {
                     myNumber = BindData.専従者給与内訳[i].AsV40().個人番号.Value;
                     lstMyNumbers.Add(myNumber);
                 }
@@ -123,12 +123,12 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.SengyoSenju
 
         public void ShowHelp() {
 
-            var id = HelpTopicID.K09S1_0000;
+            var id = HelpTopicID.確定申告書B_事業専従者に関する事項;
             HelpManager.Instance.ShowHelp(id);
             int logId = new OpeLogHelp().GetOpeLogId(id);
             if (logId != 0) {
                 var arg = new WriteOperationLogEventArg();
-                arg.Type = OperationLogType.参照した操作ガイド;
+                arg.Type = OperationLogType.Help;
                 arg.Id = logId;
                 this._writeOperationLogEvent.Publish(arg);
             }

@@ -278,7 +278,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.Shakaihoken
             }
             catch (ShakaihokenryoShokiboKigyoKojoException ex)
             {
-                if (ex.Error == ShakaihokenryoShokiboKigyoKojoError.不整合項目)
+                if (ex.Error == ShakaihokenryoShokiboKigyoKojoError.源泉徴収票金額入力不備)
                 {
                     _messageBox.Show(
                         Window.GetWindow(this),

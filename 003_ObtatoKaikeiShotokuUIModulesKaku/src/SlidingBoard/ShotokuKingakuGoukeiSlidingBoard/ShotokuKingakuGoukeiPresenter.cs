@@ -127,7 +127,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.ShotokuKing
             //- ヘルプ表示
 
             // ヘルプトピックID取得
-            var helpTopicID = HelpTopicID.KKC000035;
+            var helpTopicID = HelpTopicID.所得税確定申告;
 
             // ヘルプ表示
             HelpManager.Instance.ShowHelp(helpTopicID);

@@ -9,7 +9,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.ShotokuKing
     /// <summary>
     /// ShotokuKingakuGoukeiSlidingBoard.xaml の相互作用ロジック
     /// </summary>
-    public partial class ShotokuKingakuGoukeiSlidingBoard : UserControl, IShotokuKingakuGoukeiView, IBaseView, SlidingBoardLayer.IBoardContent
+    public partial class ShotokuKingakuGoukeiSlidingBoard : UserControl, IShotokuKingakuGoukeiView, IBaseView, Obtato.Kaikei.Shotoku.Library.UserCtrls.SlidingBoardLayer.IBoardContent
     {
         private IShotokuKingakuGoukeiPresenter _presenter;
 

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using System.Windows.Data;
-using Obtato.Kaikei.Shotoku.Resources.KakuteiB;
+using Obtato.Kaikei.Shotoku.Properties;
 
 namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.ShotokuUchiwakeSlidingBoard
 {

@@ -111,7 +111,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.Syakaihoken
         /// </summary>
         public void ShowHelp()
         {
-            Obtato.Kaikei.Shotoku.Library.ToolKit.HelpTopicID helpTopicID = Obtato.Kaikei.Shotoku.Library.ToolKit.HelpTopicID.申告書B寄附金控除社会保険料控除_国民年金等の社会保険料控除;
+            Obtato.Kaikei.Shotoku.Library.ToolKit.HelpTopicID helpTopicID = Obtato.Kaikei.Shotoku.Library.ToolKit.HelpTopicID.確定申告書B_社会保険料小規模企業共済等掛金の控除額;
             Obtato.Kaikei.Shotoku.Library.ToolKit.HelpManager.Instance.ShowHelp(helpTopicID);
 
             // ヘルプ時の操作ログ出力

@@ -3,11 +3,11 @@ using Obtato.Kaikei.Shotoku.Data;
 namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.SyakaihokenryoKojoSlidingBoard {
 	public class 社会保険料の明細_Record_ViewModel : NotifyPropertyChangedObject {
 		/// <summary>
-		/// New rows start as しない, so an untouched row is not treated as declared in year end
+		/// New rows start as 年末調整等ではない, so an untouched row is not treated as declared in year end
 		/// adjustment.
 		/// </summary>
 		public 社会保険料の明細_Record_ViewModel() {
-			_年末調整等での申告					= 年末調整等での申告.しない;
+			_年末調整等での申告					= 年末調整等での申告.年末調整等ではない;
 		}
 		private 年末調整等での申告 _年末調整等での申告;
 		public 年末調整等での申告 年末調整等での申告 {

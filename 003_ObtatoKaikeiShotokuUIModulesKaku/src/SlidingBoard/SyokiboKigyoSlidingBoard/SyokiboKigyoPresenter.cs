@@ -74,7 +74,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.SyokiboKigy
 
         public void ShowHelp()
         {
-            var helpId = HelpTopicID.小規模企業共済等掛金控除額;
+            var helpId = HelpTopicID.確定申告書B_社会保険料小規模企業共済等掛金の控除額;
             HelpManager.Instance.ShowHelp(helpId);
             var helpLog = new OpeLogHelp();
             var id = helpLog.GetOpeLogId(helpId);

@@ -124,13 +124,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.ZatsuShotok
 
         public void ShowHelp()
         {
-            var id = HelpTopicID.kessan_zatsushotoku;
+            var id = HelpTopicID.確定申告書B_雑所得の金額;
             HelpManager.Instance.ShowHelp(id);
             int iOpeLogId = new OpeLogHelp().GetOpeLogId(id);
             if (iOpeLogId != 0)
             {
                 WriteOperationLogEventArg value = new WriteOperationLogEventArg();
-                value.Type = OperationLogType.ヘルプ参照;
+                value.Type = OperationLogType.Help;
                 value.Id = iOpeLogId;
                 this._writeOperationLogEvent.Publish(value);
             }

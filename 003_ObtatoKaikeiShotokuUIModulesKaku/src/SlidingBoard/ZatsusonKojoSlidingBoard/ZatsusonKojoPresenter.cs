@@ -117,7 +117,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.ZatsusonKoj
 
         public void ShowHelp()
         {
-            var id = HelpTopicID.kessan_zaisonkojo;
+            var id = HelpTopicID.確定申告書B_雑損控除額;
             HelpManager.Instance.ShowHelp(id);
             int iOpeLogId = new OpeLogHelp().GetOpeLogId(id);
             // A help topic with no operation log id, which comes back as 0, opens help without
@@ -125,7 +125,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.ZatsusonKoj
             if (iOpeLogId != 0)
             {
                 WriteOperationLogEventArg value = new WriteOperationLogEventArg();
-                value.Type = OperationLogType.ヘルプ参照;
+                value.Type = OperationLogType.Help;
                 value.Id = iOpeLogId;
                 this._writeOperationLogEvent.Publish(value);
             }

@@ -29,6 +29,7 @@ using Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.TaishokuShotokuHaigusha;
 using Obtato.Kaikei.Shotoku.UIModules.Print;
 using Obtato.Kaikei.Shotoku.UIModules.S_Fuhyo_Jojo.View.Page1;
 using Obtato.Kaikei.Shotoku.UIModules.S_Fuhyo_Jojo.View.Page2;
+using Obtato.Kaikei.Shotoku.UIModules.S_JotoSt;
 using Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View;
 using Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page1;
 using Obtato.Kaikei.Shotoku.UIModules.S_JotoSt.View.Page2;
@@ -519,7 +520,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB
                 yield return new Obtato.Kaikei.Shotoku.UIModules.Print.KaikeiPrintTaishoItem("損益の通算の計算書", false, _sonekiTsusan);
 
             // セルフメディケーション税制の明細書
-            if (_iryouhi.控除区分 == 医療費の控除区分.セルフメディケーション税制の明細書)
+            if (_iryouhi.控除区分 == 医療費の控除区分.セルフメディケーション)
             {
                 yield return new Obtato.Kaikei.Shotoku.UIModules.Print.KaikeiPrintTaishoItem("セルフメディケーション税制の明細書", false, _iryouhi.Pages)
                 {
