@@ -49,7 +49,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Nogyo.View.Page3
             // The spotlights are built lazily; InitializeLightspots replaces this delegate with a
             // no-op, so they are built only once.
             _initializeLightspots = InitializeLightspots;
-            ea.GetEvent<ShowInfoEvent>().Publish(ShowInfoState.Show電卓);
+            ea.GetEvent<ShowInfoEvent>().Publish(ShowInfoState.StayOn);
 
             var masker = new MaskingAgent();
             // The masker takes the input controls of inputView, and the lightbox is linked to

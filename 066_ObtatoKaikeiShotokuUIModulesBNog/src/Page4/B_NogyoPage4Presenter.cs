@@ -2,6 +2,7 @@
 
 using System;
 using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
 using Obtato.CommonApp.Print.OutputDevice.Service;
 using Obtato.CommonApp.Print.Xps;

@@ -10,7 +10,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Fudosan.View.Page2
     {
         public IB_FudosanPage2 Page { get; set; }
         
-        public Data.青色申告決算書_不動産所得用 BindData { get; set; }
+        public 青色申告決算書_不動産所得用 BindData { get; set; }
 
         public B_FudosanPage2Presenter(IUnityContainer container, IEventAggregator eventAggregator, IB_FudosanViewPresenter viewPresenter)
             : base(container, eventAggregator)

@@ -51,7 +51,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Fudosan.View.Page3
 
 			inputView.Page = this;
 
-			((CompositePresentationEvent<ShowInfoState>)ea.GetEvent<ShowInfoEvent>()).Publish(ShowInfoState.ShowCommonNavi);
+			((CompositePresentationEvent<ShowInfoState>)ea.GetEvent<ShowInfoEvent>()).Publish(ShowInfoState.StayOn);
 
 			MaskingAgent maskingAgent = new MaskingAgent();
 			// Input controls are registered for masking before the lightbox is initialized, since

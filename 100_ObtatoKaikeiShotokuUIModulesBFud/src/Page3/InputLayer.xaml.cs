@@ -185,8 +185,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Fudosan.View.Page3
                 // だいたい 定型以外でスペシャルで用いるメッセージのみ、吹き出しの表示ロジックがことなる
                 switch (message.Key)
                 {
-                    case お知らせメッセージID.D定型_片方に消費税入力あり_値なし:
-                    case お知らせメッセージID.D定型_片方に消費税入力あり_値あり:
+                    case お知らせメッセージID.B202:
+                    case お知らせメッセージID.B203:
                         {
                             var oshi = new OshiraseItem(this._presenter.GetEvent<WriteOperationLogEvent>());
                             oshi.NotifyMessage = message.Value.詳細メッセージ;

@@ -1,0 +1,13 @@
+// The plainest working monochrome form layer of this page; its visibility is set by the owning page.
+using System.Windows.Controls;
+
+namespace Obtato.Kaikei.Shotoku.UIModules.B_Nogyo.View.Page3
+{
+    public partial class FormLayer_Mono : UserControl
+    {
+        public FormLayer_Mono()
+        {
+            InitializeComponent();
+        }
+    }
+}
