@@ -64,7 +64,7 @@ namespace Obtato.Tests
 
             public override LabelFilterModel[] GetSystemLabelArray()
             {
-                return Labels.Where(l => l.Kind == Condition.ConditionKind.System).ToArray();
+                return Labels.Where(l => l.Kind == Condition.ConditionKind.SystemLabel).ToArray();
             }
         }
 
@@ -120,7 +120,7 @@ namespace Obtato.Tests
             events.GetEvent<EmployeeSelectorVisibilityEvent>().Publish(false);
             Assert.False(model.IsEmployeeSelectorVisible);
             iterator.CurrentEmployeeModel = null;
-            events.GetEvent<DataModifiedEvent>().Publish(new DataModifiedEventArgs("EmployeeGrid", DataKind.従業員));
+            events.GetEvent<DataModifiedEvent>().Publish(new DataModifiedEventArgs("EmployeeGrid", DataKind.Employee));
             Assert.Equal(string.Empty, model.EmployeeFullName);
         }
 
@@ -128,10 +128,10 @@ namespace Obtato.Tests
         public void TheGuideShowsTheSystemNotesThatStandOnEmployees()
         {
             var labels = new LoadedLabels();
-            labels.Add(Condition.ConditionKind.System, "SL101");
-            labels.Add(Condition.ConditionKind.System, "SL115");
-            labels.Add(Condition.ConditionKind.System, "SL115");
-            labels.Add(Condition.ConditionKind.User, "SL102");
+            labels.Add(Condition.ConditionKind.SystemLabel, "SL101");
+            labels.Add(Condition.ConditionKind.SystemLabel, "SL115");
+            labels.Add(Condition.ConditionKind.SystemLabel, "SL115");
+            labels.Add(Condition.ConditionKind.UserLabel, "SL102");
             var guide = new FusenGuideViewModel();
 
             guide.RegenerateDisplayableFusens(labels);

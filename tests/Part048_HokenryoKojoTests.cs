@@ -164,13 +164,13 @@ namespace Obtato.Tests
             Presenter again = Open();
             HokenryoKojoShinkokushoModel stored = again.HokenryoViewModel.HokenryoKojoShinkokusho;
             Assert.Equal(150000m, stored.生命保険料控除.一般生命保険料の金額1);
-            Assert.Equal(Kind.一般生命保険料区分.新契約, stored.生命保険料控除.一般生命保険料の区分1);
-            Assert.Equal(Kind.個人年金保険料区分.旧契約, stored.生命保険料控除.個人年金保険料の区分1);
+            Assert.Equal(Kind.一般生命保険料区分.New, stored.生命保険料控除.一般生命保険料の区分1);
+            Assert.Equal(Kind.個人年金保険料区分.Old, stored.生命保険料控除.個人年金保険料の区分1);
             Assert.Equal(40000m, stored.生命保険料控除.生命保険料控除額_一般);
             Assert.Equal(40000m, stored.生命保険料控除.生命保険料控除額_介護医療);
             Assert.Equal(47500m, stored.生命保険料控除.生命保険料控除額_個人年金);
             Assert.Equal(120000m, stored.生命保険料控除.生命保険料控除額_計);
-            Assert.Equal(Kind.LongTermAccidentInsuranceType.旧長期損害保険料, stored.地震保険料控除.地震保険料2_区分);
+            Assert.Equal(Kind.LongTermAccidentInsuranceType.Old, stored.地震保険料控除.地震保険料2_区分);
             Assert.Equal(50000m, stored.地震保険料控除.地震保険料控除額);
             Assert.Equal(250000m, stored.社会保険料控除.社会保険料控除額合計);
             Assert.Equal(200000m, stored.社会保険料控除.社保合計のうち国民年金保険料等の合計);
@@ -193,26 +193,26 @@ namespace Obtato.Tests
             // Clicking the kind an entered premium has switches it to the other kind; no click
             // leaves the premium without one.
             life.一般生命保険料の金額2 = 60000m;
-            Assert.Equal(Kind.一般生命保険料区分.新契約, life.一般生命保険料の区分2);
+            Assert.Equal(Kind.一般生命保険料区分.New, life.一般生命保険料の区分2);
             form.ToggleCircleButton("一般生命保険料2_新");
-            Assert.Equal(Kind.一般生命保険料区分.旧契約, life.一般生命保険料の区分2);
+            Assert.Equal(Kind.一般生命保険料区分.Old, life.一般生命保険料の区分2);
             form.ToggleCircleButton("一般生命保険料2_旧");
-            Assert.Equal(Kind.一般生命保険料区分.新契約, life.一般生命保険料の区分2);
+            Assert.Equal(Kind.一般生命保険料区分.New, life.一般生命保険料の区分2);
 
             // Without a premium the same click clears the kind.
             form.ToggleCircleButton("一般生命保険料3_旧");
-            Assert.Equal(Kind.一般生命保険料区分.旧契約, life.一般生命保険料の区分3);
+            Assert.Equal(Kind.一般生命保険料区分.Old, life.一般生命保険料の区分3);
             form.ToggleCircleButton("一般生命保険料3_旧");
-            Assert.Equal(Kind.一般生命保険料区分.該当しない, life.一般生命保険料の区分3);
+            Assert.Equal(Kind.一般生命保険料区分.None, life.一般生命保険料の区分3);
 
             // The earthquake rows follow the same rule; a name of no row changes nothing.
             var quake = form.HokenryoKojoShinkokusho.地震保険料控除;
             quake.地震保険料1_金額 = 10000m;
             form.ToggleCircleButton("地震保険料1_地震");
-            Assert.Equal(Kind.LongTermAccidentInsuranceType.旧長期損害保険料, quake.地震保険料1_区分);
+            Assert.Equal(Kind.LongTermAccidentInsuranceType.Old, quake.地震保険料1_区分);
             form.ToggleCircleButton("地震保険料3_地震");
-            Assert.Equal(Kind.LongTermAccidentInsuranceType.旧長期損害保険料, quake.地震保険料1_区分);
-            Assert.Equal(Kind.一般生命保険料区分.新契約, life.一般生命保険料の区分2);
+            Assert.Equal(Kind.LongTermAccidentInsuranceType.Old, quake.地震保険料1_区分);
+            Assert.Equal(Kind.一般生命保険料区分.New, life.一般生命保険料の区分2);
         }
     }
 }

@@ -105,7 +105,7 @@ namespace Obtato.Tests
         {
             // The grid's status menu sets 002's dependant form to done and saves the employee.
             EmployeeModel hanako = employees.Find(2);
-            hanako.FuyoKojoStatus = Status.作成済み;
+            hanako.FuyoKojoStatus = Status.完了;
             hanako.SavePortalEmployeeContainer();
             employees.Load();
 
@@ -144,7 +144,7 @@ namespace Obtato.Tests
             // Switching the choice off in the dialog drops the filter; the code menu sorts descending.
             fuyo.IsEnabled = false;
             Ok(dialog, fuyo);
-            selector.SortMethod = new SortMethod { SortKind = SortKind.Code, Direction = ListSortDirection.Descending };
+            selector.SortMethod = new SortMethod { SortKind = SortKind.従業員コード, Direction = ListSortDirection.Descending };
             Assert.Equal(new[] { "002", "001" }, reloads.Last());
             Assert.True(header.IsCodeSortDesc);
             Assert.True(header.DoShowAllFuyoShinkokuStatus);
@@ -155,7 +155,7 @@ namespace Obtato.Tests
         public void UncheckingOneValueKeepsAllTheOthersOfItsList()
         {
             EmployeeModel hanako = employees.Find(2);
-            hanako.FuyoKojoStatus = Status.作成済み;
+            hanako.FuyoKojoStatus = Status.完了;
             hanako.SavePortalEmployeeContainer();
             employees.Load();
             var dialog = new EmployeeSelector(container);

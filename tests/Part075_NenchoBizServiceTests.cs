@@ -188,9 +188,9 @@ namespace Obtato.Tests
             life.一般生命保険料の金額2 = 30000m;
             life.個人年金保険料の金額1 = 120000m;
             life.介護医療保険料の金額1 = 50000m;
-            life.一般生命保険料の区分1 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧契約;
-            life.一般生命保険料の区分2 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.新契約;
-            life.個人年金保険料の区分1 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.旧契約;
+            life.一般生命保険料の区分1 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old;
+            life.一般生命保険料の区分2 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.New;
+            life.個人年金保険料の区分1 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.Old;
 
             // Old 30,000 -> 27,500 and new 30,000 -> 25,000 together are capped at 40,000.
             Assert.Equal(40000m, life.生命保険料控除額_一般);
@@ -202,17 +202,17 @@ namespace Obtato.Tests
 
             var quake = new HokenryoKojoShinkokushoModel.地震保険料控除Model();
             quake.地震保険料1.金額 = 60000m;
-            quake.地震保険料1.地震保険料_旧長期損害保険料の区分 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.地震保険料;
+            quake.地震保険料1.地震保険料_旧長期損害保険料の区分 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.New;
             quake.地震保険料2.金額 = 18000m;
-            quake.地震保険料2.地震保険料_旧長期損害保険料の区分 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.旧長期損害保険料;
+            quake.地震保険料2.地震保険料_旧長期損害保険料の区分 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.Old;
             Assert.Equal(50000m, quake.地震保険料控除額_Bの金額);
             Assert.Equal(14000m, quake.地震保険料控除額_Cの金額);
             Assert.Equal(50000m, quake.地震保険料控除額);
 
             quake.地震保険料1.金額 = 20000m;
-            quake.地震保険料1.地震保険料_旧長期損害保険料の区分 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.地震保険料;
+            quake.地震保険料1.地震保険料_旧長期損害保険料の区分 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.New;
             quake.地震保険料2.金額 = 8000m;
-            quake.地震保険料2.地震保険料_旧長期損害保険料の区分 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.旧長期損害保険料;
+            quake.地震保険料2.地震保険料_旧長期損害保険料の区分 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.Old;
             Assert.Equal(28000m, quake.地震保険料控除額);
         }
 

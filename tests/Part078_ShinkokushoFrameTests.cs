@@ -49,7 +49,7 @@ namespace Obtato.Tests
             Assert.True(toolbar.IsNotDoneRadioButtonChecked);
 
             toolbar.IsDoingRadioButtonChecked = true;
-            Assert.Equal(Status.作成中, employee.HaigushaKojoStatus);
+            Assert.Equal(Status.途中, employee.HaigushaKojoStatus);
             Assert.True(toolbar.IsDoingRadioButtonChecked);
             Assert.False(toolbar.IsNotDoneRadioButtonChecked);
             Assert.Equal(Status.未処理, employee.FuyoKojoStatus);
@@ -58,15 +58,15 @@ namespace Obtato.Tests
             toolbar.ViewName = ViewNames.FuyokojoView;
             toolbar.IsNotRequiredRadioButtonChecked = true;
             Assert.Equal(Status.不要, employee.FuyoKojoStatus);
-            Assert.Equal(Status.作成中, employee.HaigushaKojoStatus);
+            Assert.Equal(Status.途中, employee.HaigushaKojoStatus);
 
             // A screen without a status changes no form; it only reads as not done.
             toolbar.ViewName = ViewNames.GensenChosyuhyoView;
             toolbar.IsDoneRadioButtonChecked = true;
             Assert.Equal(Status.不要, employee.FuyoKojoStatus);
-            Assert.Equal(Status.作成中, employee.HaigushaKojoStatus);
+            Assert.Equal(Status.途中, employee.HaigushaKojoStatus);
             Assert.True(toolbar.IsNotDoneRadioButtonChecked);
-            Assert.Equal(new List<Status> { Status.作成中, Status.不要, Status.提出済 }, published);
+            Assert.Equal(new List<Status> { Status.途中, Status.不要, Status.提出済 }, published);
         }
 
         [Fact]

@@ -51,23 +51,23 @@ namespace Obtato.Kyuyo.Nencho.MainWindowLib.UserControls
             // IsChecked is a nullable bool; a null (indeterminate) state counts as unchecked.
             if (notDoneRadioButton.IsChecked.HasValue && notDoneRadioButton.IsChecked.Value)
             {
-                SelectedStatus = DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.NotDone;
+                SelectedStatus = DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未処理;
             }
             else if (doneRadioButton.IsChecked.HasValue && doneRadioButton.IsChecked.Value)
             {
-                SelectedStatus = DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.Done;
+                SelectedStatus = DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.完了;
             }
             else if (doingRadioButton.IsChecked.HasValue && doingRadioButton.IsChecked.Value)
             {
-                SelectedStatus = DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.Doing;
+                SelectedStatus = DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.途中;
             }
             else if (notRequiredRadioButton.IsChecked.HasValue && notRequiredRadioButton.IsChecked.Value)
             {
-                SelectedStatus = DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired;
+                SelectedStatus = DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.不要;
             }
             else
             {
-                SelectedStatus = DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.NotDone;
+                SelectedStatus = DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未処理;
             }
         }
 

@@ -391,7 +391,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
             // 確認する場合は。年間サマリーを開く
             if (result == true)
             {
-                OpenSpecificView(0, NenchoViewKind.ConfirmFusen);
+                OpenSpecificView(0, NenchoViewKind.NenchoNavi_ConfirmFusen);
                 return true;
             }
             // 確認しない場合
@@ -437,7 +437,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdateEmployee);
+            NotifyOfPayrollDataChanging(UpdateKind.EmployeeModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -449,7 +449,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdateDependant);
+            NotifyOfPayrollDataChanging(UpdateKind.DependentsModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -461,7 +461,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdateLocalGovMaster);
+            NotifyOfPayrollDataChanging(UpdateKind.LocalGovernmentModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -474,7 +474,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdateDepartment);
+            NotifyOfPayrollDataChanging(UpdateKind.DepartmentModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -486,7 +486,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdateCompanyInfo);
+            NotifyOfPayrollDataChanging(UpdateKind.CompanyInfoModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -498,7 +498,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdateNenchoInfo);
+            NotifyOfPayrollDataChanging(UpdateKind.NenchoInfoModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -510,7 +510,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdatePaymentRule);
+            NotifyOfPayrollDataChanging(UpdateKind.PaymentRuleModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -522,7 +522,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdatePaymentCloseDate);
+            NotifyOfPayrollDataChanging(UpdateKind.PaymentCloseDateModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -534,7 +534,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdateFinance);
+            NotifyOfPayrollDataChanging(UpdateKind.FinanceModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -546,7 +546,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdateSocInsNationPension);
+            NotifyOfPayrollDataChanging(UpdateKind.SocInsModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -558,7 +558,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdateLaborInsUnemploy);
+            NotifyOfPayrollDataChanging(UpdateKind.LaborInsModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -570,7 +570,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdatePaytable);
+            NotifyOfPayrollDataChanging(UpdateKind.PaytableModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -582,7 +582,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.ProgressEditEvent);
+            NotifyOfPayrollDataChanging(UpdateKind.ProgressModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -594,7 +594,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdatePayvacation);
+            NotifyOfPayrollDataChanging(UpdateKind.PayvacationModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -606,7 +606,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdatePayitemtable);
+            NotifyOfPayrollDataChanging(UpdateKind.PayitemModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -618,7 +618,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdateWorkdaytable);
+            NotifyOfPayrollDataChanging(UpdateKind.WorkdayModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -630,7 +630,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdateUnitprice);
+            NotifyOfPayrollDataChanging(UpdateKind.UnitpriceModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -642,7 +642,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdateMynumber);
+            NotifyOfPayrollDataChanging(UpdateKind.MynumberModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -654,7 +654,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            NotifyOfPayrollDataChanging(UpdateKind.UpdatedUser);
+            NotifyOfPayrollDataChanging(UpdateKind.UserModified);
 
             Logger.Instance.Debug("exit");
         }
@@ -844,7 +844,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
                 Logger.Instance.Debug("enter");
                 // Exceptions are swallowed, so a failed open produces neither an error nor a log
                 // entry.
-                this.OpenSpecificView(0, NenchoViewKind.Navi);
+                this.OpenSpecificView(0, NenchoViewKind.NenchoNavi);
                 Logger.Instance.Debug("exit");
             }
             catch (System.Exception ex)
@@ -860,7 +860,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
             try
             {
                 Logger.Instance.Debug("enter");
-                this.OpenSpecificView(0, NenchoViewKind.NenchoJunbi);
+                this.OpenSpecificView(0, NenchoViewKind.NenchoNavi_NenchoJunbi);
                 Logger.Instance.Debug("exit");
             }
             catch (System.Exception ex)
@@ -874,7 +874,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
             try
             {
                 Logger.Instance.Debug("enter");
-                this.OpenSpecificView(0, NenchoViewKind.NendoKoshin);
+                this.OpenSpecificView(0, NenchoViewKind.NenchoNavi_NendoKoshin);
                 Logger.Instance.Debug("exit");
             }
             catch (System.Exception ex)
@@ -888,7 +888,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
             try
             {
                 Logger.Instance.Debug("enter");
-                this.OpenSpecificView(0, NenchoViewKind.ConfirmFusen);
+                this.OpenSpecificView(0, NenchoViewKind.NenchoNavi_ConfirmFusen);
                 Logger.Instance.Debug("exit");
             }
             catch (System.Exception ex)
@@ -903,7 +903,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
             try
             {
                 Logger.Instance.Debug("enter");
-                this.OpenSpecificView(0, NenchoViewKind.Retirement); // 退職ナビ
+                this.OpenSpecificView(0, NenchoViewKind.TaishokuNavi); // 退職ナビ
                 Logger.Instance.Debug("exit");
             }
             catch (System.Exception ex)
@@ -945,7 +945,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
 
             // This records the view to show first when the adjustment screen is opened, using
             // employee id 0. It does not open the view now.
-            _kyuyoHostController.SetInitialShinkokushoView(0, NenchoViewKind.Navi); // 年調ナビフレームを開く
+            _kyuyoHostController.SetInitialShinkokushoView(0, NenchoViewKind.NenchoNavi); // 年調ナビフレームを開く
 
             Logger.Instance.Debug("exit");
         }
@@ -954,7 +954,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            _kyuyoHostController.SetInitialShinkokushoView(0, NenchoViewKind.NendoKoshin); // 年度更新アイコン
+            _kyuyoHostController.SetInitialShinkokushoView(0, NenchoViewKind.NenchoNavi_NendoKoshin); // 年度更新アイコン
 
             Logger.Instance.Debug("exit");
         }
@@ -963,7 +963,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            _kyuyoHostController.SetInitialShinkokushoView(0, NenchoViewKind.ConfirmFusen); // 年間サマリ
+            _kyuyoHostController.SetInitialShinkokushoView(0, NenchoViewKind.NenchoNavi_ConfirmFusen); // 年間サマリ
 
             Logger.Instance.Debug("exit");
         }
@@ -972,7 +972,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
         {
             Logger.Instance.Debug("enter");
 
-            _kyuyoHostController.SetInitialShinkokushoView(0, NenchoViewKind.Retirement);   // 退職ナビ
+            _kyuyoHostController.SetInitialShinkokushoView(0, NenchoViewKind.TaishokuNavi);   // 退職ナビ
 
             Logger.Instance.Debug("exit");
         }

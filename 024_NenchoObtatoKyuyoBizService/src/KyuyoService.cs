@@ -156,7 +156,7 @@ namespace Nencho.Obtato.Kyuyo.BizService
 					openSpecificViewTimer.Start();
 					// Success here only means the request was queued. The result of actually
 					// opening the view is not reported to the caller.
-					return OpenViewResult.Success;
+					return OpenViewResult.SUCCEEDED;
 				}
 				else
 				{
@@ -178,7 +178,7 @@ namespace Nencho.Obtato.Kyuyo.BizService
 				result = WindowControllAdapter.ShowSpecificView(viewKind);
 				// The main unit is brought to the front only when the view opened. A failed open
 				// leaves the window order as it was.
-				if (result == OpenViewResult.Success)
+				if (result == OpenViewResult.SUCCEEDED)
 				{
 					WindowControllAdapter.ShowForegroundWindow();
 				}

@@ -93,8 +93,6 @@ namespace Obtato.Kyuyo.DataContract
             日給制,
             [EnumMember]
             時給制,
-            // The year-end modules' name for 時給制; not part of the contract.
-            時間給制 = 時給制,
             // The employment kinds that part 075's PaymentTypeComparer ranks.
             [EnumMember]
             常用雇用者,
@@ -104,15 +102,10 @@ namespace Obtato.Kyuyo.DataContract
             議員役員,
             [EnumMember]
             税務署提出者,
-            // The names the payroll adapters (part 062) use; not part of the contract.
-            月給 = 月給制,
-            日給 = 日給制,
-            時給 = 時給制,
             // Values of the payroll main unit (part 062) that have no counterpart above.
             [EnumMember]
             年俸,
-            // The print frame's (part 031) name for 年俸, and the value it starts from before any employee is read.
-            年俸制 = 年俸,
+            // The value the print frame (part 031) starts from before any employee is read.
             [EnumMember]
             不明,
         }
@@ -139,17 +132,6 @@ namespace Obtato.Kyuyo.DataContract
             退職_普通,
             [EnumMember]
             退職_死亡,
-            // The names the year-end modules (part 075) use; not part of the contract. 年調で退職 and
-            // 年始退職 are the two leaving kinds that the withholding-slip rules check.
-            在籍中 = 在職,
-            在籍中_休職中 = 休職_給与有り,
-            休職中 = 休職_給与有り,
-            休職_給与あり = 休職_給与有り,
-            休職_給与なし = 休職_給与無し,
-            退職済み = 退職_普通,
-            死亡退職 = 退職_死亡,
-            年調で退職 = 退職_普通,
-            年始退職 = 退職_死亡,
             // Working statuses of part 075's employee sort and employed check that have no counterpart above.
             [EnumMember]
             退職通知済み,
@@ -157,24 +139,12 @@ namespace Obtato.Kyuyo.DataContract
             出向中,
             [EnumMember]
             在籍中_途中稼動開始,
-            // The names the payroll adapters (part 062) use; not part of the contract.
-            在職中 = 在職,
-            退職予定者 = 退職通知済み,
-            退職済 = 退職_普通,
-            退職者 = 退職_普通,
-            休職者 = 休職_給与有り,
             // Values of the payroll main unit (part 062) that have no counterpart above.
             [EnumMember]
             長期休暇中,
-            // The print frame's (part 031) employee sort: its names for 在職 and 出向中, and the
-            // status of an employee not yet joined.
-            現役社員 = 在職,
-            連結出向者 = 出向中,
+            // The status of an employee not yet joined (part 031's employee sort).
             [EnumMember]
             入社前,
-            // The names the employee module (part 069) uses; not part of the contract.
-            在職者 = 在職,
-            入社予定者 = 入社前,
         }
 
         /// <summary>
@@ -221,17 +191,6 @@ namespace Obtato.Kyuyo.DataContract
             家族従業員_事業所得,
             [EnumMember]
             家族従業員_兼業不動産,
-            // The names the year-end modules (part 075) use; not part of the contract. 兼務役員 and
-            // 役員_兼務役員 are the two kinds of employee who is also an officer.
-            従業員兼務役員_2 = 従業員兼務役員_販管部門,
-            従業員兼務役員_3 = 従業員兼務役員_製造部門,
-            従業員_1 = 従業員_販管部門,
-            従業員_2 = 従業員_製造間接部門,
-            従業員_3 = 従業員_製造直接部門,
-            兼務役員 = 従業員兼務役員_販管部門,
-            役員_兼務役員 = 従業員兼務役員_製造部門,
-            // The names the payroll adapters (part 062) use; not part of the contract.
-            会社役員 = 役員,
             // Values of the payroll main unit (part 062) that have no counterpart above.
             [EnumMember]
             自動車運転者,
@@ -268,12 +227,6 @@ namespace Obtato.Kyuyo.DataContract
             甲,
             [EnumMember]
             乙,
-            // The names the year-end modules (part 075) use; not part of the contract.
-            給与所得者 = 甲,
-            その他所得者 = 乙,
-            乙欄 = 乙,
-            // The names the employee module (part 069) uses; not part of the contract.
-            甲欄 = 甲,
         }
 
         /// <summary>

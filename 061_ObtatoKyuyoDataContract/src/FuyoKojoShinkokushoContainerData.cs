@@ -98,13 +98,6 @@ namespace Obtato.Kyuyo.DataContract
                 General,
                 [EnumMember]
                 Special,
-                // The names the year-end modules (part 075) use; not part of the contract.
-                Kafu = General,
-                SpecKafu = Special,
-                ShinkokushoWidowShinkokusho = General,
-                ShinkokushoSpecialWidowShinkokusho = Special,
-                // The names the payroll adapters (part 062) use; not part of the contract.
-                WIDOW = General,
                 // Values of the payroll main unit (part 062) that have no counterpart above.
                 [EnumMember]
                 NONE,
@@ -135,16 +128,6 @@ namespace Obtato.Kyuyo.DataContract
                 Widow,
                 [EnumMember]
                 SingleParent,
-                // The names the year-end modules (part 075) use; not part of the contract.
-                NoOrDoesNotApply = None,
-                Single = Widow,
-                OneParent = SingleParent,
-                ShinkokushoUnmarriedSingleParentTypeFUWRegard = Widow,
-                ShinkokushoUnmarriedSingleParentTypeShinkokushoParent = SingleParent,
-                // The names the payroll adapters (part 062) use; not part of the contract.
-                NONE = None,
-                FEMALE = Widow,
-                MALE = SingleParent,
             }
             /// <summary>
             /// 障害者
@@ -270,29 +253,9 @@ namespace Obtato.Kyuyo.DataContract
             ElderlyParentEtc,
             [EnumMember]
             Younger,
-            // The names the year-end modules (part 075) use; not part of the contract.
-            OlderParent = ElderlyParentEtc,
-            MemberWithoutLiving = Younger,
-            年少扶養親族 = Younger,
-            // The names the payroll adapters (part 062) use; not part of the contract.
-            SPECIFIED = Specific,
-            ELDER = Elderly,
-            COHABIT_RELATIVE = ElderlyParentEtc,
-            MINOR = Younger,
             // Values of the payroll main unit (part 062) that have no counterpart above.
             [EnumMember]
             NONE,
-            // The names the dependant input dialog (part 001) uses; not part of the contract.
-            None = General,
-            Old = Elderly,
-            ReachableAge = Younger,
-            Exempt = Younger,
-            SpecificOld = Specific,
-            OldResident = Elderly,
-            OldNonResident = ElderlyParentEtc,
-            OldLivingTogether = ElderlyParentEtc,
-            // The name the basic, spouse and income adjustment form (part 072) uses; not part of the contract.
-            老人 = Elderly,
         }
 
         /// <summary>
@@ -310,21 +273,6 @@ namespace Obtato.Kyuyo.DataContract
             General,
             [EnumMember]
             Special,
-            // The names the year-end modules (part 075) use; not part of the contract.
-            一般 = General,
-            普通障害者 = General,
-            Yes = General,
-            特別障害者 = Special,
-            Veteran = Special,
-            // The names the payroll adapters (part 062) use; not part of the contract.
-            NONE = None,
-            NORMAL = General,
-            SPECIAL = Special,
-            // The names the dependant input dialog (part 001) uses; not part of the contract.
-            NotCovered = None,
-            NonDisability = None,
-            NormalDisability = General,
-            Severe = Special,
         }
 
         /// <summary>

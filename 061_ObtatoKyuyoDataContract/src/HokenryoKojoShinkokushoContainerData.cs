@@ -27,8 +27,7 @@ namespace Obtato.Kyuyo.DataContract
         {
             /// <summary>
             /// Kind of a life-insurance line: none, old contract or new contract, coded 0, 1 and 2
-            /// on the native side. The screens name the same three values under several names;
-            /// each extra name is an alias of one of them.
+            /// on the native side.
             /// </summary>
             [DataContract]
             public enum 一般生命保険料区分
@@ -36,9 +35,6 @@ namespace Obtato.Kyuyo.DataContract
                 [EnumMember] None = 0,
                 [EnumMember] Old = 1,
                 [EnumMember] New = 2,
-                なし = None, 非対象 = None, 該当しない = None,
-                旧契約 = Old, 旧区分 = Old, 旧生命保険 = Old, 旧一般生命保険料 = Old,
-                新契約 = New, 新区分 = New, 新生命保険 = New, 新一般生命保険料 = New,
             }
 
             /// <summary>
@@ -50,9 +46,6 @@ namespace Obtato.Kyuyo.DataContract
                 [EnumMember] None = 0,
                 [EnumMember] Old = 1,
                 [EnumMember] New = 2,
-                なし = None, 非対象 = None, 該当しない = None,
-                旧契約 = Old, 旧区分 = Old, 旧生命保険 = Old, 旧個人年金保険料 = Old,
-                新契約 = New, 新区分 = New, 新生命保険 = New, 新個人年金保険料 = New,
             }
 
             /// <summary>
@@ -65,9 +58,6 @@ namespace Obtato.Kyuyo.DataContract
                 [EnumMember] None = 0,
                 [EnumMember] Old = 1,
                 [EnumMember] New = 2,
-                No = None, なし = None, 対象外 = None, 該当しない = None,
-                長期損害保険料 = Old, 旧長期損害保険料 = Old, 区分無 = Old,
-                EarthquakeInsurance = New, 地震保険料 = New, 区分有 = New, 新長期損害保険料 = New,
             }
 
             /// <summary>
@@ -79,8 +69,6 @@ namespace Obtato.Kyuyo.DataContract
             {
                 [EnumMember] UcODRateNoneApply = 0,
                 [EnumMember] UcODRateApply = 1,
-                通常 = UcODRateNoneApply, 該当しない = UcODRateNoneApply,
-                国民年金 = UcODRateApply, 国民年金保険料 = UcODRateApply, 国民年金保険料等 = UcODRateApply, IS社会保険_小規模共済 = UcODRateApply,
             }
 
             [DataMember]

@@ -34,8 +34,7 @@ namespace Obtato.Kyuyo.DataContract
         {
             /// <summary>
             /// Submission kind, coded 0 to 3 on the native side and 1 to 4 on the form (新規, 追加,
-            /// 訂正, 無効). The screens and the adapter name the same four values under several
-            /// names; each extra name is an alias of one of them.
+            /// 訂正, 無効).
             /// </summary>
             [DataContract]
             public enum 提出区分Type
@@ -44,17 +43,11 @@ namespace Obtato.Kyuyo.DataContract
                 [EnumMember] 追加 = 1,
                 [EnumMember] 訂正 = 2,
                 [EnumMember] 無効 = 3,
-                法定調書 = 原本, 出力 = 原本, 生成しない = 原本,
-                法定調書兼合計表 = 追加, 一部提出 = 追加, 追加CSV作成 = 追加,
-                本店提出 = 訂正, 全件提出 = 訂正, 電文要求 = 訂正,
-                税務署への書面提出はなし = 無効, 出力兼全件提出 = 無効, 電文再送 = 無効,
             }
 
             /// <summary>
             /// Submission medium; NONE (なし) is "not submitted". The screens' code tables map these
-            /// to the form's codes and the adapter to native codes. The tables of
-            /// HouteiChoshoGokeihyoModel need every name they list to be a distinct value, so only
-            /// names for the very same medium are aliases.
+            /// to the form's codes and the adapter to native codes.
             /// </summary>
             [DataContract]
             public enum 提出媒体Type
@@ -82,7 +75,6 @@ namespace Obtato.Kyuyo.DataContract
                 [EnumMember] MO_1604,
                 [EnumMember] PD_650,
                 [EnumMember] PD_1201,
-                なし = NONE, フレキシブルディスク = FD, FLOPPY_DISK = FD, PAPER = 書面,
             }
 
             [DataMember]

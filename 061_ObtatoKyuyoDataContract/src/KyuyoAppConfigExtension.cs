@@ -104,46 +104,6 @@ namespace Obtato.Kyuyo.DataContract
         /// </summary>
         [EnumMember]
         UserModified,
-        // The names the year-end modules (part 075's NenchoService) use; not part of the contract.
-        Employee = EmployeeModified,
-        LocalGovernment = LocalGovernmentModified,
-        Department = DepartmentModified,
-        Dependants = DependentsModified,
-        CompanyInfo = CompanyInfoModified,
-        NenchoData = NenchoInfoModified,
-        PaymentRule = PaymentRuleModified,
-        PaymentCloseDate = PaymentCloseDateModified,
-        SocIns = SocInsModified,
-        LaborIns = LaborInsModified,
-        Paytable = PaytableModified,
-        Payvacation = PayvacationModified,
-        Payitem = PayitemModified,
-        Workday = WorkdayModified,
-        Unitprice = UnitpriceModified,
-        Progress = ProgressModified,
-        Finance = FinanceModified,
-        MyNumberInfo = MynumberModified,
-        User = UserModified,
-        // The names the payroll program's loader (part 020's NenchoFacade) uses; not part of the contract.
-        UpdateEmployee = EmployeeModified,
-        UpdateLocalGovMaster = LocalGovernmentModified,
-        UpdateDepartment = DepartmentModified,
-        UpdateDependant = DependentsModified,
-        UpdateCompanyInfo = CompanyInfoModified,
-        UpdateNenchoInfo = NenchoInfoModified,
-        UpdatePaymentRule = PaymentRuleModified,
-        UpdatePaymentCloseDate = PaymentCloseDateModified,
-        UpdateSocInsNationPension = SocInsModified,
-        UpdateLaborInsUnemploy = LaborInsModified,
-        UpdatePaytable = PaytableModified,
-        UpdatePayvacation = PayvacationModified,
-        UpdatePayitemtable = PayitemModified,
-        UpdateWorkdaytable = WorkdayModified,
-        UpdateUnitprice = UnitpriceModified,
-        ProgressEditEvent = ProgressModified,
-        UpdateFinance = FinanceModified,
-        UpdateMynumber = MynumberModified,
-        UpdatedUser = UserModified,
     }
 
     /// <summary>
@@ -168,21 +128,11 @@ namespace Obtato.Kyuyo.DataContract
         [EnumMember]
         NO_BONUS_AVAILABLE,
         /// <summary>
-        /// The callers' name for SUCCEEDED.
-        /// </summary>
-        Success = SUCCEEDED,
-        /// <summary>
         /// No view was opened (the year-end module's NullKyuyoService answers this while the payroll
         /// program is not connected).
         /// </summary>
         [EnumMember]
         未処理,
-        /// <summary>
-        /// The year-end modules' name for NO_BONUS_AVAILABLE: the statement asked for does not exist.
-        /// </summary>
-        指定した明細が存在しない = NO_BONUS_AVAILABLE,
-        // The names the payroll adapters (part 062) use; not part of the contract.
-        DataNotExist = NO_BONUS_AVAILABLE,
         // Values of the payroll main unit (part 062) that have no counterpart above.
         [EnumMember]
         NoCandidateView,

@@ -150,11 +150,6 @@ namespace Obtato.Kyuyo.DataContract
         /// </summary>
         [EnumMember]
         賞与精算,
-        // The names the year-end modules (part 075) use; not part of the contract.
-        未精算 = なし,
-        現金 = 現金精算,
-        給与 = 給与精算,
-        賞与 = 賞与精算,
         // The year-end adjustment kinds of the payroll main unit (part 062).
         [EnumMember]
         Addition,
@@ -162,18 +157,6 @@ namespace Obtato.Kyuyo.DataContract
         Deduction,
         [EnumMember]
         Pool,
-        // The names the employee module (part 069) uses; not part of the contract.
-        現金給与 = 現金精算,
-        源泉給与 = 給与精算,
-        未設定 = なし,
-        ByKyuyo = 給与精算,
-        ByShoyo = 賞与精算,
-        ByGenkin = 現金精算,
-        NotSelected = なし,
-        Kyuyo = 給与精算,
-        Shoyo = 賞与精算,
-        Genkin = 現金精算,
-        NotDone = なし,
     }
 
     /// <summary>
@@ -196,8 +179,6 @@ namespace Obtato.Kyuyo.DataContract
         /// </summary>
         [EnumMember]
         未処理,
-        // The name the year-end modules (part 075) use for Succeed; not part of the contract.
-        Success = Succeed,
     }
 
 }

@@ -69,8 +69,6 @@ namespace Obtato.Kyuyo.DataContract
                     控除額入力,
                     [EnumMember]
                     申告入力,
-                    // The name the year-end modules use for Zenshoku; not part of the contract.
-                    前職情報 = Zenshoku,
                     // Values of the payroll main unit (part 062) that have no counterpart above.
                     [EnumMember]
                     MEISAIKOMOKU,
@@ -91,14 +89,6 @@ namespace Obtato.Kyuyo.DataContract
                     FuyoInputDialog,
                     [EnumMember]
                     RangeOfKihaishoDependentsInput,
-                    // The names the employee module (part 069) uses for the columns of its grid; not part of the contract.
-                    名寄帳 = Whole,
-                    PortalList = Whole,
-                    申告書_扶養控除申告書 = FuyoKojo,
-                    申告書_保険料等控除申告書 = HokenryoKojo,
-                    申告書_寄附金控除明細 = HaigushaKojo,
-                    申告書_借入金等の年末残高等調書 = JutakuLoan,
-                    追加項目外の源泉所得税 = Zenshoku,
                 }
 
                 [DataContract]
@@ -112,10 +102,6 @@ namespace Obtato.Kyuyo.DataContract
                     PaymentType,
                     [EnumMember]
                     CurrentWorkingStatus,
-                    // Names the year-end modules (part 075) use for EmployeeID; not part of the contract.
-                    社員ID = EmployeeID,
-                    Employee = EmployeeID,
-                    LABELED_EMPLOYEE = EmployeeID,
                     // Values of the payroll main unit (part 062) that have no counterpart above.
                     [EnumMember]
                     ALL,
@@ -125,8 +111,6 @@ namespace Obtato.Kyuyo.DataContract
                     NOT_HAS_TEXT,
                     [EnumMember]
                     TABLE,
-                    // The names the employee module (part 069) uses; not part of the contract.
-                    社員 = EmployeeID,
                 }
 
                 /// <summary>
@@ -172,10 +156,6 @@ namespace Obtato.Kyuyo.DataContract
                 /// </summary>
                 [EnumMember]
                 NotCategorized,
-                // Names the year-end modules (part 075) use; not part of the contract.
-                System = SystemLabel,
-                User = UserLabel,
-                ラベル = UserLabel,
                 // Values of the payroll main unit (part 062) that have no counterpart above.
                 [EnumMember]
                 DISP_ALL,
@@ -183,9 +163,6 @@ namespace Obtato.Kyuyo.DataContract
                 SHOW,
                 [EnumMember]
                 HIDE,
-                // The names the employee module (part 069) uses; not part of the contract.
-                社員システム = SystemLabel,
-                ユーザー = UserLabel,
             }
 
         }

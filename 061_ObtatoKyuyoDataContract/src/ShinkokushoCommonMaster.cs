@@ -63,9 +63,6 @@ namespace Obtato.Kyuyo.DataContract
                 Male,
                 [EnumMember]
                 Female,
-                // The names the year-end modules (part 075) use; not part of the contract.
-                男 = Male,
-                GenderWomen = Female,
             }
 
             [DataMember]

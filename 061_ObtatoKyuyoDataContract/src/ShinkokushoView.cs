@@ -34,16 +34,6 @@ namespace Obtato.Kyuyo.DataContract
         /// </summary>
         [EnumMember]
         NenchoNavi_NenchoJunbi,
-        /// <summary>
-        /// The year-end modules' name for TaishokuNavi (retirement mode).
-        /// </summary>
-        退職 = TaishokuNavi,
-        // The names the payroll program's loader (part 020's NenchoFacade) uses; not part of the contract.
-        Navi = NenchoNavi,
-        NendoKoshin = NenchoNavi_NendoKoshin,
-        ConfirmFusen = NenchoNavi_ConfirmFusen,
-        Retirement = TaishokuNavi,
-        NenchoJunbi = NenchoNavi_NenchoJunbi,
     }
 
     /// <summary>

@@ -685,10 +685,6 @@ namespace Obtato.Kyuyo.DataContract
                 一月から十二月,
                 [EnumMember]
                 二月から一月,
-                // The names the payroll adapters (part 062) use, by the month offset the engine stores (-1, 0, 1); not part of the contract.
-                決算範囲 = 十二月から十一月,
-                支払日基準 = 一月から十二月,
-                支給日基準 = 二月から一月,
             }
 
             [DataMember]
@@ -701,11 +697,6 @@ namespace Obtato.Kyuyo.DataContract
                 和暦,
                 [EnumMember]
                 西暦,
-                // The names the year-end modules (part 075) use; not part of the contract.
-                年月日 = 西暦,
-                元号年月日 = 和暦,
-                // The print frame's (part 031) name for 和暦.
-                UseEra = 和暦,
                 // Values of the payroll main unit (part 062) that have no counterpart above.
                 [EnumMember]
                 標準型,
@@ -726,9 +717,6 @@ namespace Obtato.Kyuyo.DataContract
                 _10進法,
                 [EnumMember]
                 _60進法,
-                // The names the payroll adapters (part 062) use; not part of the contract.
-                通常 = _60進法,
-                端数表示 = _10進法,
             }
 
             [DataMember]

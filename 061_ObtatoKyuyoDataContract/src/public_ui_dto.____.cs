@@ -24,32 +24,11 @@ namespace Obtato.Kyuyo.DataContract
             /// </summary>
             [EnumMember]
             不要,
-            // The names the year-end modules (part 075) use; not part of the contract.
-            未済 = 未処理,
-            未着手状態 = 未処理,
-            入力中 = 途中,
-            入力中状態 = 途中,
-            出力不要 = 不要,
-            // The names the payroll adapters (part 062) use; not part of the contract.
-            未作成 = 未処理,
-            確定済 = 完了,
-            // The names the main window's status control (part 007) uses; not part of the contract.
-            NotDone = 未処理,
-            Done = 完了,
-            Doing = 途中,
-            NotRequired = 不要,
             // Values of the payroll main unit (part 062) that have no counterpart above.
             [EnumMember]
             提出済,
             [EnumMember]
             提出予定,
-            // The names the declaration toolbar (part 078) uses; not part of the contract.
-            未了 = 未処理,
-            作成中 = 途中,
-            // The names the employee module (part 069) uses; not part of the contract.
-            作成済み = 完了,
-            作成対象外 = 不要,
-            NotStarted = 未処理,
         }
 
         [DataMember]

@@ -122,15 +122,15 @@ public static partial class CommonMasterContainerAdapter
 		// native values read as that default.
 		if (nCalcRange == -1)
 		{
-			payRuleInfoData.集計範囲 = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.決算範囲;
+			payRuleInfoData.集計範囲 = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.十二月から十一月;
 		}
 		else if (nCalcRange == 1)
 		{
-			payRuleInfoData.集計範囲 = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.支給日基準;
+			payRuleInfoData.集計範囲 = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.二月から一月;
 		}
 		else
 		{
-			payRuleInfoData.集計範囲 = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.支払日基準;
+			payRuleInfoData.集計範囲 = CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.一月から十二月;
 		}
 
 		// 表示形式（日付）
@@ -146,11 +146,11 @@ public static partial class CommonMasterContainerAdapter
 		// 表示形式（時間）
 		if (pCompanyData->hourlyWageDispType != 0)
 		{
-			payRuleInfoData.時間の表示形式 = CommonMasterContainerData.SalaryPaymentRule.時間の表示形式区分.通常;
+			payRuleInfoData.時間の表示形式 = CommonMasterContainerData.SalaryPaymentRule.時間の表示形式区分._60進法;
 		}
 		else
 		{
-			payRuleInfoData.時間の表示形式 = CommonMasterContainerData.SalaryPaymentRule.時間の表示形式区分.端数表示;
+			payRuleInfoData.時間の表示形式 = CommonMasterContainerData.SalaryPaymentRule.時間の表示形式区分._10進法;
 		}
 	}
 

@@ -4,13 +4,13 @@ public static class CommonMasterUtil
 {
 	public static short CnvToShort(CommonMasterContainerData.SalaryPaymentRule.集計範囲区分 range)
 	{
-		if (range == CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.決算範囲)
+		if (range == CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.十二月から十一月)
 		{
 			// Encoding must match FillPayRuleData: -1 is the settlement range, 1 is payment-date
 			// basis, anything else becomes 0.
 			return (short)-1;
 		}
-		if (range == CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.支給日基準)
+		if (range == CommonMasterContainerData.SalaryPaymentRule.集計範囲区分.二月から一月)
 		{
 			return (short)1;
 		}

@@ -10,12 +10,12 @@ public static class EmployeeUtil
     {
         switch (status)
         {
-            case 0: return EmployeeBasicInfoData.就業状況区分.在職中;
-            case 1: return EmployeeBasicInfoData.就業状況区分.退職予定者;
-            case 2: return EmployeeBasicInfoData.就業状況区分.退職済;
-            case 3: return EmployeeBasicInfoData.就業状況区分.休職中;
+            case 0: return EmployeeBasicInfoData.就業状況区分.在職;
+            case 1: return EmployeeBasicInfoData.就業状況区分.退職通知済み;
+            case 2: return EmployeeBasicInfoData.就業状況区分.退職_普通;
+            case 3: return EmployeeBasicInfoData.就業状況区分.休職_給与有り;
             case 4: return EmployeeBasicInfoData.就業状況区分.長期休暇中;
-            default: return EmployeeBasicInfoData.就業状況区分.在職中;
+            default: return EmployeeBasicInfoData.就業状況区分.在職;
         }
     }
 
@@ -26,11 +26,11 @@ public static class EmployeeUtil
     {
         switch (status)
         {
-            case 0: return EmployeeBasicInfoData.支給形態区分.月給;
-            case 1: return EmployeeBasicInfoData.支給形態区分.日給;
-            case 2: return EmployeeBasicInfoData.支給形態区分.時給;
+            case 0: return EmployeeBasicInfoData.支給形態区分.月給制;
+            case 1: return EmployeeBasicInfoData.支給形態区分.日給制;
+            case 2: return EmployeeBasicInfoData.支給形態区分.時給制;
             case 3: return EmployeeBasicInfoData.支給形態区分.年俸;
-            default: return EmployeeBasicInfoData.支給形態区分.月給;
+            default: return EmployeeBasicInfoData.支給形態区分.月給制;
         }
     }
 
@@ -55,11 +55,11 @@ public static class EmployeeUtil
     {
         switch (status)
         {
-            case 0: return EmployeeNenchoStatusData.ShinkokushoStatus.未作成;
-            case 1: return EmployeeNenchoStatusData.ShinkokushoStatus.確定済;
+            case 0: return EmployeeNenchoStatusData.ShinkokushoStatus.未処理;
+            case 1: return EmployeeNenchoStatusData.ShinkokushoStatus.完了;
             case 2: return EmployeeNenchoStatusData.ShinkokushoStatus.提出済;
             case 10: return EmployeeNenchoStatusData.ShinkokushoStatus.提出予定;
-            default: return EmployeeNenchoStatusData.ShinkokushoStatus.未作成;
+            default: return EmployeeNenchoStatusData.ShinkokushoStatus.未処理;
         }
     }
 
@@ -108,8 +108,8 @@ public static class EmployeeUtil
     {
         switch (status)
         {
-            case EmployeeNenchoStatusData.ShinkokushoStatus.未作成: return 0;
-            case EmployeeNenchoStatusData.ShinkokushoStatus.確定済: return 1;
+            case EmployeeNenchoStatusData.ShinkokushoStatus.未処理: return 0;
+            case EmployeeNenchoStatusData.ShinkokushoStatus.完了: return 1;
             case EmployeeNenchoStatusData.ShinkokushoStatus.提出済: return 2;
             case EmployeeNenchoStatusData.ShinkokushoStatus.提出予定: return 10;
             default: return 0;
@@ -125,7 +125,7 @@ public static class EmployeeUtil
         switch (employType)
         {
             case 0: return EmployeeBasicInfoData.従業員区分Type.自動車運転者;
-            case 1: return EmployeeBasicInfoData.従業員区分Type.会社役員;
+            case 1: return EmployeeBasicInfoData.従業員区分Type.役員;
             case 2: return EmployeeBasicInfoData.従業員区分Type.農林水産鉱業員;
             case 3: return EmployeeBasicInfoData.従業員区分Type.その他;
             case 4: return EmployeeBasicInfoData.従業員区分Type.年末調整適用外;

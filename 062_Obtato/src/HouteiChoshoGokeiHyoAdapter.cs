@@ -19,19 +19,19 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
         switch (from->fYYOT)
         {
             case 0:
-                to.調書の提出区分 = HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.生成しない;
+                to.調書の提出区分 = HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.原本;
                 break;
             case 1:
-                to.調書の提出区分 = HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.追加CSV作成;
+                to.調書の提出区分 = HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.追加;
                 break;
             case 2:
-                to.調書の提出区分 = HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.電文要求;
+                to.調書の提出区分 = HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.訂正;
                 break;
             case 3:
-                to.調書の提出区分 = HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.電文再送;
+                to.調書の提出区分 = HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.無効;
                 break;
             default:
-                to.調書の提出区分 = HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.生成しない;
+                to.調書の提出区分 = HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.原本;
                 break;
         }
         

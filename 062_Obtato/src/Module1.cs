@@ -727,7 +727,7 @@ internal partial class Module1
 		sbyte result;
 		// Native code 2 is never produced. Any value not listed here becomes 4, the same code as
 		// OPT_2353.
-		if (from == Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.FLOPPY_DISK)
+		if (from == Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.FD)
 		{
 			result = 0;
 		}
@@ -735,7 +735,7 @@ internal partial class Module1
 		{
 			result = 1;
 		}
-		else if (from == Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.PAPER)
+		else if (from == Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.書面)
 		{
 			result = 3;
 		}
@@ -784,11 +784,11 @@ internal partial class Module1
 		switch (from)
 		{
 		case 0:
-			return Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.FLOPPY_DISK;
+			return Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.FD;
 		case 1:
 			return Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.MAG;
 		case 3:
-			return Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.PAPER;
+			return Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.書面;
 		case 4:
 			return Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.OPT_2353;
 		case 5:
@@ -813,15 +813,15 @@ internal partial class Module1
 	internal static sbyte ConvertTeishutsuKubun(Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type from)
 	{
 		sbyte result;
-		if (from == Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.出力)
+		if (from == Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.原本)
 		{
 			result = 0;
 		}
-		else if (from == Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.一部提出)
+		else if (from == Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.追加)
 		{
 			result = 1;
 		}
-		else if (from == Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.全件提出)
+		else if (from == Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.訂正)
 		{
 			result = 2;
 		}
@@ -829,7 +829,7 @@ internal partial class Module1
 		{
 			sbyte b;
 			// Values not listed here map to 0, the same code as 出力.
-			if (from != Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.出力兼全件提出)
+			if (from != Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.無効)
 			{
 				b = 0;
 			}
@@ -846,11 +846,11 @@ internal partial class Module1
 	{
 		return from switch
 		{
-			0 => Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.出力, 
-			1 => Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.一部提出, 
-			2 => Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.全件提出, 
-			3 => Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.出力兼全件提出, 
-			_ => Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.出力, 
+			0 => Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.原本, 
+			1 => Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.追加, 
+			2 => Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.訂正, 
+			3 => Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.無効, 
+			_ => Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.原本, 
 		};
 	}
 

@@ -60,7 +60,7 @@ internal static class ProgressUtil
 		Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分 empStatus = EmployeeUtil.CnvToWorkingStatus(empData->workingCondition);
 		// Only retired and on-leave employees get date checks; every other status that passed the
 		// first two checks is in the term.
-		if (empStatus == Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.退職者)
+		if (empStatus == Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.退職_普通)
 		{
 			// 退職者で退職日が計算基準日よりも前の場合は除外
 			if (empData->retireDate < BizAdapterUtil.DateToSerialize(*(CLIDate*)bonusInfo))
@@ -68,7 +68,7 @@ internal static class ProgressUtil
 				return false;
 			}
 		}
-		else if (empStatus == Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.休職者)
+		else if (empStatus == Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.休職_給与有り)
 		{
 			// 退職日が計算基準日以降なら対象
 			if (empData->retireDate >= BizAdapterUtil.DateToSerialize(*(CLIDate*)bonusInfo))

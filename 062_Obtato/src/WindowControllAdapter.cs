@@ -28,14 +28,14 @@ public static partial class WindowControllAdapter
         {
             case KyuyoViewKind.FormBonusPayslip: // 決まった賞与明細書
                 Module1.ValidateNativeResources();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
 
             case KyuyoViewKind.FormBonusCheck: // 賞与計算確認表
                 Module1.ReloadNativeResources();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
             case KyuyoViewKind.FormBonusSummary: // 賞与集計表
                 Module1.SaveNativeConfig();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
             // The matching list is the only screen gated on data, so the bonus check runs before
             // any native call.
             case KyuyoViewKind.FormMatchingList: // 賞与マッチングリスト
@@ -44,45 +44,45 @@ public static partial class WindowControllAdapter
                 {
                     // Nothing native is called when no bonus data exists, so the caller can show a
                     // message instead of an empty screen.
-                    return OpenViewResult.DataNotExist;
+                    return OpenViewResult.NO_BONUS_AVAILABLE;
                 }
                 Module1.LoadNativeConfig();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
 
             case KyuyoViewKind.FormCheck: // 清書用賃金台帳兼支給控除一覧表
                 Module1.ClearNativeCache();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
             case KyuyoViewKind.FormMatchingPay: // 賃金マッチングリスト
                 Module1.SetNativeLogLevel();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
             case KyuyoViewKind.FormKintai: // 清書用出勤簿
                 Module1.ResumeNativeWork();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
 
             case KyuyoViewKind.FormEdit: // 簡易給与明細書
                 Module1.SuspendNativeWork();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
 
             case KyuyoViewKind.FormMonthOutline: // 月次処理状況一覧
                 Module1.ShutdownNativeModule();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
             case KyuyoViewKind.FormMonthProcessing: // 月次締め処理
                 Module1.InitializeNativeModule();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
 
             case KyuyoViewKind.FormPayslip: // 連続明細書
                 Module1.UnregisterNativeHook();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
             case KyuyoViewKind.FormType: // 明細書形式の指定
                 Module1.RegisterNativeHook();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
             case KyuyoViewKind.FormPayslipList: // 一覧型給与明細書
                 Module1.FlushNativeLog();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
 
             case KyuyoViewKind.FormSalaryDaicho: // 清書用賃金台帳
                 Module1.ResetNativeState();
-                return OpenViewResult.Success;
+                return OpenViewResult.SUCCEEDED;
 
             // Kinds without a case, including any kind added to the enum later, fall through here
             // rather than throwing.

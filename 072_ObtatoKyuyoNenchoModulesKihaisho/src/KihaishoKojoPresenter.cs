@@ -269,7 +269,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.KihaishoKojo.KihaishoKojoView
         /// </summary>
         private bool IsMateOld(bool hasMate)
         {
-            return hasMate && KihaishoViewModel.EmployeeModel.FuyoKojoShinkokushoContainerData.SpouseInfo.DependType == FuyoKojoShinkokushoContainerData.DependType.老人;
+            return hasMate && KihaishoViewModel.EmployeeModel.FuyoKojoShinkokushoContainerData.SpouseInfo.DependType == FuyoKojoShinkokushoContainerData.DependType.Elderly;
         }
 
         /// <summary>

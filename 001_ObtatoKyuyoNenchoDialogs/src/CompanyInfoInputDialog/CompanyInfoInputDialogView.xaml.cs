@@ -32,7 +32,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.CompanyInfoInputDialog
         {
             // The help topic and the operation log share the same screen identifier, so a change
             // to one should be matched in the other.
-            HelpManager.Instance.ShowHelp(HelpTopicID.振込口座_事業所情報入力);
+            HelpManager.Instance.ShowHelp(HelpTopicID.振込口座_事務所情報入力);
             // 操作ログ出力
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_振込口座_事業所情報入力);
         }

@@ -109,7 +109,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog
                     if (r == MessageBoxResult.Yes)
                     {
                         ShinkokushoModelBase.CalcResult result = FuyoInputDialogModel.CalculateAnnualIncome();
-                        if (result == ShinkokushoModelBase.CalcResult.Failed)
+                        if (result == ShinkokushoModelBase.CalcResult.CantCalculate)
                         {
                             MessageUtil.Instance.MSG016(View as System.Windows.Window);
                             FuyoInputDialogModel.NotDoneCalculateAnnualIncome();
@@ -169,7 +169,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog
 
         public void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.TopicID扶養控除等情報入力画面);
+            HelpManager.Instance.ShowHelp(HelpTopicID.扶養控除等情報入力);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_扶養控除等情報入力);
         }
 
@@ -324,7 +324,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog
         {
             switch (args.Kind)
             {
-                case DataKind.CalculationResult:
+                case DataKind.Employee:
                     // The argument 0 has no meaning; both handlers ignore their parameter.
                     EmployeeModifiedEventHandler(0);
                     break;

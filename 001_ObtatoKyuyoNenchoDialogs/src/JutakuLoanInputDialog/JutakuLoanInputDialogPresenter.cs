@@ -66,7 +66,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.JutakuLoanInputDialog
 
         public void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.住宅ローン控除情報入力);
+            HelpManager.Instance.ShowHelp(HelpTopicID.住宅借入金等特別控除情報入力);
             OperationLogger.WriteHelpLog(OperationLogger.DIPSID_住宅借入金特別控除情報入力);
         }
 
@@ -76,7 +76,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.JutakuLoanInputDialog
         /// </summary>
         public void ShowInputHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.入力入力漏れがありますについて);
+            HelpManager.Instance.ShowHelp(HelpTopicID.住宅借入金等特別控除情報入力);
         }
     }
 }

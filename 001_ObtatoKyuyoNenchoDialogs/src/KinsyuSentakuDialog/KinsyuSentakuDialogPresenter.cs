@@ -53,7 +53,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.KinsyuSentakuDialog
         /// </summary>
         public void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.地方給与集計表金種選択);
+            HelpManager.Instance.ShowHelp(HelpTopicID.金種選択);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_金種選択);
         }
     }

@@ -64,7 +64,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.NenchoWarningDialog
 
 		private void show_help_Click(object sender, RoutedEventArgs e)
 		{
-			HelpManager.Instance.ShowHelp(HelpTopicID.地方給与集計表システムふせん警告);
+			HelpManager.Instance.ShowHelp(HelpTopicID.システムふせん警告);
 			OperationLogger.WriteHelpLog(OperationLogger.DISPID_システムふせん警告);
 		}
 

@@ -36,7 +36,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.PCdeskAddDataDialog
 
         public void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.年調詳細データ作成依頼_HELPIP_追加情報);
+            HelpManager.Instance.ShowHelp(HelpTopicID.追加情報入力ダイアログ);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_追加情報入力画面);
         }
     }

@@ -66,7 +66,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.PCdeskOutputSelectDialog
 
         private void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.CSV出力先指定_HELP_CSV出力先指定の画面構成);
+            HelpManager.Instance.ShowHelp(HelpTopicID.CSV出力先指定);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_CSV出力先指定画面);
         }
     }

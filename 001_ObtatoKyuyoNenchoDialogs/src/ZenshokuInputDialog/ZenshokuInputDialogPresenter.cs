@@ -52,7 +52,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.ZenshokuInputDialog
         {
             // F1 and the help button both end here, and each view is logged under this dialog's
             // display ID.
-            HelpManager.Instance.ShowHelp(HelpTopicID.PROFILE_HELP_REFWORKINFO);
+            HelpManager.Instance.ShowHelp(HelpTopicID.前職情報入力);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_前職情報入力ダイアログ);
         }
     }

@@ -37,7 +37,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.PrintForm
                     case EmployeeNenchoStatusData.ShinkokushoStatus.完了:
                         returnString = "完了";
                         break;
-                    case EmployeeNenchoStatusData.ShinkokushoStatus.未済:
+                    case EmployeeNenchoStatusData.ShinkokushoStatus.未処理:
                         returnString = "未済";
                         break;
                     case EmployeeNenchoStatusData.ShinkokushoStatus.不要:

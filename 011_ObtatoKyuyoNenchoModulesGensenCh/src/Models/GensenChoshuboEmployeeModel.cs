@@ -51,11 +51,11 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Models
         {
             // Only the matching column gets "***"; any other tax category leaves both official-use
             // columns null.
-            if (this._employeeBasicInfoData.税区分 == EmployeeBasicInfoData.従業員税区分.甲欄)
+            if (this._employeeBasicInfoData.税区分 == EmployeeBasicInfoData.従業員税区分.甲)
             {
                 this._税額表_甲欄_官庁用 = "***";
             }
-            else if (this._employeeBasicInfoData.税区分 == EmployeeBasicInfoData.従業員税区分.乙欄)
+            else if (this._employeeBasicInfoData.税区分 == EmployeeBasicInfoData.従業員税区分.乙)
             {
                 this._税額表_乙欄_官庁用 = "***";
             }
@@ -107,12 +107,12 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Models
         protected virtual void Set扶養控除_該当区分InitialProperties()
         {
             #region 【源泉徴収簿】
-            if (this._employeeBasicInfoData.税区分 == EmployeeBasicInfoData.従業員税区分.甲欄)
+            if (this._employeeBasicInfoData.税区分 == EmployeeBasicInfoData.従業員税区分.甲)
             {
                 this._税額表_乙欄 = true;
                 this._税額表_甲欄 = false;
             }
-            else if (this._employeeBasicInfoData.税区分 == EmployeeBasicInfoData.従業員税区分.乙欄)
+            else if (this._employeeBasicInfoData.税区分 == EmployeeBasicInfoData.従業員税区分.乙)
             {
                 this._税額表_乙欄 = false;
                 this._税額表_甲欄 = true;

@@ -234,7 +234,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Models
         _源泉控除対象配偶者_有 = GensenChoshuhyoBizLogic.Is源泉控除対象配偶者_源泉徴収簿(_employeeModel);
         _源泉控除対象配偶者_無 = !(_源泉控除対象配偶者_有);
         if (_源泉控除対象配偶者_有
-          && _employeeModel.FuyoKojoShinkokushoContainerData.SpouseInfo.DependType == FuyoKojoShinkokushoContainerData.DependType.Old)
+          && _employeeModel.FuyoKojoShinkokushoContainerData.SpouseInfo.DependType == FuyoKojoShinkokushoContainerData.DependType.Elderly)
         {
           _源泉控除対象配偶者_老人 = true;
         }

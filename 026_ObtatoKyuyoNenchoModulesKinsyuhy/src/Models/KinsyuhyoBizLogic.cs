@@ -149,7 +149,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.Models
 
         private bool Is現金支給額の取得対象(EmployeeModel emp)
         {
-            return emp.EmployeeNenchoStatusData.精算形態 == AdjustmentType.現金
+            return emp.EmployeeNenchoStatusData.精算形態 == AdjustmentType.現金精算
                    && EmployeeBizLogic.Is年調対象(emp);
         }
 
@@ -363,8 +363,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.Models
             var result = new KinsyuhyoRecordModelCollection();
 
             // Groups appear in enum value order, and kinds with no matching employee are skipped.
-            // The enum also holds other names for some kinds, so each value is taken once.
-            foreach (支給形態区分 kbn in Enum.GetValues(typeof(支給形態区分)).Cast<支給形態区分>().Distinct())
+            foreach (支給形態区分 kbn in Enum.GetValues(typeof(支給形態区分)))
             {
                 KinsyuhyoRecordModel subRecord = null;
                 var emps =

@@ -501,7 +501,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models
                 // Must be set before the two notifications below, which format with it.
                 _日付の表示形式 = masterModel.PaymentRule.日付の表示形式;
                 _is和暦 = (masterModel.PaymentRule.日付の表示形式 ==
-                    CommonMasterContainerData.SalaryPaymentRule.日付の表示形式区分.UseEra);
+                    CommonMasterContainerData.SalaryPaymentRule.日付の表示形式区分.和暦);
 
                 // The year and the format were written to fields, so these are raised by hand.
                 RaiseNotifyPropertyChanged(() => 年調年度);

@@ -216,15 +216,15 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.SelectionViews
             {
                 switch (workingStatus)
                 {
-                    case EmployeeBasicInfoData.就業状況区分.現役社員:
+                    case EmployeeBasicInfoData.就業状況区分.在職:
                         return 0;
-                    case EmployeeBasicInfoData.就業状況区分.退職者:
+                    case EmployeeBasicInfoData.就業状況区分.退職_普通:
                         return 1;
                     case EmployeeBasicInfoData.就業状況区分.入社前:
                         return 2;
-                    case EmployeeBasicInfoData.就業状況区分.休職中:
+                    case EmployeeBasicInfoData.就業状況区分.休職_給与有り:
                         return 3;
-                    case EmployeeBasicInfoData.就業状況区分.連結出向者:
+                    case EmployeeBasicInfoData.就業状況区分.出向中:
                         return 4;
                     default:
                         return -1;
@@ -243,7 +243,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.SelectionViews
                 {
                     case EmployeeBasicInfoData.支給形態区分.月給制:
                         return 0;
-                    case EmployeeBasicInfoData.支給形態区分.年俸制:
+                    case EmployeeBasicInfoData.支給形態区分.年俸:
                         return 1;
                     case EmployeeBasicInfoData.支給形態区分.時給制:
                         return 2;

@@ -133,7 +133,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMainFrame.NenchoMainFrameView {
         void DataModifiedEventHandler(DataModifiedEventArgs args) {
             // Only employee data changes refresh the displayed name, but every kind of data change
             // refreshes the status bar because company name and year may have changed.
-            if (args.Kind == DataKind.従業員) { UpdateEmployeeFullName(); }
+            if (args.Kind == DataKind.Employee) { UpdateEmployeeFullName(); }
             this.SetStatusBarItem();
         }
 

@@ -166,25 +166,25 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiChoshoGokeihyo.Models
             // saved through one table reads back as a different code through the other.
             this.提出区分TypeTable = new Dictionary<int, HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type>()
             {
-                { 1 , HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.法定調書 }
-                ,{ 2, HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.法定調書兼合計表 }
-                , {3, HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.本店提出 }
-                , {4, HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.税務署への書面提出はなし }
+                { 1 , HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.原本 }
+                ,{ 2, HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.追加 }
+                , {3, HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.訂正 }
+                , {4, HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.無効 }
             };
 
             this.提出区分TypeReverseTable = new Dictionary<HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type, int>()
             {
-                { HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.法定調書 , 1 }
-                ,{ HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.法定調書兼合計表 , 2}
-                , {HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.本店提出 , 3}
-                , {HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.税務署への書面提出はなし , 4}
+                { HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.原本 , 1 }
+                ,{ HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.追加 , 2}
+                , {HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.訂正 , 3}
+                , {HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.無効 , 4}
             };
             // Code 0 (なし) and code 30 (無し) are separate entries and must not be merged. Unknown
             // codes fall back to なし, as the converter below shows.
             this.提出媒体TypeTable = new Dictionary<int, HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type>()
             {
                 {11, HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.書面 }
-                ,{12, HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.フレキシブルディスク }
+                ,{12, HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.FD }
                 ,{14, HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.光ディスク }
                 ,{15, HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.バッチ伝送 }
                 ,{16, HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.j_flat_専用回線 }
@@ -192,13 +192,13 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiChoshoGokeihyo.Models
                 ,{18, HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.CD }
                 ,{30, HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.無し }
                 ,{99, HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.二以上 }
-                ,{0, HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.なし}
+                ,{0, HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.NONE}
             };
 
             this.提出媒体TypeReverseTable = new Dictionary<HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type, int>()
             {
                 {HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.書面, 11 }
-                ,{HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.フレキシブルディスク, 12 }
+                ,{HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.FD, 12 }
                 ,{HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.光ディスク, 14 }
                 ,{HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.バッチ伝送, 15 }
                 ,{HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.j_flat_専用回線, 16 }
@@ -206,7 +206,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiChoshoGokeihyo.Models
                 ,{HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.CD, 18 }
                 ,{HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.無し, 30 }
                 ,{HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.二以上 , 99 }
-                ,{HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.なし, 0}
+                ,{HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.NONE, 0}
 
             };
         }
@@ -725,7 +725,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiChoshoGokeihyo.Models
             }
 
             // The fallback for codes not in the table.
-            return HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.法定調書;
+            return HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type.原本;
         }
 
         int Convert提出区分EnumToInt(HouteiChoshoGokeiHyoContainerData.全般Type.提出区分Type type)
@@ -842,7 +842,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiChoshoGokeihyo.Models
             }
 
             // The fallback for codes not in the table. It matches the code 0 entry.
-            return HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.なし;
+            return HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type.NONE;
         }
 
         int Convert提出媒体EnumToInt(HouteiChoshoGokeiHyoContainerData.全般Type.提出媒体Type type)

@@ -159,7 +159,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Zenshoku.ZenshokuView
         /// <summary>ヘルプを開く</summary>
         protected override void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.StartExperience);
+            HelpManager.Instance.ShowHelp(HelpTopicID.前職情報);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_前職情報);
         }
 

@@ -496,13 +496,13 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
             // Only system labels that have ConditionDetails are kept, so the inner query never
             // runs on a null detail list.
             var systemLabelList = labelFilterModelCollection.LabelFilterModels.Where(x =>
-                x.Kind == ConditionKind.社員システム && x.ConditionDetails != null
+                x.Kind == ConditionKind.SystemLabel && x.ConditionDetails != null
                                                     );
             if (systemLabelList != null)
                 foreach (var systemLabelFilter in systemLabelList)
                 {
                     var list = systemLabelFilter.ConditionDetails.Where(x =>
-                            x.Kind == FilteringConditionAttachedItemData.ItemKind.社員
+                            x.Kind == FilteringConditionAttachedItemData.ItemKind.EmployeeID
                             && x.ItemKey == Id
                                 );
                     if (list == null || list.Count() == 0)
@@ -518,7 +518,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                     {
                         // A system note on 名寄帳 turns on the name-column system mark, but it sets
                         // no column image and adds to no column list.
-                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.名寄帳);
+                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.Whole);
                         if (destList != null && destList.Count() > 0)
                         {
                             // Foundazu becomes true for a system note on any destination. When it
@@ -527,7 +527,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                         }
                     }
                     {
-                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.申告書_扶養控除申告書);
+                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.FuyoKojo);
                         if (destList != null && destList.Count() > 0)
                         {
                             Foundazu = true;
@@ -537,7 +537,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                         }
                     }
                     {
-                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.申告書_保険料等控除申告書);
+                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.HokenryoKojo);
                         if (destList != null && destList.Count() > 0)
                         {
                             Foundazu = true;
@@ -550,7 +550,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                         // The 寄附金控除明細 destination feeds KihaishoKojoFusenMark and
                         // HaigushaKojoFusenDataList. Any code that reads this column's notes has
                         // to use that pairing.
-                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.申告書_寄附金控除明細);
+                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.HaigushaKojo);
                         if (destList != null && destList.Count() > 0)
                         {
                             Foundazu = true;
@@ -560,7 +560,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                         }
                     }
                     {
-                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.申告書_借入金等の年末残高等調書);
+                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.JutakuLoan);
                         if (destList != null && destList.Count() > 0)
                         {
                             Foundazu = true;
@@ -570,7 +570,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                         }
                     }
                     {
-                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.追加項目外の源泉所得税);
+                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.Zenshoku);
                         if (destList != null && destList.Count() > 0)
                         {
                             Foundazu = true;
@@ -584,19 +584,19 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
             // This user pass only adds images. It adds no entries to the per-column lists or to
             // WholeFusenDataList, so those lists describe system labels only.
             var userLabelList = labelFilterModelCollection.LabelFilterModels.Where(x =>
-                x.Kind == ConditionKind.ユーザー && x.ConditionDetails != null
+                x.Kind == ConditionKind.UserLabel && x.ConditionDetails != null
                                                     );
             if (userLabelList != null)
                 foreach (var systemLabelFilter in userLabelList)
                 {
                     var list = systemLabelFilter.ConditionDetails.Where(x =>
-                            x.Kind == FilteringConditionAttachedItemData.ItemKind.社員
+                            x.Kind == FilteringConditionAttachedItemData.ItemKind.EmployeeID
                             && x.ItemKey == Id
                                 );
                     if (list == null || list.Count() == 0)
                         continue;
                     {
-                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.名寄帳);
+                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.Whole);
                         if (destList != null && destList.Count() > 0)
                         {
                             // A user note on any destination, including 名寄帳, sets this flag. The
@@ -605,7 +605,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                         }
                     }
                     {
-                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.申告書_扶養控除申告書);
+                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.FuyoKojo);
                         if (destList != null && destList.Count() > 0)
                         {
                             Is社員システム付箋 = true;
@@ -619,7 +619,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                         }
                     }
                     {
-                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.申告書_保険料等控除申告書);
+                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.HokenryoKojo);
                         if (destList != null && destList.Count() > 0)
                         {
                             Is社員システム付箋 = true;
@@ -630,7 +630,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                         }
                     }
                     {
-                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.申告書_寄附金控除明細);
+                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.HaigushaKojo);
                         if (destList != null && destList.Count() > 0)
                         {
                             Is社員システム付箋 = true;
@@ -641,7 +641,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                         }
                     }
                     {
-                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.申告書_借入金等の年末残高等調書);
+                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.JutakuLoan);
                         if (destList != null && destList.Count() > 0)
                         {
                             Is社員システム付箋 = true;
@@ -652,7 +652,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                         }
                     }
                     {
-                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.追加項目外の源泉所得税);
+                        var destList = list.Where(x => x.Destination == FilteringConditionAttachedItemData.AttachDestination.Zenshoku);
                         if (destList != null && destList.Count() > 0)
                         {
                             Is社員システム付箋 = true;
@@ -765,13 +765,13 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
             {
                 switch (GetEmployee().EmployeeNenchoStatusData.精算形態)
                 {
-                    case AdjustmentType.現金給与:
+                    case AdjustmentType.現金精算:
                         return SeisanGenkinDoneMark;
-                    case AdjustmentType.源泉給与:
+                    case AdjustmentType.給与精算:
                         return SeisanKyuyoDoneMark;
-                    case AdjustmentType.賞与:
+                    case AdjustmentType.賞与精算:
                         return SeisanShoyoDoneMark;
-                    case AdjustmentType.未設定:
+                    case AdjustmentType.なし:
                         if (EmployeeBizLogic.Is年調対象(GetEmployee()))
                         {
                             return "";
@@ -792,13 +792,13 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
         {
             switch (shinkokushoStatus)
             {
-                case Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成済み:
+                case Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.完了:
                     return DoneMark;
-                case Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未作成:
+                case Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未処理:
                     return NotDoneMark;
-                case Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成中:
+                case Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.途中:
                     return DoingMark;
-                case Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成対象外:
+                case Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.不要:
                     return NotRequiredMark;
                 default:
                     return "";

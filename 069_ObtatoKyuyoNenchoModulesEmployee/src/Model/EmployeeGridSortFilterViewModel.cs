@@ -68,27 +68,27 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
         public virtual string SeisanHouhoFilterMark { get { return GetFilterMark<SeisanStatusFilter>(); } }
         public virtual string HavingWithheldTaxFilterMark { get { return GetFilterMark<HavingWithheldTaxFilter>(); } }
 
-        public bool IsNameSortAsc { get { return IsSortOf(SortKind.Name, ListSortDirection.Ascending); } }
-        public bool IsNameSortDesc { get { return IsSortOf(SortKind.Name, ListSortDirection.Descending); } }
-        public bool IsCodeSortAsc { get { return IsSortOf(SortKind.Code, ListSortDirection.Ascending); } }
-        public bool IsCodeSortDesc { get { return IsSortOf(SortKind.Code, ListSortDirection.Descending); } }
-        public bool IsDepartmentSortAsc { get { return IsSortOf(SortKind.Department, ListSortDirection.Ascending); } }
-        public bool IsDepartmentSortDesc { get { return IsSortOf(SortKind.Department, ListSortDirection.Descending); } }
-        public bool IsWorkingStatusSortAsc { get { return IsSortOf(SortKind.WorkingStatus, ListSortDirection.Ascending); } }
-        public bool IsWorkingStatusSortDesc { get { return IsSortOf(SortKind.WorkingStatus, ListSortDirection.Descending); } }
-        public bool IsPaymentTypeSortAsc { get { return IsSortOf(SortKind.PaymentType, ListSortDirection.Ascending); } }
-        public bool IsPaymentTypeSortDesc { get { return IsSortOf(SortKind.PaymentType, ListSortDirection.Descending); } }
-        public bool IsShimeDateGroupSortAsc { get { return IsSortOf(SortKind.ShimeDateGroup, ListSortDirection.Ascending); } }
-        public bool IsShimeDateGroupSortDesc { get { return IsSortOf(SortKind.ShimeDateGroup, ListSortDirection.Descending); } }
-        public bool IsEntranceDateSortAsc { get { return IsSortOf(SortKind.EntranceDate, ListSortDirection.Ascending); } }
-        public bool IsEntranceDateSortDesc { get { return IsSortOf(SortKind.EntranceDate, ListSortDirection.Descending); } }
-        public bool IsTaishokuDateSortAsc { get { return IsSortOf(SortKind.TaishokuDate, ListSortDirection.Ascending); } }
-        public bool IsTaishokuDateSortDesc { get { return IsSortOf(SortKind.TaishokuDate, ListSortDirection.Descending); } }
+        public bool IsNameSortAsc { get { return IsSortOf(SortKind.従業員名, ListSortDirection.Ascending); } }
+        public bool IsNameSortDesc { get { return IsSortOf(SortKind.従業員名, ListSortDirection.Descending); } }
+        public bool IsCodeSortAsc { get { return IsSortOf(SortKind.従業員コード, ListSortDirection.Ascending); } }
+        public bool IsCodeSortDesc { get { return IsSortOf(SortKind.従業員コード, ListSortDirection.Descending); } }
+        public bool IsDepartmentSortAsc { get { return IsSortOf(SortKind.所属部門, ListSortDirection.Ascending); } }
+        public bool IsDepartmentSortDesc { get { return IsSortOf(SortKind.所属部門, ListSortDirection.Descending); } }
+        public bool IsWorkingStatusSortAsc { get { return IsSortOf(SortKind.就業状況, ListSortDirection.Ascending); } }
+        public bool IsWorkingStatusSortDesc { get { return IsSortOf(SortKind.就業状況, ListSortDirection.Descending); } }
+        public bool IsPaymentTypeSortAsc { get { return IsSortOf(SortKind.支給形態, ListSortDirection.Ascending); } }
+        public bool IsPaymentTypeSortDesc { get { return IsSortOf(SortKind.支給形態, ListSortDirection.Descending); } }
+        public bool IsShimeDateGroupSortAsc { get { return IsSortOf(SortKind.締切日グループ, ListSortDirection.Ascending); } }
+        public bool IsShimeDateGroupSortDesc { get { return IsSortOf(SortKind.締切日グループ, ListSortDirection.Descending); } }
+        public bool IsEntranceDateSortAsc { get { return IsSortOf(SortKind.入社年月日, ListSortDirection.Ascending); } }
+        public bool IsEntranceDateSortDesc { get { return IsSortOf(SortKind.入社年月日, ListSortDirection.Descending); } }
+        public bool IsTaishokuDateSortAsc { get { return IsSortOf(SortKind.退職年月日, ListSortDirection.Ascending); } }
+        public bool IsTaishokuDateSortDesc { get { return IsSortOf(SortKind.退職年月日, ListSortDirection.Descending); } }
         /// <summary>
         /// The report-destination header maps to SortKind.ReportingAuthority.
         /// </summary>
-        public bool IsReportDestinationSortAsc { get { return IsSortOf(SortKind.ReportingAuthority, ListSortDirection.Ascending); } }
-        public bool IsReportDestinationSortDesc { get { return IsSortOf(SortKind.ReportingAuthority, ListSortDirection.Descending); } }
+        public bool IsReportDestinationSortAsc { get { return IsSortOf(SortKind.報告書提出先, ListSortDirection.Ascending); } }
+        public bool IsReportDestinationSortDesc { get { return IsSortOf(SortKind.報告書提出先, ListSortDirection.Descending); } }
 
         /// <summary>
         /// True only for the one column and direction the selector is currently sorted by. When
@@ -113,28 +113,28 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
             {
                 // Each status option reads as checked when the status is in the filter's set.
                 // Several statuses can be checked at once.
-                return HasFilter<FuyoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.NotStarted));
+                return HasFilter<FuyoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.未処理));
             }
         }
         public bool DoShowDoneFuyoShinkokuStatus
         {
             get
             {
-                return HasFilter<FuyoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.Done));
+                return HasFilter<FuyoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.完了));
             }
         }
         public bool DoShowDoingFuyoShinkokuStatus
         {
             get
             {
-                return HasFilter<FuyoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.Doing));
+                return HasFilter<FuyoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.途中));
             }
         }
         public bool DoShowNotRequiredFuyoShinkokuStatus
         {
             get
             {
-                return HasFilter<FuyoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired));
+                return HasFilter<FuyoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.不要));
             }
         }
 
@@ -146,28 +146,28 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
         {
             get
             {
-                return HasFilter<HokenryoKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.NotStarted));
+                return HasFilter<HokenryoKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.未処理));
             }
         }
         public bool DoShowDoneHokenryoKojoShinkokuStatus
         {
             get
             {
-                return HasFilter<HokenryoKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.Done));
+                return HasFilter<HokenryoKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.完了));
             }
         }
         public bool DoShowDoingHokenryoKojoShinkokuStatus
         {
             get
             {
-                return HasFilter<HokenryoKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.Doing));
+                return HasFilter<HokenryoKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.途中));
             }
         }
         public bool DoShowNotRequiredHokenryoKojoShinkokuStatus
         {
             get
             {
-                return HasFilter<HokenryoKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired));
+                return HasFilter<HokenryoKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.不要));
             }
         }
 
@@ -179,28 +179,28 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
         {
             get
             {
-                return HasFilter<HaigushaKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.NotStarted));
+                return HasFilter<HaigushaKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.未処理));
             }
         }
         public bool DoShowDoneKihaishoKojoShinkokuStatus
         {
             get
             {
-                return HasFilter<HaigushaKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.Done));
+                return HasFilter<HaigushaKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.完了));
             }
         }
         public bool DoShowDoingKihaishoKojoShinkokuStatus
         {
             get
             {
-                return HasFilter<HaigushaKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.Doing));
+                return HasFilter<HaigushaKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.途中));
             }
         }
         public bool DoShowNotRequiredKihaishoKojoShinkokuStatus
         {
             get
             {
-                return HasFilter<HaigushaKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired));
+                return HasFilter<HaigushaKojoStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.不要));
             }
         }
 
@@ -212,28 +212,28 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
         {
             get
             {
-                return HasFilter<JutakuLoanStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.NotStarted));
+                return HasFilter<JutakuLoanStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.未処理));
             }
         }
         public bool DoShowDoneJutakuLoanShinkokuStatus
         {
             get
             {
-                return HasFilter<JutakuLoanStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.Done));
+                return HasFilter<JutakuLoanStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.完了));
             }
         }
         public bool DoShowDoingJutakuLoanShinkokuStatus
         {
             get
             {
-                return HasFilter<JutakuLoanStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.Doing));
+                return HasFilter<JutakuLoanStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.途中));
             }
         }
         public bool DoShowNotRequiredJutakuLoanShinkokuStatus
         {
             get
             {
-                return HasFilter<JutakuLoanStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired));
+                return HasFilter<JutakuLoanStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.不要));
             }
         }
 
@@ -292,28 +292,28 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
             {
                 // The adjustment-method options test membership in AdjustmentTypes, so any
                 // combination of Kyuyo, Shoyo, Genkin and NotDone can be checked together.
-                return HasFilter<SeisanStatusFilter>(filter => filter.AdjustmentTypes.Contains(AdjustmentType.Kyuyo));
+                return HasFilter<SeisanStatusFilter>(filter => filter.AdjustmentTypes.Contains(AdjustmentType.給与精算));
             }
         }
         public bool DoShowDoneByShoyoSeisanStatus
         {
             get
             {
-                return HasFilter<SeisanStatusFilter>(filter => filter.AdjustmentTypes.Contains(AdjustmentType.Shoyo));
+                return HasFilter<SeisanStatusFilter>(filter => filter.AdjustmentTypes.Contains(AdjustmentType.賞与精算));
             }
         }
         public bool DoShowGenkinSeisanStatus
         {
             get
             {
-                return HasFilter<SeisanStatusFilter>(filter => filter.AdjustmentTypes.Contains(AdjustmentType.Genkin));
+                return HasFilter<SeisanStatusFilter>(filter => filter.AdjustmentTypes.Contains(AdjustmentType.現金精算));
             }
         }
         public bool DoShowNotDoneSeisanStatus
         {
             get
             {
-                return HasFilter<SeisanStatusFilter>(filter => filter.AdjustmentTypes.Contains(AdjustmentType.NotDone));
+                return HasFilter<SeisanStatusFilter>(filter => filter.AdjustmentTypes.Contains(AdjustmentType.なし));
             }
         }
 
@@ -344,28 +344,28 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
         {
             get
             {
-                return HasFilter<ZenshokuStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.NotStarted));
+                return HasFilter<ZenshokuStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.未処理));
             }
         }
         public bool DoShowDoneZenshokuShinkokuStatus
         {
             get
             {
-                return HasFilter<ZenshokuStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.Done));
+                return HasFilter<ZenshokuStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.完了));
             }
         }
         public bool DoShowDoingZenshokuShinkokuStatus
         {
             get
             {
-                return HasFilter<ZenshokuStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.Doing));
+                return HasFilter<ZenshokuStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.途中));
             }
         }
         public bool DoShowNotRequiredZenshokuShinkokuStatus
         {
             get
             {
-                return HasFilter<ZenshokuStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired));
+                return HasFilter<ZenshokuStatusFilter>(filter => filter.Statuses.Contains(EmployeeNenchoStatusData.ShinkokushoStatus.不要));
             }
         }
         #endregion

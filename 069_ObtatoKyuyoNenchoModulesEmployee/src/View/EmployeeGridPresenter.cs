@@ -241,7 +241,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
             param.CurrentEmployeeModel = employee;
             param.EmployeeModelArray = portalList.ToArray();
             param.ShinkokushoReportViewName = shinkokushoReportViewName;
-            param.EmployeeModelArrayOrder = ePortalListSortKey.Name;
+            param.EmployeeModelArrayOrder = ePortalListSortKey.NameRuby;
         }
 
         #region 外部通知
@@ -630,7 +630,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
             }
 
             // 年調対象のラベル付けチェック
-            this._labelFilterModelCollection.SetLabelSL102(employeeModel, AttachDestination.PortalList);
+            this._labelFilterModelCollection.SetLabelSL102(employeeModel, AttachDestination.Whole);
             this._labelFilterModelCollection.SetLabelSL108(employeeModel);
             this._labelFilterModelCollection.SetLabelSL115(employeeModel);
             this._labelFilterModelCollection.SetLabelSL116(employeeModel);

@@ -121,35 +121,35 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
 
         private void CodeAscSortMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            SetSortMethod(SortKind.Code, ListSortDirection.Ascending);
+            SetSortMethod(SortKind.従業員コード, ListSortDirection.Ascending);
         }
         private void CodeDescSortMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            SetSortMethod(SortKind.Code, ListSortDirection.Descending);
+            SetSortMethod(SortKind.従業員コード, ListSortDirection.Descending);
         }
         private void NameAscSortMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            SetSortMethod(SortKind.Name, ListSortDirection.Ascending);
+            SetSortMethod(SortKind.従業員名, ListSortDirection.Ascending);
         }
         private void NameDescSortMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            SetSortMethod(SortKind.Name, ListSortDirection.Descending);
+            SetSortMethod(SortKind.従業員名, ListSortDirection.Descending);
         }
         private void NyushaDateASCSortMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            SetSortMethod(SortKind.Nyushadate, ListSortDirection.Ascending);
+            SetSortMethod(SortKind.入社年月日, ListSortDirection.Ascending);
         }
         private void NyushaDateDESCSortMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            SetSortMethod(SortKind.Nyushadate, ListSortDirection.Descending);
+            SetSortMethod(SortKind.入社年月日, ListSortDirection.Descending);
         }
         private void TaishokuDateASCSortMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            SetSortMethod(SortKind.Taishokudate, ListSortDirection.Ascending);
+            SetSortMethod(SortKind.退職年月日, ListSortDirection.Ascending);
         }
         private void TaishokuDateDESCSortMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            SetSortMethod(SortKind.Taishokudate, ListSortDirection.Descending);
+            SetSortMethod(SortKind.退職年月日, ListSortDirection.Descending);
         }
 
         /// <summary>
@@ -178,22 +178,22 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
 
         private void NotStartedFuyoMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddFuyoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.NotDone);
+            _presenter.AddFuyoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
         }
 
         private void DoneFuyoMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddFuyoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.Done);
+            _presenter.AddFuyoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.完了);
         }
 
         private void DoingFuyoMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddFuyoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.Doing);
+            _presenter.AddFuyoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.途中);
         }
 
         private void NotRequiredFuyoMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddFuyoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired);
+            _presenter.AddFuyoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.不要);
         }
 
         private void AllHokenMenuItem_Click(object sender, RoutedEventArgs e)
@@ -203,22 +203,22 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
 
         private void NotStartedHokenMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddHokenryoKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.NotDone);
+            _presenter.AddHokenryoKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
         }
 
         private void DoneHokenMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddHokenryoKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.Done);
+            _presenter.AddHokenryoKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.完了);
         }
 
         private void DoingHokenMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddHokenryoKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.Doing);
+            _presenter.AddHokenryoKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.途中);
         }
 
         private void NotRequiredHokenMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddHokenryoKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired);
+            _presenter.AddHokenryoKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.不要);
         }
 
         private void AllHaigushaMenuItem_Click(object sender, RoutedEventArgs e)
@@ -228,22 +228,22 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
 
         private void NotStartedHaigushaMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddHaigushaKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.NotDone);
+            _presenter.AddHaigushaKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
         }
 
         private void DoneHaigushaMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddHaigushaKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.Done);
+            _presenter.AddHaigushaKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.完了);
         }
 
         private void DoingHaigushaMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddHaigushaKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.Doing);
+            _presenter.AddHaigushaKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.途中);
         }
 
         private void NotRequiredHaigushaMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddHaigushaKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired);
+            _presenter.AddHaigushaKojoFilter(EmployeeNenchoStatusData.ShinkokushoStatus.不要);
         }
 
         private void AllJutakuLoanMenuItem_Click(object sender, RoutedEventArgs e)
@@ -253,22 +253,22 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
 
         private void NotStartedJutakuLoanMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddJutakuLoanFilter(EmployeeNenchoStatusData.ShinkokushoStatus.NotDone);
+            _presenter.AddJutakuLoanFilter(EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
         }
 
         private void DoneJutakuLoanMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddJutakuLoanFilter(EmployeeNenchoStatusData.ShinkokushoStatus.Done);
+            _presenter.AddJutakuLoanFilter(EmployeeNenchoStatusData.ShinkokushoStatus.完了);
         }
 
         private void DoingJutakuLoanMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddJutakuLoanFilter(EmployeeNenchoStatusData.ShinkokushoStatus.Doing);
+            _presenter.AddJutakuLoanFilter(EmployeeNenchoStatusData.ShinkokushoStatus.途中);
         }
 
         private void NotRequiredJutakuLoanMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddJutakuLoanFilter(EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired);
+            _presenter.AddJutakuLoanFilter(EmployeeNenchoStatusData.ShinkokushoStatus.不要);
         }
 
         private void AllZenshokuMenuItem_Click(object sender, RoutedEventArgs e)
@@ -278,22 +278,22 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
 
         private void NotStartedZenshokuMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddZenshokuFilter(EmployeeNenchoStatusData.ShinkokushoStatus.NotDone);
+            _presenter.AddZenshokuFilter(EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
         }
 
         private void DoneZenshokuMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddZenshokuFilter(EmployeeNenchoStatusData.ShinkokushoStatus.Done);
+            _presenter.AddZenshokuFilter(EmployeeNenchoStatusData.ShinkokushoStatus.完了);
         }
 
         private void DoingZenshokuMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddZenshokuFilter(EmployeeNenchoStatusData.ShinkokushoStatus.Doing);
+            _presenter.AddZenshokuFilter(EmployeeNenchoStatusData.ShinkokushoStatus.途中);
         }
 
         private void NotRequiredZenshokuMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddZenshokuFilter(EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired);
+            _presenter.AddZenshokuFilter(EmployeeNenchoStatusData.ShinkokushoStatus.不要);
         }
 
         private void AllTaxCalculationMenuItem_Click(object sender, RoutedEventArgs e)
@@ -322,17 +322,17 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
 
         private void DoneSeisanHouhouByKyuyoMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddSeisanHouhouFilter(AdjustmentType.ByKyuyo);
+            _presenter.AddSeisanHouhouFilter(AdjustmentType.給与精算);
         }
 
         private void DoneSeisanHouhouByShoyoMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddSeisanHouhouFilter(AdjustmentType.ByShoyo);
+            _presenter.AddSeisanHouhouFilter(AdjustmentType.賞与精算);
         }
 
         private void DoneSeisanHouhouByGenkinMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddSeisanHouhouFilter(AdjustmentType.ByGenkin);
+            _presenter.AddSeisanHouhouFilter(AdjustmentType.現金精算);
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
         /// </summary>
         private void NotStartedSeisanHouhouMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.AddSeisanHouhouFilter(AdjustmentType.NotSelected);
+            _presenter.AddSeisanHouhouFilter(AdjustmentType.なし);
         }
 
         /// <summary>
@@ -374,42 +374,42 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
         /// </summary>
         private void ShinkokushoDoneMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.SetShinkokushoStatus(sender, EmployeeNenchoStatusData.ShinkokushoStatus.Done);
+            _presenter.SetShinkokushoStatus(sender, EmployeeNenchoStatusData.ShinkokushoStatus.完了);
         }
 
         private void ShinkokushoNotRequiredMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.SetShinkokushoStatus(sender, EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired);
+            _presenter.SetShinkokushoStatus(sender, EmployeeNenchoStatusData.ShinkokushoStatus.不要);
         }
 
         private void ShinkokushoDoingMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.SetShinkokushoStatus(sender, EmployeeNenchoStatusData.ShinkokushoStatus.Doing);
+            _presenter.SetShinkokushoStatus(sender, EmployeeNenchoStatusData.ShinkokushoStatus.途中);
         }
 
         private void ShinkokushoNotDoneMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.SetShinkokushoStatus(sender, EmployeeNenchoStatusData.ShinkokushoStatus.NotDone);
+            _presenter.SetShinkokushoStatus(sender, EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
         }
 
         private void ShinkokushoCellDoneMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.SetShinkokushoStatusCell(sender, EmployeeNenchoStatusData.ShinkokushoStatus.Done);
+            _presenter.SetShinkokushoStatusCell(sender, EmployeeNenchoStatusData.ShinkokushoStatus.完了);
         }
 
         private void ShinkokushoCellNotRequiredMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.SetShinkokushoStatusCell(sender, EmployeeNenchoStatusData.ShinkokushoStatus.NotRequired);
+            _presenter.SetShinkokushoStatusCell(sender, EmployeeNenchoStatusData.ShinkokushoStatus.不要);
         }
 
         private void ShinkokushoCellDoingMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.SetShinkokushoStatusCell(sender, EmployeeNenchoStatusData.ShinkokushoStatus.Doing);
+            _presenter.SetShinkokushoStatusCell(sender, EmployeeNenchoStatusData.ShinkokushoStatus.途中);
         }
 
         private void ShinkokushoCellNotDoneMenuItem_Click(object sender, RoutedEventArgs e)
         {
-            _presenter.SetShinkokushoStatusCell(sender, EmployeeNenchoStatusData.ShinkokushoStatus.NotDone);
+            _presenter.SetShinkokushoStatusCell(sender, EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
         }
 
         /// <summary>
@@ -456,7 +456,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
 
         private void showFusenSetsumeiHelpButton_Click(object sender, RoutedEventArgs e)
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.NC7070);
+            HelpManager.Instance.ShowHelp(HelpTopicID.ふせん説明);
         }
 
         private void closeFusenSetsumeiButton_Click(object sender, RoutedEventArgs e)

@@ -261,14 +261,14 @@ namespace Obtato.Kyuyo.Nencho.BizService.Communication
                     {
                         switch (kind)
                         {
-                            case UpdateKind.Employee:
+                            case UpdateKind.EmployeeModified:
                                 {
                                     //社員情報更新を通知する。
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()
                                             .Publish(new DataModifiedEventArgs(DataKind.Employee));
                                 }
                                 break;
-                            case UpdateKind.PaymentCloseDate:
+                            case UpdateKind.PaymentCloseDateModified:
                                 {
                                     //支払締情報更新を通知する。
                                     this._container.Resolve<CommonMasterModel>().LoadSimeGroupInfo();
@@ -276,7 +276,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Communication
                                             .Publish(new DataModifiedEventArgs(DataKind.PaymentCloseDate));
                                 }
                                 break;
-                            case UpdateKind.LocalGovernment:
+                            case UpdateKind.LocalGovernmentModified:
                                 {
                                     //自治体情報更新を通知する。
                                     this._container.Resolve<CommonMasterModel>().LoadShinkokushoCommonMasterContainerData();
@@ -284,7 +284,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Communication
                                             .Publish(new DataModifiedEventArgs(DataKind.LocalGovernment));
                                 }
                                 break;
-                            case UpdateKind.Department:
+                            case UpdateKind.DepartmentModified:
                                 {
                                     //所属情報更新を通知する。
                                     this._container.Resolve<CommonMasterModel>().LoadDepartment();
@@ -297,14 +297,14 @@ namespace Obtato.Kyuyo.Nencho.BizService.Communication
                                             .Publish(new DataModifiedEventArgs(DataKind.Department));
                                 }
                                 break;
-                            case UpdateKind.Dependants:
+                            case UpdateKind.DependentsModified:
                                 {
                                     //扶養情報更新を通知する。
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()
                                             .Publish(new DataModifiedEventArgs(DataKind.Dependants));
                                 }
                                 break;
-                            case UpdateKind.CompanyInfo:
+                            case UpdateKind.CompanyInfoModified:
                                 {
                                     //会社情報更新を通知する。
                                     this._container.Resolve<CommonMasterModel>().LoadCompanyInfo();
@@ -315,14 +315,14 @@ namespace Obtato.Kyuyo.Nencho.BizService.Communication
                                             .Publish(new DataModifiedEventArgs(DataKind.CompanyInfo));
                                 }
                                 break;
-                            case UpdateKind.NenchoData:
+                            case UpdateKind.NenchoInfoModified:
                                 {
                                     //年調情報更新を通知する。
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()
                                             .Publish(new DataModifiedEventArgs(DataKind.NenchoInfo));
                                 }
                                 break;
-                            case UpdateKind.PaymentRule:
+                            case UpdateKind.PaymentRuleModified:
                                 {
                                     //支払ルール情報更新を通知する。
                                     this._container.Resolve<CommonMasterModel>().LoadPaymentRule();
@@ -330,7 +330,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Communication
                                             .Publish(new DataModifiedEventArgs(DataKind.PaymentRule));
                                 }
                                 break;
-                            case UpdateKind.Finance:
+                            case UpdateKind.FinanceModified:
                                 {
                                     //金融機関情報更新を通知する。
                                     this._container.Resolve<CommonMasterModel>().LoadBudgetAccountInfo();
@@ -339,70 +339,70 @@ namespace Obtato.Kyuyo.Nencho.BizService.Communication
                                             .Publish(new DataModifiedEventArgs(DataKind.Finance));
                                 }
                                 break;
-                            case UpdateKind.SocIns:
+                            case UpdateKind.SocInsModified:
                                 {
                                     //社保情報更新を通知する。
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()
                                             .Publish(new DataModifiedEventArgs(DataKind.SocIns));
                                 }
                                 break;
-                            case UpdateKind.LaborIns:
+                            case UpdateKind.LaborInsModified:
                                 {
                                     //雇用保険情報更新を通知する。
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()
                                             .Publish(new DataModifiedEventArgs(DataKind.LaborIns));
                                 }
                                 break;
-                            case UpdateKind.Paytable:
+                            case UpdateKind.PaytableModified:
                                 {
                                     //級表情報更新を通知する。
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()
                                             .Publish(new DataModifiedEventArgs(DataKind.Paytable));
                                 }
                                 break;
-                            case UpdateKind.Payvacation:
+                            case UpdateKind.PayvacationModified:
                                 {
                                     //特別休暇情報更新を通知する。
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()
                                             .Publish(new DataModifiedEventArgs(DataKind.Payvacation));
                                 }
                                 break;
-                            case UpdateKind.Payitem:
+                            case UpdateKind.PayitemModified:
                                 {
                                     //手当情報更新を通知する。
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()
                                             .Publish(new DataModifiedEventArgs(DataKind.Payitem));
                                 }
                                 break;
-                            case UpdateKind.Workday:
+                            case UpdateKind.WorkdayModified:
                                 {
                                     //勤怠情報更新を通知する。
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()
                                             .Publish(new DataModifiedEventArgs(DataKind.Workday));
                                 }
                                 break;
-                            case UpdateKind.Unitprice:
+                            case UpdateKind.UnitpriceModified:
                                 {
                                     //非課税限度額情報更新を通知する。
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()
                                             .Publish(new DataModifiedEventArgs(DataKind.Unitprice));
                                 }
                                 break;
-                            case UpdateKind.Progress:
+                            case UpdateKind.ProgressModified:
                                 {
                                     //経過情報更新を通知する。
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()
                                             .Publish(new DataModifiedEventArgs(DataKind.Progress));
                                 }
                                 break;
-                            case UpdateKind.MyNumberInfo:
+                            case UpdateKind.MynumberModified:
                                 {
                                     //個人番号情報更新を通知する。
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()
                                             .Publish(new DataModifiedEventArgs(DataKind.Mynumber));
                                 }
                                 break;
-                            case UpdateKind.User:
+                            case UpdateKind.UserModified:
                                 {
                                     //利用者更新を通知する 
                                     this._eventAggregator.GetEvent<DataModifiedEvent>()

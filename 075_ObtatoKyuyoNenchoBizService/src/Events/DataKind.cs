@@ -34,10 +34,5 @@ namespace Obtato.Kyuyo.Nencho.BizService.Events
         GENSENCHOSHUHYO = 20,
         // The statutory report totals saved by the statutory report totals module (part 059).
         GensenChoshuhyoGokeihyo = 21,
-        // The name the dependant input dialog (part 001) uses: the employees changed after a
-        // calculation in the payroll program.
-        CalculationResult = Employee,
-        // The name the main frame (part 036) uses.
-        従業員 = Employee,
     }
 }

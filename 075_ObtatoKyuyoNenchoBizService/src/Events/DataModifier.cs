@@ -10,9 +10,6 @@ namespace Obtato.Kyuyo.Nencho.BizService.Events
         /// </summary>
         Payroll = 0,
         Nencho = 1,
-        // The names the employee module (part 069) uses: payroll-side employee data and changes made in this tool.
-        従業員DAO = Payroll,
-        年調DAO = Nencho,
         // Modifiers the employee module (part 069) reacts to that no part publishes yet.
         FuyoEnsureChanged = 2,
         JuminName = 3,

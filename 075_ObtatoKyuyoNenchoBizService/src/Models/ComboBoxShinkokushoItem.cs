@@ -31,15 +31,15 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             // so changing an entry in one list does not change the other.
             一般生命保険料区分ComboItems = new List<ComboBox一般生命保険料区分Item>()
             {
-                new ComboBox一般生命保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧生命保険, Display = "旧"},
-                new ComboBox一般生命保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.新生命保険, Display = "新"}
+                new ComboBox一般生命保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old, Display = "旧"},
+                new ComboBox一般生命保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.New, Display = "新"}
             };
 
             一般生命保険料区分ComboItems2 = new List<ComboBox一般生命保険料区分Item>()
             {
-                new ComboBox一般生命保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.なし, Display = ""},
-                new ComboBox一般生命保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧生命保険, Display = "旧"},
-                new ComboBox一般生命保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.新生命保険, Display = "新"}
+                new ComboBox一般生命保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.None, Display = ""},
+                new ComboBox一般生命保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old, Display = "旧"},
+                new ComboBox一般生命保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.New, Display = "新"}
             };
         }
 
@@ -63,15 +63,15 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
         {
             個人年金保険料区分ComboItems = new List<ComboBox個人年金保険料区分Item>()
             {
-                new ComboBox個人年金保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.旧生命保険, Display = "旧"},
-                new ComboBox個人年金保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.新生命保険, Display = "新"}
+                new ComboBox個人年金保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.Old, Display = "旧"},
+                new ComboBox個人年金保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.New, Display = "新"}
             };
 
             個人年金保険料区分ComboItems2 = new List<ComboBox個人年金保険料区分Item>()
             {
-                new ComboBox個人年金保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.なし, Display = ""},
-                new ComboBox個人年金保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.旧生命保険, Display = "旧"},
-                new ComboBox個人年金保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.新生命保険, Display = "新"}
+                new ComboBox個人年金保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.None, Display = ""},
+                new ComboBox個人年金保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.Old, Display = "旧"},
+                new ComboBox個人年金保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.New, Display = "新"}
             };
         }
 
@@ -95,15 +95,15 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
         {
             地震保険料区分ComboItems = new List<ComboBox地震保険料区分Item>()
             {
-                new ComboBox地震保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.地震保険料, Display = "地震"},
-                new ComboBox地震保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.長期損害保険料, Display = "旧長期"}
+                new ComboBox地震保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.New, Display = "地震"},
+                new ComboBox地震保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.Old, Display = "旧長期"}
             };
 
             地震保険料区分ComboItems2 = new List<ComboBox地震保険料区分Item>()
             {
-                new ComboBox地震保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.なし, Display=""},
-                new ComboBox地震保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.地震保険料, Display = "地震"},
-                new ComboBox地震保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.長期損害保険料, Display = "旧長期"}
+                new ComboBox地震保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.None, Display=""},
+                new ComboBox地震保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.New, Display = "地震"},
+                new ComboBox地震保険料区分Item(){Value = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.Old, Display = "旧長期"}
             };
         }
 

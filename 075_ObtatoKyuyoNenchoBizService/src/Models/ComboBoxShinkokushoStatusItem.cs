@@ -23,7 +23,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
         {
             進捗状況ComboItems = new List<ComboBoxShinkokushoStatusItem>()
             {
-                new ComboBoxShinkokushoStatusItem(){Value = Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未済, Display ="未済"},
+                new ComboBoxShinkokushoStatusItem(){Value = Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未処理, Display ="未済"},
                 new ComboBoxShinkokushoStatusItem(){Value = Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.完了, Display = "完了"},
                 new ComboBoxShinkokushoStatusItem(){Value = Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.途中, Display = "途中"},
                 new ComboBoxShinkokushoStatusItem(){Value = Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.不要, Display = "不要"}

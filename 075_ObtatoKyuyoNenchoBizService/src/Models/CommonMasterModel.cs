@@ -204,9 +204,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
         {
             get
             {
-                // Only 退職 maps to the retirement mode. Every other view kind, including the
+                // Only TaishokuNavi maps to the retirement mode. Every other view kind, including the
                 // default value of the enum, falls back to 年調.
-                if (this.NenchoViewKind == NenchoViewKind.退職)
+                if (this.NenchoViewKind == NenchoViewKind.TaishokuNavi)
                 {
                     return NenchoModeType.退職;
                 }

@@ -606,7 +606,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models {
 				// True only when all four hold: the tax type is not 乙欄, income is not over 20
 				// million yen, adjustment is switched on, and tax has not yet been calculated.
 				// Once HasCalculated is set, this is false.
-				if (this.TaxType != EmployeeBasicInfoData.従業員税区分.乙欄
+				if (this.TaxType != EmployeeBasicInfoData.従業員税区分.乙
 					&& !this.IsIncomeOver20MillionYen
 					&& this.DoNenchoCalculation
 					&& !this.HasCalculated)

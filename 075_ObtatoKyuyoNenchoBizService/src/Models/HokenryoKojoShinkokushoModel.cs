@@ -455,12 +455,12 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
 
             public bool Is一般生命保険料の区分1新契約
             {
-                get { return 一般生命保険料の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.新契約; }
+                get { return 一般生命保険料の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.New; }
             }
 
             public bool Is一般生命保険料の区分1旧契約
             {
-                get { return 一般生命保険料の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧契約; }
+                get { return 一般生命保険料の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old; }
             }
 
             private decimal _一般生命保険料の金額2;
@@ -505,12 +505,12 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
 
             public bool Is一般生命保険料の区分2新契約
             {
-                get { return 一般生命保険料の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.新契約; }
+                get { return 一般生命保険料の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.New; }
             }
 
             public bool Is一般生命保険料の区分2旧契約
             {
-                get { return 一般生命保険料の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧契約; }
+                get { return 一般生命保険料の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old; }
             }
 
             private decimal _一般生命保険料の金額3;
@@ -555,12 +555,12 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
 
             public bool Is一般生命保険料の区分3新契約
             {
-                get { return 一般生命保険料の区分3 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.新契約; }
+                get { return 一般生命保険料の区分3 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.New; }
             }
 
             public bool Is一般生命保険料の区分3旧契約
             {
-                get { return 一般生命保険料の区分3 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧契約; }
+                get { return 一般生命保険料の区分3 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old; }
             }
 
             private decimal _一般生命保険料の金額4;
@@ -584,12 +584,12 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
 
             public bool Is一般生命保険料の区分4新契約
             {
-                get { return 一般生命保険料の区分4 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.新契約; }
+                get { return 一般生命保険料の区分4 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.New; }
             }
 
             public bool Is一般生命保険料の区分4旧契約
             {
-                get { return 一般生命保険料の区分4 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧契約; }
+                get { return 一般生命保険料の区分4 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old; }
             }
 
             /// <summary>
@@ -661,12 +661,12 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
 
             public bool Is個人年金保険料の区分1新契約
             {
-                get { return 個人年金保険料の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.新契約; }
+                get { return 個人年金保険料の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.New; }
             }
 
             public bool Is個人年金保険料の区分1旧契約
             {
-                get { return 個人年金保険料の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.旧契約; }
+                get { return 個人年金保険料の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.Old; }
             }
 
             private decimal _個人年金保険料の金額2;
@@ -711,12 +711,12 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
 
             public bool Is個人年金保険料の区分2新契約
             {
-                get { return 個人年金保険料の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.新契約; }
+                get { return 個人年金保険料の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.New; }
             }
 
             public bool Is個人年金保険料の区分2旧契約
             {
-                get { return 個人年金保険料の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.旧契約; }
+                get { return 個人年金保険料の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.Old; }
             }
 
             private decimal _個人年金保険料の金額3;
@@ -762,12 +762,12 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
 
             public bool Is個人年金保険料の区分3新契約
             {
-                get { return 個人年金保険料の区分3 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.新契約; }
+                get { return 個人年金保険料の区分3 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.New; }
             }
 
             public bool Is個人年金保険料の区分3旧契約
             {
-                get { return 個人年金保険料の区分3 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.旧契約; }
+                get { return 個人年金保険料の区分3 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.Old; }
             }
 
             #endregion
@@ -806,13 +806,13 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                 {
                     decimal result = default(decimal);
 
-                    if (this.一般生命保険料の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧契約)
+                    if (this.一般生命保険料の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old)
                         result += 一般生命保険料の金額1;
-                    if (this.一般生命保険料の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧契約)
+                    if (this.一般生命保険料の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old)
                         result += 一般生命保険料の金額2;
-                    if (this.一般生命保険料の区分3 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧契約)
+                    if (this.一般生命保険料の区分3 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old)
                         result += 一般生命保険料の金額3;
-                    if (this.一般生命保険料の区分4 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧契約)
+                    if (this.一般生命保険料の区分4 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old)
                         result += 一般生命保険料の金額4;
 
                     return result;
@@ -834,13 +834,13 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                 {
                     decimal result = default(decimal);
 
-                    if (this.一般生命保険料の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.新契約)
+                    if (this.一般生命保険料の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.New)
                         result += 一般生命保険料の金額1;
-                    if (this.一般生命保険料の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.新契約)
+                    if (this.一般生命保険料の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.New)
                         result += 一般生命保険料の金額2;
-                    if (this.一般生命保険料の区分3 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.新契約)
+                    if (this.一般生命保険料の区分3 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.New)
                         result += 一般生命保険料の金額3;
-                    if (this.一般生命保険料の区分4 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.新契約)
+                    if (this.一般生命保険料の区分4 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.New)
                         result += 一般生命保険料の金額4;
 
                     return result;
@@ -907,13 +907,13 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                     decimal result = default(decimal);
 
                     if (this.個人年金保険料の区分1 ==
-                        HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.旧契約)
+                        HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.Old)
                         result += 個人年金保険料の金額1;
                     if (this.個人年金保険料の区分2 ==
-                        HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.旧契約)
+                        HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.Old)
                         result += 個人年金保険料の金額2;
                     if (this.個人年金保険料の区分3 ==
-                        HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.旧契約)
+                        HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.Old)
                         result += 個人年金保険料の金額3;
 
                     return result;
@@ -927,13 +927,13 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                     decimal result = default(decimal);
 
                     if (this.個人年金保険料の区分1 ==
-                        HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.新契約)
+                        HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.New)
                         result += 個人年金保険料の金額1;
                     if (this.個人年金保険料の区分2 ==
-                        HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.新契約)
+                        HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.New)
                         result += 個人年金保険料の金額2;
                     if (this.個人年金保険料の区分3 ==
-                        HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.新契約)
+                        HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.New)
                         result += 個人年金保険料の金額3;
 
                     return result;
@@ -1079,10 +1079,10 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                 // assignments never hit null.
                 地震保険料1.金額 = decimal.Zero;
                 地震保険料1.地震保険料_旧長期損害保険料の区分 =
-                    HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.No;
+                    HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.None;
                 地震保険料2.金額 = decimal.Zero;
                 地震保険料2.地震保険料_旧長期損害保険料の区分 =
-                    HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.No;
+                    HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.None;
             }
 
             /// <summary>
@@ -1271,7 +1271,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                         return
                             this.地震保険料_旧長期損害保険料の区分 ==
                             HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.
-                                地震保険料;
+                                New;
                     }
                 }
 
@@ -1282,7 +1282,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                         return
                             this.地震保険料_旧長期損害保険料の区分 ==
                             HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.
-                                旧長期損害保険料;
+                                Old;
                     }
                 }
             }
@@ -1389,9 +1389,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                 // Reading 社会保険料1 creates the instance through the lazy getter. Both rows start as
                 // 通常 with zero.
                 社会保険料1.金額 = decimal.Zero;
-                社会保険料1.区分 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.SocialInsuranceType.通常;
+                社会保険料1.区分 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.SocialInsuranceType.UcODRateNoneApply;
                 社会保険料2.金額 = decimal.Zero;
-                社会保険料2.区分 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.SocialInsuranceType.通常;
+                社会保険料2.区分 = HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.SocialInsuranceType.UcODRateNoneApply;
             }
 
             public class 社会保険料 : NotifyPropertyChangedObject
@@ -1426,7 +1426,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                     {
                         return 区分 ==
                                HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.SocialInsuranceType.
-                                   国民年金保険料等;
+                                   UcODRateApply;
                     }
                     // A false value always maps to 通常. Any other kind held before is replaced, not
                     // kept.
@@ -1434,9 +1434,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                     {
                         区分 = value
                                    ? HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.
-                                         SocialInsuranceType.国民年金保険料等
+                                         SocialInsuranceType.UcODRateApply
                                    : HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.
-                                         SocialInsuranceType.通常;
+                                         SocialInsuranceType.UcODRateNoneApply;
                         NotifyPropertyChanged(() => Is国民年金保険料等に該当する);
                     }
                 }

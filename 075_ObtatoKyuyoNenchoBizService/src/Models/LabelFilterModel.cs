@@ -183,7 +183,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                 // An existing attached item with the same kind, destination and employee keeps its
                 // ItemID, so the save below updates that row in place. Only when none matches is a
                 // fresh ID taken from the parent collection.
-                var array = ConditionDetails.Where(dt => dt.Kind == LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.Employee &&
+                var array = ConditionDetails.Where(dt => dt.Kind == LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.EmployeeID &&
                     dt.Destination == dest && dt.ItemKey == employeeId).ToArray();
                 if (array.Length != 0)
                 {
@@ -200,7 +200,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                 ItemID = itemId,
                 ID = Id,
                 Destination = dest,
-                Kind = LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.Employee,
+                Kind = LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.EmployeeID,
                 ItemKey = employeeId,
                 PositionX = positionX,
                 PositionY = positionY,

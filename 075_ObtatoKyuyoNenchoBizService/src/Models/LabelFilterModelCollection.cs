@@ -221,7 +221,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
         public virtual LabelFilterModel[] GetSystemLabelArray()
         {
             // Returned in list order. User labels, by contrast, are sorted by Id.
-            return _labelFilterModels.Where(l => l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.System)).ToArray();
+            return _labelFilterModels.Where(l => l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.SystemLabel)).ToArray();
         }
 
         public virtual LabelFilterModel GetSystemLabel(string systemCode)
@@ -233,7 +233,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
 
         public virtual LabelFilterModel[] GetUserLabelArray()
         {
-            return _labelFilterModels.Where(l => l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.User)).OrderBy(l=>l.Id).ToArray();
+            return _labelFilterModels.Where(l => l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.UserLabel)).OrderBy(l=>l.Id).ToArray();
         }
 
         public virtual LabelFilterModel GetUserLabel(long id)
@@ -241,7 +241,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             try
             {
                 // First throws when nothing matches. The catch turns that into a null return.
-                return _labelFilterModels.First(l => (l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.User)) && l.Id==id);
+                return _labelFilterModels.First(l => (l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.UserLabel)) && l.Id==id);
             }
             catch (Exception ex)
             {
@@ -256,8 +256,8 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             {
             // Returns null if the query throws, and an empty array if no user label carries this
             // employee.
-            return _labelFilterModels.Where(l => l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.User) && 
-                l.ConditionDetails.Count > 0 && l.ConditionDetails.Count(m => m.Kind == (LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.Employee) && m.ItemKey == employeeId) > 0).ToArray();
+            return _labelFilterModels.Where(l => l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.UserLabel) && 
+                l.ConditionDetails.Count > 0 && l.ConditionDetails.Count(m => m.Kind == (LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.EmployeeID) && m.ItemKey == employeeId) > 0).ToArray();
             }
             catch (Exception ex)
             {
@@ -270,8 +270,8 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
         {
             try
             {
-            return _labelFilterModels.Where(l => l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.User) && 
-                l.ConditionDetails.Count > 0 && l.ConditionDetails.Count(m => m.Kind == (LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.Employee) && m.ItemKey == employeeId && m.Destination == attachDestination) > 0).ToArray();
+            return _labelFilterModels.Where(l => l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.UserLabel) && 
+                l.ConditionDetails.Count > 0 && l.ConditionDetails.Count(m => m.Kind == (LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.EmployeeID) && m.ItemKey == employeeId && m.Destination == attachDestination) > 0).ToArray();
             }
             catch (Exception ex)
             {
@@ -286,8 +286,8 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             {
             // Sorted by Id. The overload that takes a destination below returns results in list
             // order.
-            return _labelFilterModels.Where(l => l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.System) && 
-                l.ConditionDetails.Count > 0 && l.ConditionDetails.Count(m => m.Kind == (LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.Employee) && m.ItemKey == employeeId) > 0).OrderBy(m => m.Id).ToArray();
+            return _labelFilterModels.Where(l => l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.SystemLabel) && 
+                l.ConditionDetails.Count > 0 && l.ConditionDetails.Count(m => m.Kind == (LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.EmployeeID) && m.ItemKey == employeeId) > 0).OrderBy(m => m.Id).ToArray();
             }
             catch (Exception ex)
             {
@@ -300,8 +300,8 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
         {
             try
             {
-            return _labelFilterModels.Where(l => l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.System) && 
-                l.ConditionDetails.Count > 0 && l.ConditionDetails.Count(m => m.Kind == (LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.Employee) && m.ItemKey == employeeId && m.Destination == attachDestination) > 0).ToArray();
+            return _labelFilterModels.Where(l => l.Kind == (LabelFilterContainerData.FilteringConditionData.ConditionKind.SystemLabel) && 
+                l.ConditionDetails.Count > 0 && l.ConditionDetails.Count(m => m.Kind == (LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.EmployeeID) && m.ItemKey == employeeId && m.Destination == attachDestination) > 0).ToArray();
             }
             catch (Exception ex)
             {

@@ -12,27 +12,14 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
     public class MeisaiKomokuModelManager
     {
         /// <summary>
-        /// The ledger columns, one per member of 源泉徴収簿設定項目. The second names are those the
-        /// ledger's own models use for the same columns.
+        /// The ledger columns, one per member of 源泉徴収簿設定項目, under the names the ledger's
+        /// own models use.
         /// </summary>
         public enum MeisaiKomokuKind
         {
             支給1, 支給2, 支給3, 支給4, 支給5,
-            休日, 有給, 特別, その他, 代休, 欠勤1, 欠勤2,
-            早出残業, 深夜, 休日出勤, 労働1, 労働2,
-
-            労働日数_休日 = 休日,
-            諸休暇_有暇 = 有給,
-            諸休暇_特別 = 特別,
-            諸休暇_他 = その他,
-            諸休暇_代休 = 代休,
-            欠勤_上 = 欠勤1,
-            欠勤_下 = 欠勤2,
-            労働時間_早出残業 = 早出残業,
-            労働時間_深夜 = 深夜,
-            労働時間_休日出勤 = 休日出勤,
-            労働時間_空欄上 = 労働1,
-            労働時間_空欄下 = 労働2,
+            労働日数_休日, 諸休暇_有暇, 諸休暇_特別, 諸休暇_他, 諸休暇_代休, 欠勤_上, 欠勤_下,
+            労働時間_早出残業, 労働時間_深夜, 労働時間_休日出勤, 労働時間_空欄上, 労働時間_空欄下,
         }
 
         private readonly IKyuyoService _service;
@@ -131,18 +118,18 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                 case MeisaiKomokuKind.支給3: return s.支給3;
                 case MeisaiKomokuKind.支給4: return s.支給4;
                 case MeisaiKomokuKind.支給5: return s.支給5;
-                case MeisaiKomokuKind.休日: return s.休日;
-                case MeisaiKomokuKind.有給: return s.有給;
-                case MeisaiKomokuKind.特別: return s.特別;
-                case MeisaiKomokuKind.その他: return s.その他;
-                case MeisaiKomokuKind.代休: return s.代休;
-                case MeisaiKomokuKind.欠勤1: return s.欠勤1;
-                case MeisaiKomokuKind.欠勤2: return s.欠勤2;
-                case MeisaiKomokuKind.早出残業: return s.早出残業;
-                case MeisaiKomokuKind.深夜: return s.深夜;
-                case MeisaiKomokuKind.休日出勤: return s.休日出勤;
-                case MeisaiKomokuKind.労働1: return s.労働1;
-                case MeisaiKomokuKind.労働2: return s.労働2;
+                case MeisaiKomokuKind.労働日数_休日: return s.休日;
+                case MeisaiKomokuKind.諸休暇_有暇: return s.有給;
+                case MeisaiKomokuKind.諸休暇_特別: return s.特別;
+                case MeisaiKomokuKind.諸休暇_他: return s.その他;
+                case MeisaiKomokuKind.諸休暇_代休: return s.代休;
+                case MeisaiKomokuKind.欠勤_上: return s.欠勤1;
+                case MeisaiKomokuKind.欠勤_下: return s.欠勤2;
+                case MeisaiKomokuKind.労働時間_早出残業: return s.早出残業;
+                case MeisaiKomokuKind.労働時間_深夜: return s.深夜;
+                case MeisaiKomokuKind.労働時間_休日出勤: return s.休日出勤;
+                case MeisaiKomokuKind.労働時間_空欄上: return s.労働1;
+                case MeisaiKomokuKind.労働時間_空欄下: return s.労働2;
                 default: return MeisaiKomokuModel.NullMeisaiId;
             }
         }

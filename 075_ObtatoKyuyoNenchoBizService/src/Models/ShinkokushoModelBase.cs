@@ -126,9 +126,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
                 // format.
                 switch (CommonMasterModel.PaymentRule.日付の表示形式)
                 {
-                    case Obtato.Kyuyo.DataContract.CommonMasterContainerData.SalaryPaymentRule.日付の表示形式区分.年月日:
+                    case Obtato.Kyuyo.DataContract.CommonMasterContainerData.SalaryPaymentRule.日付の表示形式区分.西暦:
                         return "YMD";
-                    case Obtato.Kyuyo.DataContract.CommonMasterContainerData.SalaryPaymentRule.日付の表示形式区分.元号年月日:
+                    case Obtato.Kyuyo.DataContract.CommonMasterContainerData.SalaryPaymentRule.日付の表示形式区分.和暦:
                     default:
                         return "ERA_YMD";
                 }
@@ -162,7 +162,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
 
             foreach (var ft in fuyo.ConditionDetails)
             {
-                if (ft.Kind == DataContract.LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.社員ID
+                if (ft.Kind == DataContract.LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.EmployeeID
                     && ft.ItemKey == EmployeeModel.Id)
                 {
                     return true;
@@ -251,7 +251,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             // before positions are attached.
             if (label == null)
             {
-                label = new LabelFilterModel(DataContract.LabelFilterContainerData.FilteringConditionData.ConditionKind.ラベル,LabelFilterModelCollection);
+                label = new LabelFilterModel(DataContract.LabelFilterContainerData.FilteringConditionData.ConditionKind.UserLabel,LabelFilterModelCollection);
                 label.Name = fusenItem.Comment;
                 label.Save();
                 fusenItem.Id = label.Id;
@@ -280,7 +280,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             DataContract.CalculateAnnualIncomeResult result = this.EmployeeModel.CalculateAnnualIncome();
             switch (result)
             {
-                case DataContract.CalculateAnnualIncomeResult.Success:
+                case DataContract.CalculateAnnualIncomeResult.Succeed:
                     // Basic info and status are reloaded before system labels are applied, so the
                     // labels see the newly calculated state.
                     this.EmployeeModel.LoadEmployeeBasicInfo();
@@ -386,8 +386,6 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             CantSave = 0,
             CantCalculate = 1,
             Succeed = 2,
-            // The name the dependant input dialog (part 001) uses for a calculation that did not succeed.
-            Failed = CantCalculate,
         }
     }
 }

@@ -70,7 +70,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             // was no model before.
             var showFusen = this.FusenModel == null || this.FusenModel.IsShowFusen;
             this.FusenModel = new FusenModel();
-            this.FillFusenModel(this.FusenModel, DataContract.LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.前職情報);
+            this.FillFusenModel(this.FusenModel, DataContract.LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.Zenshoku);
             this.fusenModel.IsShowFusen = showFusen;
 
             IsDirty = false;
@@ -90,7 +90,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             // then still returns false.
             this.EmployeeModel.SavePortalEmployeeContainer();
 
-            this.UpdateFusenModel(this.fusenModel, DataContract.LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.前職情報);
+            this.UpdateFusenModel(this.fusenModel, DataContract.LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.Zenshoku);
 
             if (!IsDirty)
             {
@@ -98,7 +98,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
             }
             this.EmployeeModel.SaveZenshokuInfo();
 
-            this.SetLabelSL102(DataContract.LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.前職情報);
+            this.SetLabelSL102(DataContract.LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.Zenshoku);
             this.SetLabelSL108();
             // The dependant deduction model is loaded fresh so that SL119 reflects the data just
             // saved.

@@ -153,22 +153,5 @@ namespace Obtato.Kyuyo.Nencho.BizService.PresentationCommon
 
         //  法定調書合計表（内訳確認_月別）印刷画面 (htmlName="NenchoGokeihyoUchiwakeTsuki")
         法定調書合計表_内訳確認_月別印刷画面 = 8000,
-
-        //  The names the year-end dialogs (part 001) use.
-        振込口座_事業所情報入力 = 振込口座_事務所情報入力,
-        TopicID扶養控除等情報入力画面 = 扶養控除等情報入力,
-        住宅ローン控除情報入力 = 住宅借入金等特別控除情報入力,
-        入力入力漏れがありますについて = 住宅借入金等特別控除情報入力,
-        地方給与集計表金種選択 = 金種選択,
-        地方給与集計表システムふせん警告 = システムふせん警告,
-        年調詳細データ作成依頼_HELPIP_追加情報 = 追加情報入力ダイアログ,
-        CSV出力先指定_HELP_CSV出力先指定の画面構成 = CSV出力先指定,
-        PROFILE_HELP_REFWORKINFO = 前職情報入力,
-        //  The name the previous-employer module (part 060) uses.
-        StartExperience = 前職情報,
-        //  The names the employee module (part 069) uses.
-        HTML6000_進捗一覧 = 進捗一覧,
-        NC7070 = ふせん説明,
-        HTS_EmployeeSelect = 従業員セレクト,
     }
 }

@@ -701,7 +701,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.PresentationCommon
             // The false argument is passed to the service as given. Only the "specified statement
             // does not exist" result leads to a message. Every other result is silent.
             var retv = _container.Resolve<IKyuyoService>().OpenSpecificView(kind, false);
-            if (OpenViewResult.指定した明細が存在しない == retv)
+            if (OpenViewResult.NO_BONUS_AVAILABLE == retv)
             {
                 // 指定した明細が存在しない場合はメッセージを表示する
                 MessageUtil.MSG022();

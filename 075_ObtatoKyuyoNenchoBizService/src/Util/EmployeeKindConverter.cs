@@ -20,15 +20,15 @@ namespace Obtato.Kyuyo.Nencho.BizService.Util
             {
                 case DataContract.EmployeeBasicInfoData.従業員区分Type.役員:
                     return "役員";
-                case DataContract.EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_2:
+                case DataContract.EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_販管部門:
                     return "従業員兼務役員(販管部門)";
-                case DataContract.EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_3:
+                case DataContract.EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_製造部門:
                     return "従業員兼務役員(製造部門)";
-                case DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_1:
+                case DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_販管部門:
                     return "従業員(販管部門)";
-                case DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_3:
+                case DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_製造直接部門:
                     return "従業員(製造直接部門)";
-                case DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_2:
+                case DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_製造間接部門:
                     return "従業員(製造間接部門)";
                 case DataContract.EmployeeBasicInfoData.従業員区分Type.家族従業員_事業所得:
                     return "家族従業員(事業所得)";

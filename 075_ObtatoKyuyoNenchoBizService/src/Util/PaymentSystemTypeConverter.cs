@@ -23,7 +23,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Util
                     return "日給月給制";
                 case DataContract.EmployeeBasicInfoData.支給形態区分.日給制:
                     return "日給制";
-                case DataContract.EmployeeBasicInfoData.支給形態区分.時間給制:
+                case DataContract.EmployeeBasicInfoData.支給形態区分.時給制:
                     return "時間給制";
                 default:
                     return "";

@@ -21,16 +21,16 @@ namespace Obtato.Kyuyo.Nencho.BizService.Util
             // which return an empty string. Callers must pass a defined type.
             switch (type)
             {
-                case AdjustmentType.給与:
+                case AdjustmentType.給与精算:
                     return "給与精算";
 
-                case AdjustmentType.現金:
+                case AdjustmentType.現金精算:
                     return "現金精算";
 
-                case AdjustmentType.賞与:
+                case AdjustmentType.賞与精算:
                     return "賞与精算";
 
-                case AdjustmentType.未精算:
+                case AdjustmentType.なし:
                     return "未精算";
 
                 default:

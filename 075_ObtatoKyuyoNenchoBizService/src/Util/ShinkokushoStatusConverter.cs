@@ -22,16 +22,16 @@ namespace Obtato.Kyuyo.Nencho.BizService.Util
 			// empty string instead of throwing.
 			switch (value)
 			{
-				case EmployeeNenchoStatusData.ShinkokushoStatus.未済:
+				case EmployeeNenchoStatusData.ShinkokushoStatus.未処理:
 					return "未済";
 
 				case EmployeeNenchoStatusData.ShinkokushoStatus.完了:
 					return "完了";
 
-				case EmployeeNenchoStatusData.ShinkokushoStatus.入力中:
+				case EmployeeNenchoStatusData.ShinkokushoStatus.途中:
 					return "途中";
 
-				case EmployeeNenchoStatusData.ShinkokushoStatus.出力不要:
+				case EmployeeNenchoStatusData.ShinkokushoStatus.不要:
 					return "不要";
 
 				default:

@@ -22,10 +22,10 @@ namespace Obtato.Kyuyo.Nencho.BizService.Util
             // error.
             switch (value)
             {
-                case EmployeeBasicInfoData.就業状況区分.休職_給与あり:
+                case EmployeeBasicInfoData.就業状況区分.休職_給与有り:
                     return "休職(給与あり)";
 
-                case EmployeeBasicInfoData.就業状況区分.休職_給与なし:
+                case EmployeeBasicInfoData.就業状況区分.休職_給与無し:
                     return "休職(給与なし)";
 
                 case EmployeeBasicInfoData.就業状況区分.退職_普通:

@@ -37,14 +37,14 @@ namespace Obtato.Kyuyo.Nencho.Modules.ShinkokushoFrame.ShinkokushoToolBarView
             // SetPrintButtonFocus throw KeyNotFoundException.
             buttonHashTable = new System.Collections.Generic.Dictionary<DispWindow, Button>()
             {
-                {DispWindow.None, null},
-                {DispWindow.Payslip, PrintGensen},
-                {DispWindow.Employee, PrintEtsuran},
-                {DispWindow.KofusokuZeigaku, PrintKafusoku},
-                {DispWindow.Kinsyuhyo, PrintKinshu},
-                {DispWindow.Sokatsuhyo, PrintSokatsu},
-                {DispWindow.TCard, PrintNenchoIchiran},
-                {DispWindow.Hoteichosyo, PrintHotei}
+                {DispWindow.ShinkokushoInput, null},
+                {DispWindow.GensenChoshu, PrintGensen},
+                {DispWindow.Etsuran, PrintEtsuran},
+                {DispWindow.KafusokuZeigakuIchiran, PrintKafusoku},
+                {DispWindow.KinshuHyo, PrintKinshu},
+                {DispWindow.SokatsuHyo, PrintSokatsu},
+                {DispWindow.NenchoIchiranHyo, PrintNenchoIchiran},
+                {DispWindow.HoteiChoshoGoukeiHyo, PrintHotei}
             };
         }
 

@@ -67,7 +67,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Sokatsuhyo.SokatsuhyoView
             base.OnDataModified(args);
 
             //年税額画面でのデータ更新
-            if (args.ViewName == "NenzeigakuDialogView" && args.Kind == BizService.Events.DataKind.CalculationResult)
+            if (args.ViewName == "NenzeigakuDialogView" && args.Kind == BizService.Events.DataKind.Employee)
             {
                 // Only a new calculation result from NenzeigakuDialogView shows this message. Other
                 // updates just get the base handling.

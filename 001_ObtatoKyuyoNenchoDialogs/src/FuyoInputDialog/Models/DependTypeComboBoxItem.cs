@@ -26,16 +26,16 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models
             // is not tied to indexes.
             扶養親族_区分ComboItems = new List<DependTypeComboBoxItem>() { 
                         new DependTypeComboBoxItem(){Value = DependType.General, Display = "一般"},
-                        new DependTypeComboBoxItem(){Value = DependType.ReachableAge, Display = "年少"},
-                        new DependTypeComboBoxItem(){Value = DependType.SpecificOld, Display = "特定"},
-                        new DependTypeComboBoxItem(){Value = DependType.OldResident, Display = "老人"},
-                        new DependTypeComboBoxItem(){Value = DependType.OldNonResident, Display = "老親等"}
+                        new DependTypeComboBoxItem(){Value = DependType.Younger, Display = "年少"},
+                        new DependTypeComboBoxItem(){Value = DependType.Specific, Display = "特定"},
+                        new DependTypeComboBoxItem(){Value = DependType.Elderly, Display = "老人"},
+                        new DependTypeComboBoxItem(){Value = DependType.ElderlyParentEtc, Display = "老親等"}
                     };
             // Offered for dependants aged 70 or over, matching the two values the age rule keeps
             // from 70.
             扶養親族_区分老人老親等ComboItems = new List<DependTypeComboBoxItem>() { 
-                        new DependTypeComboBoxItem(){Value = DependType.OldResident, Display = "老人"},
-                        new DependTypeComboBoxItem(){Value = DependType.OldNonResident, Display = "老親等"}
+                        new DependTypeComboBoxItem(){Value = DependType.Elderly, Display = "老人"},
+                        new DependTypeComboBoxItem(){Value = DependType.ElderlyParentEtc, Display = "老親等"}
                     };
         }
     }

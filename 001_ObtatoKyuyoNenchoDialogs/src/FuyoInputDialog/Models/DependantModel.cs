@@ -301,7 +301,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models
             // 0 以上 16 未満の場合は、年少セット
             if (0 <= age && age < 16)
             {
-                dependType = DependType.ReachableAge;
+                dependType = DependType.Younger;
 
             }
             // 16 以上 19 未満の場合は、一般セット
@@ -312,7 +312,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models
             // 19 以上 23 未満の場合は、特定セット
             else if (19 <= age && age < 23)
             {
-                dependType = DependType.SpecificOld;
+                dependType = DependType.Specific;
             }
             // 23 以上 70 未満の場合は、一般セット
             else if (23 <= age && age < 70)
@@ -326,9 +326,9 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models
                 isNotOld = false;
                 // OldNonResident is the default for 70 and over; OldResident survives only if the
                 // user had already picked it.
-                if (dependType != DependType.OldResident && dependType != DependType.OldNonResident)
+                if (dependType != DependType.Elderly && dependType != DependType.ElderlyParentEtc)
                 {
-                    dependType = DependType.OldNonResident;
+                    dependType = DependType.ElderlyParentEtc;
                 }
             }
             return;

@@ -21,9 +21,9 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models
             // Built once in the static constructor and shared by every dialog; NotCovered is
             // listed first as the no-disability choice.
             障害者ComboItems = new List<DisabilityPersonTypeComboBoxItem>() { 
-                        new DisabilityPersonTypeComboBoxItem(){Value = DisabilityPersonType.NotCovered, Display = "対象外"},
+                        new DisabilityPersonTypeComboBoxItem(){Value = DisabilityPersonType.None, Display = "対象外"},
                         new DisabilityPersonTypeComboBoxItem(){Value = DisabilityPersonType.General, Display = "一般"},
-                        new DisabilityPersonTypeComboBoxItem(){Value = DisabilityPersonType.Severe, Display = "特別"}
+                        new DisabilityPersonTypeComboBoxItem(){Value = DisabilityPersonType.Special, Display = "特別"}
                     };
         }
     }

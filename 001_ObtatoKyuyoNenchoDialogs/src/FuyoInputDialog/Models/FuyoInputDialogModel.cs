@@ -476,13 +476,13 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models
                 return isLaterH30
                     ? new List<DependTypeComboBoxItem>()
                     {
-                        new DependTypeComboBoxItem() { Value = DependType.None, Display = "対象外" },
-                        new DependTypeComboBoxItem() { Value = DependType.Old, Display = "老人" },
+                        new DependTypeComboBoxItem() { Value = DependType.General, Display = "対象外" },
+                        new DependTypeComboBoxItem() { Value = DependType.Elderly, Display = "老人" },
                     }
                     : new List<DependTypeComboBoxItem>()
                     {
-                        new DependTypeComboBoxItem() { Value = DependType.None, Display = "一般" },
-                        new DependTypeComboBoxItem() { Value = DependType.Old, Display = "老人" },
+                        new DependTypeComboBoxItem() { Value = DependType.General, Display = "一般" },
+                        new DependTypeComboBoxItem() { Value = DependType.Elderly, Display = "老人" },
                     };
             }
         }
@@ -881,9 +881,9 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models
             // An employee loaded with NonDisability is moved to NormalDisability before the
             // baseline is taken, so this substitution is never reported as a change by
             // CheckNenzeigakuChangeOperation.
-            if (本人_障害者区分 == DisabilityPersonType.NonDisability)
+            if (本人_障害者区分 == DisabilityPersonType.None)
             {
-                本人_障害者区分 = DisabilityPersonType.NormalDisability;
+                本人_障害者区分 = DisabilityPersonType.General;
             }
             this.EmployeeModel.LoadShinkokushoEmployeeInfo();
             this.CopyToDependants();
@@ -923,7 +923,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models
             // new value is an actual disability; changing back to NonDisability does not report a
             // change here.
             if (this.配偶者_同一生計配偶者 && _配偶者_障害者Original != this.配偶者_障害者 &&
-                this.配偶者_障害者 != DisabilityPersonType.NonDisability)
+                this.配偶者_障害者 != DisabilityPersonType.None)
             {
                 return true;
             }
@@ -971,14 +971,14 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models
                 var dependTpye = FuyoKojoShinkokushoModel.Dependants[i].DependType;// 扶養区分人数
                 // Exempt dependants add to the disability tally above but never to the depend-type
                 // tally.
-                if (FuyoKojoShinkokushoModel.Dependants[i].DependType != DependType.Exempt)
+                if (FuyoKojoShinkokushoModel.Dependants[i].DependType != DependType.Younger)
                 {
                     // An OldLivingTogether dependant who is not living together is tallied as Old,
                     // so toggling IsLivingTogether moves one count between those two slots.
-                    if (FuyoKojoShinkokushoModel.Dependants[i].DependType == DependType.OldLivingTogether
+                    if (FuyoKojoShinkokushoModel.Dependants[i].DependType == DependType.ElderlyParentEtc
                     && !FuyoKojoShinkokushoModel.Dependants[i].IsLivingTogether)
                     {
-                        dependTpye = DependType.Old;
+                        dependTpye = DependType.Elderly;
                     }
                     // The counts are added to whatever the arrays already hold, so callers must
                     // pass freshly zeroed arrays. For example, two Old dependants and one Exempt
@@ -1577,11 +1577,11 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models
             // For example, a spouse who is 69 in that year stays None.
             if (age.CalcAge(配偶者_生年月日.Value) < 70)
             {
-                配偶者_区分 = DependType.None;
+                配偶者_区分 = DependType.General;
             }
             else
             {
-                配偶者_区分 = DependType.Old;
+                配偶者_区分 = DependType.Elderly;
             }
         }
 

@@ -213,18 +213,18 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.HisagoGensenChoshuboPrintOptionDialog.Mode
 			選択_支給3 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.支給3));
 			選択_支給4 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.支給4));
 			選択_支給5 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.支給5));
-			選択_休日 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.休日));
-			選択_有給 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.有給));
-			選択_特別 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.特別));
-			選択_その他 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.その他));
-			選択_代休 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.代休));
-			選択_欠勤1 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.欠勤1));
-			選択_欠勤2 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.欠勤2));
-			選択_早出残業 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.早出残業));
-			選択_深夜 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.深夜));
-			選択_休日出勤 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.休日出勤));
-			選択_労働1 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.労働1));
-			選択_労働2 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.労働2));
+			選択_休日 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.労働日数_休日));
+			選択_有給 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.諸休暇_有暇));
+			選択_特別 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.諸休暇_特別));
+			選択_その他 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.諸休暇_他));
+			選択_代休 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.諸休暇_代休));
+			選択_欠勤1 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.欠勤_上));
+			選択_欠勤2 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.欠勤_下));
+			選択_早出残業 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.労働時間_早出残業));
+			選択_深夜 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.労働時間_深夜));
+			選択_休日出勤 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.労働時間_休日出勤));
+			選択_労働1 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.労働時間_空欄上));
+			選択_労働2 = Get明細項目ID(meisaiKomokuModelManager.Get明細項目(MeisaiKomokuModelManager.MeisaiKomokuKind.労働時間_空欄下));
 		}
 
 		private long Get明細項目ID(MeisaiKomokuModel komoku)

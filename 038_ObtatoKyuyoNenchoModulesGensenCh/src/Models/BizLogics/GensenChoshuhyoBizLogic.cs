@@ -207,7 +207,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Models.BizLogics
         /// <returns></returns>
         public virtual bool Is乙欄である(EmployeeBasicInfoData empData)
         {
-            return empData.税区分 == EmployeeBasicInfoData.従業員税区分.乙欄;
+            return empData.税区分 == EmployeeBasicInfoData.従業員税区分.乙;
         }
 
         /// <summary>

@@ -309,7 +309,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HokenryoKojo.HokenryoKojoView.Models
 						HokenryoKojoShinkokusho.地震保険料控除.地震保険料1_区分 =
 							Obtato.Kyuyo.Nencho.BizService.Models.BizLogics.NenchoMeisaiIchiranBizLogic.Toggle地震保険料_旧長期損害保険料の区分(
 								HokenryoKojoShinkokusho.地震保険料控除.地震保険料1.地震保険料_旧長期損害保険料の区分,
-								LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.EarthquakeInsurance,
+								LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.New,
 								HokenryoKojoShinkokusho.地震保険料控除.地震保険料1.金額);
 						break;
 					}
@@ -327,7 +327,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HokenryoKojo.HokenryoKojoView.Models
 						HokenryoKojoShinkokusho.地震保険料控除.地震保険料2_区分 =
 							Obtato.Kyuyo.Nencho.BizService.Models.BizLogics.NenchoMeisaiIchiranBizLogic.Toggle地震保険料_旧長期損害保険料の区分(
 								HokenryoKojoShinkokusho.地震保険料控除.地震保険料2.地震保険料_旧長期損害保険料の区分,
-								LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.EarthquakeInsurance,
+								LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.New,
 								HokenryoKojoShinkokusho.地震保険料控除.地震保険料2.金額);
 						break;
 					}

@@ -402,7 +402,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
                 {
                     return true;
                 }
-                return _selector.GetFilter<TaxKindFilter>(true).TaxKind == YDataContract.EmployeeBasicInfoData.従業員税区分.甲欄;
+                return _selector.GetFilter<TaxKindFilter>(true).TaxKind == YDataContract.EmployeeBasicInfoData.従業員税区分.甲;
             }
             set
             {
@@ -411,7 +411,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
                 // sides of the pair are raised because one stored value drives them.
                 if (value == true)
                 {
-                    _selector.GetFilter<TaxKindFilter>(true).TaxKind = YDataContract.EmployeeBasicInfoData.従業員税区分.甲欄;
+                    _selector.GetFilter<TaxKindFilter>(true).TaxKind = YDataContract.EmployeeBasicInfoData.従業員税区分.甲;
                     NotifyPropertyChanged(() => IsSelectingKouRan);
                     NotifyPropertyChanged(() => IsSelectingOtsuRan);
                 }
@@ -429,13 +429,13 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
                 {
                     return false;
                 }
-                return _selector.GetFilter<TaxKindFilter>(true).TaxKind == YDataContract.EmployeeBasicInfoData.従業員税区分.乙欄;
+                return _selector.GetFilter<TaxKindFilter>(true).TaxKind == YDataContract.EmployeeBasicInfoData.従業員税区分.乙;
             }
             set
             {
                 if (value == true)
                 {
-                    _selector.GetFilter<TaxKindFilter>(true).TaxKind = YDataContract.EmployeeBasicInfoData.従業員税区分.乙欄;
+                    _selector.GetFilter<TaxKindFilter>(true).TaxKind = YDataContract.EmployeeBasicInfoData.従業員税区分.乙;
                     NotifyPropertyChanged(() => IsSelectingKouRan);
                     NotifyPropertyChanged(() => IsSelectingOtsuRan);
                 }
@@ -934,7 +934,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
 
         public void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.HTS_EmployeeSelect);
+            HelpManager.Instance.ShowHelp(HelpTopicID.従業員セレクト);
 
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_従業員セレクト);
         }
@@ -946,24 +946,24 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
         private void GenerateSortStyleItems()
         {
             _sortStyleItems = new List<SortStyleItem>();
-            _sortStyleItems.Add(new SortStyleItem() { Name = "コード順", SortKind = SortKind.Code });
-            _sortStyleItems.Add(new SortStyleItem() { Name = "フリガナ順", SortKind = SortKind.Kana });
+            _sortStyleItems.Add(new SortStyleItem() { Name = "コード順", SortKind = SortKind.従業員コード });
+            _sortStyleItems.Add(new SortStyleItem() { Name = "フリガナ順", SortKind = SortKind.従業員名 });
             
             if (IsDepartmentAvailable)
             {
-                _sortStyleItems.Add(new SortStyleItem() { Name = "所属部門順", SortKind = SortKind.Department });
+                _sortStyleItems.Add(new SortStyleItem() { Name = "所属部門順", SortKind = SortKind.所属部門 });
             }
 
-            _sortStyleItems.Add(new SortStyleItem() { Name = "支給形態順", SortKind = SortKind.PaymentType });
-            _sortStyleItems.Add(new SortStyleItem() { Name = "就業状況順", SortKind = SortKind.WorkingStatus });
+            _sortStyleItems.Add(new SortStyleItem() { Name = "支給形態順", SortKind = SortKind.支給形態 });
+            _sortStyleItems.Add(new SortStyleItem() { Name = "就業状況順", SortKind = SortKind.就業状況 });
 
-            _sortStyleItems.Add(new SortStyleItem() { Name = "報告書提出先順", SortKind = SortKind.SubmitDestination });
+            _sortStyleItems.Add(new SortStyleItem() { Name = "報告書提出先順", SortKind = SortKind.報告書提出先 });
 
-            _sortStyleItems.Add(new SortStyleItem() { Name = "入社年月日順", SortKind = SortKind.JoinDate });
-            _sortStyleItems.Add(new SortStyleItem() { Name = "退職年月日順", SortKind = SortKind.ExitDate });
+            _sortStyleItems.Add(new SortStyleItem() { Name = "入社年月日順", SortKind = SortKind.入社年月日 });
+            _sortStyleItems.Add(new SortStyleItem() { Name = "退職年月日順", SortKind = SortKind.退職年月日 });
             if (IsSimeGroupAvailable)
             {
-                _sortStyleItems.Add(new SortStyleItem() { Name = "締切日グループ順", SortKind = SortKind.SimeDate });
+                _sortStyleItems.Add(new SortStyleItem() { Name = "締切日グループ順", SortKind = SortKind.締切日グループ });
             }
         }
 

@@ -52,11 +52,11 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
         {
             var filter = _selector.GetFilter<EmployeeKindFilter>(true);
             filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.役員);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_2);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_3);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員_1);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員_3);
-            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員_2);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_販管部門);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_製造部門);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員_販管部門);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員_製造直接部門);
+            filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.従業員_製造間接部門);
             filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.家族従業員_事業所得);
             filter.EmployeeKind.Add(EmployeeBasicInfoData.従業員区分Type.家族従業員_兼業不動産);
         }
@@ -85,9 +85,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
         protected override void SetAllFilter()
         {
             var filter = _selector.GetFilter<JutakuLoanStatusFilter>(true);
-            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未作成);
-            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.作成中);
-            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.作成済み);
+            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
+            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.途中);
+            filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.完了);
             filter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.不要);
         }
     }
@@ -115,10 +115,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
         protected override void SetAllFilter()
         {
             var filter = _selector.GetFilter<SeisanStatusFilter>(true);
-            filter.AdjustmentTypes.Add(AdjustmentType.給与);
-            filter.AdjustmentTypes.Add(AdjustmentType.賞与);
-            filter.AdjustmentTypes.Add(AdjustmentType.現金);
-            filter.AdjustmentTypes.Add(AdjustmentType.未精算);
+            filter.AdjustmentTypes.Add(AdjustmentType.給与精算);
+            filter.AdjustmentTypes.Add(AdjustmentType.賞与精算);
+            filter.AdjustmentTypes.Add(AdjustmentType.現金精算);
+            filter.AdjustmentTypes.Add(AdjustmentType.なし);
         }
     }
 

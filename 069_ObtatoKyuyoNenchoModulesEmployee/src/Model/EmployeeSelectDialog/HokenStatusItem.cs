@@ -34,10 +34,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
                         _selector.GetFilter<Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter.HokenStatusFilter>(true);
             // Adds all four statuses, the same set offered by the combo box, so no employee is
             // hidden by status.
-            items.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未作成);
+            items.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
             items.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.不要);
-            items.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.作成中);
-            items.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.作成済み);
+            items.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.途中);
+            items.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.完了);
         }
     }
 }

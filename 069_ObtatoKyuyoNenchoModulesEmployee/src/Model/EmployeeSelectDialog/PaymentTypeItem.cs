@@ -33,7 +33,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
             filter.PaymentTypes.Add(支給形態区分.月給制);
             filter.PaymentTypes.Add(支給形態区分.日給制);
             filter.PaymentTypes.Add(支給形態区分.時給制);
-            filter.PaymentTypes.Add(支給形態区分.年俸制);
+            filter.PaymentTypes.Add(支給形態区分.年俸);
         }
     }
 }

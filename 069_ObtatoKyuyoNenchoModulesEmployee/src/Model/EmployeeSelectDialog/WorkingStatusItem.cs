@@ -30,11 +30,11 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
         {
             WorkingStatusFilter filter = _selector.GetFilter<WorkingStatusFilter>(true);
 
-            filter.WorkingStatus.Add(就業状況区分.在職者);
-            filter.WorkingStatus.Add(就業状況区分.退職者);
-            filter.WorkingStatus.Add(就業状況区分.入社予定者);
-            filter.WorkingStatus.Add(就業状況区分.退職予定者);
-            filter.WorkingStatus.Add(就業状況区分.休職者);
+            filter.WorkingStatus.Add(就業状況区分.在職);
+            filter.WorkingStatus.Add(就業状況区分.退職_普通);
+            filter.WorkingStatus.Add(就業状況区分.入社前);
+            filter.WorkingStatus.Add(就業状況区分.退職通知済み);
+            filter.WorkingStatus.Add(就業状況区分.休職_給与有り);
         }
     }
 }

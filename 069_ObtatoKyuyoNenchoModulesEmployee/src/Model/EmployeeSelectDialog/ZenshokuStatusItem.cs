@@ -30,9 +30,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog
         {
             ZenshokuStatusFilter filter = _selector.GetFilter<ZenshokuStatusFilter>(true);
 
-            filter.Statuses.Add(ShinkokushoStatus.未作成);
-            filter.Statuses.Add(ShinkokushoStatus.作成中);
-            filter.Statuses.Add(ShinkokushoStatus.作成済み);
+            filter.Statuses.Add(ShinkokushoStatus.未処理);
+            filter.Statuses.Add(ShinkokushoStatus.途中);
+            filter.Statuses.Add(ShinkokushoStatus.完了);
             filter.Statuses.Add(ShinkokushoStatus.不要);
         }
     }

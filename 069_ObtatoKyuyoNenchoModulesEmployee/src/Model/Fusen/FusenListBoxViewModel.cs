@@ -149,7 +149,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.Fusen
         private ImageSource GetFusenImageSource(FusenFilterKey key)
         {
             //ユーザー付箋
-            if (key.Kind == FusenFilterKind.User)
+            if (key.Kind == FusenFilterKind.Color)
             {
                 return ApplicationExtension.GetUserFusenImage(Application.Current, key.ColorId);
             }
@@ -159,7 +159,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.Fusen
                 return ApplicationExtension.GetUserFusenImage(Application.Current);
             }
 
-            if (key.Kind == FusenFilterKind.System)
+            if (key.Kind == FusenFilterKind.SystemCode)
             {
                 return ApplicationExtension.GetSystemFusenImage(Application.Current);
             }

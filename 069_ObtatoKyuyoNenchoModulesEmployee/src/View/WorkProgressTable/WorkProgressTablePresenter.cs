@@ -144,12 +144,12 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View.WorkProgressTable
         {
             // Employee registration always reloads; a year-end adjustment change reloads only when
             // ViewName is null, which stands for deletion.
-            if (args.Modifier == DataModifier.従業員DAO)
+            if (args.Modifier == DataModifier.Payroll)
             {
                 // 従業員登録
                 HandleEventWithReloadEmployees(0);
             }
-            else if (args.Modifier == DataModifier.年調DAO && args.ViewName == null)
+            else if (args.Modifier == DataModifier.Nencho && args.ViewName == null)
             {
                 // 年調削除
                 HandleEventWithReloadEmployees(0);
@@ -218,7 +218,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View.WorkProgressTable
         /// </summary>
         protected override void ShowHelp()
         {
-            HelpManager.Instance.ShowHelp(HelpTopicID.HTML6000_進捗一覧);
+            HelpManager.Instance.ShowHelp(HelpTopicID.進捗一覧);
             OperationLogger.WriteHelpLog(OperationLogger.DISPID_進捗一覧);
         }
 

@@ -166,7 +166,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         {
             switch (status)
             {
-                case EmployeeNenchoStatusData.ShinkokushoStatus.未済:
+                case EmployeeNenchoStatusData.ShinkokushoStatus.未処理:
                     return "未済";
                 case EmployeeNenchoStatusData.ShinkokushoStatus.途中:
                     return "途中";
@@ -186,11 +186,11 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         {
             switch (type)
             {
-                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.新区分:
+                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.New:
                     return "新";
-                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.旧区分:
+                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.Old:
                     return "旧";
-                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.非対象:
+                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.一般生命保険料区分.None:
                     // 非対象 maps to an empty string, which keeps it distinct from the "NA" returned
                     // for unknown values.
                     return "";
@@ -205,11 +205,11 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         {
             switch (type)
             {
-                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.新区分:
+                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.New:
                     return "新";
-                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.旧区分:
+                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.Old:
                     return "旧";
-                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.非対象:
+                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.個人年金保険料区分.None:
                     return "";
             }
             return "NA";
@@ -222,11 +222,11 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         {
             switch (type)
             {
-                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.対象外:
+                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.None:
                     return "";
-                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.区分有:
+                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.New:
                     return "地震";
-                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.区分無:
+                case HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.Old:
                     return "旧長期";
             }
             return "NA";

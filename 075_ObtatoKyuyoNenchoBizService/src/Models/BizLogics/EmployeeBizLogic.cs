@@ -20,8 +20,8 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         public static bool Is在籍中(EmployeeBasicInfoData.就業状況区分 workingStatus)
         {
             // All three 在籍中 variants count as employed. Every other working status returns false.
-            if (workingStatus == EmployeeBasicInfoData.就業状況区分.在籍中) return true;
-            if (workingStatus == EmployeeBasicInfoData.就業状況区分.在籍中_休職中) return true;
+            if (workingStatus == EmployeeBasicInfoData.就業状況区分.在職) return true;
+            if (workingStatus == EmployeeBasicInfoData.就業状況区分.休職_給与有り) return true;
             if (workingStatus == EmployeeBasicInfoData.就業状況区分.在籍中_途中稼動開始) return true;
             return false;
         }
@@ -76,7 +76,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         /// <returns>死亡退職である場合は true。そうでなければ false</returns>
         public static bool Is死亡退職である(EmployeeBasicInfoData empData)
         {
-            return empData.就業状況 == EmployeeBasicInfoData.就業状況区分.死亡退職;
+            return empData.就業状況 == EmployeeBasicInfoData.就業状況区分.退職_死亡;
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             // Settlement types not listed leave the empty string.
             switch (employeeModel.EmployeeNenchoStatusData.精算形態)
             {
-                case AdjustmentType.未精算:
+                case AdjustmentType.なし:
                     adjustmentTypeText = "";
                     break;
 
@@ -210,7 +210,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             // Settlement types not listed leave the empty string in this version as well.
             switch (employeeModel.EmployeeNenchoStatusData.精算形態)
             {
-                case AdjustmentType.未精算:
+                case AdjustmentType.なし:
                     adjustmentTypeText = "未精算";
                     break;
 
@@ -243,7 +243,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
                     return "日給制";
                 case EmployeeBasicInfoData.支給形態区分.日給月給制:
                     return "日給月給制";
-                case EmployeeBasicInfoData.支給形態区分.時間給制:
+                case EmployeeBasicInfoData.支給形態区分.時給制:
                     return "時間給制";
                 case EmployeeBasicInfoData.支給形態区分.月給制:
                     return "月給制";
@@ -294,9 +294,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             {
                 // Only these three employee categories count as officers. Every other category
                 // returns false.
-                case EmployeeBasicInfoData.従業員区分Type.兼務役員:
+                case EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_販管部門:
                 case EmployeeBasicInfoData.従業員区分Type.役員:
-                case EmployeeBasicInfoData.従業員区分Type.役員_兼務役員:
+                case EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_製造部門:
                     return true;
                 default:
                     return false;

@@ -24,34 +24,34 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             {
                 case "FuyokojoView":
                     FuyoStatusFilter fuyoStatusFilter = selector.GetFilter<FuyoStatusFilter>(true);
-                    fuyoStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未着手状態);
-                    fuyoStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.入力中状態);
+                    fuyoStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
+                    fuyoStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.途中);
                     selector.GetFilter<NenchoTargetFilter>(true).IsNenchoTaisho = true;
                     break;
                 case "HokenryoKojoView":
                     HokenryoKojoStatusFilter hokenryoKojoStatusFilter = selector.GetFilter<HokenryoKojoStatusFilter>(true);
-                    hokenryoKojoStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未着手状態);
-                    hokenryoKojoStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.入力中状態);
+                    hokenryoKojoStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
+                    hokenryoKojoStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.途中);
                     selector.GetFilter<NenchoTargetFilter>(true).IsNenchoTaisho = true;
                     break;
                 // This view is filtered by HaigushaKojoStatusFilter. Like the other form views, it
                 // counts only year-end adjustment targets whose form is 未着手状態 or 入力中状態.
                 case "KihaishoKojoView":
                     HaigushaKojoStatusFilter haigushaKojoStatusFilter = selector.GetFilter<HaigushaKojoStatusFilter>(true);
-                    haigushaKojoStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未着手状態);
-                    haigushaKojoStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.入力中状態);
+                    haigushaKojoStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
+                    haigushaKojoStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.途中);
                     selector.GetFilter<NenchoTargetFilter>(true).IsNenchoTaisho = true;
                     break;
                 case "JutakuLoanView":
                     JutakuLoanStatusFilter jutakuLoanStatusFilter = selector.GetFilter<JutakuLoanStatusFilter>(true);
-                    jutakuLoanStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未着手状態);
-                    jutakuLoanStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.入力中状態);
+                    jutakuLoanStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
+                    jutakuLoanStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.途中);
                     selector.GetFilter<NenchoTargetFilter>(true).IsNenchoTaisho = true;
                     break;
                 case "ZenshokuView":
                     ZenshokuStatusFilter zenshokuStatusFilter = selector.GetFilter<ZenshokuStatusFilter>(true);
-                    zenshokuStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未着手状態);
-                    zenshokuStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.入力中状態);
+                    zenshokuStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.未処理);
+                    zenshokuStatusFilter.Statuses.Add(EmployeeNenchoStatusData.ShinkokushoStatus.途中);
                     selector.GetFilter<NenchoTargetFilter>(true).IsNenchoTaisho = true;
                     break;
                 // Counts employees whose tax is not calculated yet. Unlike the form views, it adds

@@ -379,8 +379,8 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
                 return false;
             }
 
-            return employee.FuyoKojoShinkokushoContainerData.SpouseInfo.DisabilityType == DataContract.FuyoKojoShinkokushoContainerData.DisabilityPersonType.Yes ||
-                employee.FuyoKojoShinkokushoContainerData.SpouseInfo.DisabilityType == DataContract.FuyoKojoShinkokushoContainerData.DisabilityPersonType.Veteran;
+            return employee.FuyoKojoShinkokushoContainerData.SpouseInfo.DisabilityType == DataContract.FuyoKojoShinkokushoContainerData.DisabilityPersonType.General ||
+                employee.FuyoKojoShinkokushoContainerData.SpouseInfo.DisabilityType == DataContract.FuyoKojoShinkokushoContainerData.DisabilityPersonType.Special;
         }
 
         /// <summary>
@@ -628,7 +628,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
 
             // Only employees with a single-parent type other than NoOrDoesNotApply go on to the
             // income comparison.
-            if (employee.FuyoKojoShinkokushoContainerData.PersonalInfo.SingleParent == DataContract.FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.NoOrDoesNotApply)
+            if (employee.FuyoKojoShinkokushoContainerData.PersonalInfo.SingleParent == DataContract.FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.None)
             {
                 return false;
             }
@@ -695,7 +695,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
                 return false;
             }
 
-            labelFilterModelCollection.GetSystemLabel(systemCode).RemoveFromConditionDetails(LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.Employee, empID);
+            labelFilterModelCollection.GetSystemLabel(systemCode).RemoveFromConditionDetails(LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.EmployeeID, empID);
 
             return true;
         }
@@ -1114,7 +1114,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
                 foreach (var attachItem in labelModel.ConditionDetails)
                 {
                     //社員タイプであって、IDが一致して、付着先が同じならば、
-                    if (LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.Employee == attachItem.Kind && empID == attachItem.ItemKey && attachDestination == attachItem.Destination)
+                    if (LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.EmployeeID == attachItem.Kind && empID == attachItem.ItemKey && attachDestination == attachItem.Destination)
                     {
                         return true;
                     }

@@ -41,7 +41,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         /// <returns></returns>
         public virtual bool Is同居老親等(FuyoKojoShinkokushoContainerData.DependantInfoData dependant)
         {
-            return dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.OlderParent &&
+            return dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.ElderlyParentEtc &&
                    dependant.IsLivingTogether;
         }
 
@@ -64,7 +64,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         {
             // An older parent who lives together is counted under 同居老親等 instead. The two tests
             // never both hold.
-            return (dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.OlderParent &&
+            return (dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.ElderlyParentEtc &&
                     !dependant.IsLivingTogether)
                    || (dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.Elderly);
         }
@@ -117,7 +117,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         /// <returns></returns>
         public virtual bool Is年少扶養親族(FuyoKojoShinkokushoContainerData.DependantInfoData dependant)
         {
-            return dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.MemberWithoutLiving;
+            return dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.Younger;
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             // This gives the same result as Isその他: elderly, or an older parent not living
             // together.
             return dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.Elderly ||
-                   (dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.OlderParent &&
+                   (dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.ElderlyParentEtc &&
                     !dependant.IsLivingTogether);
         }
 
@@ -577,7 +577,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         {
             // The new widow rule uses the single-parent type Single plus female gender. IsKafu is
             // not read.
-            return personalInfo.SingleParent == FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.Single
+            return personalInfo.SingleParent == FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.Widow
                    && employeeInfo.Gender == ShinkokushoEmployeeInfoContainerData.EmployeeShinkokushoBasicInfoData.GenderType.Female;
         }
 
@@ -588,7 +588,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         public virtual bool Is旧寡婦(FuyoKojoShinkokushoContainerData.PersonalInfoData personalInfo, ShinkokushoEmployeeInfoContainerData.EmployeeShinkokushoBasicInfoData employeeInfo)
         {
             return personalInfo.IsKafu
-                   && personalInfo.KafuType == FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.Kafu
+                   && personalInfo.KafuType == FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.General
                    && employeeInfo.Gender == ShinkokushoEmployeeInfoContainerData.EmployeeShinkokushoBasicInfoData.GenderType.Female;
         }
 
@@ -599,7 +599,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         public virtual bool Is特別の寡婦(FuyoKojoShinkokushoContainerData.PersonalInfoData personalInfo, ShinkokushoEmployeeInfoContainerData.EmployeeShinkokushoBasicInfoData employeeInfo)
         {
             return personalInfo.IsKafu
-                   && personalInfo.KafuType == FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.SpecKafu
+                   && personalInfo.KafuType == FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.Special
                    && employeeInfo.Gender == ShinkokushoEmployeeInfoContainerData.EmployeeShinkokushoBasicInfoData.GenderType.Female;
         }
 
@@ -630,7 +630,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         public virtual bool Isひとり親(FuyoKojoShinkokushoContainerData.PersonalInfoData personalInfo)
         {
             // Only OneParent counts. Single (widow) and None both give false.
-            if (personalInfo.SingleParent != FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.OneParent)
+            if (personalInfo.SingleParent != FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.SingleParent)
             {
                 return false;
             }
@@ -651,7 +651,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             return dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.General
                 || dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.Specific
                 || dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.Elderly
-                || dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.OlderParent;
+                || dependant.DependType == FuyoKojoShinkokushoContainerData.DependType.ElderlyParentEtc;
         }
 
         /// <summary>
@@ -991,13 +991,13 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         /// <summary>寡婦か</summary>
         public virtual bool Is寡婦_住民税(FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType kubun)
         {
-            return kubun == FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.Single;
+            return kubun == FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.Widow;
         }
 
         /// <summary>ひとり親か</summary>
         public virtual bool Isひとり親_住民税(FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType kubun)
         {
-            return kubun == FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.OneParent;
+            return kubun == FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.SingleParent;
         }
 
         /// <summary>

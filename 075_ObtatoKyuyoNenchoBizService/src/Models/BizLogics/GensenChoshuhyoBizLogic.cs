@@ -203,8 +203,8 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             var 就業状況 = employeeModel.CurrentWorkingStatus;
             // Only these two leaving statuses count. The leaving date must also fall in the
             // adjustment year.
-            if (就業状況 == EmployeeBasicInfoData.就業状況区分.年調で退職 ||
-                就業状況 == EmployeeBasicInfoData.就業状況区分.年始退職)
+            if (就業状況 == EmployeeBasicInfoData.就業状況区分.退職_普通 ||
+                就業状況 == EmployeeBasicInfoData.就業状況区分.退職_死亡)
             {
                 DateTime 退職年月日 = employeeModel.EmployeeBasicInfoData.退職年月日;
                 if (退職年月日.Year == 年調年度)
@@ -217,12 +217,12 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
 
         public static bool Is税額表_甲(EmployeeModel employeeModel)
         {
-            return employeeModel.TaxType == EmployeeBasicInfoData.従業員税区分.給与所得者;
+            return employeeModel.TaxType == EmployeeBasicInfoData.従業員税区分.甲;
         }
 
         public static bool Is税額表_乙(EmployeeModel employeeModel)
         {
-            return employeeModel.TaxType == EmployeeBasicInfoData.従業員税区分.その他所得者;
+            return employeeModel.TaxType == EmployeeBasicInfoData.従業員税区分.乙;
         }
 
         public static bool Is課税支給額の合計GreaterThan(PaymentSummaryData paymentSummaryData, decimal value)
@@ -491,7 +491,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         {
             switch (障害者区分)
             {
-                case FuyoKojoShinkokushoContainerData.DisabilityPersonType.普通障害者:
+                case FuyoKojoShinkokushoContainerData.DisabilityPersonType.General:
                     return "障害者";
                 // Every type other than 普通障害者 prints as 特別障害者. The caller skips 一般 before calling.
                 default:
@@ -575,7 +575,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
 
                 // 退職手当等を有する配偶者扶養親族の障害者が普通障害者か特別障害者
                 if (item.DisabledPersonType !=
-                    FuyoKojoShinkokushoContainerData.DisabilityPersonType.一般)
+                    FuyoKojoShinkokushoContainerData.DisabilityPersonType.General)
                 {
                     retRemarksList.Add(Get障害者区分Str(item.DisabledPersonType));
                 }
@@ -603,11 +603,11 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             var retRemarksList = new List<string>();
 
             // 寡婦またはひとり親(住民税)
-            if (employeeModel.FuyoKojoShinkokushoContainerData.PersonalInfo.UnmarriedSingleParentTypeForLocalGovernment.Equals(FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.ShinkokushoUnmarriedSingleParentTypeFUWRegard))
+            if (employeeModel.FuyoKojoShinkokushoContainerData.PersonalInfo.UnmarriedSingleParentTypeForLocalGovernment.Equals(FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.Widow))
             {
                 retRemarksList.Add("寡婦");
             }
-            else if (employeeModel.FuyoKojoShinkokushoContainerData.PersonalInfo.UnmarriedSingleParentTypeForLocalGovernment.Equals(FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.ShinkokushoUnmarriedSingleParentTypeShinkokushoParent))
+            else if (employeeModel.FuyoKojoShinkokushoContainerData.PersonalInfo.UnmarriedSingleParentTypeForLocalGovernment.Equals(FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.SingleParent))
             {
                 retRemarksList.Add("ひとり親");
             }
@@ -654,7 +654,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
 
             foreach (var item in
                 employeeModel.FuyoKojoShinkokushoContainerData.Dependants.FindAll(
-                    d => d.DependType != FuyoKojoShinkokushoContainerData.DependType.年少扶養親族))
+                    d => d.DependType != FuyoKojoShinkokushoContainerData.DependType.Younger))
             {
                 // The count starts at 1, so the fifth dependant is the first one listed here.
                 kojoFuyoCnt++;
@@ -709,7 +709,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
 
             foreach (var item in
                 employeeModel.FuyoKojoShinkokushoContainerData.Dependants.FindAll(
-                    d => d.DependType == FuyoKojoShinkokushoContainerData.DependType.年少扶養親族))
+                    d => d.DependType == FuyoKojoShinkokushoContainerData.DependType.Younger))
             {
                 nenshoFuyoCnt++;
                 if (nenshoFuyoCnt >= (5))
@@ -918,7 +918,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
                         fuyoName = d.Name;
                         break;
                     }
-                    else if (d.DisabilityType == FuyoKojoShinkokushoContainerData.DisabilityPersonType.特別障害者 && d.IncomeAmountAdjustment)
+                    else if (d.DisabilityType == FuyoKojoShinkokushoContainerData.DisabilityPersonType.Special && d.IncomeAmountAdjustment)
                     {
                         fuyoName = d.Name;
                         break;
@@ -938,7 +938,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
                     // collected. If the adjustment person is among them, their name is already on
                     // the slip and nothing is printed.
                     foreach (var item2 in employeeModel.FuyoKojoShinkokushoContainerData.Dependants.FindAll(
-                        d => d.DependType == FuyoKojoShinkokushoContainerData.DependType.年少扶養親族))
+                        d => d.DependType == FuyoKojoShinkokushoContainerData.DependType.Younger))
                     {
                         if (cnt >= 4)
                         {
@@ -954,7 +954,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
                 if (!string.IsNullOrEmpty(fuyoName))
                 {
                     foreach (var item2 in employeeModel.FuyoKojoShinkokushoContainerData.Dependants.FindAll(
-                        d => d.DependType != FuyoKojoShinkokushoContainerData.DependType.年少扶養親族))
+                        d => d.DependType != FuyoKojoShinkokushoContainerData.DependType.Younger))
                     {
                         if (cnt >= 4)
                         {
@@ -1011,17 +1011,17 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             // 旧寡婦 or 旧特別の寡婦, and anyone else can only get 旧寡夫.
             if (!EmployeeBizLogic.Is年調対象(employeeModel))
             {
-                if (employeeModel.ShinkokushoEmployeeInfoContainerData.EmployeeShinokushoBaseInfo.Gender == ShinkokushoEmployeeInfoContainerData.EmployeeShinkokushoBasicInfoData.GenderType.GenderWomen)
+                if (employeeModel.ShinkokushoEmployeeInfoContainerData.EmployeeShinokushoBaseInfo.Gender == ShinkokushoEmployeeInfoContainerData.EmployeeShinkokushoBasicInfoData.GenderType.Female)
                 {
                     if (employeeModel.FuyoKojoShinkokushoContainerData.PersonalInfo.IsKafu &&
                         employeeModel.FuyoKojoShinkokushoContainerData.PersonalInfo.KafuType ==
-                        FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.ShinkokushoWidowShinkokusho)
+                        FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.General)
                     {
                         return new string[] { desc_旧寡婦 };
                     }
                     if (employeeModel.FuyoKojoShinkokushoContainerData.PersonalInfo.IsKafu &&
                         employeeModel.FuyoKojoShinkokushoContainerData.PersonalInfo.KafuType ==
-                        FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.ShinkokushoSpecialWidowShinkokusho)
+                        FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.Special)
                     {
                         return new string[] { desc_旧特別の寡婦 };
                     }
@@ -1030,7 +1030,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
                 {
                     if (employeeModel.FuyoKojoShinkokushoContainerData.PersonalInfo.IsKafu &&
                         employeeModel.FuyoKojoShinkokushoContainerData.PersonalInfo.KafuType ==
-                        FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.ShinkokushoWidowShinkokusho)
+                        FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.General)
                     {
                         return new string[] { desc_旧寡夫 };
                     }
@@ -1521,9 +1521,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         public static decimal? 国民年金保険料等の金額の計算(HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData lifeInsuranceDeductInfoData)
         {
             // Only amounts whose category is 国民年金 are summed. Either slot can contribute.
-            return (lifeInsuranceDeductInfoData.社会保険料控除の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.SocialInsuranceType.国民年金 ?
+            return (lifeInsuranceDeductInfoData.社会保険料控除の区分1 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.SocialInsuranceType.UcODRateApply ?
                         lifeInsuranceDeductInfoData.社会保険料の金額1 : 0)
-                    + (lifeInsuranceDeductInfoData.社会保険料控除の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.SocialInsuranceType.国民年金 ?
+                    + (lifeInsuranceDeductInfoData.社会保険料控除の区分2 == HokenryoKojoShinkokushoContainerData.LifeInsuranceDeductInfoData.SocialInsuranceType.UcODRateApply ?
                             lifeInsuranceDeductInfoData.社会保険料の金額2 : 0);
         }
 

@@ -235,7 +235,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             {
                 // Only entries of the earthquake type are added; old long-term entries are
                 // totalled separately by the next method. An empty list gives 0.
-                if (m.地震保険料_旧長期損害保険料の区分 == LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.地震保険料)
+                if (m.地震保険料_旧長期損害保険料の区分 == LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.New)
                 {
                     result += m.金額;
                 }
@@ -251,7 +251,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
 
             foreach (var m in 地震保険料リスト)
             {
-                if (m.地震保険料_旧長期損害保険料の区分 == LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.旧長期損害保険料)
+                if (m.地震保険料_旧長期損害保険料の区分 == LifeInsuranceDeductInfoData.LongTermAccidentInsuranceType.Old)
                 {
                     result += m.金額;
                 }
@@ -314,7 +314,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             {
                 // Only national pension entries count here, so this value is always a subset of
                 // the full social insurance total.
-                if (m.区分 == LifeInsuranceDeductInfoData.SocialInsuranceType.国民年金保険料)
+                if (m.区分 == LifeInsuranceDeductInfoData.SocialInsuranceType.UcODRateApply)
                 {
                     result += m.金額;
                 }

@@ -50,7 +50,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         private FuyoKojoShinkokushoContainerData.DependantInfoData QuerySpecialDisabilityPerson(EmployeeModel employeeModel)
         {
             return employeeModel.FuyoKojoShinkokushoContainerData.Dependants.Find(d =>
-            d.IncomeAmountAdjustment && d.DisabilityType == FuyoKojoShinkokushoContainerData.DisabilityPersonType.特別障害者);
+            d.IncomeAmountAdjustment && d.DisabilityType == FuyoKojoShinkokushoContainerData.DisabilityPersonType.Special);
         }
 
         public virtual bool 扶養親族が特別障害者(EmployeeModel employeeModel)
@@ -65,7 +65,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             else
             {
                 FuyoKojoShinkokushoContainerData.IaaDependentInfoData iaaDependentInfoData = employeeModel.FuyoKojoShinkokushoContainerData.IaaDependentInfo;
-                return iaaDependentInfoData.IncomeAmountAdjustment && iaaDependentInfoData.DisabilityType == FuyoKojoShinkokushoContainerData.DisabilityPersonType.特別障害者;
+                return iaaDependentInfoData.IncomeAmountAdjustment && iaaDependentInfoData.DisabilityType == FuyoKojoShinkokushoContainerData.DisabilityPersonType.Special;
             }
         }
 
@@ -142,7 +142,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
                 model.フリガナ = personalInfo.Kana;
                 //基配所_所控：控：20.続柄
                 //２　「続柄」欄に、該当する方を配偶者である「夫」又は「妻」とし、それ以外の方はその方の個人番号を記入してください。
-                model.続柄 = employeeModel.ShinkokushoEmployeeInfoContainerData.EmployeeShinokushoBaseInfo.Gender == ShinkokushoEmployeeInfoContainerData.EmployeeShinkokushoBasicInfoData.GenderType.男 ? "妻" : "夫";
+                model.続柄 = employeeModel.ShinkokushoEmployeeInfoContainerData.EmployeeShinokushoBaseInfo.Gender == ShinkokushoEmployeeInfoContainerData.EmployeeShinkokushoBasicInfoData.GenderType.Male ? "妻" : "夫";
                 //基配所_所控：控：21.生年月日
                 model.生年月日 = personalInfo.BirthDay;
                 //基配所_所控：控：22.個人番号

@@ -17,22 +17,5 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee
         入社年月日 = 6,
         退職年月日 = 7,
         報告書提出先 = 8,
-        // The names the employee module (part 069) uses.
-        Name = 従業員名,
-        Kana = 従業員名,
-        Code = 従業員コード,
-        Department = 所属部門,
-        WorkingStatus = 就業状況,
-        PaymentType = 支給形態,
-        ShimeDateGroup = 締切日グループ,
-        SimeDate = 締切日グループ,
-        EntranceDate = 入社年月日,
-        JoinDate = 入社年月日,
-        Nyushadate = 入社年月日,
-        TaishokuDate = 退職年月日,
-        ExitDate = 退職年月日,
-        Taishokudate = 退職年月日,
-        ReportingAuthority = 報告書提出先,
-        SubmitDestination = 報告書提出先,
     }
 }

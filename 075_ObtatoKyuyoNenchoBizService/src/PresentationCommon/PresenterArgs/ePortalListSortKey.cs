@@ -12,7 +12,5 @@ namespace Obtato.Kyuyo.Nencho.BizService.PresentationCommon.PresenterArgs
         NyushaDateDESC,
         TashokuDateASC,
         TashokuDateDESC,
-        // The name the employee grid (part 069) uses.
-        Name = NameRuby,
     }
 }

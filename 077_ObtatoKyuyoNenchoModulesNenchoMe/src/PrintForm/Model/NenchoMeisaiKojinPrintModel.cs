@@ -278,7 +278,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiKojin.PrintForm.Model
             {
                 // A payment date is shown only for cash settlement; every other settlement type
                 // prints blank.
-                if (this.EmployeeModel.EmployeeNenchoStatusData.精算形態 == AdjustmentType.現金)
+                if (this.EmployeeModel.EmployeeNenchoStatusData.精算形態 == AdjustmentType.現金精算)
                 {
                     return "支給日：" + CommonBizLogic.日付を文字列で表現する(this.EmployeeModel.EmployeeNenchoStatusData.現金精算日,
                         this._CommonMasterModel.PaymentRule.日付の表示形式, true, true);

@@ -109,7 +109,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.ShinkokushoFrame.ShinkokushoToolBarView.Mo
         {
             if (this.EmployeeModel == null)
             {
-                return ShinkokushoStatus.未了;
+                return ShinkokushoStatus.未処理;
             }
 
             switch (this.ViewName)
@@ -130,7 +130,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.ShinkokushoFrame.ShinkokushoToolBarView.Mo
                     return this.EmployeeModel.ZenshokuStatus;
 
                 default:
-                    return ShinkokushoStatus.未了;
+                    return ShinkokushoStatus.未処理;
             }
         }
 
@@ -203,8 +203,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.ShinkokushoFrame.ShinkokushoToolBarView.Mo
         /// </summary>
         public bool IsNotDoneRadioButtonChecked
         {
-            get { return this.GetShinkokushoStatus() == ShinkokushoStatus.未了; }
-            set { this.SetShinkokushoStatus(ShinkokushoStatus.未了); }
+            get { return this.GetShinkokushoStatus() == ShinkokushoStatus.未処理; }
+            set { this.SetShinkokushoStatus(ShinkokushoStatus.未処理); }
         }
         public bool IsDoneRadioButtonChecked
         {
@@ -213,8 +213,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.ShinkokushoFrame.ShinkokushoToolBarView.Mo
         }
         public bool IsDoingRadioButtonChecked
         {
-            get { return this.GetShinkokushoStatus() == ShinkokushoStatus.作成中; }
-            set { this.SetShinkokushoStatus(ShinkokushoStatus.作成中); }
+            get { return this.GetShinkokushoStatus() == ShinkokushoStatus.途中; }
+            set { this.SetShinkokushoStatus(ShinkokushoStatus.途中); }
         }
 
         public bool IsNotRequiredRadioButtonChecked
@@ -786,34 +786,34 @@ namespace Obtato.Kyuyo.Nencho.Modules.ShinkokushoFrame.ShinkokushoToolBarView.Mo
             {
                 if (this.Is源泉徴収票画面)
                 {
-                    return DispWindow.源泉徴収票;
+                    return DispWindow.GensenChoshu;
                 }
                 else if (this.Is閲覧系画面)
                 {
-                    return DispWindow.年調明細_個人別;
+                    return DispWindow.Etsuran;
                 }
                 else if (this.Is過不足税額一覧画面)
                 {
-                    return DispWindow.過不足税額一覧;
+                    return DispWindow.KafusokuZeigakuIchiran;
                 }
                 else if (this.Is金種表画面)
                 {
-                    return DispWindow.金種表;
+                    return DispWindow.KinshuHyo;
                 }
                 else if (this.Is総括表画面)
                 {
-                    return DispWindow.総括表;
+                    return DispWindow.SokatsuHyo;
                 }
                 else if (this.Is年調一覧表画面)
                 {
-                    return DispWindow.年調明細_一覧;
+                    return DispWindow.NenchoIchiranHyo;
                 }
                 else if (this.Is法定調書合計表画面)
                 {
-                    return DispWindow.法定調書合計表;
+                    return DispWindow.HoteiChoshoGoukeiHyo;
                 }
 
-                return DispWindow.Invalid;
+                return DispWindow.ShinkokushoInput;
             }
         }
     }

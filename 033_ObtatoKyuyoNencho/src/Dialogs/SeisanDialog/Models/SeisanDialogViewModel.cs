@@ -347,7 +347,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog.Models
 				case AdjustmentType.現金精算:
 					this.IsGenkinSeisanChecked = true;
 					break;
-				case AdjustmentType.未精算:
+				case AdjustmentType.なし:
 					// A plain adjustment prefers salary, then bonus, then cash, depending on which
 					// pay data exists this year.
 					if (_isEnableKyuyoSeisanButton) {
@@ -401,7 +401,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog.Models
 			foreach (var viewModel in _empViewModel.Items) {
 				// Only employees whose settlement form is still 未精算 are pre-checked; other
 				// employees keep their current check state.
-				if (viewModel.GetEmployee().EmployeeNenchoStatusData.精算形態 == AdjustmentType.未精算) {
+				if (viewModel.GetEmployee().EmployeeNenchoStatusData.精算形態 == AdjustmentType.なし) {
 					viewModel.IsChecked = true;
 				}
 			}

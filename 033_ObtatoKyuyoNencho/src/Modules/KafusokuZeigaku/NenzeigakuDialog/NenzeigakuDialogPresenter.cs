@@ -313,7 +313,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.NenzeigakuDialog
             _view.DialogResult = true;
             _view.Close();
             //年税額が更新されたので、データ更新イベントを発行しておく
-            _eventAggregator.GetEvent<DataModifiedEvent>().Publish(new DataModifiedEventArgs("NenzeigakuDialogView", DataKind.CalculationResult));
+            _eventAggregator.GetEvent<DataModifiedEvent>().Publish(new DataModifiedEventArgs("NenzeigakuDialogView", DataKind.Employee));
         }
 
         /// <summary>

@@ -21,10 +21,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             //"すべて"選択なし状態のアイテムを追加
             Items.Add(new CheckAllEnumerableItem<HokenStatusFilter, EmployeeNenchoStatusData.ShinkokushoStatus>(selector));
             // One entry per status follows the "all" entry, in the order shown in the combo box.
-            Items.Add(new HokenStatusItem(EmployeeNenchoStatusData.ShinkokushoStatus.未作成, selector));
-            Items.Add(new HokenStatusItem(EmployeeNenchoStatusData.ShinkokushoStatus.作成済み, selector));
+            Items.Add(new HokenStatusItem(EmployeeNenchoStatusData.ShinkokushoStatus.未処理, selector));
+            Items.Add(new HokenStatusItem(EmployeeNenchoStatusData.ShinkokushoStatus.完了, selector));
             Items.Add(new HokenStatusItem(EmployeeNenchoStatusData.ShinkokushoStatus.不要, selector));
-            Items.Add(new HokenStatusItem(EmployeeNenchoStatusData.ShinkokushoStatus.作成中, selector));
+            Items.Add(new HokenStatusItem(EmployeeNenchoStatusData.ShinkokushoStatus.途中, selector));
             //setting handler for common event
             foreach (ICheckableItem item in Items)
             {

@@ -291,9 +291,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             //全て
             Items.Add(new CheckAllEnumerableItem<HaigushaKojoStatusFilter, Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus>(selector));
             //個別
-            Items.Add(new HaigushaKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未作成, selector));
-            Items.Add(new HaigushaKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成中, selector));
-            Items.Add(new HaigushaKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成済み, selector));
+            Items.Add(new HaigushaKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未処理, selector));
+            Items.Add(new HaigushaKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.途中, selector));
+            Items.Add(new HaigushaKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.完了, selector));
             Items.Add(new HaigushaKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.不要, selector));
 
             // The loop subscribes only after every item is added, so the "all" item is wired as
@@ -313,9 +313,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             //全て
             Items.Add(new CheckAllEnumerableItem<HokenryoKojoStatusFilter, Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus>(selector));
             //個別
-            Items.Add(new HokenryoKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未作成, selector));
-            Items.Add(new HokenryoKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成中, selector));
-            Items.Add(new HokenryoKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成済み, selector));
+            Items.Add(new HokenryoKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未処理, selector));
+            Items.Add(new HokenryoKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.途中, selector));
+            Items.Add(new HokenryoKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.完了, selector));
             Items.Add(new HokenryoKojoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.不要, selector));
 
             foreach (var item in Items)
@@ -336,7 +336,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             Items.Add(new PaymentTypeItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分.月給制,selector));
             Items.Add(new PaymentTypeItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分.日給制, selector));
             Items.Add(new PaymentTypeItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分.時給制, selector));
-            Items.Add(new PaymentTypeItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分.年俸制, selector));
+            Items.Add(new PaymentTypeItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.支給形態区分.年俸, selector));
 
             foreach(var item in Items)
             {
@@ -354,11 +354,11 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             Items.Add(new CheckAllEnumerableItem<EmployeeKindFilter, Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type>(selector));
             //個別
             Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.役員, selector));
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_2, selector));
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_3, selector));
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_1, selector));
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_3, selector));
-            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_2, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_販管部門, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員兼務役員_製造部門, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_販管部門, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_製造直接部門, selector));
+            Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.従業員_製造間接部門, selector));
             Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.家族従業員_事業所得, selector));
             Items.Add(new EmployeeKindItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.従業員区分Type.家族従業員_兼業不動産, selector));
 
@@ -448,11 +448,11 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             //全て
             Items.Add(new CheckAllEnumerableItem<WorkingStatusFilter, Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分>(selector));
             //個別
-            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.在職者, selector));
-            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.退職者, selector));
-            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.入社予定者, selector));
-            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.退職予定者, selector));
-            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.休職者, selector));
+            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.在職, selector));
+            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.退職_普通, selector));
+            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.入社前, selector));
+            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.退職通知済み, selector));
+            Items.Add(new WorkingStatusItem(Obtato.Kyuyo.DataContract.EmployeeBasicInfoData.就業状況区分.休職_給与有り, selector));
 
             foreach (var item in Items)
             {
@@ -542,9 +542,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             //全て
             Items.Add(new CheckAllEnumerableItem<FuyoStatusFilter, Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus>(selector));
             //個別
-            Items.Add(new FuyoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未作成, selector));
-            Items.Add(new FuyoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成中, selector));
-            Items.Add(new FuyoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成済み, selector));
+            Items.Add(new FuyoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未処理, selector));
+            Items.Add(new FuyoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.途中, selector));
+            Items.Add(new FuyoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.完了, selector));
             Items.Add(new FuyoStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.不要, selector));
             
 
@@ -563,9 +563,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             //全て
             Items.Add(new CheckAllEnumerableItem<ZenshokuStatusFilter, Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus>(selector));
             //個別
-            Items.Add(new ZenshokuStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未作成, selector));
-            Items.Add(new ZenshokuStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成中, selector));
-            Items.Add(new ZenshokuStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成済み, selector));
+            Items.Add(new ZenshokuStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未処理, selector));
+            Items.Add(new ZenshokuStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.途中, selector));
+            Items.Add(new ZenshokuStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.完了, selector));
             Items.Add(new ZenshokuStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.不要, selector));
             
 
@@ -584,9 +584,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             //全て
             Items.Add(new CheckAllEnumerableItem<JutakuLoanStatusFilter, Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus>(selector));
             //個別
-            Items.Add(new JutakuLoanStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未作成, selector));
-            Items.Add(new JutakuLoanStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成中, selector));
-            Items.Add(new JutakuLoanStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.作成済み, selector));
+            Items.Add(new JutakuLoanStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.未処理, selector));
+            Items.Add(new JutakuLoanStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.途中, selector));
+            Items.Add(new JutakuLoanStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.完了, selector));
             Items.Add(new JutakuLoanStatusItem(Obtato.Kyuyo.DataContract.EmployeeNenchoStatusData.ShinkokushoStatus.不要, selector));
             
 
@@ -605,10 +605,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model.EmployeeSelectDialog.Filter
             //全て
             Items.Add(new CheckAllEnumerableItem<SeisanStatusFilter, Obtato.Kyuyo.DataContract.AdjustmentType>(selector));
             //個別
-            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.給与, selector));
-            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.賞与, selector));
-            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.現金, selector));
-            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.未精算, selector));
+            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.給与精算, selector));
+            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.賞与精算, selector));
+            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.現金精算, selector));
+            Items.Add(new SeisanStatusItem(Obtato.Kyuyo.DataContract.AdjustmentType.なし, selector));
             
 
             foreach (var item in Items)

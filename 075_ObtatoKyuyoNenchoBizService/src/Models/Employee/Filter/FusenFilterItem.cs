@@ -54,7 +54,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
             foreach (var data in dataArray)
             {
                 // Only labelled-employee items count. Other kinds of condition items are skipped.
-                if (data.Kind != FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.LABELED_EMPLOYEE) continue;
+                if (data.Kind != FilteringConditionData.FilteringConditionAttachedItemData.ItemKind.EmployeeID) continue;
 
                 if(_targetEmployeeIdSet.Contains(data.ItemKey)==false)
                 {

@@ -8,9 +8,6 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
         Color = 0,
         SystemCode = 1,
         Name = 2,
-        // The names the employee module (part 069) uses: user notes are keyed by colour, system notes by code.
-        User = Color,
-        System = SystemCode,
         // A kind the employee module (part 069) shows with the user note image; no key generator makes it yet.
         Meihoshourui = 3,
     }

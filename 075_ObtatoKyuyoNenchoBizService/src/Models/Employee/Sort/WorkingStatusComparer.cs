@@ -23,13 +23,13 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Sort
         {
             switch (kind)
             {
-                case EmployeeBasicInfoData.就業状況区分.退職済み:
+                case EmployeeBasicInfoData.就業状況区分.退職_普通:
                     return 0;
                 case EmployeeBasicInfoData.就業状況区分.退職通知済み:
                     return 1;
-                case EmployeeBasicInfoData.就業状況区分.在籍中:
+                case EmployeeBasicInfoData.就業状況区分.在職:
                     return 2;
-                case EmployeeBasicInfoData.就業状況区分.休職中:
+                case EmployeeBasicInfoData.就業状況区分.休職_給与有り:
                     return 3;
                 case EmployeeBasicInfoData.就業状況区分.出向中:
                     return 4;

@@ -21,13 +21,13 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
             short type;
             switch (src)
             {
-                case FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.FEMALE: // 女性
+                case FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.Widow: // 女性
                     type = 1;
                     break;
-                case FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.MALE: // 男性
+                case FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.SingleParent: // 男性
                     type = 2;
                     break;
-                case FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.NONE: // なし
+                case FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.None: // なし
                 default:
                     type = 0;
                     break;
@@ -52,7 +52,7 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
                     nType = 1;
                     break;
 
-                case FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.WIDOW:
+                case FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.General:
                     nType = 2;
                     break;
                 default:
@@ -71,13 +71,13 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
             short type = 0;
             switch (personalType)
             {
-                case FuyoKojoShinkokushoContainerData.DisabilityPersonType.NONE: // なし
+                case FuyoKojoShinkokushoContainerData.DisabilityPersonType.None: // なし
                     type = 0;
                     break;
-                case FuyoKojoShinkokushoContainerData.DisabilityPersonType.NORMAL: // 一般
+                case FuyoKojoShinkokushoContainerData.DisabilityPersonType.General: // 一般
                     type = 1;
                     break;
-                case FuyoKojoShinkokushoContainerData.DisabilityPersonType.SPECIAL: // 特別
+                case FuyoKojoShinkokushoContainerData.DisabilityPersonType.Special: // 特別
                     type = 2;
                     break;
             }
@@ -100,16 +100,16 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
                 case FuyoKojoShinkokushoContainerData.DependType.NONE: // なし
                     return 0;
 
-                case FuyoKojoShinkokushoContainerData.DependType.SPECIFIED: // 特定
+                case FuyoKojoShinkokushoContainerData.DependType.Specific: // 特定
                     return 1;
 
-                case FuyoKojoShinkokushoContainerData.DependType.ELDER: // 老人
+                case FuyoKojoShinkokushoContainerData.DependType.Elderly: // 老人
                     return 2;
 
-                case FuyoKojoShinkokushoContainerData.DependType.COHABIT_RELATIVE: // 同居老親等
+                case FuyoKojoShinkokushoContainerData.DependType.ElderlyParentEtc: // 同居老親等
                     return 3;
 
-                case FuyoKojoShinkokushoContainerData.DependType.MINOR: // 年少
+                case FuyoKojoShinkokushoContainerData.DependType.Younger: // 年少
                     return 4;
 
                 default:
@@ -129,16 +129,16 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
                     return FuyoKojoShinkokushoContainerData.DependType.NONE;
 
                 case 1:
-                    return FuyoKojoShinkokushoContainerData.DependType.SPECIFIED;
+                    return FuyoKojoShinkokushoContainerData.DependType.Specific;
 
                 case 2:
-                    return FuyoKojoShinkokushoContainerData.DependType.ELDER;
+                    return FuyoKojoShinkokushoContainerData.DependType.Elderly;
 
                 case 3:
-                    return FuyoKojoShinkokushoContainerData.DependType.COHABIT_RELATIVE;
+                    return FuyoKojoShinkokushoContainerData.DependType.ElderlyParentEtc;
 
                 case 4:
-                    return FuyoKojoShinkokushoContainerData.DependType.MINOR;
+                    return FuyoKojoShinkokushoContainerData.DependType.Younger;
 
                 default:
                     return FuyoKojoShinkokushoContainerData.DependType.NONE;
@@ -154,15 +154,15 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
             switch (ntype)
             {
                 case 0:
-                    return FuyoKojoShinkokushoContainerData.DisabilityPersonType.NONE;
+                    return FuyoKojoShinkokushoContainerData.DisabilityPersonType.None;
                 case 1:
-                    return FuyoKojoShinkokushoContainerData.DisabilityPersonType.NORMAL;
+                    return FuyoKojoShinkokushoContainerData.DisabilityPersonType.General;
                 case 2:
-                    return FuyoKojoShinkokushoContainerData.DisabilityPersonType.SPECIAL;
+                    return FuyoKojoShinkokushoContainerData.DisabilityPersonType.Special;
                 case 3:
-                    return FuyoKojoShinkokushoContainerData.DisabilityPersonType.SPECIAL;
+                    return FuyoKojoShinkokushoContainerData.DisabilityPersonType.Special;
                 default:
-                    return FuyoKojoShinkokushoContainerData.DisabilityPersonType.NONE;
+                    return FuyoKojoShinkokushoContainerData.DisabilityPersonType.None;
             }
         }
 
@@ -174,7 +174,7 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
             }
             else if (ntype == 2)
             {
-                return FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.WIDOW;
+                return FuyoKojoShinkokushoContainerData.PersonalInfoData.WidowAndWidowerType.General;
             }
             else
             {
@@ -191,11 +191,11 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
             switch (src)
             {
                 case 1:
-                    return FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.FEMALE;
+                    return FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.Widow;
                 case 2:
-                    return FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.MALE;
+                    return FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.SingleParent;
                 default:
-                    return FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.NONE;
+                    return FuyoKojoShinkokushoContainerData.PersonalInfoData.SingleParentType.None;
             }
         }
 

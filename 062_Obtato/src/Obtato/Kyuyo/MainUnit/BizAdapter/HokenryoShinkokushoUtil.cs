@@ -20,13 +20,13 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
             // same coding is used by the three overloads that follow; unknown values give 0.
             switch (lType)
             {
-                case 個人年金保険料区分.該当しない:
+                case 個人年金保険料区分.None:
                     return 0;
 
-                case 個人年金保険料区分.旧個人年金保険料:
+                case 個人年金保険料区分.Old:
                     return 1;
 
-                case 個人年金保険料区分.新個人年金保険料:
+                case 個人年金保険料区分.New:
                     return 2;
 
                 default:
@@ -43,13 +43,13 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
         {
             switch (lType)
             {
-                case 一般生命保険料区分.該当しない:
+                case 一般生命保険料区分.None:
                     return 0;
 
-                case 一般生命保険料区分.旧一般生命保険料:
+                case 一般生命保険料区分.Old:
                     return 1;
 
-                case 一般生命保険料区分.新一般生命保険料:
+                case 一般生命保険料区分.New:
                     return 2;
 
                 default:
@@ -66,13 +66,13 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
         {
             switch (lType)
             {
-                case LongTermAccidentInsuranceType.該当しない:
+                case LongTermAccidentInsuranceType.None:
                     return 0;
 
-                case LongTermAccidentInsuranceType.旧長期損害保険料:
+                case LongTermAccidentInsuranceType.Old:
                     return 1;
 
-                case LongTermAccidentInsuranceType.新長期損害保険料:
+                case LongTermAccidentInsuranceType.New:
                     return 2;
 
                 default:
@@ -90,10 +90,10 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
             // This one has only two codes, 0 and 1; any other value gives 0.
             switch (lType)
             {
-                case SocialInsuranceType.該当しない:
+                case SocialInsuranceType.UcODRateNoneApply:
                     return 0;
 
-                case SocialInsuranceType.IS社会保険_小規模共済:
+                case SocialInsuranceType.UcODRateApply:
                     return 1;
 
                 default:
@@ -114,11 +114,11 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
             switch (lType)
             {
                 case 0:
-                    return SocialInsuranceType.該当しない;
+                    return SocialInsuranceType.UcODRateNoneApply;
                 case 1:
-                    return SocialInsuranceType.IS社会保険_小規模共済;
+                    return SocialInsuranceType.UcODRateApply;
                 default:
-                    return SocialInsuranceType.該当しない;
+                    return SocialInsuranceType.UcODRateNoneApply;
             }
         }
 
@@ -134,16 +134,16 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
             switch (lType)
             {
                 case 0:
-                    return LongTermAccidentInsuranceType.該当しない;
+                    return LongTermAccidentInsuranceType.None;
 
                 case 1:
-                    return LongTermAccidentInsuranceType.旧長期損害保険料;
+                    return LongTermAccidentInsuranceType.Old;
 
                 case 2:
-                    return LongTermAccidentInsuranceType.新長期損害保険料;
+                    return LongTermAccidentInsuranceType.New;
 
                 default:
-                    return LongTermAccidentInsuranceType.該当しない;
+                    return LongTermAccidentInsuranceType.None;
             }
         }
 
@@ -157,16 +157,16 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
             switch (lType)
             {
                 case 0:
-                    return 一般生命保険料区分.該当しない;
+                    return 一般生命保険料区分.None;
 
                 case 1:
-                    return 一般生命保険料区分.旧一般生命保険料;
+                    return 一般生命保険料区分.Old;
 
                 case 2:
-                    return 一般生命保険料区分.新一般生命保険料;
+                    return 一般生命保険料区分.New;
 
                 default:
-                    return 一般生命保険料区分.該当しない;
+                    return 一般生命保険料区分.None;
             }
         }
 
@@ -180,16 +180,16 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
             switch (lType)
             {
                 case 0:
-                    return 個人年金保険料区分.該当しない;
+                    return 個人年金保険料区分.None;
 
                 case 1:
-                    return 個人年金保険料区分.旧個人年金保険料;
+                    return 個人年金保険料区分.Old;
 
                 case 2:
-                    return 個人年金保険料区分.新個人年金保険料;
+                    return 個人年金保険料区分.New;
 
                 default:
-                    return 個人年金保険料区分.該当しない;
+                    return 個人年金保険料区分.None;
             }
         }
 
