@@ -10,9 +10,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
 {
     /// <summary>
     /// Base of the filters that keep a set of selected values (departments, closing-date groups,
-    /// payment types, ...): an employee is shown when its value is in the set, so an empty set
-    /// shows nobody. FilterFactory creates the subclasses; the selector and its dialogs edit the
-    /// set through the IFilter members or the collection itself.
+    /// payment types, form statuses, note groups, ...): each subclass says whether an employee
+    /// matches the set, and an empty set shows nobody. FilterFactory creates the subclasses; the
+    /// selector and its dialogs edit the set through the IFilter members or the collection itself.
     /// </summary>
     public abstract class ValueSetFilterBase<T> : IFilter, INotifyPropertyChanged
     {
@@ -32,17 +32,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
             OnPropertyChanged(_propertyName);
         }
 
-        /// <summary>
-        /// The value of the employee that is matched against the set.
-        /// </summary>
-        protected abstract T ValueOf(EmployeeModel employee);
-
         #region IFilter メンバ
 
-        public bool IsDisplayable(EmployeeModel employee)
-        {
-            return Values.Contains(ValueOf(employee));
-        }
+        public abstract bool IsDisplayable(EmployeeModel employee);
 
         public int CountOfFilter()
         {
@@ -95,9 +87,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
 
         public ObservableCollection<long> DepartmentIds { get { return Values; } }
 
-        protected override long ValueOf(EmployeeModel employee)
+        public override bool IsDisplayable(EmployeeModel employee)
         {
-            return employee.DepartmentId;
+            return Values.Contains(employee.DepartmentId);
         }
     }
 
@@ -110,9 +102,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
 
         public ObservableCollection<EmployeeBasicInfoData.従業員区分Type> EmployeeKind { get { return Values; } }
 
-        protected override EmployeeBasicInfoData.従業員区分Type ValueOf(EmployeeModel employee)
+        public override bool IsDisplayable(EmployeeModel employee)
         {
-            return employee.EmployeeBasicInfoData.従業員区分;
+            return Values.Contains(employee.EmployeeBasicInfoData.従業員区分);
         }
     }
 
@@ -125,9 +117,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
 
         public ObservableCollection<EmployeeBasicInfoData.支給形態区分> PaymentTypes { get { return Values; } }
 
-        protected override EmployeeBasicInfoData.支給形態区分 ValueOf(EmployeeModel employee)
+        public override bool IsDisplayable(EmployeeModel employee)
         {
-            return employee.PaymentType;
+            return Values.Contains(employee.PaymentType);
         }
     }
 
@@ -140,9 +132,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
 
         public ObservableCollection<long> SimeGroupIds { get { return Values; } }
 
-        protected override long ValueOf(EmployeeModel employee)
+        public override bool IsDisplayable(EmployeeModel employee)
         {
-            return employee.EmployeeBasicInfoData.締切グループID;
+            return Values.Contains(employee.EmployeeBasicInfoData.締切グループID);
         }
     }
 
@@ -155,9 +147,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
 
         public ObservableCollection<long> SubmitDestinations { get { return Values; } }
 
-        protected override long ValueOf(EmployeeModel employee)
+        public override bool IsDisplayable(EmployeeModel employee)
         {
-            return employee.ShinkokushoEmployeeInfoContainerData.EmployeeShinokushoBaseInfo.PaymentReportDestinationId;
+            return Values.Contains(employee.ShinkokushoEmployeeInfoContainerData.EmployeeShinokushoBaseInfo.PaymentReportDestinationId);
         }
     }
 
@@ -359,70 +351,21 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Filter
     /// Shows the employees that carry a note of any of the selected note groups (FusenFilterItem).
     /// An empty list shows nobody; LabelFilterModelCollection removes the filter when it empties.
     /// </summary>
-    public class FusenFilter : IFilter, INotifyPropertyChanged
+    public class FusenFilter : ValueSetFilterBase<FusenFilterItem>
     {
         private readonly LabelFilterModelCollection _labelFilterModelCollection;
 
-        public ObservableCollection<FusenFilterItem> FusenFilterItems { get; private set; }
+        public ObservableCollection<FusenFilterItem> FusenFilterItems { get { return Values; } }
 
         internal FusenFilter(LabelFilterModelCollection labelFilterModelCollection)
+            : base("FusenFilterItems")
         {
             _labelFilterModelCollection = labelFilterModelCollection;
-            FusenFilterItems = new ObservableCollection<FusenFilterItem>();
-            FusenFilterItems.CollectionChanged += new NotifyCollectionChangedEventHandler(FusenFilterItems_CollectionChanged);
         }
 
-        void FusenFilterItems_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        public override bool IsDisplayable(EmployeeModel employee)
         {
-            OnPropertyChanged("FusenFilterItems");
+            return Values.Any(item => item.IsDisplayable(employee));
         }
-
-        #region IFilter メンバ
-
-        public bool IsDisplayable(EmployeeModel employee)
-        {
-            return FusenFilterItems.Any(item => item.IsDisplayable(employee));
-        }
-
-        public int CountOfFilter()
-        {
-            return FusenFilterItems.Count;
-        }
-
-        public void ClearFilter()
-        {
-            FusenFilterItems.Clear();
-        }
-
-        public void AddFilter(object add)
-        {
-            FusenFilterItems.Add((FusenFilterItem)add);
-        }
-
-        public bool Contains(object find)
-        {
-            return FusenFilterItems.Contains((FusenFilterItem)find);
-        }
-
-        public void RemoveFilter(object remove)
-        {
-            FusenFilterItems.Remove((FusenFilterItem)remove);
-        }
-
-        #endregion
-
-        #region INotifyPropertyChanged メンバ
-
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public void OnPropertyChanged(string name)
-        {
-            if (PropertyChanged != null)
-            {
-                PropertyChanged(this, new PropertyChangedEventArgs(name));
-            }
-        }
-
-        #endregion
     }
 }

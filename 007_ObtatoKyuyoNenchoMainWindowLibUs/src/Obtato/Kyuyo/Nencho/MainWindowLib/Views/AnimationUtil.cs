@@ -2,6 +2,7 @@ using System;
 using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Media.Animation;
+using Obtato.Kyuyo.Common;
 
 namespace Obtato.Kyuyo.Nencho.MainWindowLib.Views
 {

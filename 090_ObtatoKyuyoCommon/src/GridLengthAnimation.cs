@@ -2,11 +2,11 @@ using System;
 using System.Windows;
 using System.Windows.Media.Animation;
 
-namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Utility
+namespace Obtato.Kyuyo.Common
 {
     /// <summary>
-    /// Animates a GridLength (the width of the print settings column) in pixels from From to To,
-    /// as the print screen does when its side panel opens and closes.
+    /// Animates a GridLength (a column's Width) in pixels from From to To; WPF has no animation of
+    /// its own for that type. The payroll screens open and close their side columns with it.
     /// </summary>
     public class GridLengthAnimation : AnimationTimeline
     {
@@ -42,7 +42,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Utility
         {
             double from = From.Value;
             double to = To.Value;
-            double progress = animationClock.CurrentProgress ?? 0.0;
+            double progress = animationClock.CurrentProgress.GetValueOrDefault();
             return new GridLength(from + (to - from) * progress, GridUnitType.Pixel);
         }
     }
