@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Nencho.Obtato.Kyuyo.ServiceContract;
@@ -24,10 +22,8 @@ namespace Obtato.Tests
     /// </summary>
     public class Part001_NenchoDialogsTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part001_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part001");
 
         // The calls the dialog's path makes, sent to the adapters as 024's KyuyoService does.
         private sealed class AdapterService : NullKyuyoService
@@ -45,23 +41,12 @@ namespace Obtato.Tests
 
         public Part001_NenchoDialogsTests()
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            Directory.CreateDirectory(folder);
-            File.Copy(shipped, Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"));
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
+            data.CopyShipped();
         }
 
         public void Dispose()
         {
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
+            data.Dispose();
         }
 
         // Save runs these steps and then sends the form to the service (FuyoKojoShinkokushoModel.Save);

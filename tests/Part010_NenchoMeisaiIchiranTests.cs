@@ -33,11 +33,8 @@ namespace Obtato.Tests
     /// </summary>
     public class Part010_NenchoMeisaiIchiranTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private static readonly XNamespace I = "http://www.w3.org/2001/XMLSchema-instance";
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part010_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part010");
         private readonly IUnityContainer container = new UnityContainer();
 
         /// <summary>The container as the bootstrapper sets it up (the per-employee detail's tests, part 077, use it too).</summary>
@@ -51,18 +48,13 @@ namespace Obtato.Tests
             // The engine's answers: pay after the employment income deduction, the annual tax of a
             // taxable income, and the summary of its annual calculation (the basic deduction, and a
             // dependant for 2).
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            Directory.CreateDirectory(folder);
-            XDocument data = XDocument.Load(shipped);
-            AddEntry(data, "給与所得控除後の金額/4000000", 2760000m);
-            AddEntry(data, "給与所得控除後の金額/3600000", 2440000m);
-            AddEntry(data, "年税額/1680000", 84000m);
-            AddEntry(data, "年税額/1080000", 54000m);
-            AddSummary(data, new NenchoSummaryData { 従業員ID = 1, 給与所得控除後の金額 = 2760000m, 基礎控除 = 480000m });
-            AddSummary(data, new NenchoSummaryData { 従業員ID = 2, 給与所得控除後の金額 = 2440000m, 基礎控除 = 480000m, 扶養控除 = 380000m });
-            data.Save(Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"));
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
+            data.Write(
+                KyuyoTestData.Entry("給与所得控除後の金額/4000000", 2760000m),
+                KyuyoTestData.Entry("給与所得控除後の金額/3600000", 2440000m),
+                KyuyoTestData.Entry("年税額/1680000", 84000m),
+                KyuyoTestData.Entry("年税額/1080000", 54000m),
+                KyuyoTestData.Entry(1, new NenchoSummaryData { 従業員ID = 1, 給与所得控除後の金額 = 2760000m, 基礎控除 = 480000m }),
+                KyuyoTestData.Entry(2, new NenchoSummaryData { 従業員ID = 2, 給与所得控除後の金額 = 2440000m, 基礎控除 = 480000m, 扶養控除 = 380000m }));
 
             // The year's pay: 1 has a salary of 4,000,000 yen; 2 a salary of 3,000,000 and a bonus
             // of 600,000.
@@ -73,52 +65,16 @@ namespace Obtato.Tests
 
             // The models as the bootstrapper registers them, the employee selector made while the
             // payroll program's service is not yet available; then the models are loaded.
-            container.RegisterInstance<IKyuyoService>(new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService()));
-            container.RegisterInstance<IEventAggregator>(new EventAggregator());
-            container.RegisterInstance<IRegionManager>(new RegionManager());
-            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IDepartmentModelManager, DepartmentModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<LabelFilterModelCollection, LabelFilterModelCollection>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeModelManager, EmployeeModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeSelector, EmployeeSelector>(new ContainerControlledLifetimeManager());
-            ServiceState.BeUnavailable();
+            KyuyoTestData.Register(container, Year);
             container.Resolve<IEmployeeModelManager>();
             container.Resolve<IEmployeeSelector>();
-            ServiceState.BeAvailable();
-            container.Resolve<CommonMasterModel>().Load();
-            container.Resolve<LabelFilterModelCollection>().Load();
+            KyuyoTestData.Load(container);
             container.Resolve<IEmployeeModelManager>().Load();
         }
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
-        }
-
-        private static void AddEntry(XDocument data, string key, decimal value)
-        {
-            XNamespace xs = "http://www.w3.org/2001/XMLSchema";
-            data.Root.Add(new XElement("Record", new XElement("Key", key),
-                new XElement("Value", new XAttribute(XNamespace.Xmlns + "xs", xs), new XAttribute(I + "type", "xs:decimal"), value)));
-        }
-
-        private static void AddSummary(XDocument data, NenchoSummaryData summary)
-        {
-            var written = new XDocument();
-            using (var writer = written.CreateWriter())
-            {
-                new DataContractSerializer(typeof(NenchoSummaryData)).WriteObject(writer, summary);
-            }
-            data.Root.Add(new XElement("Record", new XElement("Key", summary.従業員ID),
-                new XElement("Value", new XAttribute(I + "type", "c:NenchoSummaryData"), written.Root.Elements())));
+            data.Dispose();
         }
 
         internal static PaymentSummaryData Payment(long id, decimal salary, decimal bonus, decimal socialInsurance, decimal withheld)

@@ -14,6 +14,7 @@ using Obtato.Kyuyo.Nencho.BizService.Communication;
 using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Models;
 using Xunit;
+using Record = Obtato.Tests.KyuyoTestData.Record;
 
 namespace Obtato.Tests
 {
@@ -29,63 +30,21 @@ namespace Obtato.Tests
     /// </summary>
     public class Part011_GensenChoshuboTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part011_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
-
-        public Part011_GensenChoshuboTests()
-        {
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
-        }
+        private readonly KyuyoTestData data = new KyuyoTestData("Part011");
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
+            data.Dispose();
         }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
-        }
-
-        // A record of the engine stand-in's data file: a data contract under a key.
-        [DataContract(Name = "Record", Namespace = "")]
-        private sealed class Record
-        {
-            [DataMember(Order = 0)]
-            public string Key;
-            [DataMember(Order = 1)]
-            public object Value;
-        }
-
-        private static readonly Type[] Kinds =
-        {
-            typeof(CommonMasterContainerData), typeof(PortalEmployeeContainerData), typeof(従業員賃金台帳), typeof(勤怠情報),
-            typeof(PaymentSummaryData), typeof(NenchoSummaryData), typeof(ZenshokuInfoContainerData),
-        };
 
         /// <summary>The shipped company and employees, for the year given, with the test's records added.</summary>
         private void WriteData(int year, Action<List<Record>> change)
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            var serializer = new DataContractSerializer(typeof(List<Record>), Kinds);
-            List<Record> records;
-            using (var stream = File.OpenRead(shipped))
+            data.Write(records =>
             {
-                records = (List<Record>)serializer.ReadObject(stream);
-            }
-            records.Select(r => r.Value).OfType<CommonMasterContainerData>().Single().処理中年調年度 = year;
-            change(records);
-            Directory.CreateDirectory(folder);
-            using (var writer = XmlWriter.Create(Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml")))
-            {
-                serializer.WriteObject(writer, records);
-            }
-            ClosingAdapter.NenchoModuleClosing();
+                records.Select(r => r.Value).OfType<CommonMasterContainerData>().Single().処理中年調年度 = year;
+                change(records);
+            });
         }
 
         private static PortalEmployeeContainerData Employee(List<Record> records, long id)
@@ -209,10 +168,8 @@ namespace Obtato.Tests
 
         private static Ledger Open(int year, long id)
         {
-            var service = new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = year }, new NullKyuyoService());
             var container = new UnityContainer();
-            container.RegisterInstance<IKyuyoService>(service);
-            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
+            IKyuyoService service = KyuyoTestData.Register(container, year);
             ServiceState.BeAvailable();
             var master = container.Resolve<CommonMasterModel>();
             master.Load();

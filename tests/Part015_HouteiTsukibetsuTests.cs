@@ -11,6 +11,7 @@ using Obtato.Kyuyo.MainUnit.BizAdapter;
 using Obtato.Kyuyo.Nencho.BizService.Communication;
 using Obtato.Kyuyo.Nencho.Modules.HouteiTsukibetsu.Models;
 using Xunit;
+using Record = Obtato.Tests.KyuyoTestData.Record;
 using Month = Obtato.Kyuyo.DataContract.法定調書合計表内訳_月別Type.月別内訳;
 
 namespace Obtato.Tests
@@ -27,63 +28,26 @@ namespace Obtato.Tests
     /// </summary>
     public class Part015_HouteiTsukibetsuTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part015_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
-
-        /// <summary>A record of the engine stand-in's data file.</summary>
-        [DataContract(Name = "Record", Namespace = "")]
-        public sealed class Record
-        {
-            [DataMember(Order = 0)]
-            public string Key;
-            [DataMember(Order = 1)]
-            public object Value;
-        }
-
-        public Part015_HouteiTsukibetsuTests()
-        {
-            Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable(Setting, folder);
-        }
+        private readonly KyuyoTestData data = new KyuyoTestData("Part015");
 
         public void Dispose()
         {
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
+            data.Dispose();
         }
 
         // The shipped data file, with the engine's monthly breakdown when one is given.
         private void WriteData(params Month[] months)
         {
-            var serializer = new DataContractSerializer(typeof(List<Record>), new[]
+            data.Write(records =>
             {
-                typeof(PortalEmployeeContainerData), typeof(CommonMasterContainerData), typeof(HouteiChoshoGokeiHyoUchiwakeContainerData),
+                if (months.Length > 0)
+                {
+                    var breakdown = new 法定調書合計表内訳_月別Type();
+                    breakdown.月別内訳List.AddRange(months);
+                    records.Add(KyuyoTestData.Entry(string.Empty, new HouteiChoshoGokeiHyoUchiwakeContainerData { 法定調書合計表内訳_月別 = breakdown }));
+                }
             });
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            List<Record> records;
-            using (var stream = File.OpenRead(shipped))
-            {
-                records = (List<Record>)serializer.ReadObject(stream);
-            }
-            if (months.Length > 0)
-            {
-                var breakdown = new 法定調書合計表内訳_月別Type();
-                breakdown.月別内訳List.AddRange(months);
-                records.Add(new Record { Key = string.Empty, Value = new HouteiChoshoGokeiHyoUchiwakeContainerData { 法定調書合計表内訳_月別 = breakdown } });
-            }
-            using (var stream = File.Create(Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml")))
-            {
-                serializer.WriteObject(stream, records);
-            }
-            ClosingAdapter.NenchoModuleClosing();
         }
 
         // The 集計 button: the breakdown from the service into the window's collection.

@@ -34,74 +34,39 @@ namespace Obtato.Tests
     /// </summary>
     public class Part021_HouteiJyugyoinbetsuTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part021_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part021");
         private readonly IUnityContainer container = new UnityContainer();
-
-        /// <summary>A record of the engine stand-in's data file.</summary>
-        [DataContract(Name = "Record", Namespace = "")]
-        public sealed class Record
-        {
-            [DataMember(Order = 0)]
-            public string Key;
-            [DataMember(Order = 1)]
-            public object Value;
-        }
 
         public Part021_HouteiJyugyoinbetsuTests()
         {
             // Employee 1 earned 6,000,000 and owes tax; employee 2 earned 1,200,000 and owes none.
-            Directory.CreateDirectory(folder);
-            WriteData(new List<Record>
-            {
+            data.Write(
                 Payment(1, 6000000m, 280000m), Payment(2, 1200000m, 0m),
-                new Record { Key = "1", Value = new NenchoSummaryData { 従業員ID = 1, 年税額 = 200000m } },
-                new Record { Key = "2", Value = new NenchoSummaryData { 従業員ID = 2, 年税額 = 0m } },
-                Counted(1, 2),
-            });
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
+                KyuyoTestData.Entry(1, new NenchoSummaryData { 従業員ID = 1, 年税額 = 200000m }),
+                KyuyoTestData.Entry(2, new NenchoSummaryData { 従業員ID = 2, 年税額 = 0m }),
+                Counted(1, 2));
 
             // The models as the bootstrapper registers them, built while the payroll program's
             // service is not yet available, then loaded.
-            container.RegisterInstance<IKyuyoService>(new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService()));
-            container.RegisterInstance<IEventAggregator>(new EventAggregator());
-            container.RegisterInstance<IRegionManager>(new RegionManager());
-            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IDepartmentModelManager, DepartmentModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<LabelFilterModelCollection, LabelFilterModelCollection>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeModelManager, EmployeeModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeSelector, EmployeeSelector>(new ContainerControlledLifetimeManager());
+            KyuyoTestData.Register(container, Year);
             // The collection also takes the employee grid's view model, whose rows hold WPF images
             // that Mono cannot load; this report never reads it, so it stands in unbuilt.
             container.RegisterInstance((EmployeeGridViewModel)FormatterServices.GetUninitializedObject(typeof(EmployeeGridViewModel)));
-            ServiceState.BeUnavailable();
             IEmployeeModelManager employees = container.Resolve<IEmployeeModelManager>();
             container.Resolve<IEmployeeSelector>();
-            ServiceState.BeAvailable();
-            container.Resolve<CommonMasterModel>().Load();
-            container.Resolve<LabelFilterModelCollection>().Load();
+            KyuyoTestData.Load(container);
             employees.Load();
         }
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
+            data.Dispose();
         }
 
-        private static string Source([CallerFilePath] string path = "")
+        private static KyuyoTestData.Record Payment(long id, decimal taxable, decimal withheld)
         {
-            return path;
-        }
-
-        private static Record Payment(long id, decimal taxable, decimal withheld)
-        {
-            return new Record
+            return new KyuyoTestData.Record
             {
                 Key = id.ToString(),
                 Value = new PaymentSummaryData
@@ -115,9 +80,9 @@ namespace Obtato.Tests
         }
 
         // The employees the engine counts on the statutory report.
-        private static Record Counted(params long[] ids)
+        private static KyuyoTestData.Record Counted(params long[] ids)
         {
-            return new Record
+            return new KyuyoTestData.Record
             {
                 Key = string.Empty,
                 Value = new HouteiChoshoGokeiHyoContainerData
@@ -125,27 +90,6 @@ namespace Obtato.Tests
                     給与所得の源泉徴収票合計表 = new HouteiChoshoGokeiHyoContainerData.給与所得の源泉徴収票合計表Type { 集計対象従業員IDs = ids.ToList() },
                 },
             };
-        }
-
-        // The shipped data file with the given records added, in the temp folder.
-        private void WriteData(List<Record> added)
-        {
-            var serializer = new DataContractSerializer(typeof(List<Record>), new[]
-            {
-                typeof(PortalEmployeeContainerData), typeof(CommonMasterContainerData), typeof(PaymentSummaryData),
-                typeof(NenchoSummaryData), typeof(HouteiChoshoGokeiHyoContainerData),
-            });
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            List<Record> records;
-            using (var stream = File.OpenRead(shipped))
-            {
-                records = (List<Record>)serializer.ReadObject(stream);
-            }
-            records.AddRange(added);
-            using (var stream = File.Create(Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml")))
-            {
-                serializer.WriteObject(stream, records);
-            }
         }
 
         // The collection as the presenter's InitializeModel builds it, totalled by the 集計 button.
@@ -207,8 +151,7 @@ namespace Obtato.Tests
         public void OnlyEmployeesTheEngineCountsAreListedAndARowWithoutSlipDataIsRefused()
         {
             // The engine counts employee 2 only: employee 1 stays out though no filter hides it.
-            WriteData(new List<Record> { Counted(2) });
-            ClosingAdapter.NenchoModuleClosing();
+            data.Write(Counted(2));
             HouteiJyugyoinbetsuModelCollection collection = Totalled();
             Assert.Equal(new[] { "見本 花子" }, collection.DataSource.Where(r => !r.IsSummary).Select(r => r.名称).ToArray());
             Assert.Equal(1m, ((HouteiJyugyoinbetsuTotalModel)collection.DataSource.Last()).合計人数);

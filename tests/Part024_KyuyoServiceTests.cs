@@ -26,9 +26,7 @@ namespace Obtato.Tests
     // data file shipped with it (a company, employees 1 and 2) in a temp folder, with tax table entries.
     public class Part024_KyuyoServiceTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part024_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part024");
         private readonly string address;
         private PayrollProgram payroll;
         private ChannelFactory<IKyuyoService> factory;
@@ -36,14 +34,10 @@ namespace Obtato.Tests
 
         public Part024_KyuyoServiceTests()
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            Directory.CreateDirectory(folder);
-            XDocument data = XDocument.Load(shipped);
-            AddEntry(data, "年税額/2060000", 108500m);
-            AddEntry(data, "課税支給額/1", 9200000m);
-            AddEntry(data, "課税支給額/2", 5000000m);
-            data.Save(DataFile);
-            Environment.SetEnvironmentVariable(Setting, folder);
+            data.Write(
+                KyuyoTestData.Entry("年税額/2060000", 108500m),
+                KyuyoTestData.Entry("課税支給額/1", 9200000m),
+                KyuyoTestData.Entry("課税支給額/2", 5000000m));
 
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -62,31 +56,12 @@ namespace Obtato.Tests
         public void Dispose()
         {
             StopPayroll();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private string DataFile
-        {
-            get { return Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"); }
+            data.Dispose();
         }
 
         private string ConfigFile
         {
-            get { return Path.Combine(folder, "Payroll.exe.config"); }
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
-        }
-
-        private static void AddEntry(XDocument data, string key, decimal value)
-        {
-            XNamespace i = "http://www.w3.org/2001/XMLSchema-instance";
-            XNamespace xs = "http://www.w3.org/2001/XMLSchema";
-            data.Root.Add(new XElement("Record", new XElement("Key", key),
-                new XElement("Value", new XAttribute(XNamespace.Xmlns + "xs", xs), new XAttribute(i + "type", "xs:decimal"), value)));
+            get { return Path.Combine(data.Folder, "Payroll.exe.config"); }
         }
 
         private void StartPayroll()
@@ -177,7 +152,7 @@ namespace Obtato.Tests
             kyuyo.EntryLog_ShowMynumber("扶養控除申告書", "見本 花子", "002");
             payroll.EntryLog_PrintMynumber("源泉徴収票");
 
-            var logged = XDocument.Load(DataFile).Descendants().Where(e => e.Name.LocalName == "Action")
+            var logged = XDocument.Load(data.DataFile).Descendants().Where(e => e.Name.LocalName == "Action")
                 .Select(a => string.Join("|", a.Parent.Elements().Where(e => e.Name.LocalName != "Time").Select(e => e.Value)))
                 .ToList();
             Assert.Equal(new[] { "表示|扶養控除申告書|見本 花子|002|", "印刷|源泉徴収票|||" }, logged);

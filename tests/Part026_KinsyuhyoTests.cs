@@ -35,29 +35,13 @@ namespace Obtato.Tests
     /// </summary>
     public class Part026_KinsyuhyoTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part026_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part026");
         private readonly IUnityContainer container = new UnityContainer();
-
-        public Part026_KinsyuhyoTests()
-        {
-            Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable(Setting, folder);
-        }
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
+            data.Dispose();
         }
 
         /// <summary>
@@ -68,54 +52,42 @@ namespace Obtato.Tests
         /// </summary>
         private KinsyuhyoPresenter Start(string settled1, string settled2, decimal withheld1, decimal withheld2)
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            string text = File.ReadAllText(shipped);
-            // Employee 1's record comes first, then employee 2's.
-            string flag = "<c:Do年末調整を行う>true</c:Do年末調整を行う>";
-            int at = text.IndexOf(flag) + flag.Length;
-            text = text.Insert(at, "<c:精算形態>" + settled1 + "</c:精算形態>");
-            at = text.IndexOf(flag, at) + flag.Length;
-            text = text.Insert(at, "<c:精算形態>" + settled2 + "</c:精算形態>");
-            string department = "<c:部門ID>1</c:部門ID>";
-            at = text.IndexOf(department);
-            text = text.Remove(at, department.Length).Insert(at, "<c:部門ID>2</c:部門ID>");
-            at = text.IndexOf(department);
-            text = text.Remove(at, department.Length).Insert(at, "<c:部門ID>4</c:部門ID>");
-            text = text.Replace("<c:従業員コード>002</c:従業員コード>", "<c:従業員コード>002</c:従業員コード><c:支給形態>日給制</c:支給形態>");
-            text = text.Replace("<c:子部門 />", "<c:子部門>" + Department(2, "営業部", 1, null) +
-                Department(3, "製造部", 1, Department(4, "第一課", 2, null)) + "</c:子部門>");
-            text = text.Replace("</ArrayOfRecord>",
-                "  <Record><Key>1</Key><Value i:type=\"c:NenchoSummaryData\"><c:年税額>100000</c:年税額></Value></Record>\n" +
-                "  <Record><Key>2</Key><Value i:type=\"c:NenchoSummaryData\"><c:年税額>95000</c:年税額></Value></Record>\n" +
-                "  <Record><Key></Key><Value i:type=\"c:AdjustTaxInfoContainerData\"><c:年調精算情報><c:支払日>2024-12-20T00:00:00</c:支払日></c:年調精算情報></Value></Record>\n" +
-                "</ArrayOfRecord>");
-            File.WriteAllText(Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"), text);
-            ClosingAdapter.NenchoModuleClosing();
+            data.WriteText(text =>
+            {
+                // Employee 1's record comes first, then employee 2's.
+                string flag = "<c:Do年末調整を行う>true</c:Do年末調整を行う>";
+                int at = text.IndexOf(flag) + flag.Length;
+                text = text.Insert(at, "<c:精算形態>" + settled1 + "</c:精算形態>");
+                at = text.IndexOf(flag, at) + flag.Length;
+                text = text.Insert(at, "<c:精算形態>" + settled2 + "</c:精算形態>");
+                string department = "<c:部門ID>1</c:部門ID>";
+                at = text.IndexOf(department);
+                text = text.Remove(at, department.Length).Insert(at, "<c:部門ID>2</c:部門ID>");
+                at = text.IndexOf(department);
+                text = text.Remove(at, department.Length).Insert(at, "<c:部門ID>4</c:部門ID>");
+                text = text.Replace("<c:従業員コード>002</c:従業員コード>", "<c:従業員コード>002</c:従業員コード><c:支給形態>日給制</c:支給形態>");
+                text = text.Replace("<c:子部門 />", "<c:子部門>" + Department(2, "営業部", 1, null) +
+                    Department(3, "製造部", 1, Department(4, "第一課", 2, null)) + "</c:子部門>");
+                text = text.Replace("</ArrayOfRecord>",
+                    "  <Record><Key>1</Key><Value i:type=\"c:NenchoSummaryData\"><c:年税額>100000</c:年税額></Value></Record>\n" +
+                    "  <Record><Key>2</Key><Value i:type=\"c:NenchoSummaryData\"><c:年税額>95000</c:年税額></Value></Record>\n" +
+                    "  <Record><Key></Key><Value i:type=\"c:AdjustTaxInfoContainerData\"><c:年調精算情報><c:支払日>2024-12-20T00:00:00</c:支払日></c:年調精算情報></Value></Record>\n" +
+                    "</ArrayOfRecord>");
+                return text;
+            });
 
             var pay = new PaymentSummaryContainerData();
             pay.支給情報リスト.Add(Payment(1, withheld1));
             pay.支給情報リスト.Add(Payment(2, withheld2));
             PaymentSummaryAdapter.SetPaymentSummaryContainerData(pay, Year);
 
-            IKyuyoService service = new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService());
-            container.RegisterInstance<IKyuyoService>(service);
-            var events = new EventAggregator();
-            container.RegisterInstance<IEventAggregator>(events);
-            container.RegisterInstance(events);
-            container.RegisterInstance<IRegionManager>(new RegionManager());
-            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IDepartmentModelManager, DepartmentModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<LabelFilterModelCollection, LabelFilterModelCollection>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeModelManager, EmployeeModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeSelector, EmployeeSelector>(new ContainerControlledLifetimeManager());
+            IKyuyoService service = KyuyoTestData.Register(container, Year);
+            container.RegisterInstance((EventAggregator)container.Resolve<IEventAggregator>());
             container.RegisterType<KinsyuhyoPresenter, KinsyuhyoPresenter>(new ContainerControlledLifetimeManager());
             container.RegisterInstance((EmployeeGridViewModel)FormatterServices.GetUninitializedObject(typeof(EmployeeGridViewModel)));
-            ServiceState.BeUnavailable();
             container.Resolve<IEmployeeModelManager>();
             var presenter = container.Resolve<KinsyuhyoPresenter>();
-            ServiceState.BeAvailable();
-            container.Resolve<CommonMasterModel>().Load();
-            container.Resolve<LabelFilterModelCollection>().Load();
+            KyuyoTestData.Load(container);
             container.Resolve<IEmployeeModelManager>().Load();
 
             // The presenter regroups the table behind its waiting dialog (WPF) when the grouping

@@ -25,46 +25,25 @@ namespace Obtato.Tests
     /// </summary>
     public class Part029_KazeigakuTenkiTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part029_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part029");
 
         public Part029_KazeigakuTenkiTests()
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            Directory.CreateDirectory(folder);
-            XDocument data = XDocument.Load(shipped);
-            XNamespace i = "http://www.w3.org/2001/XMLSchema-instance";
-            XNamespace xs = "http://www.w3.org/2001/XMLSchema";
-            data.Root.Add(new XElement("Record", new XElement("Key", "課税支給額/1"),
-                new XElement("Value", new XAttribute(XNamespace.Xmlns + "xs", xs), new XAttribute(i + "type", "xs:decimal"), 4800000m)));
-            data.Save(Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"));
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
+            data.Write(KyuyoTestData.Entry("課税支給額/1", 4800000m));
         }
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
+            data.Dispose();
         }
 
         [Fact]
         public void TheTaxablePayBecomesTheSalaryIncomeOnTheSpouseDeductionForm()
         {
-            var service = new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService());
-            ServiceState.BeAvailable();
             var container = new UnityContainer();
-            container.RegisterInstance<IKyuyoService>(service);
-            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+            IKyuyoService service = KyuyoTestData.Register(container, Year);
+            ServiceState.BeAvailable();
             var master = new CommonMasterModel(service);
             master.Load();
             PortalEmployeeContainerData portal = service.GetPortalEmployeeListContainerData()

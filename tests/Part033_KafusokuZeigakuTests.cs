@@ -38,25 +38,18 @@ namespace Obtato.Tests
     /// </summary>
     public class Part033_KafusokuZeigakuTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part033_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part033");
         private readonly IUnityContainer container = new UnityContainer();
         private readonly IKyuyoService service;
 
         public Part033_KafusokuZeigakuTests()
         {
             // The annual tax the payroll program worked out: 100,000 yen for 1, 95,000 yen for 2.
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            string annualTaxes =
+            data.WriteText(text => text.Replace("</ArrayOfRecord>",
                 "  <Record><Key>1</Key><Value i:type=\"c:NenchoSummaryData\"><c:年税額>100000</c:年税額></Value></Record>\n" +
-                "  <Record><Key>2</Key><Value i:type=\"c:NenchoSummaryData\"><c:年税額>95000</c:年税額></Value></Record>\n";
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"),
-                File.ReadAllText(shipped).Replace("</ArrayOfRecord>", annualTaxes + "</ArrayOfRecord>"));
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
+                "  <Record><Key>2</Key><Value i:type=\"c:NenchoSummaryData\"><c:年税額>95000</c:年税額></Value></Record>\n" +
+                "</ArrayOfRecord>"));
 
             // The tax withheld over the year: 120,000 yen from 1's salary, 50,000 from 2's salary
             // and 30,000 from 2's bonus.
@@ -68,37 +61,18 @@ namespace Obtato.Tests
             // The models as the bootstrapper registers them, and the list's presenter as the
             // module registers it, built while the payroll program's service is not yet
             // available; then the models are loaded.
-            service = new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService());
-            container.RegisterInstance<IKyuyoService>(service);
-            container.RegisterInstance<IEventAggregator>(new EventAggregator());
-            container.RegisterInstance<IRegionManager>(new RegionManager());
-            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IDepartmentModelManager, DepartmentModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<LabelFilterModelCollection, LabelFilterModelCollection>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeModelManager, EmployeeModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeSelector, EmployeeSelector>(new ContainerControlledLifetimeManager());
+            service = KyuyoTestData.Register(container, Year);
             container.RegisterType<KafusokuZeigakuIchiranPresenter, KafusokuZeigakuIchiranPresenter>(new ContainerControlledLifetimeManager());
             container.RegisterInstance((EmployeeGridViewModel)FormatterServices.GetUninitializedObject(typeof(EmployeeGridViewModel)));
-            ServiceState.BeUnavailable();
             container.Resolve<IEmployeeModelManager>();
             container.Resolve<KafusokuZeigakuIchiranPresenter>();
-            ServiceState.BeAvailable();
-            container.Resolve<CommonMasterModel>().Load();
-            container.Resolve<LabelFilterModelCollection>().Load();
+            KyuyoTestData.Load(container);
             container.Resolve<IEmployeeModelManager>().Load();
         }
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
+            data.Dispose();
         }
 
         private static PaymentSummaryData Payment(long id, decimal salaryTax, decimal bonusTax)
@@ -191,7 +165,7 @@ namespace Obtato.Tests
             Assert.Equal("2名/2名中", KafusokuZeigakuAnnotationModel.Create合計人数(container).精算方法);
 
             // The exported file: the title, company and year, then a line for each row.
-            string file = Path.Combine(folder, "kafusoku.csv");
+            string file = Path.Combine(data.Folder, "kafusoku.csv");
             new Exporter(container, list).WriteTo(file);
             string[] lines = File.ReadAllLines(file, Encoding.GetEncoding("shift_jis"));
             Assert.StartsWith("\"過不足税額一覧\",\"見本商事株式会社\"", lines[0]);

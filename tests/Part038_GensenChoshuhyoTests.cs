@@ -21,6 +21,7 @@ using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Config;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Logic;
 using Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Models;
 using Xunit;
+using Record = Obtato.Tests.KyuyoTestData.Record;
 using Fuyo = Obtato.Kyuyo.DataContract.FuyoKojoShinkokushoContainerData;
 
 namespace Obtato.Tests
@@ -38,46 +39,13 @@ namespace Obtato.Tests
     /// </summary>
     public class Part038_GensenChoshuhyoTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part038_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
-
-        public Part038_GensenChoshuhyoTests()
-        {
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
-        }
+        private readonly KyuyoTestData data = new KyuyoTestData("Part038");
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
+            data.Dispose();
         }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
-        }
-
-        // A record of the engine stand-in's data file: a data contract under a key.
-        [DataContract(Name = "Record", Namespace = "")]
-        private sealed class Record
-        {
-            [DataMember(Order = 0)]
-            public string Key;
-            [DataMember(Order = 1)]
-            public object Value;
-        }
-
-        private static readonly Type[] Kinds =
-        {
-            typeof(CommonMasterContainerData), typeof(PortalEmployeeContainerData), typeof(ShinkokushoCommonMasterContainerData),
-            typeof(ShinkokushoEmployeeInfoContainerData), typeof(PaymentSummaryData), typeof(NenchoSummaryData), typeof(Fuyo),
-            typeof(KihaishoKojoShinkokushoContainerData),
-        };
 
         /// <summary>
         /// The shipped company and its two employees, with a year of figures: 見本 太郎 (code 001) is
@@ -86,13 +54,11 @@ namespace Obtato.Tests
         /// </summary>
         private void WriteYear(string companyAddress)
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            var serializer = new DataContractSerializer(typeof(List<Record>), Kinds);
-            List<Record> records;
-            using (var stream = File.OpenRead(shipped))
-            {
-                records = (List<Record>)serializer.ReadObject(stream);
-            }
+            data.Write(records => AddYear(records, companyAddress));
+        }
+
+        private static void AddYear(List<Record> records, string companyAddress)
+        {
             CommonMasterContainerData company = records.Select(r => r.Value).OfType<CommonMasterContainerData>().Single();
             company.処理中年調年度 = Year;
             company.CompanyInfo.所在地 = companyAddress;
@@ -162,13 +128,6 @@ namespace Obtato.Tests
             spouse.calc.Is配偶者控除 = true;
             spouse.calc.あなたの合計所得 = 4360000m;
             Add(records, 1, spouse);
-
-            Directory.CreateDirectory(folder);
-            using (var writer = XmlWriter.Create(Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml")))
-            {
-                serializer.WriteObject(writer, records);
-            }
-            ClosingAdapter.NenchoModuleClosing();
         }
 
         private static void Add(List<Record> records, long id, object value)
@@ -207,20 +166,11 @@ namespace Obtato.Tests
         /// </summary>
         private static IUnityContainer Open()
         {
-            var service = new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService());
             var container = new UnityContainer();
-            container.RegisterInstance<IKyuyoService>(service);
-            container.RegisterInstance<IEventAggregator>(new EventAggregator());
-            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IDepartmentModelManager, DepartmentModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<LabelFilterModelCollection, LabelFilterModelCollection>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeSelector, EmployeeSelector>(new ContainerControlledLifetimeManager());
+            KyuyoTestData.Register(container, Year);
             // Built while the payroll program's service is not yet available, as at the start.
-            ServiceState.BeUnavailable();
             container.Resolve<IEmployeeSelector>();
-            ServiceState.BeAvailable();
-            container.Resolve<CommonMasterModel>().Load();
-            container.Resolve<LabelFilterModelCollection>().Load();
+            KyuyoTestData.Load(container);
             container.Resolve<IDepartmentModelManager>().Load();
             return container;
         }
@@ -328,7 +278,7 @@ namespace Obtato.Tests
         {
             WriteYear("東京都千代田区丸の内1-1");
             IUnityContainer container = Open();
-            string output = Path.Combine(folder, "out");
+            string output = Path.Combine(data.Folder, "out");
             Directory.CreateDirectory(output);
             var args = new EDataFileWriterArgs
             {
@@ -403,7 +353,7 @@ namespace Obtato.Tests
         {
             WriteYear("東京都千代田区丸の内1-1");
             IUnityContainer container = Open();
-            string output = Path.Combine(folder, "PCdesk");
+            string output = Path.Combine(data.Folder, "PCdesk");
 
             // As PCdeskDialogPresenter.OutputCSV checks and writes the rows.
             var check = new PCdeskCheckManager(new PCdeskErrorMessageManager());
@@ -433,7 +383,7 @@ namespace Obtato.Tests
         {
             WriteYear("");
             IUnityContainer container = Open();
-            string output = Path.Combine(folder, "PCdesk");
+            string output = Path.Combine(data.Folder, "PCdesk");
 
             var check = new PCdeskCheckManager(new PCdeskErrorMessageManager());
             var formatter = new FileFormatter(check);

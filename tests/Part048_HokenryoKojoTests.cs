@@ -34,44 +34,18 @@ namespace Obtato.Tests
     /// </summary>
     public class Part048_HokenryoKojoTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part048_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part048");
 
         public Part048_HokenryoKojoTests()
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            Directory.CreateDirectory(folder);
-            File.Copy(shipped, Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"));
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
-            SetUpOperationLog();
+            data.CopyShipped();
+            KyuyoTestData.SetUpOperationLog();
         }
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
-        }
-
-        // A changed form is written to the operation log, which the program sets up with
-        // OperationLogger.Setup from beside its executable; the proxy stand-in is set in as Setup does.
-        private static void SetUpOperationLog()
-        {
-            const BindingFlags Field = BindingFlags.NonPublic | BindingFlags.Instance;
-            Type proxy = typeof(StartupProxy);
-            OperationLogger logger = OperationLogger.GetInstance();
-            typeof(OperationLogger).GetField("_writeOpeLogStringMethod", Field).SetValue(logger, proxy.GetMethod("WriteOpeLogString17"));
-            typeof(OperationLogger).GetField("_writeOpeLogFlushMethod", Field).SetValue(logger, proxy.GetMethod("WriteOpeLogFlush17"));
-            typeof(OperationLogger).GetField("_loggerInstance", Field).SetValue(logger, Activator.CreateInstance(proxy));
+            data.Dispose();
         }
 
         // The form without its sticky notes (FillFusenModel uses WPF colours).
@@ -111,23 +85,13 @@ namespace Obtato.Tests
         // presenter's Load loads the employee into its view model.
         private static Presenter Open()
         {
-            var service = new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService());
             var container = new UnityContainer();
-            var events = new EventAggregator();
-            container.RegisterInstance<IKyuyoService>(service);
-            container.RegisterInstance<IEventAggregator>(events);
-            container.RegisterInstance<IRegionManager>(new RegionManager());
-            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
-            container.RegisterType<LabelFilterModelCollection, LabelFilterModelCollection>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeSelector, EmployeeSelector>(new ContainerControlledLifetimeManager());
-
-            ServiceState.BeUnavailable();
+            IKyuyoService service = KyuyoTestData.Register(container, Year);
+            IEventAggregator events = container.Resolve<IEventAggregator>();
             var presenter = container.Resolve<Presenter>();
-            ServiceState.BeAvailable();
+            KyuyoTestData.Load(container);
             var master = container.Resolve<CommonMasterModel>();
             var labels = container.Resolve<LabelFilterModelCollection>();
-            master.Load();
-            labels.Load();
 
             PortalEmployeeContainerData portal = service.GetPortalEmployeeListContainerData()
                 .PortalEmployeeDatas.Single(p => p.EmployeeID == 1);

@@ -19,6 +19,7 @@ using Obtato.Kyuyo.Nencho.BizService.Models;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.Modules.HouteiChoshoGokeihyo.Models;
 using Xunit;
+using Record = Obtato.Tests.KyuyoTestData.Record;
 using Gokeihyo = Obtato.Kyuyo.DataContract.HouteiChoshoGokeiHyoContainerData;
 
 namespace Obtato.Tests
@@ -35,30 +36,17 @@ namespace Obtato.Tests
     /// </summary>
     public class Part059_HouteiChoshoGokeihyoTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part059_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part059");
         private readonly IUnityContainer container = new UnityContainer();
         private readonly List<DataModifiedEventArgs> published = new List<DataModifiedEventArgs>();
-
-        /// <summary>A record of the engine stand-in's data file.</summary>
-        [DataContract(Name = "Record", Namespace = "")]
-        public sealed class Record
-        {
-            [DataMember(Order = 0)]
-            public string Key;
-            [DataMember(Order = 1)]
-            public object Value;
-        }
 
         public Part059_HouteiChoshoGokeihyoTests()
         {
             // Both employees are adjusted and earned above 5,000,000, so both slips go to the tax
             // office. The engine holds the totals entered before: submitted on paper as an addition,
             // and two kinds of fees.
-            Directory.CreateDirectory(folder);
-            WriteData(new List<Record>
+            data.Write(new[]
             {
                 Payment(1, 6000000m, 280000m), Payment(2, 5200000m, 190000m),
                 new Record { Key = "1", Value = new NenchoSummaryData { 従業員ID = 1, 年税額 = 200000m } },
@@ -79,40 +67,20 @@ namespace Obtato.Tests
                 },
                 new Record { Key = string.Empty, Value = new MynumberSalaryPayerContainerData { 給与支払者の個人番号 = Encoding.ASCII.GetBytes("123456789018") } },
             });
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
 
             // The models as the bootstrapper registers them, built while the payroll program's
             // service is not yet available, then loaded.
-            container.RegisterInstance<IKyuyoService>(new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService()));
-            container.RegisterInstance<IEventAggregator>(new EventAggregator());
-            container.RegisterInstance<IRegionManager>(new RegionManager());
-            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IDepartmentModelManager, DepartmentModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<LabelFilterModelCollection, LabelFilterModelCollection>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeModelManager, EmployeeModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeSelector, EmployeeSelector>(new ContainerControlledLifetimeManager());
-            ServiceState.BeUnavailable();
+            KyuyoTestData.Register(container, Year);
             IEmployeeModelManager employees = container.Resolve<IEmployeeModelManager>();
             container.Resolve<IEmployeeSelector>();
-            ServiceState.BeAvailable();
-            container.Resolve<CommonMasterModel>().Load();
-            container.Resolve<LabelFilterModelCollection>().Load();
+            KyuyoTestData.Load(container);
             employees.Load();
             container.Resolve<IEventAggregator>().GetEvent<DataModifiedEvent>().Subscribe(published.Add);
         }
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
+            data.Dispose();
         }
 
         private static Record Payment(long id, decimal taxable, decimal withheld)
@@ -128,27 +96,6 @@ namespace Obtato.Tests
                     PreviousJob = new ZenshokuInfoContainerData.PreviousJobInfoData(),
                 },
             };
-        }
-
-        // The shipped data file with the given records added, in the temp folder.
-        private void WriteData(List<Record> added)
-        {
-            var serializer = new DataContractSerializer(typeof(List<Record>), new[]
-            {
-                typeof(PortalEmployeeContainerData), typeof(CommonMasterContainerData), typeof(PaymentSummaryData),
-                typeof(NenchoSummaryData), typeof(Gokeihyo), typeof(MynumberSalaryPayerContainerData),
-            });
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            List<Record> records;
-            using (var stream = File.OpenRead(shipped))
-            {
-                records = (List<Record>)serializer.ReadObject(stream);
-            }
-            records.AddRange(added);
-            using (var stream = File.Create(Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml")))
-            {
-                serializer.WriteObject(stream, records);
-            }
         }
 
         // The model as the screen's view model makes it and the presenter's Load fills it.

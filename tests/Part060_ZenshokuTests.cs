@@ -35,45 +35,18 @@ namespace Obtato.Tests
     /// </summary>
     public class Part060_ZenshokuTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part060_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part060");
 
         public Part060_ZenshokuTests()
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            Directory.CreateDirectory(folder);
-            File.Copy(shipped, Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"));
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
-            SetUpOperationLog();
+            data.CopyShipped();
+            KyuyoTestData.SetUpOperationLog();
         }
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
-        }
-
-        // The saved form is written to the operation log. The program sets the log up with
-        // OperationLogger.Setup, which loads the startup proxy from beside its executable; the test
-        // host has no entry assembly, so the proxy stand-in is set in as Setup sets it.
-        private static void SetUpOperationLog()
-        {
-            const BindingFlags Field = BindingFlags.NonPublic | BindingFlags.Instance;
-            Type proxy = typeof(StartupProxy);
-            OperationLogger logger = OperationLogger.GetInstance();
-            typeof(OperationLogger).GetField("_writeOpeLogStringMethod", Field).SetValue(logger, proxy.GetMethod("WriteOpeLogString17"));
-            typeof(OperationLogger).GetField("_writeOpeLogFlushMethod", Field).SetValue(logger, proxy.GetMethod("WriteOpeLogFlush17"));
-            typeof(OperationLogger).GetField("_loggerInstance", Field).SetValue(logger, Activator.CreateInstance(proxy));
+            data.Dispose();
         }
 
         // The form fills its sticky notes with WPF colours (FillFusenModel), which Mono cannot
@@ -116,23 +89,13 @@ namespace Obtato.Tests
         // loads the models; the presenter's Load builds the form and loads it.
         private static Presenter Open()
         {
-            var service = new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService());
             var container = new UnityContainer();
-            var events = new EventAggregator();
-            container.RegisterInstance<IKyuyoService>(service);
-            container.RegisterInstance<IEventAggregator>(events);
-            container.RegisterInstance<IRegionManager>(new RegionManager());
-            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
-            container.RegisterType<LabelFilterModelCollection, LabelFilterModelCollection>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeSelector, EmployeeSelector>(new ContainerControlledLifetimeManager());
-
-            ServiceState.BeUnavailable();
+            IKyuyoService service = KyuyoTestData.Register(container, Year);
+            IEventAggregator events = container.Resolve<IEventAggregator>();
             var presenter = container.Resolve<Presenter>();
-            ServiceState.BeAvailable();
+            KyuyoTestData.Load(container);
             var master = container.Resolve<CommonMasterModel>();
             var labels = container.Resolve<LabelFilterModelCollection>();
-            master.Load();
-            labels.Load();
 
             PortalEmployeeContainerData portal = service.GetPortalEmployeeListContainerData()
                 .PortalEmployeeDatas.Single(p => p.EmployeeID == 1);

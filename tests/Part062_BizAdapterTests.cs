@@ -13,29 +13,16 @@ namespace Obtato.Tests
     // after which the engine reads its folder anew.
     public class Part062_BizAdapterTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part062_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part062");
 
         public Part062_BizAdapterTests()
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            Directory.CreateDirectory(folder);
-            File.Copy(shipped, Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"));
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
+            data.CopyShipped();
         }
 
         public void Dispose()
         {
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
+            data.Dispose();
         }
 
         [Fact]

@@ -36,52 +36,28 @@ namespace Obtato.Tests
     /// </summary>
     public class Part069_EmployeeTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part069_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part069");
         private readonly IUnityContainer container = new UnityContainer();
         private readonly IEmployeeModelManager employees;
         private readonly IEmployeeSelector selector;
 
         public Part069_EmployeeTests()
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            Directory.CreateDirectory(folder);
-            File.Copy(shipped, Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"));
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
+            data.CopyShipped();
 
             // The models as the bootstrapper registers them, built while the payroll program's
             // service is not yet available, then loaded.
-            container.RegisterInstance<IKyuyoService>(new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService()));
-            container.RegisterInstance<IEventAggregator>(new EventAggregator());
-            container.RegisterInstance<IRegionManager>(new RegionManager());
-            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IDepartmentModelManager, DepartmentModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<LabelFilterModelCollection, LabelFilterModelCollection>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeModelManager, EmployeeModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeSelector, EmployeeSelector>(new ContainerControlledLifetimeManager());
-            ServiceState.BeUnavailable();
+            KyuyoTestData.Register(container, Year);
             employees = container.Resolve<IEmployeeModelManager>();
             selector = container.Resolve<IEmployeeSelector>();
-            ServiceState.BeAvailable();
-            container.Resolve<CommonMasterModel>().Load();
-            container.Resolve<LabelFilterModelCollection>().Load();
+            KyuyoTestData.Load(container);
             employees.Load();
         }
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
+            data.Dispose();
         }
 
         // The codes of the rows the grid shows for a selector, in its order.

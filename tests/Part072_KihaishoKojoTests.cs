@@ -25,10 +25,8 @@ namespace Obtato.Tests
     /// </summary>
     public class Part072_KihaishoKojoTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part072_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part072");
 
         // The calls the form makes, sent to the adapters as 024's KyuyoService does; the year-end
         // figures are the payroll engine's (given).
@@ -56,23 +54,12 @@ namespace Obtato.Tests
 
         public Part072_KihaishoKojoTests()
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            Directory.CreateDirectory(folder);
-            File.Copy(shipped, Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"));
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
+            data.CopyShipped();
         }
 
         public void Dispose()
         {
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
+            data.Dispose();
         }
 
         private readonly AdapterService service = new AdapterService();

@@ -43,49 +43,18 @@ namespace Obtato.Tests
     /// </summary>
     public class Part073_FuyokojoTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part073_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part073");
 
         public Part073_FuyokojoTests()
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            Directory.CreateDirectory(folder);
-            File.Copy(shipped, DataFile);
-            Environment.SetEnvironmentVariable(Setting, folder);
-            ClosingAdapter.NenchoModuleClosing();
-            SetUpOperationLog();
+            data.CopyShipped();
+            KyuyoTestData.SetUpOperationLog();
         }
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private string DataFile
-        {
-            get { return Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"); }
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
-        }
-
-        // A number shown is also written to the operation log, which the program sets up with
-        // OperationLogger.Setup from beside its executable; the proxy stand-in is set in as Setup does.
-        private static void SetUpOperationLog()
-        {
-            const BindingFlags Field = BindingFlags.NonPublic | BindingFlags.Instance;
-            Type proxy = typeof(StartupProxy);
-            OperationLogger logger = OperationLogger.GetInstance();
-            typeof(OperationLogger).GetField("_writeOpeLogStringMethod", Field).SetValue(logger, proxy.GetMethod("WriteOpeLogString17"));
-            typeof(OperationLogger).GetField("_writeOpeLogFlushMethod", Field).SetValue(logger, proxy.GetMethod("WriteOpeLogFlush17"));
-            typeof(OperationLogger).GetField("_loggerInstance", Field).SetValue(logger, Activator.CreateInstance(proxy));
+            data.Dispose();
         }
 
         private sealed class Form : FuyokojoModel
@@ -166,24 +135,13 @@ namespace Obtato.Tests
         // is not yet there, then showing the employee chosen in the list.
         private static Presenter Open(long employeeId)
         {
-            var service = new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService());
             var container = new UnityContainer();
-            var events = new EventAggregator();
-            container.RegisterInstance<IKyuyoService>(service);
-            container.RegisterInstance<IEventAggregator>(events);
-            container.RegisterInstance<IRegionManager>(new RegionManager());
-            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IDepartmentModelManager, DepartmentModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<LabelFilterModelCollection, LabelFilterModelCollection>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeSelector, EmployeeSelector>(new ContainerControlledLifetimeManager());
-
-            ServiceState.BeUnavailable();
+            IKyuyoService service = KyuyoTestData.Register(container, Year);
+            IEventAggregator events = container.Resolve<IEventAggregator>();
             var presenter = container.Resolve<Presenter>();
-            ServiceState.BeAvailable();
+            KyuyoTestData.Load(container);
             var master = container.Resolve<CommonMasterModel>();
             var labels = container.Resolve<LabelFilterModelCollection>();
-            master.Load();
-            labels.Load();
 
             presenter.View = new View();
             presenter.FuyokojoModel = new Form(container, events, master, labels);
@@ -320,16 +278,16 @@ namespace Obtato.Tests
             }
             XDocument written = XDocument.Parse(text.ToString());
             XNamespace instance = "http://www.w3.org/2001/XMLSchema-instance";
-            XDocument file = XDocument.Load(DataFile);
+            XDocument file = XDocument.Load(data.DataFile);
             file.Root.Add(new XElement("Record", new XElement("Key", employeeId),
                 new XElement("Value", new XAttribute(instance + "type", "c:従業員マイナンバー情報Type"), written.Root.Elements())));
-            file.Save(DataFile);
+            file.Save(data.DataFile);
             ClosingAdapter.NenchoModuleClosing();
         }
 
         private int NumbersShownLogged()
         {
-            return XDocument.Load(DataFile).Descendants().Count(e => e.Name.LocalName == "Action" && e.Value == "表示");
+            return XDocument.Load(data.DataFile).Descendants().Count(e => e.Name.LocalName == "Action" && e.Value == "表示");
         }
 
         [Fact]

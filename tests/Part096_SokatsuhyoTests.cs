@@ -34,29 +34,13 @@ namespace Obtato.Tests
     /// </summary>
     public class Part096_SokatsuhyoTests : IDisposable
     {
-        private const string Setting = "OBTATO_KYUYO_DATA_FOLDER";
         private const int Year = 2024;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "Part096_" + Guid.NewGuid().ToString("N"));
-        private readonly string previous = Environment.GetEnvironmentVariable(Setting);
+        private readonly KyuyoTestData data = new KyuyoTestData("Part096");
         private readonly IUnityContainer container = new UnityContainer();
-
-        public Part096_SokatsuhyoTests()
-        {
-            Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable(Setting, folder);
-        }
 
         public void Dispose()
         {
-            ServiceState.BeUnavailable();
-            ClosingAdapter.NenchoModuleClosing();
-            Environment.SetEnvironmentVariable(Setting, previous);
-            Directory.Delete(folder, true);
-        }
-
-        private static string Source([CallerFilePath] string path = "")
-        {
-            return path;
+            data.Dispose();
         }
 
         private static string Government(long id, string name, string number, string zip, string address)
@@ -83,8 +67,7 @@ namespace Obtato.Tests
         /// </summary>
         private SokatsuhyoViewModel Start()
         {
-            string shipped = Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "ObtatoKyuyoSystemLogic", "ObtatoKyuyoSystemLogic.xml");
-            string text = File.ReadAllText(shipped)
+            data.WriteText(text => text
                 .Replace("<c:社名>", "<c:代表者役職>代表取締役</c:代表者役職><c:代表者氏名>見本 一郎</c:代表者氏名><c:社名>")
                 .Replace("</ArrayOfRecord>",
                     "  <Record><Key></Key><Value i:type=\"c:ShinkokushoCommonMasterContainerData\"><c:LocalGovInfos>" +
@@ -95,29 +78,15 @@ namespace Obtato.Tests
                     "  <Record><Key>True</Key><Value i:type=\"c:KyuyoShiharaiSokatsuhyoContainer\">" +
                     "<c:給与支払報告書_総括表基本項目><c:受給者総人員>4</c:受給者総人員></c:給与支払報告書_総括表基本項目><c:給与支払報告書_総括表項目List>" +
                     Row(131016, 1, 2, 1) + Row(141003, 4, 1, 0) + Row(271004, 1, 0, 0) +
-                    "</c:給与支払報告書_総括表項目List></Value></Record>\n</ArrayOfRecord>");
-            File.WriteAllText(Path.Combine(folder, "ObtatoKyuyoSystemLogic.xml"), text);
-            ClosingAdapter.NenchoModuleClosing();
+                    "</c:給与支払報告書_総括表項目List></Value></Record>\n</ArrayOfRecord>"));
 
-            IKyuyoService service = new KyuyoServiceWrapper(new KyuyoService { CurrentServiceYear = Year }, new NullKyuyoService());
-            container.RegisterInstance<IKyuyoService>(service);
-            var events = new EventAggregator();
-            container.RegisterInstance<IEventAggregator>(events);
-            container.RegisterInstance(events);
-            container.RegisterInstance<IRegionManager>(new RegionManager());
-            container.RegisterType<CommonMasterModel, CommonMasterModel>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IDepartmentModelManager, DepartmentModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<LabelFilterModelCollection, LabelFilterModelCollection>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeModelManager, EmployeeModelManager>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IEmployeeSelector, EmployeeSelector>(new ContainerControlledLifetimeManager());
+            IKyuyoService service = KyuyoTestData.Register(container, Year);
+            container.RegisterInstance((EventAggregator)container.Resolve<IEventAggregator>());
             container.RegisterType<SokatsuhyoPresenter>(new ContainerControlledLifetimeManager());
             container.RegisterInstance((EmployeeGridViewModel)FormatterServices.GetUninitializedObject(typeof(EmployeeGridViewModel)));
-            ServiceState.BeUnavailable();
             container.Resolve<IEmployeeModelManager>();
             var presenter = container.Resolve<SokatsuhyoPresenter>();
-            ServiceState.BeAvailable();
-            container.Resolve<CommonMasterModel>().Load();
-            container.Resolve<LabelFilterModelCollection>().Load();
+            KyuyoTestData.Load(container);
             container.Resolve<IEmployeeModelManager>().Load();
 
             SokatsuhyoViewModel screen = presenter.ViewModel;
