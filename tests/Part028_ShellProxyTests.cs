@@ -80,12 +80,17 @@ public static class AccountingProgram
                 var compiled = compiler.CompileAssemblyFromSource(options, Program);
                 Assert.Empty(compiled.Errors);
             }
+            // Mono's WCF can set a disposed handle on its listener thread when a service host is
+            // aborted (Initializer aborts its shutdown host); .NET's legacy policy keeps that thread's
+            // exception from ending the program, as it does not arise on Windows.
+            File.WriteAllText(exe + ".config", "<configuration><runtime><legacyUnhandledExceptionPolicy enabled=\"1\" /></runtime></configuration>");
             hostLogStart = File.Exists(hostLog) ? new FileInfo(hostLog).Length : 0;
         }
 
         public void Dispose()
         {
             File.Delete(exe);
+            File.Delete(exe + ".config");
             Directory.Delete(folder, true);
         }
 
