@@ -67,8 +67,7 @@ namespace Obtato.Tests
 
         private static T Service<T>(string address)
         {
-            return (T)typeof(Part084_SetteiTests).GetMethod("Service", BindingFlags.NonPublic | BindingFlags.Static)
-                .MakeGenericMethod(typeof(T)).Invoke(null, new object[] { address });
+            return Part084_SetteiTests.Service<T>(address);
         }
 
         // The form B model as the shell builds it (with the return's data checks), its database

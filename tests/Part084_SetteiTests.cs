@@ -188,7 +188,7 @@ namespace Obtato.Tests
         // runs the operation of the same name and signature among the contracts IntegralServiceImpl
         // serves, a property of an adapter wrapper runs the operation of that name (BOP: GetBOP),
         // and closing does nothing.
-        private static T Service<T>(string address)
+        internal static T Service<T>(string address)
         {
             return (T)new Channel(typeof(T), address).GetTransparentProxy();
         }
