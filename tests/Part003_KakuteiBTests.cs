@@ -1,9 +1,7 @@
 using System;
-using System.IO;
 using System.Linq;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
-using Obtato.Kaikei.Shotoku;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Models;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel;
@@ -109,9 +107,7 @@ namespace Obtato.Tests
         [Fact]
         public void LossCarriedFromLastYearIsTakenOffAndBlueAndWhiteLossesOfOneYearRefused()
         {
-            var root = (string)Part032_SakimonoFuhyoTests.Field(shotoku, "root");
-            var settings = new 申告設定_Model(Part068_ShotokuModelsTests.Service<IShinkokuSetteiProxy_V5_0>(ServiceEndpoint.ShinkokuSetteiServiceV5),
-                new AdditionalDispSettingManager(Path.Combine(root, "DisplayOption.xml")));
+            var settings = shotoku.office.SettingsModel();
             settings.Initialize();
             container.RegisterInstance(settings);
 

@@ -1,14 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Reflection;
 using System.Threading;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Obtato.Kaikei.Shotoku;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Models;
-using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel;
 using Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View;
 using Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View.Page1;
@@ -37,9 +34,9 @@ namespace Obtato.Tests
         // presenters resolve (the shell registers the same).
         internal static UnityContainer Open(Part068_ShotokuModelsTests shotoku, out 申告書B_Model model, out 所得税申告書 data)
         {
-            Call(shotoku, "Office");
-            model = (申告書B_Model)Call(shotoku, "Model");
-            data = (所得税申告書)Call(shotoku, "Load", model);
+            shotoku.Office();
+            model = shotoku.Model();
+            data = shotoku.Load(model);
             var forms = data.AsV20().帳票選択;
             forms.第三表 = true;
             forms.先物取引に係る雑所得等の金額の計算明細書 = true;
@@ -47,8 +44,7 @@ namespace Obtato.Tests
             forms.確定申告書付表_上場株式等に係る譲渡損失の損益通算及び繰越控除用 = true;
 
             var container = new UnityContainer();
-            var adapters = (KessanshoAdapterContainer)Field(shotoku, "container");
-            var models = new 所得税申告書_Model { JigyoshoAdp = adapters.JigyoshoAdp };
+            var models = new 所得税申告書_Model { JigyoshoAdp = shotoku.office.Adapters.JigyoshoAdp };
             models.Models.Add(model);
             container.RegisterInstance(models);
             container.RegisterInstance((所得税申告書_V2_0)data);
@@ -56,11 +52,6 @@ namespace Obtato.Tests
             // Screen-thread subscriptions run at once when there is no screen thread.
             SynchronizationContext.SetSynchronizationContext(null);
             return container;
-        }
-
-        internal static object Field(object target, string name)
-        {
-            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
         // The schedule's page as its presenters open it: the view presenter takes the return's
@@ -72,11 +63,6 @@ namespace Obtato.Tests
             IShinkokuSakimonoFuhyoViewPresenter viewPresenter = new ShinkokuSakimonoFuhyoViewPresenter(container, new EventAggregator());
             var page = new SakimonoFuhyoPage1PageViewModel { 申告書B = viewPresenter.BindData.AsV100() };
             return page.申告書B;
-        }
-
-        private static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
 
         // The loss board's amounts (3 years before this one, 11 kinds each), as the board saves them.
@@ -138,7 +124,7 @@ namespace Obtato.Tests
         {
             var form = OpenForm();
             Enter(form);
-            var notices = (IDictionary<お知らせメッセージID, お知らせ項目>)Field(shotoku, "notices");
+            var notices = shotoku.notices;
 
             form.SakimonoFuhyo.本年分の先物取引に係る雑所得等の金額 = 1000000m;
             model.SumUp(ref data);

@@ -1,19 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
-using System.Xml.Linq;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Obtato.Kaikei.Shotoku;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Library.Wrapper;
 using Obtato.Kaikei.Shotoku.Models;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizService;
-using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel;
 using Obtato.Kaikei.Shotoku.UIModules;
@@ -30,44 +24,28 @@ namespace Obtato.Tests
     // index from WPF's application resources, which Mono does not have, so the presenter is made
     // as the container would leave it after that: the return's form B data, the container and no
     // sheet bound; it then changes sheets as its UpdateDataEvent handler does. The models reach
-    // the service through the in-process channel of tests/Part084_SetteiTests.cs. A change of
+    // the service through the in-process channel of tests/ShotokuTestData.cs. A change of
     // sheet is SetBindData(index), as ChangeIndex runs it after its check of the index (ChangeIndex
     // also clears the pages' highlights, WPF controls).
     public class Part051_JotoShotokuTests : IDisposable
     {
-        private const string Setting = "OBTATO_SHOTOKU_DATA_FOLDER";
-        private readonly string root = Path.Combine(Path.GetTempPath(), "part051-" + Guid.NewGuid().ToString("N"));
+        private readonly ShotokuTestData office = new ShotokuTestData("part051");
         private readonly IDictionary<お知らせメッセージID, お知らせ項目> notices = new SortedDictionary<お知らせメッセージID, お知らせ項目>();
-        private BizServiceFacade facade;
-        internal KessanshoAdapterContainer adapters;
 
         public Part051_JotoShotokuTests()
         {
             // A blue-return individual with general business income, for the 2024 return.
-            Directory.CreateDirectory(root);
-            var entries = new[] { "IsKojin=1", "ShinkokuKind=1", "Gyoshu=1", "IsIppan=1", "BOP=20240101", "EOP=20241231" }
-                .Select(e => new XElement("Entry", new XAttribute("Key", "Jigyosho/" + e.Split('=')[0]), new XAttribute("Value", e.Split('=')[1])));
-            new XDocument(new XElement("ShotokuData", entries)).Save(Path.Combine(root, "ShotokuData.xml"));
-            Environment.SetEnvironmentVariable(Setting, root);
-            facade = new BizServiceFacade();
-            facade.Open();
-            InstanceContainerSingleton.Container.RegisterType<IJigyoshoSetteiAdapter, JigyoshoSetteiAdapter_V5>(() => new JigyoshoSetteiAdapter_V5());
-            adapters = new KessanshoAdapterContainer { JigyoshoAdp = Service<IJigyoshoSetteiAdapterWrapper>(ServiceEndpoint.JigyoshosetteiService) };
+            office.Office(1, 1, "IsIppan");
+        }
+
+        internal KessanshoAdapterContainer Adapters
+        {
+            get { return office.Adapters; }
         }
 
         public void Dispose()
         {
-            facade.Dispose();
-            Environment.SetEnvironmentVariable(Setting, null);
-            if (Directory.Exists(root))
-            {
-                Directory.Delete(root, true);
-            }
-        }
-
-        private static T Service<T>(string address)
-        {
-            return Part084_SetteiTests.Service<T>(address);
+            office.Dispose();
         }
 
         // The form B model as the shell builds it (with the return's data checks), its database
@@ -75,10 +53,10 @@ namespace Obtato.Tests
         internal 申告書B_Model Model()
         {
             var check = new Dummy_データチェック_Model_外部共通 { お知らせメッセージ一覧 = notices };
-            var model = (申告書B_Model)申告書B_Model.ModelFactory(check, adapters, notices, new 帳票エラー情報()).Single();
+            var model = (申告書B_Model)申告書B_Model.ModelFactory(check, Adapters, notices, new 帳票エラー情報()).Single();
             var database = typeof(申告書B_Model).GetField("_dataBase", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(model);
             typeof(申告書Bデータベース_Model).GetField("proxy", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(database, Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15));
+                .SetValue(database, ShotokuTestData.Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15));
             return model;
         }
 
@@ -86,13 +64,7 @@ namespace Obtato.Tests
         // chosen for two sheets, then form B's load.
         internal 所得税申告書 Load(申告書B_Model model)
         {
-            var settings = new 申告設定_Model(Service<IShinkokuSetteiProxy_V5_0>(ServiceEndpoint.ShinkokuSetteiServiceV5), new AdditionalDispSettingManager(Path.Combine(root, "DisplayOption.xml")));
-            所得税申告書 data = 所得税申告書_V2_0.CreateDefault(JNendo.R06);
-            settings.Initialize();
-            data.表示設定 = settings.表示設定データ読み込み();
-            data.控除額設定 = settings.控除額データ読み込み();
-            data.AsV20().帳票選択 = settings.帳票選択データ読み込み();
-            data.AsV20().事業所情報 = settings.事業所データ読み込み();
+            var data = office.FormBReturn();
             data.AsV20().帳票選択.譲渡所得の内訳書_土地_建物用 = true;
             data.AsV20().帳票選択.土地建物用作成枚数 = 2;
             model.LoadChohyoData(ref data);

@@ -1,18 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Xml.Linq;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Obtato.Kaikei.Shotoku;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Library.Wrapper;
 using Obtato.Kaikei.Shotoku.Models;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizService;
-using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel;
 using Obtato.Kaikei.Shotoku.UIModules.SlidingBoard.UriageShiireMeisaiSlidingBoard;
@@ -23,63 +16,37 @@ namespace Obtato.Tests
     // The white general statement of module 052 (W_Ippan) below its screens: the statement model
     // its view presenter recalculates through (収支内訳書_一般用_Model, as 収支内訳書Model.ModelFactory
     // builds it with its data check), over the business service of part 002 in this process (the
-    // channels of Part068_ShotokuModelsTests). Sales and purchase rows are entered through the
+    // channels of tests/ShotokuTestData.cs). Sales and purchase rows are entered through the
     // module's own board as page 2 opens it (UriageShiireMeisaiPresenter: LoadData with the tag of
     // the clicked figure, the rows' amounts, Update when the board is committed); interest rows are
     // typed on page 2; each edit is summed up (SumUp).
     public class Part052_WIppanTests : IDisposable
     {
-        private const string Setting = "OBTATO_SHOTOKU_DATA_FOLDER";
-        private readonly string root = Path.Combine(Path.GetTempPath(), "part052-" + Guid.NewGuid().ToString("N"));
+        private readonly ShotokuTestData office = new ShotokuTestData("part052");
         private readonly IDictionary<お知らせメッセージID, お知らせ項目> notices = new SortedDictionary<お知らせメッセージID, お知らせ項目>();
-        private BizServiceFacade facade;
-        private KessanshoAdapterContainer container;
         private 申告設定_Model settings;
 
         // A white-return trader for 2024, whose books show 3,000,000 of sales (line 1), 1,200,000 of
         // purchases (line 6), 40,000 of interest (line 16) and an income of 800,000 (line 21).
         private void Office()
         {
-            Directory.CreateDirectory(root);
-            var books = new[] { "5050=3000000", "5055=1200000", "5065=40000", "5087=800000" }
-                .Select(e => "Output/Ippan/0000000002/" + int.Parse(e.Split('=')[0]).ToString("D10") + "/0000000000=" + e.Split('=')[1]);
-            var entries = new[] { "IsKojin=1", "ShinkokuKind=2", "Gyoshu=1", "IsIppan=1", "BOP=20240101", "EOP=20241231" }
-                .Select(e => "Jigyosho/" + e).Concat(books)
-                .Select(e => new XElement("Entry", new XAttribute("Key", e.Split('=')[0]), new XAttribute("Value", e.Split('=')[1])));
-            new XDocument(new XElement("ShotokuData", entries)).Save(Path.Combine(root, "ShotokuData.xml"));
-            Environment.SetEnvironmentVariable(Setting, root);
-            facade = new BizServiceFacade();
-            facade.Open();
-            InstanceContainerSingleton.Container.RegisterType<IJigyoshoSetteiAdapter, JigyoshoSetteiAdapter_V5>(() => new JigyoshoSetteiAdapter_V5());
-            container = new KessanshoAdapterContainer { JigyoshoAdp = Part068_ShotokuModelsTests.Service<IJigyoshoSetteiAdapterWrapper>(ServiceEndpoint.JigyoshosetteiService) };
-            settings = new 申告設定_Model(Part068_ShotokuModelsTests.Service<IShinkokuSetteiProxy_V5_0>(ServiceEndpoint.ShinkokuSetteiServiceV5), new AdditionalDispSettingManager(Path.Combine(root, "DisplayOption.xml")));
+            office.Office(2, 1, "IsIppan", new[] { "5050=3000000", "5055=1200000", "5065=40000", "5087=800000" }
+                .Select(e => "Output/Ippan/0000000002/" + int.Parse(e.Split('=')[0]).ToString("D10") + "/0000000000=" + e.Split('=')[1]).ToArray());
+            settings = office.SettingsModel();
         }
 
         public void Dispose()
         {
-            if (facade != null)
-            {
-                facade.Dispose();
-            }
-            Environment.SetEnvironmentVariable(Setting, null);
-            if (Directory.Exists(root))
-            {
-                Directory.Delete(root, true);
-            }
+            office.Dispose();
         }
 
         // The model the shell hands W_IppanViewPresenter (所得税申告書_Model.Instance of
         // 収支内訳書_一般用_Model): the main white model of a trader.
         private 収支内訳書_一般用_Model Model()
         {
-            var models = 収支内訳書Model.ModelFactory(container, notices, settings, new 帳票エラー情報(), new Dummy_データチェック_Model_外部共通());
+            var models = 収支内訳書Model.ModelFactory(office.Adapters, notices, settings, new 帳票エラー情報(), new Dummy_データチェック_Model_外部共通());
             var model = (収支内訳書_一般用_Model)models.Single(m => m is 収支内訳書_一般用_Model);
-            typeof(KessanshoModelBase).GetField("proxy", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(model, Part068_ShotokuModelsTests.Service<IKessanshoServiceProxy>(ServiceEndpoint.KessanshoServicce_ShiroIppan));
-            // The data check asks the form B service once whether last year's data exists, through
-            // a proxy of its own; the service's answer goes into the check's cache of it.
-            bool pastYear = Part068_ShotokuModelsTests.Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15).IsExistPastYearData();
-            typeof(KessanshoDataCheckBase).GetField("_前年度のデータが存在するか", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(model.KessanshoDataCheck, (bool?)pastYear);
+            ShotokuTestData.Statement(model, ServiceEndpoint.KessanshoServicce_ShiroIppan);
             return model;
         }
 
@@ -89,9 +56,7 @@ namespace Obtato.Tests
         private 所得税申告書 Load(収支内訳書_一般用_Model model)
         {
             所得税申告書 data = 所得税申告書_V2_0.CreateDefault(JNendo.R06);
-            settings.Initialize();
-            data.表示設定 = settings.表示設定データ読み込み();
-            data.控除額設定 = settings.控除額データ読み込み();
+            ShotokuTestData.ReadSettings(settings, data);
             model.LoadChohyoData(ref data);
             model.SumUpExternal(ref data);
             return data;

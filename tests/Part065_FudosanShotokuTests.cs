@@ -1,19 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Xml.Linq;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Obtato.Kaikei.Shotoku;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Library.Wrapper;
 using Obtato.Kaikei.Shotoku.Models;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizService;
-using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.ServiceContract;
 using Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku;
@@ -27,47 +22,23 @@ namespace Obtato.Tests
     // registers, holding the white real-estate statement's model. The board and its entry dialog are
     // WPF, and the service wrapper and the models' proxies block WPF's dispatcher, which Mono lacks:
     // so the board gets a plain view, the wrapper's and proxies' calls go to the service class in
-    // this process (tests/Part068's channel), and the entry dialog is its presenter with the user's
-    // typing, closing with OK only when the checks its OK button runs pass (else the user cancels).
+    // this process (the channel of tests/ShotokuTestData.cs), and the entry dialog is its presenter
+    // with the user's typing, closing with OK only when the checks its OK button runs pass (else the
+    // user cancels).
     public class Part065_FudosanShotokuTests : IDisposable
     {
-        private const string Setting = "OBTATO_SHOTOKU_DATA_FOLDER";
-        private readonly string root = Path.Combine(Path.GetTempPath(), "part065-" + Guid.NewGuid().ToString("N"));
-        private BizServiceFacade facade;
+        private readonly ShotokuTestData office = new ShotokuTestData("part065");
         private 所得税申告書 sheet;
 
-        // A white-return individual who lets real estate, for 2024, with more entries of the
-        // accounting program's data ("key=value"); the business service opened over it.
-        internal static BizServiceFacade WhiteRealEstateOffice(string root, params string[] more)
-        {
-            Directory.CreateDirectory(root);
-            var entries = new[] { "IsKojin=1", "ShinkokuKind=2", "Gyoshu=2", "IsFudosan=1", "BOP=20240101", "EOP=20241231" }
-                .Select(e => "Jigyosho/" + e).Concat(more)
-                .Select(e => new XElement("Entry", new XAttribute("Key", e.Split('=')[0]), new XAttribute("Value", e.Split('=')[1])));
-            new XDocument(new XElement("ShotokuData", entries)).Save(Path.Combine(root, "ShotokuData.xml"));
-            Environment.SetEnvironmentVariable(Setting, root);
-            var facade = new BizServiceFacade();
-            facade.Open();
-            InstanceContainerSingleton.Container.RegisterType<IJigyoshoSetteiAdapter, JigyoshoSetteiAdapter_V5>(() => new JigyoshoSetteiAdapter_V5());
-            return facade;
-        }
-
+        // A white-return individual who lets real estate, for 2024.
         private void Office()
         {
-            facade = WhiteRealEstateOffice(root);
+            office.Office(2, 2, "IsFudosan");
         }
 
         public void Dispose()
         {
-            if (facade != null)
-            {
-                facade.Dispose();
-            }
-            Environment.SetEnvironmentVariable(Setting, null);
-            if (Directory.Exists(root))
-            {
-                Directory.Delete(root, true);
-            }
+            office.Dispose();
         }
 
         // The container as the shell and the module leave it: the return being edited and its model
@@ -79,16 +50,15 @@ namespace Obtato.Tests
             container.RegisterType<IFudosanShotokuUchiwakePresenter, Board>();
             container.RegisterType<IFudosanShotokuUchiwakeView, PlainView>();
 
-            var jigyosho = Part068_ShotokuModelsTests.Service<IJigyoshoSetteiAdapterWrapper>(ServiceEndpoint.JigyoshosetteiService);
-            var statement = new 収支内訳書_不動産所得用_Model(new KessanshoAdapterContainer { JigyoshoAdp = jigyosho });
+            var statement = new 収支内訳書_不動産所得用_Model(office.Adapters);
             typeof(KessanshoModelBase).GetField("proxy", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(statement, Part068_ShotokuModelsTests.Service<IKessanshoServiceProxy>(ServiceEndpoint.KessanshoServicce_ShiroFudosan));
-            var settings = new 申告設定_Model(Part068_ShotokuModelsTests.Service<IShinkokuSetteiProxy_V5_0>(ServiceEndpoint.ShinkokuSetteiServiceV5), new AdditionalDispSettingManager(Path.Combine(root, "DisplayOption.xml")));
+                .SetValue(statement, ShotokuTestData.Service<IKessanshoServiceProxy>(ServiceEndpoint.KessanshoServicce_ShiroFudosan));
+            var settings = office.SettingsModel();
             var returnModel = new 所得税申告書_Model
             {
-                JigyoshoAdp = jigyosho,
+                JigyoshoAdp = office.Adapters.JigyoshoAdp,
                 申告設定_Model = settings,
-                個人番号_Model = new Part084_SetteiTests.MyNumbers(settings),
+                個人番号_Model = new ShotokuTestData.MyNumbers(settings),
             };
             returnModel.Models.Add(statement);
             container.RegisterInstance(returnModel);
@@ -249,7 +219,7 @@ namespace Obtato.Tests
         // FudosanShotokuAdapterWrapper's calls, each the service operation it calls.
         private sealed class ServiceAdapter : IFudosanShotokuAdapterWrapper
         {
-            private readonly IFudosanShotokuService service = Part068_ShotokuModelsTests.Service<IFudosanShotokuService>(ServiceEndpoint.FudosanShotokuService);
+            private readonly IFudosanShotokuService service = ShotokuTestData.Service<IFudosanShotokuService>(ServiceEndpoint.FudosanShotokuService);
 
             public IDictionary<int, FudousanDataContract> QueryDic() { return service.Query(); }
             public FudousanDataContract[] Query() { return service.Query().Values.ToArray(); }

@@ -1,16 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Xml.Linq;
 using Obtato.Kaikei.Shotoku;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Library.Wrapper;
 using Obtato.Kaikei.Shotoku.Models;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizService;
-using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel;
 using Xunit;
@@ -20,45 +13,24 @@ namespace Obtato.Tests
     // The blue-return farming statement of module 066 (B_Nogyo) below its screens: the statement
     // model its view presenter recalculates through after each edit (青色申告決算書_農業所得用_Model,
     // as 青色申告決算書_Model.ModelFactory builds it with its data check), over the business service
-    // of part 002 in this process, through the channels of Part068_ShotokuModelsTests.
+    // of part 002 in this process, through the channels of tests/ShotokuTestData.cs.
     public class Part066_BNogyoTests : IDisposable
     {
-        private const string Setting = "OBTATO_SHOTOKU_DATA_FOLDER";
-        private readonly string root = Path.Combine(Path.GetTempPath(), "part066-" + Guid.NewGuid().ToString("N"));
+        private readonly ShotokuTestData office = new ShotokuTestData("part066");
         private readonly IDictionary<お知らせメッセージID, お知らせ項目> notices = new SortedDictionary<お知らせメッセージID, お知らせ項目>();
-        private BizServiceFacade facade;
-        private KessanshoAdapterContainer container;
         private 申告設定_Model settings;
 
         // A blue-return farmer for 2024, whose books show 40,000 of interest (line 23) and 500,000 of
         // income before the blue-return deduction.
         private void Office()
         {
-            Directory.CreateDirectory(root);
-            var entries = new[] { "IsKojin=1", "ShinkokuKind=1", "Gyoshu=3", "IsNogyo=1", "BOP=20240101", "EOP=20241231" }
-                .Select(e => "Jigyosho/" + e)
-                .Concat(new[] { "Output/Nogyo/0000000001/0000021072/0000000000=40000", "Output/Nogyo/0000000001/KojoMaeAmount=500000" })
-                .Select(e => new XElement("Entry", new XAttribute("Key", e.Split('=')[0]), new XAttribute("Value", e.Split('=')[1])));
-            new XDocument(new XElement("ShotokuData", entries)).Save(Path.Combine(root, "ShotokuData.xml"));
-            Environment.SetEnvironmentVariable(Setting, root);
-            facade = new BizServiceFacade();
-            facade.Open();
-            InstanceContainerSingleton.Container.RegisterType<IJigyoshoSetteiAdapter, JigyoshoSetteiAdapter_V5>(() => new JigyoshoSetteiAdapter_V5());
-            container = new KessanshoAdapterContainer { JigyoshoAdp = Part068_ShotokuModelsTests.Service<IJigyoshoSetteiAdapterWrapper>(ServiceEndpoint.JigyoshosetteiService) };
-            settings = new 申告設定_Model(Part068_ShotokuModelsTests.Service<IShinkokuSetteiProxy_V5_0>(ServiceEndpoint.ShinkokuSetteiServiceV5), new AdditionalDispSettingManager(Path.Combine(root, "DisplayOption.xml")));
+            office.Office(1, 3, "IsNogyo", "Output/Nogyo/0000000001/0000021072/0000000000=40000", "Output/Nogyo/0000000001/KojoMaeAmount=500000");
+            settings = office.SettingsModel();
         }
 
         public void Dispose()
         {
-            if (facade != null)
-            {
-                facade.Dispose();
-            }
-            Environment.SetEnvironmentVariable(Setting, null);
-            if (Directory.Exists(root))
-            {
-                Directory.Delete(root, true);
-            }
+            office.Dispose();
         }
 
         // The main blue model of a farmer, as the shell hands it to the statement's view presenter;
@@ -66,12 +38,9 @@ namespace Obtato.Tests
         // through a proxy of its own.
         private 青色申告決算書_農業所得用_Model Model()
         {
-            var models = 青色申告決算書_Model.ModelFactory(container, notices, settings, new 帳票エラー情報(), new Dummy_データチェック_Model_外部共通());
+            var models = 青色申告決算書_Model.ModelFactory(office.Adapters, notices, settings, new 帳票エラー情報(), new Dummy_データチェック_Model_外部共通());
             var model = (青色申告決算書_農業所得用_Model)models.Single(m => m is 青色申告決算書_農業所得用_Model);
-            typeof(KessanshoModelBase).GetField("proxy", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(model, Part068_ShotokuModelsTests.Service<IKessanshoServiceProxy>(ServiceEndpoint.KessanshoServicce_AoiroNogyo));
-            bool pastYear = Part068_ShotokuModelsTests.Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15).IsExistPastYearData();
-            typeof(KessanshoDataCheckBase).GetField("_前年度のデータが存在するか", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(model.KessanshoDataCheck, (bool?)pastYear);
+            ShotokuTestData.Statement(model, ServiceEndpoint.KessanshoServicce_AoiroNogyo);
             return model;
         }
 
@@ -79,9 +48,7 @@ namespace Obtato.Tests
         private 所得税申告書 Load(青色申告決算書_農業所得用_Model model)
         {
             所得税申告書 data = 所得税申告書_V2_0.CreateDefault(JNendo.R06);
-            settings.Initialize();
-            data.表示設定 = settings.表示設定データ読み込み();
-            data.控除額設定 = settings.控除額データ読み込み();
+            ShotokuTestData.ReadSettings(settings, data);
             model.LoadChohyoData(ref data);
             return data;
         }
@@ -90,9 +57,7 @@ namespace Obtato.Tests
         // reads the settings again and sums the statement up.
         private void Deduction(青色申告決算書_農業所得用_Model model, ref 所得税申告書 data)
         {
-            var kojo = settings.控除額設定読み込み_キャッシュ更新なし();
-            kojo.青色申告特別控除_65万円の = 申告設定.控除額設定.青色申告特別控除._65万円の青色申告特別控除を受ける;
-            settings.青色申告特別控除設定変更(kojo);
+            ShotokuTestData.BlueDeduction(settings);
             settings.Initialize();
             data.控除額設定 = settings.控除額データ読み込み();
             model.SumUpExternal(ref data);

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Xml.Linq;
 using Obtato.Kaikei.Shotoku;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Library.Wrapper;
 using Obtato.Kaikei.Shotoku.Models;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizService;
 using Obtato.Kaikei.Shotoku.Models.BizService.BizLogic;
 using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
@@ -21,17 +17,14 @@ namespace Obtato.Tests
     // The blue-return general statement of module 080 (B_Ippan) below its screens: the statement
     // model B_IppanViewPresenter recalculates through (青色申告決算書_一般用_Model, as
     // 青色申告決算書_Model.ModelFactory builds it with its data check), over the business service of
-    // part 002 in this process (the channels of Part068_ShotokuModelsTests). The deduction is chosen
+    // part 002 in this process (the channels of tests/ShotokuTestData.cs). The deduction is chosen
     // on the deduction board and the shell sums the statement up again (SumUpExternal); sales and
     // purchase rows are entered through the board page 3 opens (Part052_WIppanTests.Board), and
     // interest rows are typed on page 3; each edit is summed up (SumUp).
     public class Part080_BIppanTests : IDisposable
     {
-        private const string Setting = "OBTATO_SHOTOKU_DATA_FOLDER";
-        private readonly string root = Path.Combine(Path.GetTempPath(), "part080-" + Guid.NewGuid().ToString("N"));
+        private readonly ShotokuTestData office = new ShotokuTestData("part080");
         private readonly IDictionary<お知らせメッセージID, お知らせ項目> notices = new SortedDictionary<お知らせメッセージID, お知らせ項目>();
-        private BizServiceFacade facade;
-        private KessanshoAdapterContainer container;
         private 申告設定_Model settings;
 
         // A blue-return trader for 2024, whose books show 4,000,000 of sales (line 1), 1,500,000 of
@@ -39,18 +32,9 @@ namespace Obtato.Tests
         // blue-return deduction.
         private void Office()
         {
-            Directory.CreateDirectory(root);
-            var books = new[] { "1050=4000000", "1052=1500000", "1071=60000" }
+            office.Office(1, 1, "IsIppan", new[] { "1050=4000000", "1052=1500000", "1071=60000" }
                 .Select(e => "Output/Ippan/0000000001/" + int.Parse(e.Split('=')[0]).ToString("D10") + "/0000000000=" + e.Split('=')[1])
-                .Concat(new[] { "Output/Ippan/0000000001/KojoMaeAmount=400000" });
-            var entries = new[] { "IsKojin=1", "ShinkokuKind=1", "Gyoshu=1", "IsIppan=1", "BOP=20240101", "EOP=20241231" }
-                .Select(e => "Jigyosho/" + e).Concat(books)
-                .Select(e => new XElement("Entry", new XAttribute("Key", e.Split('=')[0]), new XAttribute("Value", e.Split('=')[1])));
-            new XDocument(new XElement("ShotokuData", entries)).Save(Path.Combine(root, "ShotokuData.xml"));
-            Environment.SetEnvironmentVariable(Setting, root);
-            facade = new BizServiceFacade();
-            facade.Open();
-            InstanceContainerSingleton.Container.RegisterType<IJigyoshoSetteiAdapter, JigyoshoSetteiAdapter_V5>(() => new JigyoshoSetteiAdapter_V5());
+                .Concat(new[] { "Output/Ippan/0000000001/KojoMaeAmount=400000" }).ToArray());
             // The statement logic, too, takes the accounting program's version (for the rows of
             // page 3, 30.2 or later) from the host process, which under Mono is Mono's own.
             var logic = InstanceContainerSingleton.Container.Resolve<IKessanshoLogic>(Obtato.Kaikei.Shotoku.Models.BizService.Properties.Resources.決算書サービスロジック_主業青一);
@@ -58,47 +42,28 @@ namespace Obtato.Tests
                 .GetField("jigyoshoAdapter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(logic);
             version.KaikeiMajorVersion = 30;
             version.KaikeiMinorVersion = 2;
-            container = new KessanshoAdapterContainer { JigyoshoAdp = Part068_ShotokuModelsTests.Service<IJigyoshoSetteiAdapterWrapper>(ServiceEndpoint.JigyoshosetteiService) };
-            settings = new 申告設定_Model(Part068_ShotokuModelsTests.Service<IShinkokuSetteiProxy_V5_0>(ServiceEndpoint.ShinkokuSetteiServiceV5), new AdditionalDispSettingManager(Path.Combine(root, "DisplayOption.xml")));
+            settings = office.SettingsModel();
         }
 
         public void Dispose()
         {
-            if (facade != null)
-            {
-                facade.Dispose();
-            }
-            Environment.SetEnvironmentVariable(Setting, null);
-            if (Directory.Exists(root))
-            {
-                Directory.Delete(root, true);
-            }
+            office.Dispose();
         }
 
         // The model the shell hands B_IppanViewPresenter: the main blue model of a trader.
         private 青色申告決算書_一般用_Model Model()
         {
-            var models = 青色申告決算書_Model.ModelFactory(container, notices, settings, new 帳票エラー情報(), new Dummy_データチェック_Model_外部共通());
+            var models = 青色申告決算書_Model.ModelFactory(office.Adapters, notices, settings, new 帳票エラー情報(), new Dummy_データチェック_Model_外部共通());
             var model = (青色申告決算書_一般用_Model)models.Single(m => m is 青色申告決算書_一般用_Model);
-            typeof(KessanshoModelBase).GetField("proxy", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(model, Part068_ShotokuModelsTests.Service<IKessanshoServiceProxy>(ServiceEndpoint.KessanshoServicce_AoiroIppan));
-            bool pastYear = Part068_ShotokuModelsTests.Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15).IsExistPastYearData();
-            typeof(KessanshoDataCheckBase).GetField("_前年度のデータが存在するか", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(model.KessanshoDataCheck, (bool?)pastYear);
+            ShotokuTestData.Statement(model, ServiceEndpoint.KessanshoServicce_AoiroIppan);
             return model;
-        }
-
-        private void Settings(所得税申告書 data)
-        {
-            settings.Initialize();
-            data.表示設定 = settings.表示設定データ読み込み();
-            data.控除額設定 = settings.控除額データ読み込み();
         }
 
         // Loaded as the shell loads it and summed up when the statement is shown.
         private 所得税申告書 Load(青色申告決算書_一般用_Model model)
         {
             所得税申告書 data = 所得税申告書_V2_0.CreateDefault(JNendo.R06);
-            Settings(data);
+            ShotokuTestData.ReadSettings(settings, data);
             model.LoadChohyoData(ref data);
             model.SumUpExternal(ref data);
             return data;
@@ -107,10 +72,8 @@ namespace Obtato.Tests
         // The 650,000 blue-return deduction chosen on the deduction board; the shell sums up again.
         private void Deduction(青色申告決算書_一般用_Model model, ref 所得税申告書 data)
         {
-            var kojo = settings.控除額設定読み込み_キャッシュ更新なし();
-            kojo.青色申告特別控除_65万円の = 申告設定.控除額設定.青色申告特別控除._65万円の青色申告特別控除を受ける;
-            settings.青色申告特別控除設定変更(kojo);
-            Settings(data);
+            ShotokuTestData.BlueDeduction(settings);
+            ShotokuTestData.ReadSettings(settings, data);
             model.SumUpExternal(ref data);
         }
 

@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using Obtato.Kaikei.Shotoku;
 using Obtato.Kaikei.Shotoku.Data;
-using Obtato.Kaikei.Shotoku.Library.Wrapper;
-using Obtato.Kaikei.Shotoku.Models;
-using Obtato.Kaikei.Shotoku.Models.BizService;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.ServiceContract;
 using Xunit;
@@ -19,33 +14,26 @@ namespace Obtato.Tests
     // bound again (050's ViewPresenter, which reads WPF's application properties, so it is not run
     // here). The model is the one the shell's return model builds for a white real-estate office
     // (収支内訳書Model.ModelFactory, with its checks and the shared notices), over the business
-    // service of part 002 (tests/Part065's office, tests/Part068's channel for the proxies). The
+    // service of part 002 (tests/ShotokuTestData.cs: the office, the channels for the proxies). The
     // books hold the rent (output 15050) and the repairs (15062) of the statement's first page.
     public class Part081_WFudosanTests : IDisposable
     {
-        private readonly string root = Path.Combine(Path.GetTempPath(), "part081-" + Guid.NewGuid().ToString("N"));
+        private readonly ShotokuTestData office = new ShotokuTestData("part081");
         private readonly IDictionary<お知らせメッセージID, お知らせ項目> notices = new SortedDictionary<お知らせメッセージID, お知らせ項目>();
-        private BizServiceFacade facade;
 
         public void Dispose()
         {
-            if (facade != null)
-            {
-                facade.Dispose();
-            }
-            Environment.SetEnvironmentVariable("OBTATO_SHOTOKU_DATA_FOLDER", null);
-            if (Directory.Exists(root))
-            {
-                Directory.Delete(root, true);
-            }
+            office.Dispose();
         }
 
+        // A white-return individual who lets real estate, for 2024, with the rent and repairs of the
+        // books and the properties of the breakdown.
         private void Office(decimal rent, decimal repairs, params double[] rows)
         {
-            facade = Part065_FudosanShotokuTests.WhiteRealEstateOffice(root,
+            office.Office(2, 2, "IsFudosan",
                 "Output/Fudosan/0000000002/0000015050/0000000000=" + rent,
                 "Output/Fudosan/0000000002/0000015062/0000000000=" + repairs);
-            var service = Part068_ShotokuModelsTests.Service<IFudosanShotokuService>(ServiceEndpoint.FudosanShotokuService);
+            var service = ShotokuTestData.Service<IFudosanShotokuService>(ServiceEndpoint.FudosanShotokuService);
             foreach (var row in rows)
             {
                 Assert.True(service.Append(new FudousanDataContract { bukkenName = "物件" + row, yearAmount = row }));
@@ -56,13 +44,8 @@ namespace Obtato.Tests
         // is told the office has no data of last year (it asks through a proxy of its own).
         private 収支内訳書_不動産所得用_Model Model()
         {
-            var adapters = new KessanshoAdapterContainer { JigyoshoAdp = Part068_ShotokuModelsTests.Service<IJigyoshoSetteiAdapterWrapper>(ServiceEndpoint.JigyoshosetteiService) };
-            var settings = new 申告設定_Model(Part068_ShotokuModelsTests.Service<IShinkokuSetteiProxy_V5_0>(ServiceEndpoint.ShinkokuSetteiServiceV5), new AdditionalDispSettingManager(Path.Combine(root, "DisplayOption.xml")));
-            var model = (収支内訳書_不動産所得用_Model)収支内訳書Model.ModelFactory(adapters, notices, settings, new 帳票エラー情報(), null)[1];
-            typeof(KessanshoModelBase).GetField("proxy", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(model, Part068_ShotokuModelsTests.Service<IKessanshoServiceProxy>(ServiceEndpoint.KessanshoServicce_ShiroFudosan));
-            typeof(KessanshoDataCheckBase).GetField("_前年度のデータが存在するか", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(model.KessanshoDataCheck, (bool?)false);
+            var model = (収支内訳書_不動産所得用_Model)収支内訳書Model.ModelFactory(office.Adapters, notices, office.SettingsModel(), new 帳票エラー情報(), null)[1];
+            ShotokuTestData.Statement(model, ServiceEndpoint.KessanshoServicce_ShiroFudosan, false);
             return model;
         }
 
@@ -117,7 +100,7 @@ namespace Obtato.Tests
 
             // The missing property entered on the breakdown, the statement is summed up again from
             // the service and agrees.
-            Part068_ShotokuModelsTests.Service<IFudosanShotokuService>(ServiceEndpoint.FudosanShotokuService)
+            ShotokuTestData.Service<IFudosanShotokuService>(ServiceEndpoint.FudosanShotokuService)
                 .Append(new FudousanDataContract { bukkenName = "倉庫C", yearAmount = 36000 });
             model.SumUpExternal(ref data);
             Assert.Null(data.収支内訳書_不動産所得用.Page1[0].賃貸料差額);

@@ -32,7 +32,7 @@ namespace Obtato.Tests
             {
                 Model = office.Model();
                 Data = office.Load(Model);
-                var returnModel = new 所得税申告書_Model { JigyoshoAdp = office.adapters.JigyoshoAdp };
+                var returnModel = new 所得税申告書_Model { JigyoshoAdp = office.Adapters.JigyoshoAdp };
                 returnModel.Models.Add(Model);
                 var container = new UnityContainer();
                 container.RegisterInstance(Events);

@@ -1,16 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Xml.Linq;
 using Obtato.Kaikei.Shotoku;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Library.Wrapper;
 using Obtato.Kaikei.Shotoku.Models;
-using Obtato.Kaikei.Shotoku.Models.BizAdapter;
-using Obtato.Kaikei.Shotoku.Models.BizService;
-using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel;
 using Xunit;
@@ -23,59 +17,33 @@ namespace Obtato.Tests
     // service of part 002 in this process. The rental rows are entered as the real-estate board
     // (065) enters them, and the shell reloads the statement after it closes (SumUpExternal); the
     // rows of page 3 are edited on the statement itself, and each edit is summed up (SumUp).
-    // The proxies are the in-process channels of Part068_ShotokuModelsTests.
+    // The proxies are the in-process channels of tests/ShotokuTestData.cs.
     public class Part100_BFudosanTests : IDisposable
     {
-        private const string Setting = "OBTATO_SHOTOKU_DATA_FOLDER";
-        private readonly string root = Path.Combine(Path.GetTempPath(), "part100-" + Guid.NewGuid().ToString("N"));
+        private readonly ShotokuTestData office = new ShotokuTestData("part100");
         private readonly IDictionary<お知らせメッセージID, お知らせ項目> notices = new SortedDictionary<お知らせメッセージID, お知らせ項目>();
-        private BizServiceFacade facade;
-        private KessanshoAdapterContainer container;
         private 申告設定_Model settings;
 
         // A blue-return landlord for 2024, whose books show 900,000 of rent (line 1), 50,000 of
         // interest (line 9) and 400,000 of income before the blue-return deduction.
         private void Office()
         {
-            Directory.CreateDirectory(root);
-            var entries = new[] { "IsKojin=1", "ShinkokuKind=1", "Gyoshu=2", "IsFudosan=1", "BOP=20240101", "EOP=20241231" }
-                .Select(e => "Jigyosho/" + e)
-                .Concat(new[] { "Output/Fudosan/0000000001/0000011050/0000000000=900000", "Output/Fudosan/0000000001/0000011058/0000000000=50000", "Output/Fudosan/0000000001/KojoMaeAmount=400000" })
-                .Select(e => new XElement("Entry", new XAttribute("Key", e.Split('=')[0]), new XAttribute("Value", e.Split('=')[1])));
-            new XDocument(new XElement("ShotokuData", entries)).Save(Path.Combine(root, "ShotokuData.xml"));
-            Environment.SetEnvironmentVariable(Setting, root);
-            facade = new BizServiceFacade();
-            facade.Open();
-            InstanceContainerSingleton.Container.RegisterType<IJigyoshoSetteiAdapter, JigyoshoSetteiAdapter_V5>(() => new JigyoshoSetteiAdapter_V5());
-            container = new KessanshoAdapterContainer { JigyoshoAdp = Part068_ShotokuModelsTests.Service<IJigyoshoSetteiAdapterWrapper>(ServiceEndpoint.JigyoshosetteiService) };
-            settings = new 申告設定_Model(Part068_ShotokuModelsTests.Service<IShinkokuSetteiProxy_V5_0>(ServiceEndpoint.ShinkokuSetteiServiceV5), new AdditionalDispSettingManager(Path.Combine(root, "DisplayOption.xml")));
+            office.Office(1, 2, "IsFudosan", "Output/Fudosan/0000000001/0000011050/0000000000=900000", "Output/Fudosan/0000000001/0000011058/0000000000=50000", "Output/Fudosan/0000000001/KojoMaeAmount=400000");
+            settings = office.SettingsModel();
         }
 
         public void Dispose()
         {
-            if (facade != null)
-            {
-                facade.Dispose();
-            }
-            Environment.SetEnvironmentVariable(Setting, null);
-            if (Directory.Exists(root))
-            {
-                Directory.Delete(root, true);
-            }
+            office.Dispose();
         }
 
         // The model the shell hands the statement's view presenter (所得税申告書_Model.Instance of
         // 青色申告決算書_不動産_Model): the main blue model of a landlord.
         private 青色申告決算書_不動産_Model Model()
         {
-            var models = 青色申告決算書_Model.ModelFactory(container, notices, settings, new 帳票エラー情報(), new Dummy_データチェック_Model_外部共通());
+            var models = 青色申告決算書_Model.ModelFactory(office.Adapters, notices, settings, new 帳票エラー情報(), new Dummy_データチェック_Model_外部共通());
             var model = (青色申告決算書_不動産_Model)models.Single(m => m is 青色申告決算書_不動産_Model);
-            typeof(KessanshoModelBase).GetField("proxy", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(model, Part068_ShotokuModelsTests.Service<IKessanshoServiceProxy>(ServiceEndpoint.KessanshoServicce_AoiroFudosan));
-            // The data check asks the form B service once whether last year's data exists, through
-            // a proxy of its own; the service's answer goes into the check's cache of it.
-            bool pastYear = Part068_ShotokuModelsTests.Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15).IsExistPastYearData();
-            typeof(KessanshoDataCheckBase).GetField("_前年度のデータが存在するか", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(model.KessanshoDataCheck, (bool?)pastYear);
+            ShotokuTestData.Statement(model, ServiceEndpoint.KessanshoServicce_AoiroFudosan);
             return model;
         }
 
@@ -83,29 +51,20 @@ namespace Obtato.Tests
         private 所得税申告書 Load(青色申告決算書_不動産_Model model)
         {
             所得税申告書 data = 所得税申告書_V2_0.CreateDefault(JNendo.R06);
-            Settings(data);
+            ShotokuTestData.ReadSettings(settings, data);
             model.LoadChohyoData(ref data);
             return data;
-        }
-
-        private void Settings(所得税申告書 data)
-        {
-            settings.Initialize();
-            data.表示設定 = settings.表示設定データ読み込み();
-            data.控除額設定 = settings.控除額データ読み込み();
         }
 
         // The 650,000 blue-return deduction chosen on the deduction board, and two rented
         // properties entered on the real-estate board; the shell then sums the statement up again.
         private void Enter(青色申告決算書_不動産_Model model, ref 所得税申告書 data)
         {
-            var kojo = settings.控除額設定読み込み_キャッシュ更新なし();
-            kojo.青色申告特別控除_65万円の = 申告設定.控除額設定.青色申告特別控除._65万円の青色申告特別控除を受ける;
-            settings.青色申告特別控除設定変更(kojo);
-            var board = Part068_ShotokuModelsTests.Service<IFudosanShotokuAdapterWrapper>(ServiceEndpoint.FudosanShotokuService);
+            ShotokuTestData.BlueDeduction(settings);
+            var board = ShotokuTestData.Service<IFudosanShotokuAdapterWrapper>(ServiceEndpoint.FudosanShotokuService);
             Assert.True(board.Append(new FudousanDataContract { bukkenName = "アパートA", yearAmount = 720000.0 }));
             Assert.True(board.Append(new FudousanDataContract { bukkenName = "駐車場B", yearAmount = 180000.0 }));
-            Settings(data);
+            ShotokuTestData.ReadSettings(settings, data);
             model.SumUpExternal(ref data);
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Microsoft.Practices.Composite.Events;
 using Obtato.Kaikei.Shotoku;
 using Obtato.Kaikei.Shotoku.Data;
@@ -75,7 +74,7 @@ namespace Obtato.Tests
         {
             Enter();
             data.AsV20().帳票選択.株式等に係る譲渡所得等の金額の計算明細書 = true;
-            var notices = (IDictionary<お知らせメッセージID, お知らせ項目>)Part032_SakimonoFuhyoTests.Field(shotoku, "notices");
+            var notices = shotoku.notices;
             var page1 = form.AsV20().FuhyoPage1.AsV20();
 
             // The statement holds no listed-share loss, so the typed one is not kept.
