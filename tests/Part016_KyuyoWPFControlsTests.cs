@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 using System.Text;
 using Obtato.Kyuyo.DataContract;
 using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Models;
+using PageControlModel = Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models.PageControlModel;
 using Xunit;
 
 namespace Obtato.Tests

@@ -16,6 +16,7 @@ using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.PrintForm;
 using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Utility;
 using Obtato.Kyuyo.Common;
 using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Models;
+using PageControlModel = Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models.PageControlModel;
 using Obtato.Kyuyo.MainUnit.BizService;
 using Microsoft.Practices.Composite.Events;
 

@@ -6,6 +6,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran
     using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Models;
     using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print;
     using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls;
+    using KyuyoPrintOffsetControl = Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls.KyuyoPrintOffsetControl;
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
 

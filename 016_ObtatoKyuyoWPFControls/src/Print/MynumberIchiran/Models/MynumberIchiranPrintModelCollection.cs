@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Models
 {
     using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls;
+    using PageControlModel = Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models.PageControlModel;
     using System.Collections.Generic;
 
     [ComVisible(false)]

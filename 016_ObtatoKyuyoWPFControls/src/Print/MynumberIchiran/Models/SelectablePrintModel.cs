@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Models
 {
     using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls;
+    using PageControlModel = Obtato.Kyuyo.Nencho.Modules.PrintFrame.Models.PageControlModel;
 
     /// <summary>
     /// プレビュー表示データまたは印刷用表示データを設定するprintingpageのデータコンテキスト

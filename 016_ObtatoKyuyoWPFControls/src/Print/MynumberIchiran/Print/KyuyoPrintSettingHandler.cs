@@ -15,7 +15,9 @@ using Obtato.Kyuyo.Common;
 using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Config;
 using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Models;
 using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls;
+using KyuyoPrintOffsetControl = Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls.KyuyoPrintOffsetControl;
 using Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Utility;
+using KyuyoPrintJobInfo = Obtato.Kyuyo.Nencho.Modules.PrintFrame.KyuyoPrintJobInfo;
 
 namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print
 {
