@@ -30,7 +30,6 @@ namespace Obtato.Tests
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "Part020_" + Guid.NewGuid().ToString("N"));
         private readonly int port;
-        private readonly AppDomain payrollDomain;
         private readonly PayrollProgram payroll;
 
         public Part020_PluginLoaderTests()
@@ -57,15 +56,16 @@ namespace Obtato.Tests
                 "<endpoint address=\"net.tcp://127.0.0.1:" + port + "/Obtato/Kyuyo/KyuyoService\" binding=\"netTcpBinding\" contract=\"Nencho.Obtato.Kyuyo.ServiceContract.IKyuyoService\" />" +
                 "</service></services></system.serviceModel></configuration>");
 
-            payrollDomain = AppDomain.CreateDomain("Part020Payroll", null,
+            AppDomain payrollDomain = AppDomain.CreateDomain("Part020Payroll", null,
                 new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
             payroll = (PayrollProgram)payrollDomain.CreateInstanceAndUnwrap(typeof(PayrollProgram).Assembly.FullName, typeof(PayrollProgram).FullName);
         }
 
+        // The payroll domain is not unloaded: under Mono, WCF used again after a domain that served
+        // it was unloaded crashes the process. It ends with the test process.
         public void Dispose()
         {
             payroll.EndHosting();
-            AppDomain.Unload(payrollDomain);
             Directory.Delete(folder, true);
         }
 
