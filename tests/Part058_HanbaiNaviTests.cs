@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Obtato.CommonApp.Navi;
@@ -52,6 +53,14 @@ namespace Obtato.Tests
                     Assert.False(string.IsNullOrEmpty(hint.hintName) || string.IsNullOrEmpty(hint.strActionMessage), list.Name);
                 }
             }
+        }
+
+        [Fact]
+        public void EveryMenuItemCarriesTheActionStringItsNameNamesAndALabel()
+        {
+            // LAYOUTER and PROJECT have no comment to take a label from.
+            NaviMenuBaml.AssertItemsCarryTheirActions(Navi, "Obtato.Hanbai.Navi.ActionString",
+                new Dictionary<string, string>(), new string[0], new[] { "Jigyosho_Layouter", "Jigyosho_Project" });
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Obtato.CommonApp.Navi;
@@ -50,6 +51,14 @@ namespace Obtato.Tests
                     Assert.False(string.IsNullOrEmpty(hint.hintName) || string.IsNullOrEmpty(hint.strActionMessage), list.Name);
                 }
             }
+        }
+
+        [Fact]
+        public void EveryMenuItemCarriesTheActionStringItsNameNamesAndALabel()
+        {
+            NaviMenuBaml.AssertItemsCarryTheirActions(Navi, "Obtato.Kyuyo.Navi.ActionString",
+                new Dictionary<string, string> { { "Shaho_ShahoKaiteiTsuti", "SHAHOKAITEITSUTI_PRO" } },
+                new string[0], new string[0]);
         }
     }
 }

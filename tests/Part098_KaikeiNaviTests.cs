@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Obtato.CommonApp.Navi;
@@ -53,6 +54,28 @@ namespace Obtato.Tests
                     Assert.False(string.IsNullOrEmpty(hint.hintName) || string.IsNullOrEmpty(hint.strActionMessage), list.Name);
                 }
             }
+        }
+
+        [Fact]
+        public void EveryMenuItemCarriesTheActionStringItsNameNamesAndALabel()
+        {
+            // Names spelled otherwise than their constant; the consumption-tax return items bind
+            // their action to the taxation kind the host sets.
+            var named = new Dictionary<string, string>
+            {
+                { "Bunseki_YosanJissekiGetuji", "YOSANJISSEKIGETSUJI" }, { "Donyu_KmokuZandaka", "KAMOKUZANDAKA" },
+                { "Jigyosho_DataTpl", "DATATEMPLATE" }, { "Online_OnkineHannei", "COMMITONLINE" },
+                { "KessanHojin_FurikaeDempyo", "FURIKADEMPYO" }, { "KessanKojin_FurikaeDempyo", "FURIKADEMPYO" },
+                { "KessanHojin_KessanhoSakusei", "KESSANNSHOSAKUSEI" }, { "KessanHojin_BatchPrint", "UCHIWAKEPRINT" },
+                { "KessanHojin_Gaikyosho", "HOJINGAIKYOSHO" }, { "KessanHojin_FY5CashFlowKeisansho", "CASHFLOWHIKAKU" },
+                { "KessanHojin_KessanshoKomokuSettei", "KESSANSHOKAMOKULIST" }, { "KessanHojin_CashFlowSettei", "CASHOFLOWSETTEI" },
+                { "Shikin_CashFlowSettei", "CASHOFLOWSETTEI" }, { "Shikin_ShikinguriSimulator", "SHIKINGURISIMU" },
+                { "Shikin_ShikinguriSettei", "SHIKINGURILSETTEI" }, { "Shukei_KamokuShohizeiSyukeihyo", "KAMOKUSHOHIZEISHUKEIHYO" },
+                { "Torihiki_SiwakeBinder", "SHIWAKEBINDER" }, { "Torihiki_ObtatoImoport", "YAYOIIMPORT" },
+                { "Torihiki_ObtatoSmartRelation", "YAYOISMARTRELATION" },
+            };
+            NaviMenuBaml.AssertItemsCarryTheirActions(Navi, "Obtato.Kaikei.Navi.ActionString", named,
+                new[] { "KessanHojin_ShohizeiShinkoku", "KessanKojin_ShohizeiShnkoku" }, new string[0]);
         }
     }
 }
