@@ -120,6 +120,57 @@ namespace Obtato.Tests
             return new Record { Key = key.ToString(), Value = value };
         }
 
+        /// <summary>
+        /// Two employees of the year-end tests' own, with their year's pay: 3 (山田 一郎) earned a
+        /// salary of 5,000,000 and a bonus of 1,000,000, paid 900,000 of social insurance and had
+        /// 200,000 withheld; he declares that pay, a spouse without income and two dependants, a
+        /// son of 20 (a specified dependant) and a daughter of 10. 4 (佐藤 二郎) earned 3,000,000,
+        /// paid 450,000 and had 60,000 withheld; he declares nobody.
+        /// </summary>
+        internal static Record[] TwoEmployees()
+        {
+            var spouseForm = new KihaishoKojoShinkokushoContainerData { Year = 2024, EmployeeID = 3 };
+            spouseForm.input.Has配偶者 = true;
+            spouseForm.input.あなた_所得入力.給与所得_収入 = 6000000m;
+            var dependants = new FuyoKojoShinkokushoContainerData
+            {
+                EmployeeID = 3,
+                PersonalInfo = new FuyoKojoShinkokushoContainerData.PersonalInfoData { DoDependDeductConfig = true, HasHaigusha = true },
+                SpouseInfo = new FuyoKojoShinkokushoContainerData.SpouseInfoData { Name = "山田 花子" },
+                Dependants = new List<FuyoKojoShinkokushoContainerData.DependantInfoData>
+                {
+                    new FuyoKojoShinkokushoContainerData.DependantInfoData { DependantId = 31, Name = "山田 太郎", Birthday = new DateTime(2004, 6, 1), DependType = FuyoKojoShinkokushoContainerData.DependType.Specific },
+                    new FuyoKojoShinkokushoContainerData.DependantInfoData { DependantId = 32, Name = "山田 桜", Birthday = new DateTime(2014, 6, 1), DependType = FuyoKojoShinkokushoContainerData.DependType.Younger },
+                },
+                IaaDependentInfo = new FuyoKojoShinkokushoContainerData.IaaDependentInfoData(),
+                DepRetirements = new List<FuyoKojoShinkokushoContainerData.DepRetirementData>(),
+            };
+            return new[]
+            {
+                Entry(3, Employee(3, "山田", "一郎")), Entry(4, Employee(4, "佐藤", "二郎")),
+                Entry(3, Pay(3, new 支給情報 { 課税支給額合計 = 5000000m, 社会保険料合計 = 750000m, 源泉徴収額合計 = 150000m },
+                    new 支給情報 { 課税支給額合計 = 1000000m, 社会保険料合計 = 150000m, 源泉徴収額合計 = 50000m })),
+                Entry(4, Pay(4, new 支給情報 { 課税支給額合計 = 3000000m, 社会保険料合計 = 450000m, 源泉徴収額合計 = 60000m }, new 支給情報())),
+                Entry(3, spouseForm), Entry(3, dependants),
+            };
+        }
+
+        private static PortalEmployeeContainerData Employee(long id, string familyName, string name)
+        {
+            var employee = new PortalEmployeeContainerData { EmployeeID = id };
+            employee.EmployeeBasicInfo.氏 = familyName;
+            employee.EmployeeBasicInfo.名 = name;
+            employee.EmployeeBasicInfo.従業員コード = "00" + id;
+            employee.EmployeeBasicInfo.部門ID = 1;
+            employee.NenchoStatus.Do年末調整を行う = true;
+            return employee;
+        }
+
+        private static PaymentSummaryData Pay(long id, 支給情報 salary, 支給情報 bonus)
+        {
+            return new PaymentSummaryData { 従業員ID = id, Salary = salary, Bonus = bonus, PreviousJob = new ZenshokuInfoContainerData.PreviousJobInfoData() };
+        }
+
         public void Dispose()
         {
             ServiceState.BeUnavailable();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -24,7 +25,8 @@ namespace Obtato.Tests
     /// The year-end detail list of module 010: one row (NenchoMeisaiIchiranModel) per employee, its
     /// figures worked out by 075's logic from what the payroll program's KyuyoService (024) serves over
     /// the engine stand-in's shipped data file (a company for 2024, employees 1 and 2) in a temp
-    /// folder, with each one's pay for the year and the summary and tax-table answers the engine holds.
+    /// folder, with each one's pay for the year and the summary of an earlier annual calculation, and
+    /// the tests' own employees 3 and 4 (KyuyoTestData.TwoEmployees), whose annual calculation is run.
     /// The list's view model derives from the print frame's collection, whose page orientation is a
     /// System.Printing type, and a row's Load ends in the housing-loan form's sticky notes
     /// (ShinkokushoModelBase.FillFusenModel, WPF colours): Mono loads neither. So the rows are made as
@@ -45,16 +47,13 @@ namespace Obtato.Tests
 
         public Part010_NenchoMeisaiIchiranTests()
         {
-            // The engine's answers: pay after the employment income deduction, the annual tax of a
-            // taxable income, and the summary of its annual calculation (the basic deduction, and a
-            // dependant for 2).
-            data.Write(
-                KyuyoTestData.Entry("給与所得控除後の金額/4000000", 2760000m),
-                KyuyoTestData.Entry("給与所得控除後の金額/3600000", 2440000m),
-                KyuyoTestData.Entry("年税額/1680000", 84000m),
-                KyuyoTestData.Entry("年税額/1080000", 54000m),
+            // The summary of an earlier annual calculation of the engine for 1 and 2 (pay after the
+            // deduction, the basic deduction, and a dependant for 2), and the tests' own two employees.
+            data.Write(KyuyoTestData.TwoEmployees().Concat(new[]
+            {
                 KyuyoTestData.Entry(1, new NenchoSummaryData { 従業員ID = 1, 給与所得控除後の金額 = 2760000m, 基礎控除 = 480000m }),
-                KyuyoTestData.Entry(2, new NenchoSummaryData { 従業員ID = 2, 給与所得控除後の金額 = 2440000m, 基礎控除 = 480000m, 扶養控除 = 380000m }));
+                KyuyoTestData.Entry(2, new NenchoSummaryData { 従業員ID = 2, 給与所得控除後の金額 = 2440000m, 基礎控除 = 480000m, 扶養控除 = 380000m }),
+            }).ToArray());
 
             // The year's pay: 1 has a salary of 4,000,000 yen; 2 a salary of 3,000,000 and a bonus
             // of 600,000.
@@ -123,7 +122,7 @@ namespace Obtato.Tests
         [Fact]
         public void TheListShowsEachEmployeesPayDeductionsTaxAndOverOrUnderPayment()
         {
-            NenchoMeisaiIchiranModel[] rows = OpenList();
+            NenchoMeisaiIchiranModel[] rows = OpenList().Take(2).ToArray();
 
             Assert.Equal(new[] { "見本 太郎", "見本 花子" }, rows.Select(r => r.氏名).ToArray());
             Assert.Equal(new[] { "○", "○" }, rows.Select(r => r.年調対象String).ToArray());
@@ -141,6 +140,31 @@ namespace Obtato.Tests
             Assert.Equal(new[] { -4300m, 15100m }, rows.Select(r => r.差引過不足_税額TxA).ToArray());
             Assert.Equal(new[] { 4300m, 15100m }, rows.Select(r => r.差引過不足_税額_絶対値TxA).ToArray());
             Assert.Equal(new[] { "超過", "不足" }, rows.Select(r => r.差引過不足_超過不足).ToArray());
+        }
+
+        [Fact]
+        public void TheYearEndRunGivesTheRowsTheFiguresOfTheRules()
+        {
+            var run = new NenzeigakuModel(container.Resolve<IKyuyoService>());
+            Assert.Equal(NenzeigakuModel.CalcResult.Succeed, run.税額算出実行(new List<long> { 3, 4 }));
+            NenchoMeisaiIchiranModel[] rows = OpenList().Skip(2).ToArray();
+            Assert.Equal(new[] { "山田 一郎", "佐藤 二郎" }, rows.Select(r => r.氏名).ToArray());
+
+            // 3: 6,000,000 of pay is 1,500,000 x 3.2 - 440,000 = 4,360,000 after the deduction; social
+            // insurance 900,000, basic 480,000, the spouse 380,000 and the son of 20 630,000 (the
+            // daughter of 10 none) leave 1,970,000: 10% - 97,500 = 99,500, with the surtax 101,589.5
+            // cut to 101,500; 200,000 was withheld. 4: 3,000,000 is 750,000 x 2.8 - 80,000 =
+            // 2,020,000; less 450,000 and 480,000, 1,090,000 at 5% = 54,500, then 55,644.5 -> 55,600.
+            Assert.Equal(new[] { 4360000m, 2020000m }, rows.Select(r => r.給与所得控除後の金額Amt).ToArray());
+            Assert.Equal(new[] { 900000m, 450000m }, rows.Select(r => r.社会保険料給与控除分_合計TA).ToArray());
+            Assert.Equal(new[] { 480000m, 480000m }, rows.Select(r => r.基礎控除額DA).ToArray());
+            Assert.Equal(new[] { 380000m, 0m }, rows.Select(r => r.配偶者の控除額DA).ToArray());
+            Assert.Equal(new[] { 630000m, 0m }, rows.Select(r => r.扶養控除額DA).ToArray());
+            Assert.Equal(new[] { 2390000m, 930000m }, rows.Select(r => r.所得控除額の合計額TDA).ToArray());
+            Assert.Equal(new[] { 1970000m, 1090000m }, rows.Select(r => r.差引課税給与所得Amt).ToArray());
+            Assert.Equal(new[] { 99500m, 54500m }, rows.Select(r => r.年税額TxA).ToArray());
+            Assert.Equal(new[] { 101500m, 55600m }, rows.Select(r => r.確定年税額TxA).ToArray());
+            Assert.Equal(new[] { -98500m, -4400m }, rows.Select(r => r.差引過不足_税額TxA).ToArray());
         }
 
         [Fact]

@@ -26,8 +26,8 @@ namespace Obtato.Tests
     /// The statutory report's breakdown per employee (part 021): its model collection totals the
     /// employees of the payroll program's KyuyoService (024) over the engine stand-in's shipped data
     /// file (a company for 2024, employees 1 and 2) in a temp folder. The engine's records for the
-    /// year (payments, year-end summaries and the employees its statutory report counts) are added
-    /// to that file. The window, its waiting dialog and the print pages are WPF, which Mono cannot
+    /// year (payments and year-end summaries) are added to that file; its statutory report counts
+    /// the employees paid. The window, its waiting dialog and the print pages are WPF, which Mono cannot
     /// load: the collection is totalled as the presenter's DoTotalize does. Its rows, the totals row
     /// last, are also the lines the print source (HouteiJyugyoinbetsuModelForPrintCollection) hands
     /// to the form; that class names System.Printing, which Mono lacks, so it is not loaded here.
@@ -44,8 +44,7 @@ namespace Obtato.Tests
             data.Write(
                 Payment(1, 6000000m, 280000m), Payment(2, 1200000m, 0m),
                 KyuyoTestData.Entry(1, new NenchoSummaryData { 従業員ID = 1, 年税額 = 200000m }),
-                KyuyoTestData.Entry(2, new NenchoSummaryData { 従業員ID = 2, 年税額 = 0m }),
-                Counted(1, 2));
+                KyuyoTestData.Entry(2, new NenchoSummaryData { 従業員ID = 2, 年税額 = 0m }));
 
             // The models as the bootstrapper registers them, built while the payroll program's
             // service is not yet available, then loaded.
@@ -75,19 +74,6 @@ namespace Obtato.Tests
                     Salary = new 支給情報 { 課税支給額合計 = taxable, 源泉徴収額合計 = withheld },
                     Bonus = new 支給情報(),
                     PreviousJob = new ZenshokuInfoContainerData.PreviousJobInfoData(),
-                },
-            };
-        }
-
-        // The employees the engine counts on the statutory report.
-        private static KyuyoTestData.Record Counted(params long[] ids)
-        {
-            return new KyuyoTestData.Record
-            {
-                Key = string.Empty,
-                Value = new HouteiChoshoGokeiHyoContainerData
-                {
-                    給与所得の源泉徴収票合計表 = new HouteiChoshoGokeiHyoContainerData.給与所得の源泉徴収票合計表Type { 集計対象従業員IDs = ids.ToList() },
                 },
             };
         }
@@ -150,8 +136,9 @@ namespace Obtato.Tests
         [Fact]
         public void OnlyEmployeesTheEngineCountsAreListedAndARowWithoutSlipDataIsRefused()
         {
-            // The engine counts employee 2 only: employee 1 stays out though no filter hides it.
-            data.Write(Counted(2));
+            // Of the data file anew, only employee 2 was paid this year, so the engine counts him
+            // alone: employee 1 stays out though no filter hides it.
+            data.Write(Payment(2, 1200000m, 0m));
             HouteiJyugyoinbetsuModelCollection collection = Totalled();
             Assert.Equal(new[] { "見本 花子" }, collection.DataSource.Where(r => !r.IsSummary).Select(r => r.名称).ToArray());
             Assert.Equal(1m, ((HouteiJyugyoinbetsuTotalModel)collection.DataSource.Last()).合計人数);

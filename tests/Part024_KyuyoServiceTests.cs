@@ -23,7 +23,8 @@ namespace Obtato.Tests
     // NenchoFacade.StartKyuyoService does. The test is the year-end program's side of the channel.
     // Mono's WCF opens a netNamedPipeBinding host but builds no client channel for it, so the config
     // names netTcpBinding on a free loopback port. The payroll engine stand-in starts from the
-    // data file shipped with it (a company, employees 1 and 2) in a temp folder, with tax table entries.
+    // data file shipped with it (a company, employees 1 and 2) in a temp folder, with each one's
+    // taxable pay as the engine reports it.
     public class Part024_KyuyoServiceTests : IDisposable
     {
         private readonly KyuyoTestData data = new KyuyoTestData("Part024");
@@ -35,7 +36,6 @@ namespace Obtato.Tests
         public Part024_KyuyoServiceTests()
         {
             data.Write(
-                KyuyoTestData.Entry("年税額/2060000", 108500m),
                 KyuyoTestData.Entry("課税支給額/1", 9200000m),
                 KyuyoTestData.Entry("課税支給額/2", 5000000m));
 
@@ -161,7 +161,12 @@ namespace Obtato.Tests
         [Fact]
         public void TaxCalculationComesBackFromThePayrollEngine()
         {
-            Assert.Equal(108500m, kyuyo.CalculateNenzeigaku(2060000m));
+            // The annual tax at 10% less 97,500 of the taxable amount cut to thousands, and pay
+            // after the employment income deduction in the table's fixed band and at 3.2 x a quarter.
+            Assert.Equal(102500m, kyuyo.CalculateNenzeigaku(2000000m));
+            Assert.Equal(108500m, kyuyo.CalculateNenzeigaku(2060999m));
+            Assert.Equal(1070000m, kyuyo.CalculateKyuyoShotokuKojogoKingaku(1621000m));
+            Assert.Equal(4360000m, kyuyo.CalculateKyuyoShotokuKojogoKingaku(6000000m));
 
             QueryTaxPayAmountResult pay = kyuyo.QueryTaxPayAmount(new List<long> { 1, 2 });
             Assert.True(pay.Result);
@@ -177,6 +182,15 @@ namespace Obtato.Tests
             Assert.Contains("NO_DATA_EXCEPTION", fault.Detail.InnerException.Message);
             // The service goes on serving.
             Assert.Equal("花子", kyuyo.GetEmployeeBasicInfoData(2).名);
+        }
+
+        [Fact]
+        public void TheYearEndRunOfAnEmployeeTheEngineDoesNotHoldIsRefusedAndCalculatesNobody()
+        {
+            var fault = Assert.Throws<FaultException<ExceptionDetail>>(() => kyuyo.CalculateAnnualIncome(new List<long> { 1, 99 }));
+            Assert.Equal("年調計算に失敗", fault.Detail.Message);
+            Assert.Contains("NO_DATA_EXCEPTION", fault.Detail.InnerException.Message);
+            Assert.False(kyuyo.GetEmployeeNenchoStatusData(1).Has税額算出が行われた);
         }
     }
 }

@@ -185,7 +185,7 @@ namespace Obtato.Tests
         }
 
         [Fact]
-        public void CashSettlementWithAPaymentDayBeforeTheAdjustmentYearIsRefused()
+        public void CashSettlementWithAPaymentDayBeforeTheAdjustmentYearIsRefusedAndOnADayOfTheYearRecorded()
         {
             var dialog = new SeisanDialogViewModel(container, container.Resolve<EmployeeGridViewModel>());
             dialog.LoadInitializeData(service.GetAdjustTaxInfoContainerData());
@@ -212,10 +212,21 @@ namespace Obtato.Tests
 
             // Settling hands both employees to the payroll program for cash on that day.
             AdjustTaxParamContainerData sent = null;
-            dialog.ExecuteSeisan(p => { sent = p; return service.AdjustTax(p); }, new List<long> { 1, 2 });
+            AdjustTaxResultContainerData result = dialog.ExecuteSeisan(p => { sent = p; return service.AdjustTax(p); }, new List<long> { 1, 2 });
+            Assert.Equal(AdjustTaxResultContainerData.AdjustTaxResultType.YEND_TRANSFER_SUCCEEDED, result.AdjustTaxResult);
             Assert.Equal(new DateTime(Year, 12, 20), sent.現金精算支給日);
             Assert.Equal(new long[] { 1, 2 }, sent.精算対象従業員リスト.Select(p => p.従業員ID).ToArray());
             Assert.All(sent.精算対象従業員リスト, p => Assert.Equal(精算Param.精算方法Type.現金精算, p.精算方法));
+
+            // The payroll program has settled both in cash on that day, as the list reads it back.
+            ClosingAdapter.NenchoModuleClosing();
+            foreach (long id in new long[] { 1, 2 })
+            {
+                EmployeeNenchoStatusData status = service.GetEmployeeNenchoStatusData(id);
+                Assert.True(status.Has精算が行われた);
+                Assert.Equal(AdjustmentType.現金精算, status.精算形態);
+                Assert.Equal(new DateTime(Year, 12, 20), status.現金精算日);
+            }
         }
     }
 }

@@ -134,6 +134,24 @@ namespace Obtato.Tests
         }
 
         [Fact]
+        public void AfterTheYearEndRunTheSalaryTotalsAreTheSumOfTheEmployeesSlips()
+        {
+            // Of the data file anew, only the tests' employees 3 and 4 were paid this year.
+            data.Write(KyuyoTestData.TwoEmployees());
+            IKyuyoService service = container.Resolve<IKyuyoService>();
+            Assert.Equal(NenzeigakuModel.CalcResult.Succeed, new NenzeigakuModel(service).税額算出実行(new List<long> { 3, 4 }));
+
+            // Their pay, 6,000,000 and 3,000,000, and the tax on their slips, the annual tax with
+            // the surtax: 101,500 and 55,600.
+            Gokeihyo.給与所得の源泉徴収票合計表Type salary = service.CalculateGensenChoshuhyoGokeihyo();
+            Assert.Equal(2, salary.俸給_給与_賞与等の総額_人員);
+            Assert.Equal(0, salary.俸給_給与_賞与等の総額_源泉徴収税額のない者);
+            Assert.Equal(9000000m, salary.俸給_給与_賞与等の総額_支払金額);
+            Assert.Equal(157100m, salary.俸給_給与_賞与等の総額_源泉徴収税額);
+            Assert.Equal(new long[] { 3, 4 }, salary.集計対象従業員IDs);
+        }
+
+        [Fact]
         public void AMediumOrKindNotOnTheFormIsNotStored()
         {
             HouteiChoshoGokeihyoModel model = Loaded();

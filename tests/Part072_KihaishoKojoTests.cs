@@ -21,7 +21,7 @@ namespace Obtato.Tests
     /// The basic, spouse and income amount adjustment deduction form (part 072) over the year-end
     /// models of part 075, whose service calls go to the payroll adapters of part 062, over the
     /// engine stand-in's shipped data file (a company for 2024, employees 1 and 2) in a temp folder.
-    /// The engine calculates no spouse deduction; its year-end figures are given here.
+    /// The form's calculation is the engine's; the year-end summary the form reads is given here.
     /// </summary>
     public class Part072_KihaishoKojoTests : IDisposable
     {
@@ -29,7 +29,7 @@ namespace Obtato.Tests
         private readonly KyuyoTestData data = new KyuyoTestData("Part072");
 
         // The calls the form makes, sent to the adapters as 024's KyuyoService does; the year-end
-        // figures are the payroll engine's (given).
+        // summary is given.
         private sealed class AdapterService : NullKyuyoService, IKyuyoService
         {
             public NenchoSummaryData Summary = new NenchoSummaryData();
@@ -89,6 +89,10 @@ namespace Obtato.Tests
         [Fact]
         public void IncomesEnteredOnTheFormAreStoredAndTheDeductionsFollowTheIncome()
         {
+            // The payroll program holds a spouse for the employee.
+            KihaishoKojoShinkokushoContainerData held = HaigushaKojoShinkokushoContainerAdapter.GetContainerData(Year, 1);
+            held.input.Has配偶者 = true;
+            HaigushaKojoShinkokushoContainerAdapter.SetContainerData(Year, ref held);
             CommonMasterModel master = Master();
             var labels = new LabelFilterModelCollection(master, service, events, container);
             var form = new KihaishoKojoViewModel(container, events, null, master, labels);
@@ -106,6 +110,13 @@ namespace Obtato.Tests
             Assert.Equal(5000000m, stored.input.あなた_所得入力.給与所得_収入);
             Assert.Equal(800000m, stored.input.配偶者_所得入力.給与所得_収入);
             Assert.Equal(120000m, stored.input.配偶者_所得入力.その他所得);
+            // The engine's calculation: 5,000,000 is 3,560,000 of income; the spouse's 800,000 is
+            // 250,000, with 120,000 more 370,000, so the spouse deduction is 380,000.
+            Assert.Equal(3560000m, stored.calc.あなたの合計所得);
+            Assert.Equal(370000m, stored.calc.配偶者の合計所得);
+            Assert.True(stored.calc.Is同一生計配偶者);
+            Assert.Equal(380000m, stored.calc.配偶者控除額);
+            Assert.Equal(0m, stored.calc.配偶者特別控除額);
 
             // Opened again, the form shows what was stored.
             var again = new KihaishoKojoViewModel(container, events, null, master, labels);

@@ -231,6 +231,29 @@ namespace Obtato.Tests
             Assert.False(form.BindData.扶養控除申告書画面.配偶者の無);
         }
 
+        [Fact]
+        public void ADependantAddedOnTheFormChangesTheFiguresOfTheNextYearEndRun()
+        {
+            data.Write(KyuyoTestData.TwoEmployees());
+            Presenter presenter = Open(4);
+            IKyuyoService service = presenter.Container.Resolve<IKyuyoService>();
+            var run = new NenzeigakuModel(service);
+            Func<NenchoSummaryData> summary = () => service.GetNenchoSummaryContainerData(new List<long> { 4 }).年調集計情報リスト.Single();
+            Assert.Equal(NenzeigakuModel.CalcResult.Succeed, run.税額算出実行(new List<long> { 4 }));
+            Assert.Equal(54500m, summary().年税額);
+
+            // A son of 20 is a specified dependant: 630,000 more off the 1,090,000 leaves 460,000,
+            // taxed at 5%.
+            var dialog = new Dialog(presenter);
+            dialog.扶養親族等の詳細設定を行う = true;
+            dialog.Add("佐藤 三郎", "長男", new DateTime(2004, 6, 1));
+            Assert.Equal(0, dialog.Ok());
+            Assert.Equal(54500m, summary().年税額);
+            Assert.Equal(NenzeigakuModel.CalcResult.Succeed, run.税額算出実行(new List<long> { 4 }));
+            Assert.Equal(630000m, summary().扶養控除);
+            Assert.Equal(23000m, summary().年税額);
+        }
+
         // The form printed for each employee chosen in the print frame. Its collection holds print
         // setup types that Mono cannot load, so the model is made without it and without the
         // employee's list columns (department, closing group) that it reads from the collection.

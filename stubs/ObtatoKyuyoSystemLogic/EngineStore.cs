@@ -3,7 +3,7 @@
 // contract type) and a key (an employee id, or "" for a record the company has once), in memory and
 // in one data file, ObtatoKyuyoSystemLogic.xml, in the folder that the environment variable
 // OBTATO_KYUYO_DATA_FOLDER names. The file is read on first use after a start or a reset and written
-// on every change, so a run can begin from a file made by hand. It computes no payroll or tax rules.
+// on every change, so a run can begin from a file made by hand. The year-end rules are in YearEndRules.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -4,39 +4,34 @@
 // employee without one gets an empty one, an employee not held is the engine's NO_DATA failure. The
 // company's forms are records under "". The store keeps one year's data, so years select nothing.
 //
-// The engine's calculations are not rebuilt: the stand-in computes no payroll or tax rules. The annual
-// calculation and the adjustment answer as the contract does when the main unit could not run them
-// (ErrorByWindowDisabled, YEND_WINDOW_DISABLED); the tax tables and the taxable pay are what the store
-// holds under "年税額/<amount>", "給与所得控除後の金額/<amount>" and "課税支給額/<employee id>"; the
-// spouse deduction comes back with an empty calculation; the summaries and totals are the held ones.
+// The year-end calculations apply the rules of YearEndRules: pay after the employment income
+// deduction, the annual tax, the spouse form's calculation, the annual calculation (which stores each
+// employee's summary and status), the adjustment (which records the settlement in the status) and
+// the statutory totals, summed over the held employees' slips. The taxable pay that QueryTaxPayAmount
+// reports is what the store holds under "課税支給額/<employee id>".
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using Obtato.Kyuyo.DataContract;
 using Obtato.Kyuyo.MainUnit.BizAdapter;
 
 public static partial class TaxCalculationAdapter
 {
+	// Every employee asked must be held before any is calculated.
 	private static CalculateAnnualIncomeResult CalculateInternal(List<long> employeeIDs)
 	{
-		employeeIDs.ForEach(id => EngineStore.Employee(id));
-		return CalculateAnnualIncomeResult.ErrorByWindowDisabled;
-	}
-
-	private static decimal Table(string table, decimal amount)
-	{
-		return EngineStore.Get<decimal?>(table + "/" + amount.ToString("0.####", CultureInfo.InvariantCulture)).Value;
+		employeeIDs.Select(id => EngineStore.Employee(id)).ToList().ForEach(YearEndRules.CalculateAnnual);
+		return CalculateAnnualIncomeResult.Succeed;
 	}
 
 	private static decimal CalculateNenzeiGakuInternal(decimal 差引課税給与所得金額)
 	{
-		return Table("年税額", 差引課税給与所得金額);
+		return YearEndRules.Nenzeigaku(差引課税給与所得金額);
 	}
 
 	private static decimal CalculateKyuyoShotokuKojogoKingakuInternal(decimal 課税支給合計金額)
 	{
-		return Table("給与所得控除後の金額", 課税支給合計金額);
+		return YearEndRules.KyuyoShotoku(課税支給合計金額);
 	}
 
 	private static bool QueryTaxPayAmountInternal(List<long> employeeIDs, List<decimal> payAmountList)
@@ -57,14 +52,25 @@ public static partial class TaxCalculationAdapter
 
 public static partial class AdjustTaxAdapter
 {
+	// Each employee's over- or under-payment is settled as asked: the status records how, and for
+	// cash on which day.
 	private static AdjustTaxResultContainerData AdjustTaxInternal(AdjustTaxParamContainerData containerData)
 	{
-		containerData.精算対象従業員リスト.ForEach(p => EngineStore.Employee(p.従業員ID));
+		var employees = containerData.精算対象従業員リスト.Select(p => new { Param = p, Employee = EngineStore.Employee(p.従業員ID) }).ToList();
+		foreach (var settled in employees)
+		{
+			EmployeeNenchoStatusData status = settled.Employee.NenchoStatus;
+			status.Has精算が行われた = true;
+			status.精算形態 = settled.Param.精算方法 == 精算Param.精算方法Type.給与精算 ? AdjustmentType.給与精算
+				: settled.Param.精算方法 == 精算Param.精算方法Type.賞与精算 ? AdjustmentType.賞与精算 : AdjustmentType.現金精算;
+			status.現金精算日 = status.精算形態 == AdjustmentType.現金精算 ? containerData.現金精算支給日 : DateTime.MinValue;
+			EngineStore.Save(settled.Employee.EmployeeID, settled.Employee);
+		}
 		return new AdjustTaxResultContainerData
 		{
-			AdjustTaxResult = containerData.精算対象従業員リスト.Count == 0
+			AdjustTaxResult = employees.Count == 0
 				? AdjustTaxResultContainerData.AdjustTaxResultType.YEND_TRANSFER_NO_TARGET
-				: AdjustTaxResultContainerData.AdjustTaxResultType.YEND_WINDOW_DISABLED
+				: AdjustTaxResultContainerData.AdjustTaxResultType.YEND_TRANSFER_SUCCEEDED
 		};
 	}
 
@@ -115,10 +121,30 @@ public static partial class PaymentSummaryAdapter
 
 public static partial class HouteiChoshoGokeiHyoAdapter
 {
+	// The salary totals over the slips of the held employees paid in the year: how many, how many
+	// with no tax, their pay and their tax; the rest of the form as held.
 	private static HouteiChoshoGokeiHyoContainerData.給与所得の源泉徴収票合計表Type CalculateGensenChoshuhyoGokeihyoInternal()
 	{
-		EngineStore.Get<HouteiChoshoGokeiHyoContainerData>("");
-		return GetHouteiChoshoGokeiHyoContainerDataInternal().給与所得の源泉徴収票合計表;
+		HouteiChoshoGokeiHyoContainerData.給与所得の源泉徴収票合計表Type totals = GetHouteiChoshoGokeiHyoContainerDataInternal().給与所得の源泉徴収票合計表;
+		totals.集計対象従業員IDs = new List<long>();
+		totals.俸給_給与_賞与等の総額_人員 = totals.俸給_給与_賞与等の総額_源泉徴収税額のない者 = 0;
+		totals.俸給_給与_賞与等の総額_支払金額 = totals.俸給_給与_賞与等の総額_源泉徴収税額 = 0m;
+		foreach (PortalEmployeeContainerData employee in EngineStore.FindAll<PortalEmployeeContainerData>().OrderBy(e => e.EmployeeID))
+		{
+			PaymentSummaryData pay = EngineStore.Find<PaymentSummaryData>(employee.EmployeeID);
+			decimal paid = YearEndRules.TaxablePay(pay);
+			if (paid == 0m)
+			{
+				continue;
+			}
+			decimal tax = YearEndRules.SlipTax(employee, pay);
+			totals.集計対象従業員IDs.Add(employee.EmployeeID);
+			totals.俸給_給与_賞与等の総額_人員++;
+			totals.俸給_給与_賞与等の総額_源泉徴収税額のない者 += tax == 0m ? 1 : 0;
+			totals.俸給_給与_賞与等の総額_支払金額 += paid;
+			totals.俸給_給与_賞与等の総額_源泉徴収税額 += tax;
+		}
+		return totals;
 	}
 
 	// The engine reads all six forms out of one record: every part is there, empty when nothing was entered,
@@ -324,13 +350,23 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
 			EngineStore.SaveForEmployee(container.EmployeeID, container);
 		}
 
-		// Through the engine's record and back, as the native half does around its calculation; the
-		// stand-in calculates nothing, so the calculation block comes back empty.
+		// Through the engine's record and back, as the native half does around its calculation.
 		private static unsafe KihaishoKojoShinkokushoContainerData CalcContainerDataInternal(ref KihaishoKojoShinkokushoContainerData container)
 		{
 			KihaishoKojoBizData bizData = new KihaishoKojoBizData();
 			FillBizData(ref container, &bizData);
+			YearEndRules.Calculate(&bizData);
 			FillContainerData(&bizData, ref container);
+			return container;
+		}
+
+		// The employee's held form (a new one of the company's year if none is) calculated and stored,
+		// as the annual calculation does.
+		internal static KihaishoKojoShinkokushoContainerData CalculateHeld(long empId)
+		{
+			KihaishoKojoShinkokushoContainerData container = GetContainerDataInternal((int)YearEndRules.Year, (int)empId);
+			CalcContainerDataInternal(ref container);
+			EngineStore.Save(empId, container);
 			return container;
 		}
 	}
