@@ -13,33 +13,33 @@ using Fuyo = Obtato.Kyuyo.DataContract.FuyoKojoShinkokushoContainerData;
 
 internal static class YearEndRules
 {
-	/// <summary>Pay after the employment income deduction.</summary>
+	/// <summary>Pay after the employment income deduction, in whole yen.</summary>
 	public static decimal KyuyoShotoku(decimal pay)
 	{
-		if (pay < 551000m) return 0m;
-		if (pay < 1619000m) return pay - 550000m;
-		if (pay < 1620000m) return 1069000m;
-		if (pay < 1622000m) return 1070000m;
-		if (pay < 1624000m) return 1072000m;
-		if (pay < 1628000m) return 1074000m;
 		decimal a = Math.Floor(pay / 4m / 1000m) * 1000m;
-		if (pay < 1800000m) return a * 2.4m + 100000m;
-		if (pay < 3600000m) return a * 2.8m - 80000m;
-		if (pay < 6600000m) return a * 3.2m - 440000m;
-		if (pay < 8500000m) return Math.Floor(pay * 0.9m) - 1100000m;
-		return pay - 1950000m;
+		return Math.Floor(pay < 551000m ? 0m
+			: pay < 1619000m ? pay - 550000m
+			: pay < 1620000m ? 1069000m
+			: pay < 1622000m ? 1070000m
+			: pay < 1624000m ? 1072000m
+			: pay < 1628000m ? 1074000m
+			: pay < 1800000m ? a * 2.4m + 100000m
+			: pay < 3600000m ? a * 2.8m - 80000m
+			: pay < 6600000m ? a * 3.2m - 440000m
+			: pay < 8500000m ? pay * 0.9m - 1100000m
+			: pay - 1950000m);
 	}
 
-	/// <summary>The annual tax of a taxable amount, cut to thousands first.</summary>
+	/// <summary>The annual tax of a taxable amount cut to thousands, in whole yen.</summary>
 	public static decimal Nenzeigaku(decimal taxable)
 	{
 		decimal t = Math.Max(0m, Math.Floor(taxable / 1000m) * 1000m);
-		if (t <= 1950000m) return t * 0.05m;
-		if (t <= 3300000m) return t * 0.1m - 97500m;
-		if (t <= 6950000m) return t * 0.2m - 427500m;
-		if (t <= 9000000m) return t * 0.23m - 636000m;
-		if (t <= 18000000m) return t * 0.33m - 1536000m;
-		return t * 0.4m - 2796000m;
+		return Math.Floor(t <= 1950000m ? t * 0.05m
+			: t <= 3300000m ? t * 0.1m - 97500m
+			: t <= 6950000m ? t * 0.2m - 427500m
+			: t <= 9000000m ? t * 0.23m - 636000m
+			: t <= 18000000m ? t * 0.33m - 1536000m
+			: t * 0.4m - 2796000m);
 	}
 
 	/// <summary>The basic deduction by the employee's total income.</summary>
