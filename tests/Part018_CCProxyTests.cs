@@ -2,12 +2,20 @@ using System;
 using System.CodeDom.Compiler;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Security;
 using Microsoft.CSharp;
 using Microsoft.Win32;
 using Obtato.CommonApp.CCProxy.Communication.Communicate;
+using Obtato.CommonApp.CCProxy.Communication.Communicate.WCF;
 using Obtato.CommonApp.CCProxy.Communication.Communicate.WebHttp;
 using Obtato.CommonApp.CCProxy.Communication.DataDef;
+using Obtato.CommonApp.CCProxy.Communication.DataDef.Exceptions;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart;
+using Obtato.CommonApp.CCProxy.Communication.DTYD;
 using Obtato.CommonApp.CCProxy.Communication.Util;
+using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
+using Obtato.Drive.Bussiness.Entity.Ex.Tracking;
 using Obtato.Drive.StandInServer;
 using Xunit;
 
@@ -16,16 +24,20 @@ namespace Obtato.Tests
     /// <summary>
     /// The communication center's sign-in and token handling against the loopback stand-in (the
     /// service address comes from the debug registry key the client reads), and the module loader
-    /// finding the communication center's module through the installed-modules registry.
+    /// finding the communication center's module through the installed-modules registry; and the
+    /// products' drive calls (106/107 hand them to 018) over https. 018's drive workflows stop at
+    /// their WPF dialog manager here; each drive test makes the calls the workflow makes next.
     /// </summary>
     public class Part018_CCProxyTests : IDisposable
     {
         private const string ServiceUrlKey = @"SOFTWARE\Obtato\CCDebugBuild\ServiceURL";
         private const string ModulesKey = @"Software\Obtato\Modules\Part018Tests";
+        private const string DriveUrlKey = @"SOFTWARE\Obtato\CCDebugBuild\SeldeNoService";
         private const string RedirectUri = "https://127.0.0.1/callback";
 
         private readonly string folder = Path.Combine(Path.GetTempPath(), "Part018_" + Guid.NewGuid().ToString("N"));
         private readonly DriveStandInServer server;
+        private readonly RemoteCertificateValidationCallback trusted = ServicePointManager.ServerCertificateValidationCallback;
 
         public Part018_CCProxyTests()
         {
@@ -54,6 +66,17 @@ namespace Obtato.Tests
             Directory.CreateDirectory(yd);
             File.Copy(typeof(Obtato.YmActivateProxy.Managed.StartupProxy).Assembly.Location, Path.Combine(yd, "YmStartupProxy.dll"), true);
             TokenManagerSigleton.Reset(null);
+            using (var key = Registry.LocalMachine.CreateSubKey(DriveUrlKey))
+            {
+                key.SetValue("SeldeNoSvcUrl", server.SecureServiceUrl);
+            }
+            // The drive client trusts the certificate the stand-in made for itself, and only that
+            // one, for these tests alone; a run trusts it through Mono's certificate store (README).
+            var own = server.Certificate.Certificate.RawData;
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                errors == SslPolicyErrors.None || certificate.GetRawCertData().SequenceEqual(own);
+            ObtatoDriveService.Singleton.Clear();
+            AppModel.Singleton.AuthYDInfo = null;
         }
 
         public void Dispose()
@@ -66,6 +89,8 @@ namespace Obtato.Tests
                 }
             }
             Registry.LocalMachine.DeleteSubKeyTree(ModulesKey, false);
+            Registry.LocalMachine.DeleteSubKeyTree(DriveUrlKey, false);
+            ServicePointManager.ServerCertificateValidationCallback = trusted;
             server.Dispose();
             TokenManagerSigleton.Reset(null);
             if (File.Exists(TokenInfo.FileName))
@@ -220,6 +245,146 @@ namespace Obtato.Tests
             }
             System.Threading.Thread.Sleep(200);
             Assert.Equal("/PRODUCT:1210|True|True", File.ReadAllText(started));
+        }
+
+        private static readonly byte[] Statement = Enumerable.Range(0, 512).Select(i => (byte)(i * 7)).ToArray();
+        private static readonly byte[] Payroll = System.Text.Encoding.UTF8.GetBytes("社員番号,氏名\n1,弥生太郎\n");
+
+        private string token;
+        private FileInfoBase root, statement, payroll;
+
+        /// <summary>The user signs in; the drive stand-in holds two files of theirs in its root folder.</summary>
+        private void SignInWithTwoFilesHeld()
+        {
+            token = new GetTokensBiz().Execute(SignIn("user@example.com")).TokenInfo.AccessToken;
+            root = server.Store.Roots().Single();
+            statement = Hold("決算書.pdf", Statement);
+            payroll = Hold("給与.csv", Payroll);
+        }
+
+        /// <summary>A file held as the proxy's upload sends files: zipped.</summary>
+        private FileInfoBase Hold(string name, byte[] content)
+        {
+            var path = Path.Combine(folder, name);
+            File.WriteAllBytes(path, content);
+            var zip = new MemoryStream();
+            Assert.True(DTSmartCommon.CreateZip(path, zip));
+            var request = root.Copy();
+            request.ChildInfo.Add(new FileFileInfo { ParentId = root.FileId, FileName = name, FileAttribute = FileAttributeType.File, ExecMode = ExecModeType.Insert });
+            return server.Store.FileUpdate(request, zip.ToArray());
+        }
+
+        /// <summary>
+        /// A drive command's sign-in and action, the steps its Execute runs: Execute also names the
+        /// WPF dialog manager (for its error messages), which Mono fails to load.
+        /// </summary>
+        private sealed class FileListCall : ObtatoDriveGetFileList
+        {
+            public FileListCall(string token, long rootId, long fileId) : base(IntPtr.Zero, token, rootId, fileId, "") { }
+            public void Run() { Login(); TargetAction(); }
+        }
+
+        private sealed class DownloadCall : ObtatoDriveDownload
+        {
+            public DownloadCall(string token, long rootId, long fileId, string path) : base(IntPtr.Zero, token, rootId, fileId, path) { }
+            public void Run() { Login(); TargetAction(); }
+        }
+
+        private FileInfoBase ListedRoot()
+        {
+            var list = new FileListCall(token, root.FileId, root.FileId);
+            list.Run();
+            return list.FileList.Single();
+        }
+
+        [Fact]
+        public void FileListShowsTheFilesTheDriveHoldsInTheFolder()
+        {
+            SignInWithTwoFilesHeld();
+
+            var listed = ListedRoot();
+
+            Assert.Equal(root.FileId, listed.FileId);
+            Assert.Equal(new[] { "決算書.pdf", "給与.csv" }, listed.ChildInfo.Select(c => c.FileName).OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Equal(new[] { "WrapLoginComponent", "WrapFileInfoBaseComponent", "WrapFileListComponent" }, server.Received);
+        }
+
+        [Fact]
+        public void DownloadWritesTheFileByteForByte()
+        {
+            SignInWithTwoFilesHeld();
+            var path = Path.Combine(folder, "downloaded.pdf");
+
+            new DownloadCall(token, root.FileId, statement.FileId, path).Run();
+
+            Assert.Equal(Statement, File.ReadAllBytes(path));
+        }
+
+        [Fact]
+        public void RenameReleasesRenamesAndLocksTheFileUnderItsNewName()
+        {
+            SignInWithTwoFilesHeld();
+            // The rename command's calls: the folder checked for the new name, then the file
+            // released, renamed and locked again.
+            var parent = ObtatoDriveServerApi.GetFileInfoBase(root.FileId, payroll.ParentId, token);
+            Assert.DoesNotContain(ObtatoDriveServerApi.GetFileList(parent, token)[0].ChildInfo, c => c.FileName == "給与_前年.csv");
+            var chain = ObtatoDriveServerApi.GetFileInfoBase(root.FileId, payroll.FileId, token);
+            Assert.False(DTYDCommon.IsIllegalData(chain));
+
+            Assert.True(ObtatoDriveServerApi.Unlock(chain, token));
+            DTYDCommon.GetTerminalEntity(chain).FileName = "給与_前年.csv";
+            ObtatoDriveServerApi.Rename(chain, token);
+            var locked = ObtatoDriveServerApi.Lock(chain, token);
+
+            Assert.Equal("給与_前年.csv", locked.FileName);
+            Assert.Equal(new[] { "決算書.pdf", "給与_前年.csv" }, ListedRoot().ChildInfo.Select(c => c.FileName).OrderBy(n => n, StringComparer.Ordinal));
+        }
+
+        [Fact]
+        public void RefreshedCacheFileIsUploadedAndItsChangeListed()
+        {
+            SignInWithTwoFilesHeld();
+            // Refresh: the file's chain from its root names the cache folder, and the file is
+            // opened into it.
+            var before = ObtatoDriveServerApi.GetFileInfoBase(root.FileId, payroll.FileId, "");
+            Assert.EndsWith($@"\S_{root.FileId}\{root.FileId}\", DTYDCommon.GetCacheFolderPath(before));
+            var cache = Path.Combine(folder, "cache", "給与.csv");
+            Directory.CreateDirectory(Path.GetDirectoryName(cache));
+            Stream content;
+            ObtatoDriveServerApi.Open(before, out content, "");
+            using (content)
+            {
+                DTYDCommon.StreamToFile(content, cache);
+            }
+            Assert.Equal(Payroll, File.ReadAllBytes(cache));
+
+            // The product changes the cache file; the upload sends it again, zipped, to where it lies.
+            File.AppendAllText(cache, "2,弥生花子\n");
+            var upload = ObtatoDriveServerApi.GetFileInfoBase(root.FileId, payroll.FileId, "");
+            var file = DTYDCommon.GetTerminalEntity(upload);
+            file.ExecMode = ExecModeType.ReSend;
+            using (var zip = new FileStream(cache + ".zip", FileMode.Create, FileAccess.ReadWrite))
+            {
+                Assert.True(DTSmartCommon.CreateZip(cache, zip));
+                file.FileSize = zip.Length;
+                ObtatoDriveServerApi.ExecuteUpload(upload, zip, "");
+            }
+
+            var listed = ListedRoot().ChildInfo.Single(c => c.FileId == payroll.FileId);
+            Assert.Equal(file.FileSize, listed.FileSize);
+            Assert.Equal(2, listed.FileVersion);
+        }
+
+        [Fact]
+        public void FileTheDriveDoesNotHoldIsRefused()
+        {
+            SignInWithTwoFilesHeld();
+            var list = new FileListCall(token, root.FileId, payroll.FileId + 100);
+
+            var refused = Assert.Throws<SeldeNoException>(() => list.Run());
+
+            Assert.Equal(72020, refused.ResultCode);
+            Assert.Null(list.FileList);
         }
     }
 }

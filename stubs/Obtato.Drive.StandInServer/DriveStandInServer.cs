@@ -46,6 +46,15 @@ namespace Obtato.Drive.StandInServer
         /// <summary>The address to give the client.</summary>
         public string ServiceUrl => $"http://127.0.0.1:{Port}/WcfService.svc";
 
+        /// <summary>The port the same services are answered on over https.</summary>
+        public int SecurePort { get; private set; }
+
+        /// <summary>The address to give a client that talks only https.</summary>
+        public string SecureServiceUrl => $"https://127.0.0.1:{SecurePort}/WcfService.svc";
+
+        /// <summary>The certificate https is answered with (kept in the storage folder).</summary>
+        public StandInCertificate Certificate { get; private set; }
+
         /// <summary>The communication center's web services answered on the same port (see CommunicationCenterApi).</summary>
         public CommunicationCenterApi CommunicationCenter { get; } = new CommunicationCenterApi();
 
@@ -57,16 +66,21 @@ namespace Obtato.Drive.StandInServer
 
         /// <param name="storageFolder">Where files are kept (created if missing).</param>
         /// <param name="port">Port on 127.0.0.1; 0 takes a free one.</param>
-        public DriveStandInServer(string storageFolder, int port = 0)
+        /// <param name="securePort">Port on 127.0.0.1 for https; 0 takes a free one.</param>
+        public DriveStandInServer(string storageFolder, int port = 0, int securePort = 0)
         {
             Store = new DriveStore(storageFolder);
             CommunicationCenter.NoticeFile = Path.Combine(storageFolder, "notices.txt");
             Port = port != 0 ? port : FreePort();
             _listener.Prefixes.Add($"http://127.0.0.1:{Port}/");
+            SecurePort = securePort != 0 ? securePort : FreePort();
+            Certificate = StandInCertificate.ForFolder(storageFolder);
+            _listener.Prefixes.Add($"https://127.0.0.1:{SecurePort}/");
         }
 
         public void Start()
         {
+            Certificate.Install(SecurePort);
             _listener.Start();
             _thread = new Thread(Listen) { IsBackground = true, Name = "DriveStandInServer" };
             _thread.Start();
@@ -79,6 +93,7 @@ namespace Obtato.Drive.StandInServer
                 _listener.Stop();
             }
             _listener.Close();
+            Certificate.Uninstall(SecurePort);
         }
 
         public static int FreePort()
@@ -245,6 +260,8 @@ namespace Obtato.Drive.StandInServer
                     return Ok(Store.FileList((List<FileInfoBase>)request.Parameter));
                 case "WrapFileUpdateComponent":
                     return Ok(Store.FileUpdate((FileInfoBase)request.Parameter, null));
+                case "WrapFileInfoBaseComponent":
+                    return Ok(Store.PathTo((FileParam)request.Parameter));
                 case "WrapFileInfoComponent":
                     byte[] content;
                     var info = Store.FileInfo((FileInfoBase)request.Parameter, out content);

@@ -201,6 +201,28 @@ namespace Obtato.Drive.StandInServer
         }
 
         /// <summary>
+        /// The item FileId names, as the chain from its root down to it (one child per level),
+        /// without content; it must lie at or under the item RootId names.
+        /// </summary>
+        public FileInfoBase PathTo(FileParam param)
+        {
+            lock (_sync)
+            {
+                var item = Get(param.FileId);
+                var ancestor = item;
+                while (ancestor != null && ancestor.FileId != param.RootId)
+                {
+                    ancestor = ancestor.FileAttribute == FileAttributeType.Root ? null : Find(ancestor.ParentId);
+                }
+                if (ancestor == null)
+                {
+                    throw new BizEx.FileNotFoundException { ErrorCode = ExceptionCodeType.FileNotFoundException.ToString(), ExceptionMessage = item.FileName };
+                }
+                return PathFromRoot(item);
+            }
+        }
+
+        /// <summary>
         /// Adds the items sent under the addressed folder, or, when none are sent, replaces the
         /// content of the addressed file. Answers the added or updated item.
         /// </summary>
