@@ -99,14 +99,18 @@ namespace Obtato.Drive.StandInServer
             {
                 var key = rsa.ExportParameters(false);
                 var sha256WithRsa = Sequence(Oid(0x2a, 0x86, 0x48, 0x86, 0xf7, 0x0d, 0x01, 0x01, 0x0b), Der(0x05));
-                var name = Sequence(Der(0x31, Sequence(Oid(0x55, 0x04, 0x03), Der(0x0c, Encoding.UTF8.GetBytes(HOST)))));
+                // The name: the address, and the serial as organizational unit, so that each certificate
+                // made has a name of its own (Mono's trust store files certificates by a hash of it).
+                var serial = Guid.NewGuid();
+                var name = Sequence(Der(0x31, Sequence(Oid(0x55, 0x04, 0x03), Der(0x0c, Encoding.UTF8.GetBytes(HOST)))),
+                    Der(0x31, Sequence(Oid(0x55, 0x04, 0x0b), Der(0x0c, Encoding.UTF8.GetBytes("stand-in " + serial.ToString("N"))))));
                 var now = DateTime.UtcNow;
                 var publicKey = Sequence(Sequence(Oid(0x2a, 0x86, 0x48, 0x86, 0xf7, 0x0d, 0x01, 0x01, 0x01), Der(0x05)),
                     Der(0x03, new byte[] { 0 }, Sequence(Integer(key.Modulus), Integer(key.Exponent))));
                 // Subject alternative names: the address as a DNS name (what Mono's TLS checks) and as an IP address.
                 var alternativeNames = Sequence(Oid(0x55, 0x1d, 0x11), Der(0x04, Sequence(Der(0x82, Encoding.ASCII.GetBytes(HOST)), Der(0x87, new byte[] { 127, 0, 0, 1 }))));
                 var basicConstraints = Sequence(Oid(0x55, 0x1d, 0x13), Der(0x04, Sequence(Der(0x01, new byte[] { 0xff }))));
-                var toBeSigned = Sequence(Der(0xa0, Integer(new byte[] { 2 })), Integer(Guid.NewGuid().ToByteArray()), sha256WithRsa, name,
+                var toBeSigned = Sequence(Der(0xa0, Integer(new byte[] { 2 })), Integer(serial.ToByteArray()), sha256WithRsa, name,
                     Sequence(Time(now.AddDays(-1)), Time(now.AddYears(10))), name, publicKey, Der(0xa3, Sequence(alternativeNames, basicConstraints)));
                 var signature = rsa.SignData(toBeSigned, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
                 var der = Sequence(toBeSigned, sha256WithRsa, Der(0x03, new byte[] { 0 }, signature));
