@@ -75,8 +75,6 @@ namespace Obtato.Tests
             var own = server.Certificate.Certificate.RawData;
             ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
                 errors == SslPolicyErrors.None || certificate.GetRawCertData().SequenceEqual(own);
-            ObtatoDriveService.Singleton.Clear();
-            AppModel.Singleton.AuthYDInfo = null;
         }
 
         public void Dispose()
@@ -256,6 +254,8 @@ namespace Obtato.Tests
         /// <summary>The user signs in; the drive stand-in holds two files of theirs in its root folder.</summary>
         private void SignInWithTwoFilesHeld()
         {
+            ObtatoDriveService.Singleton.Clear();
+            AppModel.Singleton.AuthYDInfo = null;
             token = new GetTokensBiz().Execute(SignIn("user@example.com")).TokenInfo.AccessToken;
             root = server.Store.Roots().Single();
             statement = Hold("決算書.pdf", Statement);
