@@ -1,33 +1,25 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel.Composition.Hosting;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
-using System.Threading;
 using System.Xml.Linq;
-using Nencho.Obtato.Kyuyo.BizService;
 using Nencho.Obtato.Kyuyo.ServiceContract;
 using Obtato.Kyuyo.DataContract;
-using Obtato.Kyuyo.MainUnit.BizService;
 using Xunit;
 
 namespace Obtato.Tests
 {
-    // Part 024's KyuyoService as the payroll program serves it to the year-end program. The payroll
-    // program is a domain of its own with its own config file: there the exports of 024 are composed
-    // with MEF as part 020's loader composes them, and KyuyoHostController hosts the service as
-    // NenchoFacade.StartKyuyoService does. The test is the year-end program's side of the channel.
-    // Mono's WCF opens a netNamedPipeBinding host but builds no client channel for it, so the config
-    // names netTcpBinding on a free loopback port. The payroll engine stand-in starts from the
+    // Part 024's KyuyoService as the payroll program serves it to the year-end program: the payroll
+    // program (PayrollProgram) loads the year-end module from the payroll example's folder, where 024
+    // lies in Nencho, and NenchoFacade.StartKyuyoService hosts the service through 024's
+    // KyuyoHostController. The test is the year-end program's side of the channel, over
+    // netTcpBinding on a free loopback port. The payroll engine stand-in starts from the
     // data file shipped with it (a company, employees 1 and 2) in a temp folder, with tax table entries.
     public class Part024_KyuyoServiceTests : IDisposable
     {
         private readonly KyuyoTestData data = new KyuyoTestData("Part024");
-        private readonly string address;
+        private string address;
         private PayrollProgram payroll;
         private ChannelFactory<IKyuyoService> factory;
         private IKyuyoService kyuyo;
@@ -39,17 +31,6 @@ namespace Obtato.Tests
                 KyuyoTestData.Entry("課税支給額/1", 9200000m),
                 KyuyoTestData.Entry("課税支給額/2", 5000000m));
 
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            address = "net.tcp://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/Obtato/Kyuyo/KyuyoService";
-            listener.Stop();
-            // Mono's WCF wants the unnamed service behavior declared when a service is configured.
-            File.WriteAllText(ConfigFile,
-                "<configuration><system.serviceModel>" +
-                "<behaviors><serviceBehaviors><behavior name=\"\" /></serviceBehaviors></behaviors>" +
-                "<services><service name=\"Nencho.Obtato.Kyuyo.BizService.KyuyoService\">" +
-                "<endpoint address=\"" + address + "\" binding=\"netTcpBinding\" contract=\"Nencho.Obtato.Kyuyo.ServiceContract.IKyuyoService\" />" +
-                "</service></services></system.serviceModel></configuration>");
             StartPayroll();
         }
 
@@ -59,17 +40,10 @@ namespace Obtato.Tests
             data.Dispose();
         }
 
-        private string ConfigFile
-        {
-            get { return Path.Combine(data.Folder, "Payroll.exe.config"); }
-        }
-
         private void StartPayroll()
         {
-            AppDomain payrollDomain = AppDomain.CreateDomain("Part024Payroll", null,
-                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = ConfigFile });
-            payroll = (PayrollProgram)payrollDomain.CreateInstanceAndUnwrap(typeof(PayrollProgram).Assembly.FullName, typeof(PayrollProgram).FullName);
-            payroll.StartKyuyoService(2024);
+            payroll = PayrollProgram.Start(data.Folder, out address);
+            Assert.True(payroll.StartKyuyoService(2024));
             factory = new ChannelFactory<IKyuyoService>(new NetTcpBinding(), address);
             kyuyo = factory.CreateChannel();
         }
@@ -80,42 +54,6 @@ namespace Obtato.Tests
         {
             factory.Abort();
             payroll.EndHosting();
-        }
-
-        /// <summary>The payroll program: the composed exports of 024 and the service they host.</summary>
-        public sealed class PayrollProgram : MarshalByRefObject
-        {
-            private IKyuyoHostController host;
-            private IKyuyoWPFPrintService print;
-
-            public void StartKyuyoService(int year)
-            {
-                var catalog = new AggregateCatalog(new AssemblyCatalog(typeof(CommonMasterContainerData).Assembly),
-                    new AssemblyCatalog(typeof(IKyuyoHostController).Assembly), new AssemblyCatalog(typeof(KyuyoService).Assembly));
-                var container = new CompositionContainer(catalog);
-                host = container.GetExportedValue<IKyuyoHostController>();
-                print = container.GetExportedValue<IKyuyoWPFPrintService>();
-                // The loader's UI thread has a Windows Forms context; with no display here a plain
-                // one stands in, which HostController then keeps.
-                SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
-                host.SetServiceCurrentYear(year);
-                host.StartHosting();
-            }
-
-            public bool IsEstablished()
-            {
-                return host.IsEstablished();
-            }
-
-            public void EntryLog_PrintMynumber(string formName)
-            {
-                print.EntryLog_PrintMynumber(formName);
-            }
-
-            public void EndHosting()
-            {
-                host.EndHosting();
-            }
         }
 
         [Fact]

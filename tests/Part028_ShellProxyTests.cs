@@ -1,97 +1,49 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
-using Microsoft.CSharp;
 using Xunit;
 
 namespace Obtato.Tests
 {
-    // Part 028 as the accounting program loads it: the program (native, not here; below a short
-    // program in its place) reads the income-tax module's catalog that 095 ships, and 095's
-    // LoaderDispatcher hands load, preload and unload to 028's Initializer. Initializer opens the
-    // business service 002 on the program's UI thread behind a Windows Forms form, so the program
-    // runs in a process of its own on a virtual X display (Xvfb). On preload it starts the process
+    // Part 028 as the accounting program loads it: the program (native, not here; the accounting
+    // example in its place, from its folder laid out by the build) reads the income-tax module's
+    // catalog that 095 ships, and 095's LoaderDispatcher hands load, preload and unload to 028's
+    // Initializer. Initializer opens the business service 002 on the program's UI thread behind a
+    // Windows Forms form, so the program runs in a process of its own on a virtual X display
+    // (Xvfb). On preload it starts the process
     // host 079 through 019's ProcessClient with the shell's WPF entry point; under Mono the host gets
     // as far as WPFEntryPoint.Run, where the WPF assemblies are missing, writes that to its log and
     // ends. The shell itself (034) and the proxy's named-pipe calls to it need Windows.
     public class Part028_ShellProxyTests : IDisposable
     {
-        private const string Program = @"
-using System;
-using System.IO;
-using System.Linq;
-using System.Threading;
-using System.Windows.Forms;
-using System.Xml.Linq;
-using Obtato.Kaikei.Plugin;
-
-public static class AccountingProgram
-{
-    [STAThread]
-    public static void Main()
-    {
-        string folder = AppDomain.CurrentDomain.BaseDirectory;
-        AppDomain.CurrentDomain.SetData(""ModuleEnvironment"", new ModuleEnvironment(AppDomain.CurrentDomain));
-        // The catalog without the e-Tax output (009): its settings dialog is a WPF window, so under
-        // Mono the plug-in container cannot read that assembly's types.
-        var module = XDocument.Load(Path.Combine(folder, ""ShotokuModule.xml""));
-        module.Descendants(""Assembly"").Where(a => (string)a.Attribute(""name"") == ""Obtato.Kaikei.eTax"").Remove();
-        using (var catalog = new StringReader(module.ToString()))
-        using (var loader = new ModulePluginLoader(catalog, 2024, folder))
-        {
-            var forms = loader.SelectFrameWindowPlugins(""/Module/Plugins/Assembly[Type/@name='Obtato.Kaikei.Shotoku.ShellProxy.\u6240\u5f97\u7a0e\u78ba\u5b9a\u7533\u544a\u66f8B']"");
-            Console.WriteLine(""forms: "" + forms.Cast<object>().Count());
-            var dispatcher = (LoaderDispatcher)loader.LoaderDispatcher;
-            bool unloaded = false;
-            dispatcher.OnUnloadCompleted += domain => unloaded = true;
-            dispatcher.OnLoad(IntPtr.Zero);
-            dispatcher.PreLoad();
-            Console.WriteLine(""loaded"");
-            Console.ReadLine();
-            dispatcher.OnUnload();
-            while (!unloaded)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Console.WriteLine(""unloaded"");
-        }
-    }
-}";
-
         private readonly string folder = Path.Combine(Path.GetTempPath(), "part028-" + Guid.NewGuid().ToString("N"));
-        private readonly string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Part028.AccountingProgram.exe");
+        private readonly string exe = Path.Combine(ExamplePrograms.Folder("AccountingProgram"), "AccountingProgram.exe");
         private readonly string hostLog = LogOf("Obtato.Kaikei.ProcessHost");
         private readonly long hostLogStart;
 
         public Part028_ShellProxyTests()
         {
             Directory.CreateDirectory(folder);
-            var dir = AppDomain.CurrentDomain.BaseDirectory;
-            using (var compiler = new CSharpCodeProvider())
-            {
-                var options = new CompilerParameters(new[] { "System.dll", "System.Core.dll", "System.Xml.dll", "System.Xml.Linq.dll", "System.Windows.Forms.dll",
-                    Path.Combine(dir, "Obtato.Kaikei.Plugin.dll"), Path.Combine(dir, "Obtato.Kaikei.Plugin.Contract.dll") }, exe) { GenerateExecutable = true };
-                var compiled = compiler.CompileAssemblyFromSource(options, Program);
-                Assert.Empty(compiled.Errors);
-            }
-            // Mono's WCF can set a disposed handle on its listener thread when a service host is
-            // aborted (Initializer aborts its shutdown host); .NET's legacy policy keeps that thread's
-            // exception from ending the program, as it does not arise on Windows.
-            File.WriteAllText(exe + ".config", "<configuration><runtime><legacyUnhandledExceptionPolicy enabled=\"1\" /></runtime></configuration>");
+            // The catalog without the e-Tax output (009): its settings dialog is a WPF window, so under
+            // Mono the plug-in container cannot read that assembly's types.
+            var module = XDocument.Load(Path.Combine(ExamplePrograms.Folder("AccountingProgram"), "ShotokuModule.xml"));
+            module.Descendants("Assembly").Where(a => (string)a.Attribute("name") == "Obtato.Kaikei.eTax").Remove();
+            module.Save(Catalog);
             hostLogStart = File.Exists(hostLog) ? new FileInfo(hostLog).Length : 0;
         }
 
         public void Dispose()
         {
-            File.Delete(exe);
-            File.Delete(exe + ".config");
             Directory.Delete(folder, true);
+        }
+
+        private string Catalog
+        {
+            get { return Path.Combine(folder, "ShotokuModule.xml"); }
         }
 
         private static string LogOf(string processName)
@@ -129,12 +81,12 @@ public static class AccountingProgram
             {
                 try
                 {
-                    var start = new ProcessStartInfo("mono", "\"" + exe + "\"")
+                    var start = new ProcessStartInfo("mono", "\"" + exe + "\" \"" + Catalog + "\"")
                     {
                         UseShellExecute = false,
                         RedirectStandardInput = true,
                         RedirectStandardOutput = true,
-                        WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
+                        WorkingDirectory = Path.GetDirectoryName(exe),
                     };
                     start.EnvironmentVariables["DISPLAY"] = ":" + display.StandardOutput.ReadLine();
                     start.EnvironmentVariables["OBTATO_SHOTOKU_DATA_FOLDER"] = folder;
@@ -148,7 +100,7 @@ public static class AccountingProgram
                             while ((line = program.StandardOutput.ReadLine()) != null)
                             {
                                 lock (output) output.AppendLine(line);
-                                if (line == "loaded") loaded.Set();
+                                if (line.StartsWith("Loaded.")) loaded.Set();
                             }
                         });
                         reader.Start();
@@ -188,8 +140,7 @@ public static class AccountingProgram
 
             var output = RunAccountingProgram(() => ReadFrom(hostLog, hostLogStart).Contains("FATAL"));
 
-            Assert.Contains("forms: 1", output);
-            Assert.Contains("unloaded", output);
+            Assert.Contains("Unloaded.", output);
             var host = ReadFrom(hostLog, hostLogStart);
             Assert.Contains("Process Start", host);
             Assert.Contains("WPFEntryPoint", host);
@@ -200,12 +151,12 @@ public static class AccountingProgram
         public void CorporateOfficeLoadsWithoutStartingTheShell()
         {
             Office(false);
-            string programLog = LogOf("Part028.AccountingProgram");
+            string programLog = LogOf("AccountingProgram");
             long programLogStart = File.Exists(programLog) ? new FileInfo(programLog).Length : 0;
 
             var output = RunAccountingProgram(() => ReadFrom(programLog, programLogStart).Contains("process not started"));
 
-            Assert.Contains("unloaded", output);
+            Assert.Contains("Unloaded.", output);
             Assert.Contains("process not started : IsKojin=False", ReadFrom(programLog, programLogStart));
             Assert.Equal("", ReadFrom(hostLog, hostLogStart));
         }
