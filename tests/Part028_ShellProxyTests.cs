@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
+using Obtato.Kaikei.Plugin;
 using Xunit;
 
 namespace Obtato.Tests
@@ -14,10 +15,10 @@ namespace Obtato.Tests
     // catalog that 095 ships, and 095's LoaderDispatcher hands load, preload and unload to 028's
     // Initializer. Initializer opens the business service 002 on the program's UI thread behind a
     // Windows Forms form, so the program runs in a process of its own on a virtual X display
-    // (Xvfb). On preload it starts the process
-    // host 079 through 019's ProcessClient with the shell's WPF entry point; under Mono the host gets
-    // as far as WPFEntryPoint.Run, where the WPF assemblies are missing, writes that to its log and
-    // ends. The shell itself (034) and the proxy's named-pipe calls to it need Windows.
+    // (Xvfb). On preload it starts the process host 079 through 019's ProcessClient with the shell's
+    // WPF entry point; under Mono the host gets as far as WPFEntryPoint.Run, where the WPF
+    // assemblies are missing, writes that to its log and ends. The shell itself (034) and the
+    // proxy's named-pipe calls to it need Windows.
     public class Part028_ShellProxyTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "part028-" + Guid.NewGuid().ToString("N"));
@@ -130,6 +131,16 @@ namespace Obtato.Tests
                     display.Kill();
                     display.WaitForExit(10000);
                 }
+            }
+        }
+
+        [Fact]
+        public void TheCatalogSelectsAFormOfTheReturnByItsType()
+        {
+            using (var loader = new ModulePluginLoader(File.OpenText(Catalog), 2024, AppDomain.CurrentDomain.BaseDirectory))
+            {
+                var forms = loader.SelectFrameWindowPlugins("/Module/Plugins/Assembly[Type/@name='Obtato.Kaikei.Shotoku.ShellProxy.所得税確定申告書B']");
+                Assert.Single(forms.Cast<object>());
             }
         }
 
