@@ -27,10 +27,11 @@ namespace Obtato.Tests
         private 申告設定_Model settings;
 
         // A white-return trader for 2024, whose books show 3,000,000 of sales (line 1), 1,200,000 of
-        // purchases (line 6), 40,000 of interest (line 16) and an income of 800,000 (line 21).
-        private void Office()
+        // purchases (line 6), 40,000 of interest (line 16), an income of 800,000 (line 21) and the
+        // other lines given.
+        private void Office(params string[] more)
         {
-            office.Office(2, 1, "IsIppan", new[] { "5050=3000000", "5055=1200000", "5065=40000", "5087=800000" }
+            office.Office(2, 1, "IsIppan", new[] { "5050=3000000", "5055=1200000", "5065=40000", "5087=800000" }.Concat(more)
                 .Select(e => "Output/Ippan/0000000002/" + int.Parse(e.Split('=')[0]).ToString("D10") + "/0000000000=" + e.Split('=')[1]).ToArray());
             settings = office.SettingsModel();
         }
@@ -140,6 +141,32 @@ namespace Obtato.Tests
             Interest(data, 30000m, 10000m);
             model.SumUp(ref data);
             Assert.Null(data.収支内訳書_一般用.Page2[0].利子割引料差額);
+            Assert.DoesNotContain(お知らせメッセージID.B202, notices.Keys);
+        }
+    
+        [Fact]
+        public void WageAndRentTotalsAreTheSumsOfTheirRowsAndMatchTheBooks()
+        {
+            // The books show 2,700,000 of wages (line 11) and 1,200,000 of rent (line 15).
+            Office("5060=2700000", "5064=1200000");
+            var model = Model();
+            var data = Load(model);
+            var wages = data.収支内訳書_一般用.Page1[0].給料賃金[0];
+            wages.氏名.Value = "佐藤一郎";
+            wages.給料賃金 = 2400000m;
+            wages.賞与 = 300000m;
+            var rent = data.収支内訳書_一般用.Page2[0].地代家賃[0];
+            rent.賃借料 = 1200000m;
+            rent.必要経費算入額 = 1200000m;
+            model.SumUpExternal(ref data);
+
+            var page1 = data.収支内訳書_一般用.Page1[0];
+            var page2 = data.収支内訳書_一般用.Page2[0];
+            Assert.Equal(2700000m, page1.給料賃金[0].合計);
+            Assert.Equal(new decimal?[] { 2400000m, 300000m, 2700000m }, new[] { page1.給料賃金_給料賃金_計, page1.給料賃金_賞与_計, page1.給料賃金_合計_計 });
+            Assert.Equal(1200000m, page2.地代家賃_計);
+            Assert.Null(page1.給料賃金_収支内訳額_11_差額);
+            Assert.Null(page2.地代家賃_収支内訳書_15_差額);
             Assert.DoesNotContain(お知らせメッセージID.B202, notices.Keys);
         }
     }

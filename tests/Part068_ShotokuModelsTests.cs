@@ -1,7 +1,11 @@
 using System;
+using System.CodeDom.Compiler;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using Microsoft.CSharp;
 using Obtato.Kaikei.Shotoku;
 using Obtato.Kaikei.Shotoku.Data;
 using Obtato.Kaikei.Shotoku.Library.Wrapper;
@@ -37,16 +41,11 @@ namespace Obtato.Tests
         internal 申告書B_Model Model()
         {
             var accountsCheck = new データチェック_Model_外部共通(office.Adapters) { お知らせメッセージ一覧 = notices };
-            Proxy(accountsCheck, "kaikeiDataCheckAdapter", ShotokuTestData.Service<IKaikeiDataCheckAdapterWrapper>(ServiceEndpoint.DataCheckService));
+            ShotokuTestData.Swap(accountsCheck, "kaikeiDataCheckAdapter", ShotokuTestData.Service<IKaikeiDataCheckAdapterWrapper>(ServiceEndpoint.DataCheckService));
             var model = (申告書B_Model)申告書B_Model.ModelFactory(accountsCheck, office.Adapters, notices, new 帳票エラー情報()).Single();
             var database = typeof(申告書B_Model).GetField("_dataBase", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(model);
-            Proxy(database, "proxy", ShotokuTestData.Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15));
+            ShotokuTestData.Swap(database, "proxy", ShotokuTestData.Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15));
             return model;
-        }
-
-        private static void Proxy(object owner, string field, object channel)
-        {
-            owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, channel);
         }
 
         // The return as the shell loads it (所得税申告書_Model.LoadData): the settings first, then
@@ -123,6 +122,114 @@ namespace Obtato.Tests
             Assert.DoesNotContain(お知らせメッセージID.A105, notices.Keys);
             Assert.False(data.申告書B.Page1.延納の届出.延納届出額_Bizチェック);
             Assert.Equal(30700m, data.申告書B.Page1.延納の届出.期限内納付金額_52);
+        }
+    
+        // The return's tax office and the first row of wages on the office's statement (blue
+        // general page 2, white page 1), as "office name pay"; a name and pay given are entered.
+        internal static string Wages(所得税申告書 data, bool blue, string name = null, decimal? pay = null)
+        {
+            var white = data.収支内訳書_一般用.Page1[0].給料賃金[0];
+            var row = data.青色申告決算書_一般用.Page2[0].給料賃金[0];
+            if (name != null)
+            {
+                data.申告書B.Page1.税務署長 = "麹町";
+                white.氏名.Value = row.氏名.Value = name;
+                white.給料賃金 = row.給料賃金 = pay;
+            }
+            return data.申告書B.Page1.税務署長 + " " + (blue ? row.氏名.Value + " " + row.給料賃金 : white.氏名.Value + " " + white.給料賃金);
+        }
+
+        // The office's data read by a program of its own (ShotokuReadBack, compiled here), with
+        // the data folder of this one.
+        private string ReadBackInANewProcess(string folder, bool blue)
+        {
+            var dir = AppDomain.CurrentDomain.BaseDirectory;
+            var exe = Path.Combine(dir, "Part068.ReadBack.exe");
+            using (var compiler = new CSharpCodeProvider())
+            {
+                var options = new CompilerParameters(new[] { "System.dll", Path.Combine(dir, "Obtato.Tests.dll") }, exe) { GenerateExecutable = true };
+                var program = "public static class ReadBack { public static void Main(string[] a) { System.Console.WriteLine(\"=\" + Obtato.Tests.ShotokuReadBack.Read(a[0] == \"blue\")); } }";
+                Assert.Empty(compiler.CompileAssemblyFromSource(options, program).Errors);
+            }
+            File.Copy(Path.Combine(dir, "Obtato.Tests.dll.config"), exe + ".config", true);
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\" " + (blue ? "blue" : "white")) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = dir };
+            start.EnvironmentVariables["OBTATO_SHOTOKU_DATA_FOLDER"] = folder;
+            using (var process = Process.Start(start))
+            {
+                var output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output.Split('\n').Select(l => l.TrimEnd()).LastOrDefault(l => l.StartsWith("="));
+            }
+        }
+
+        [Fact]
+        public void NewWhiteAndBlueOfficesLoadInTheShellModelsAndAreReadBackInANewProcess()
+        {
+            foreach (var blue in new[] { false, true })
+            {
+                using (var newOffice = new ShotokuTestData("part068-new"))
+                {
+                    newOffice.Office(blue ? 1 : 2, 1, "IsIppan");
+                    var shell = newOffice.ShellModels(notices);
+                    var data = shell.LoadData();
+                    shell.SumUpAll(ref data);
+                    Assert.Equal("", (blue ? data.青色申告決算書_一般用.Page2[0].給料賃金[0].氏名 : data.収支内訳書_一般用.Page1[0].給料賃金[0].氏名).Value);
+
+                    Wages(data, blue, "佐藤一郎", 2400000m);
+                    shell.SaveData(data);
+                    newOffice.Close();
+                    Assert.Equal("=麹町 佐藤一郎 2400000", ReadBackInANewProcess(Environment.GetEnvironmentVariable("OBTATO_SHOTOKU_DATA_FOLDER"), blue));
+                }
+            }
+        }
+
+        // Life-insurance certificates as the return's board enters them, summed up.
+        private static decimal? LifeInsurance(申告書B_Model model, 所得税申告書 data, params Tuple<生命保険料の区分, decimal>[] certificates)
+        {
+            var insurance = new 生命保険料情報();
+            foreach (var certificate in certificates)
+            {
+                insurance.証明書記載事項.Add(new 生命保険料控除証明書 { 区分 = certificate.Item1, 支払保険料 = certificate.Item2 });
+            }
+            data.申告書B.AsV20().AsV100().生命保険料情報 = insurance;
+            model.SumUp(ref data);
+            return data.申告書B.Page1.差引金額.生命保険料控除_14;
+        }
+
+        [Fact]
+        public void LifeInsuranceDeductionTakesEachPremiumUnderItsOwnScheme()
+        {
+            Office();
+            var model = Model();
+            var data = Load(model);
+            // New scheme: 60,000 x 1/4 + 20,000 general and 30,000 x 1/2 + 10,000 medical care.
+            Assert.Equal(60000m, LifeInsurance(model, data, Tuple.Create(生命保険料の区分.一般新契約, 60000m), Tuple.Create(生命保険料の区分.介護医療新契約, 30000m)));
+            // Old scheme: 100,000 x 1/4 + 25,000, capped at 50,000.
+            Assert.Equal(50000m, LifeInsurance(model, data, Tuple.Create(生命保険料の区分.一般旧契約, 100000m)));
+        }
+
+        // Two children aged 17 at the end of 2024 on the return's dependant board, one living apart
+        // in Japan, one living abroad.
+        [Fact]
+        public void DependantOf17LivingApartInJapanGetsTheDeductionAndOneAbroadIsMarkedAbroad()
+        {
+            Office();
+            var model = Model();
+            var data = Load(model);
+            var dependants = data.申告書B.申告書B_スライディングボード.本人該当事項等_V2_0.扶養親族_V2_0;
+            var kinds = new[] { 同居区分.別居, 同居区分.国外居住 };
+            for (int i = 0; i < kinds.Length; i++)
+            {
+                dependants[i].氏名.Value = "山田 " + (i == 0 ? "一郎" : "次郎");
+                dependants[i].生年月日 = new DateTime(2007, 6, 1);
+                dependants[i].AsV30().同居区分 = kinds[i];
+            }
+            model.SumUp(ref data);
+
+            Assert.Equal(380000m, dependants[0].扶養控除);
+            var page2 = data.申告書B.Page2Main.AsV60().扶養控除_V2.Cast<申告書BPage2扶養親族_V13>().ToList();
+            Assert.Equal(new bool?[] { false, true }, page2.Take(2).Select(r => r.国外居住_年調));
+            Assert.False(page2[0].国外居住);
         }
     }
 }

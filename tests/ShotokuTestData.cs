@@ -19,6 +19,8 @@ using Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer;
 using Obtato.Kaikei.Shotoku.Models.BizService.ServiceContractImpl;
 using Obtato.Kaikei.Shotoku.Models.KessanshoModel;
 using Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel;
+using Obtato.Kaikei.Shotoku.ServiceContract;
+using Obtato.Kaikei.Shotoku.ServiceProxy;
 
 namespace Obtato.Tests
 {
@@ -58,12 +60,25 @@ namespace Obtato.Tests
                 .Select(e => new XElement("Entry", new XAttribute("Key", e.Substring(0, e.IndexOf('='))), new XAttribute("Value", e.Substring(e.IndexOf('=') + 1))));
             new XDocument(new XElement("ShotokuData", entries)).Save(Path.Combine(root, "ShotokuData.xml"));
             Environment.SetEnvironmentVariable(Setting, root);
+            Open();
+        }
+
+        /// <summary>The business service opened over the data folder the setting names.</summary>
+        internal void Open()
+        {
             facade = new BizServiceFacade();
             facade.Open();
             // The accounting program is a current version (30.2 or later); the service picks the
             // office adapter by the host process's version, which under Mono is Mono's own.
             InstanceContainerSingleton.Container.RegisterType<IJigyoshoSetteiAdapter, JigyoshoSetteiAdapter_V5>(() => new JigyoshoSetteiAdapter_V5());
             Adapters = new KessanshoAdapterContainer { JigyoshoAdp = Service<IJigyoshoSetteiAdapterWrapper>(ServiceEndpoint.JigyoshosetteiService) };
+        }
+
+        /// <summary>The business service closed, the data folder kept.</summary>
+        internal void Close()
+        {
+            facade.Dispose();
+            facade = null;
         }
 
         public void Dispose()
@@ -83,6 +98,46 @@ namespace Obtato.Tests
         internal 申告設定_Model SettingsModel()
         {
             return new 申告設定_Model(Service<IShinkokuSetteiProxy_V5_0>(ServiceEndpoint.ShinkokuSetteiServiceV5), new AdditionalDispSettingManager(Path.Combine(root, "DisplayOption.xml")));
+        }
+
+        /// <summary>
+        /// The shell's models as 034's Bootstrapper.RegisterModels builds them (所得税申告書_Model.Factory),
+        /// every proxy swapped for a channel at the endpoint it was opened on.
+        /// </summary>
+        internal 所得税申告書_Model ShellModels(IDictionary<お知らせメッセージID, お知らせ項目> notices)
+        {
+            var settings = SettingsModel();
+            var shell = 所得税申告書_Model.Factory(Adapters, notices, settings, new 帳票エラー情報(), new MyNumbers(settings));
+            var parts = shell.KessanshoModelsBlue.Concat(shell.KessanshoModelsWhite).Where(m => m != null)
+                .SelectMany(m => m.GetType().GetProperties().Select(p => p.GetValue(m)).Concat(new[] { m })).Concat(new[] { shell.データチェックModel }).ToList();
+            foreach (var check in parts.OfType<DataCheckBase>())
+            {
+                for (var type = check.GetType(); type != null; type = type.BaseType)
+                {
+                    foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Where(f => f.FieldType == typeof(IKaikeiDataCheckAdapterWrapper)))
+                    {
+                        field.SetValue(check, Service<IKaikeiDataCheckAdapterWrapper>(ServiceEndpoint.DataCheckService));
+                    }
+                }
+            }
+            foreach (var statement in parts.OfType<KessanshoModelBase>().Distinct())
+            {
+                var proxy = typeof(KessanshoModelBase).GetField("proxy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(statement);
+                if (proxy != null)
+                {
+                    Statement(statement, (string)typeof(ProxyBase<IKessanshoService>).GetProperty("endPoint", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(proxy));
+                }
+            }
+            foreach (var form in shell.Models.OfType<申告書B_Model>())
+            {
+                Swap(typeof(申告書B_Model).GetField("_dataBase", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form), "proxy", Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15));
+            }
+            return shell;
+        }
+
+        internal static void Swap(object owner, string field, object channel)
+        {
+            owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, channel);
         }
 
         /// <summary>The settings read into the return, as the shell's load reads them first.</summary>
@@ -269,6 +324,22 @@ namespace Obtato.Tests
             {
                 var call = (IMethodCallMessage)msg;
                 return new ReturnMessage(call.MethodName == "get_LocalAddress" ? address : null, null, 0, call.LogicalCallContext, call);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Run by the program test 068 starts as a second process: what the shell's models load for
+    /// the office in the folder OBTATO_SHOTOKU_DATA_FOLDER names (Part068_ShotokuModelsTests.Wages).
+    /// </summary>
+    public static class ShotokuReadBack
+    {
+        public static string Read(bool blue)
+        {
+            using (var office = new ShotokuTestData("readback"))
+            {
+                office.Open();
+                return Part068_ShotokuModelsTests.Wages(office.ShellModels(new Dictionary<お知らせメッセージID, お知らせ項目>()).LoadData(), blue);
             }
         }
     }

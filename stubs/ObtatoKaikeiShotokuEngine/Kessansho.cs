@@ -3,8 +3,10 @@
 // ("KessanShoItem/type/kind/id"), statement accounts ("KessanShoKamoku/type/kind/kanjoId"), output
 // values by id and row ("Output/type/kind/id/row", "CommonOutput/kind/id/row"; set values wait for
 // Update), monthly breakdowns ("Tsukibetsu/id", "TsukibetsuKamoku/id"), depreciation rows
-// ("GenkaShokyaku/type/id") and real-estate income rows ("Fudosan/id"). It computes no tax rules:
-// SumUp leaves the values as stored, and a total only adds up the amount columns of the rows.
+// ("GenkaShokyaku/type/id") and real-estate income rows ("Fudosan/id"). Text never saved comes
+// back as empty text. It computes no tax rules: SumUp works out only the wage, family-employee and
+// rent totals the statements read back (see OutputValues.SumUp), and a total only adds up the
+// amount columns of the rows.
 // All of it is kept in the data file of the folder that OBTATO_SHOTOKU_DATA_FOLDER names (see
 // EngineStore).
 using System;
@@ -159,10 +161,73 @@ internal sealed unsafe class OutputValues : IDisposable
         return *(int*)((byte*)value + 8) != 0 ? "" : (*(double*)value).ToString("R", CultureInfo.InvariantCulture);
     }
 
+    /// <summary>
+    /// The text of id and row; empty text for one never saved.
+    /// </summary>
     public sbyte* GetString(int id, int row)
     {
-        string value = Get(id, row);
-        return value == null ? null : Text.Keep(value);
+        return Text.Keep(Get(id, row));
+    }
+
+    // The totals the statements read back after SumUp, by output id. A row total adds two columns
+    // of its row (pay and bonus); a column total adds one column over every row. White general:
+    // wages 5100-5107, family employees 5160-5163, rent 5270-5276; white real estate: 15130-15137,
+    // 15170-15173, 15310-15316; blue general: wages 1210-1217, family employees 1230-1237, rent
+    // 1380-1386; blue real estate: 11230-11236, 11260-11265, 11350-11356; blue farming: hired hands
+    // 21290-21296, family employees 21330-21337, rent 21490-21494.
+    private static readonly int[][] RowTotals =
+    {
+        new[] { 5106, 5104, 5105 }, new[] { 15136, 15134, 15135 }, new[] { 1216, 1214, 1215 }, new[] { 1236, 1234, 1235 },
+        new[] { 11235, 11233, 11234 }, new[] { 11266, 11264, 11265 }, new[] { 21295, 21293, 21294 }, new[] { 21336, 21334, 21335 },
+    };
+
+    private static readonly int[][] ColumnTotals =
+    {
+        new[] { 5120, 5103 }, new[] { 5121, 5104 }, new[] { 5122, 5105 }, new[] { 5123, 5106 }, new[] { 5124, 5107 },
+        new[] { 5164, 5163 }, new[] { 5277, 5276 },
+        new[] { 15150, 15133 }, new[] { 15151, 15134 }, new[] { 15152, 15135 }, new[] { 15153, 15136 }, new[] { 15154, 15137 },
+        new[] { 15174, 15173 }, new[] { 15317, 15316 },
+        new[] { 1387, 1386 },
+        new[] { 11237, 11232 }, new[] { 11238, 11233 }, new[] { 11239, 11234 }, new[] { 11240, 11235 }, new[] { 11241, 11236 },
+        new[] { 11357, 11356 },
+        new[] { 21310, 21292 }, new[] { 21311, 21293 }, new[] { 21312, 21294 }, new[] { 21313, 21295 }, new[] { 21314, 21296 },
+        new[] { 21350, 21333 }, new[] { 21351, 21334 }, new[] { 21352, 21335 }, new[] { 21353, 21336 }, new[] { 21354, 21337 },
+        new[] { 21495, 21494 },
+    };
+
+    /// <summary>
+    /// Works out the totals from the values held and set, row totals first; a total of nothing is
+    /// empty. The totals wait for Update like set values.
+    /// </summary>
+    public void SumUp()
+    {
+        foreach (int[] total in RowTotals)
+        {
+            int rows = Math.Max(GetRowCount(total[1]), GetRowCount(total[2]));
+            for (int row = 0; row < rows; row++)
+            {
+                SetTotal(total[0], row, new[] { Number(total[1], row), Number(total[2], row) });
+            }
+        }
+        foreach (int[] total in ColumnTotals)
+        {
+            SetTotal(total[0], 0, Enumerable.Range(0, GetRowCount(total[1])).Select(row => Number(total[1], row)));
+        }
+    }
+
+    private double? Number(int id, int row)
+    {
+        double number;
+        return double.TryParse(Get(id, row), NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? number : (double?)null;
+    }
+
+    private void SetTotal(int id, int row, IEnumerable<double?> values)
+    {
+        List<double> held = values.Where(v => v.HasValue).Select(v => v.Value).ToList();
+        if (held.Count > 0 || Get(id, row) != null)
+        {
+            Set(id, row, held.Count > 0 ? held.Sum().ToString("R", CultureInfo.InvariantCulture) : "");
+        }
     }
 
     /// <summary>
@@ -425,9 +490,10 @@ internal static unsafe partial class Module1
         return 1;
     }
 
-    /// <summary>SumUp: the values stay as stored.</summary>
+    /// <summary>SumUp: the statements' totals (see OutputValues.SumUp); the rest stays as stored.</summary>
     internal static int dwz(CPsKessanShoOutputManager* manager)
     {
+        Values(manager).SumUp();
         return 1;
     }
 

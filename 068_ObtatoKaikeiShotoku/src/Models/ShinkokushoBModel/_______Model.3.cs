@@ -78,7 +78,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             Amount 控除額総額;
 
             // Only the total is used; the per-category out values are discarded here.
-            decimal? 総額 = 計算ツール_Model.生命保険料控除額テーブル(一般新契約, 一般旧契約, 介護医療新契約, 個人年金新契約, 個人年金旧契約,
+            decimal? 総額 = 計算ツール_Model.生命保険料控除額テーブル(一般旧契約, 個人年金旧契約, 一般新契約, 個人年金新契約, 介護医療新契約,
                     out 一般新契約控除額,
                     out 一般旧契約控除額,
                     out 一般控除額,
