@@ -8,6 +8,7 @@ namespace Obtato.Kaikei.Shotoku.Data
         なし = 0,
         その他障害者 = 1,
         特別障害者 = 2,
+        同居特別障害者 = 3,
     }
 
     /// <summary>控除証明書の金額を年末調整等で申告したか</summary>
@@ -29,6 +30,8 @@ namespace Obtato.Kaikei.Shotoku.Data
         同居特別障害者 = 2,
         特別障害配偶者 = 3,
         国外に居住し留学ビザ等を得た配偶者 = 4,
+        申告対象外 = 5,
+        廃止 = 6,
     }
 
     /// <summary>生命保険料の区分</summary>
@@ -51,6 +54,7 @@ namespace Obtato.Kaikei.Shotoku.Data
         寡婦 = 1,
         ひとり親 = 2,
         しない = 3,
+        勤労学生控除 = 4,
     }
 
     /// <summary>ひとり親控除の要因</summary>
@@ -58,6 +62,7 @@ namespace Obtato.Kaikei.Shotoku.Data
     {
         指定なし = 0,
         未設定 = 指定なし,
+        婚姻無 = 1,
     }
 
     /// <summary>同居・別居</summary>
@@ -65,6 +70,12 @@ namespace Obtato.Kaikei.Shotoku.Data
     {
         同居 = 0,
         別居 = 1,
+        // The kinds the income-tax models (part 068) tell apart.
+        国外居住 = 2,
+        通常同居非居住 = 3,
+        別居_その他の事情_住所が同じ = 4,
+        別居_単身赴任_住所が異なる = 5,
+        別居_転勤_住所が異なる = 6,
     }
 
     /// <summary>住宅借入金等特別控除の特例</summary>
@@ -126,6 +137,7 @@ namespace Obtato.Kaikei.Shotoku.Data
         収入等が1000万円を超えている = 4,
         // The name the e-Tax plug-in (part 009) uses.
         _4_1000万円超 = 収入等が1000万円を超えている,
+        未青色申告または白色申告である = 5,
     }
 
     /// <summary>申告区分（青色・白色）。Values are those of the adapter's CommonDef.ShinkokuKind.</summary>
@@ -137,6 +149,9 @@ namespace Obtato.Kaikei.Shotoku.Data
         // Names the e-Tax plug-in (part 009) and the shell (part 034) use.
         青色 = 青色申告,
         白色 = 白色申告,
+        // The after-deadline return the business service (part 002) tells apart; the adapter's
+        // kinds are never this.
+        期限後申告 = 3,
     }
 
     /// <summary>事業種別</summary>

@@ -467,7 +467,7 @@ namespace Obtato.Kaikei.Shotoku.Models
 
 			foreach (var item in 扶養親族一覧)
 			{
-				if (item.AsV90().調整 != 配偶者扶養親族調整区分.指定なし && 個人番号が入力されているか(item.AsV30().個人番号))
+				if (item.AsV90().調整 != 配偶者扶養親族調整区分.申告対象外 && 個人番号が入力されているか(item.AsV30().個人番号))
 				{
 					return true;
 				}

@@ -146,13 +146,13 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
                 changeViewCommand[i] = new CompositeCommand();
 
                 string strCommandParameter;
-                // The five statement screens take the side-view event directly with a
-                // ToggleNavigation parameter. All other screens switch view first.
-                if (links.items[i].帳票 == BOOT_MODULE.B_IPPAN
-                    || links.items[i].帳票 == BOOT_MODULE.B_NOGYO
-                    || links.items[i].帳票 == BOOT_MODULE.B_FUDOSAN
-                    || links.items[i].帳票 == BOOT_MODULE.W_IPPAN
-                    || links.items[i].帳票 == BOOT_MODULE.W_FUDOSAN)
+                // These screens take the side-view event directly with a ToggleNavigation
+                // parameter. All other screens switch view first.
+                if (links.items[i].帳票 == BOOT_MODULE.総勘定元帳
+                    || links.items[i].帳票 == BOOT_MODULE.補助簿
+                    || links.items[i].帳票 == BOOT_MODULE.試算表
+                    || links.items[i].帳票 == BOOT_MODULE.KESSANSHO
+                    || links.items[i].帳票 == BOOT_MODULE.SETTING)
                 {
                     strCommandParameter = links.items[i].帳票.ToViewName() + links.items[i].page.ViewString() + " ToggleNavigation OSHIRASE_" + pram + " True";
                     changeViewCommand[i].RegisterCommand(errorViewCommand[i]);

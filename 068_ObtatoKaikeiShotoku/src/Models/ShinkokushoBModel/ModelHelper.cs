@@ -194,7 +194,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 {
                     // For 特定, the spouse deduction is switched off unless the reason is 婚姻無; with
                     // 婚姻無 it stays on.
-                    if (本人該当事項.本人該当事項.AsV90().ひとり親控除要因 != Data.ひとり親控除要因区分.指定なし)
+                    if (本人該当事項.本人該当事項.AsV90().ひとり親控除要因 != Data.ひとり親控除要因区分.婚姻無)
                     {
                         result = false;
                     }

@@ -245,7 +245,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
     //配偶者・扶養親族明細入力
     shinkokushoB.退職所得配偶者情報 = new 退職所得配偶者();
-    shinkokushoB.退職所得配偶者情報.寡婦ひとり親区分 = 寡婦ひとり親控除区分.指定なし;
+    shinkokushoB.退職所得配偶者情報.寡婦ひとり親区分 = 寡婦ひとり親控除区分.勤労学生控除;
     shinkokushoB.退職所得配偶者情報.退職所得配偶者明細 = new ObservableCollection<退職所得配偶者明細>();
     for(var i=0;i<10;i++) {
       shinkokushoB.退職所得配偶者情報.退職所得配偶者明細.Add(new 退職所得配偶者明細() {

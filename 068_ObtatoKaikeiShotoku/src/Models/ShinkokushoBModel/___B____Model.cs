@@ -54,7 +54,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         public static bool Is別居(同居区分 kubun)
         {
             // All three 別居 values count as living apart, whether or not the address differs.
-            return kubun == 同居区分.別居 || kubun == 同居区分.別居 || kubun == 同居区分.別居;
+            return kubun == 同居区分.別居_その他の事情_住所が同じ || kubun == 同居区分.別居_単身赴任_住所が異なる || kubun == 同居区分.別居_転勤_住所が異なる;
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         {
             // Only the two living-apart values with a different address count here;
             // 別居_その他の事情_住所が同じ does not.
-            return kubun == 同居区分.別居 || kubun == 同居区分.別居;
+            return kubun == 同居区分.別居_単身赴任_住所が異なる || kubun == 同居区分.別居_転勤_住所が異なる;
         }
 
         /// <summary>

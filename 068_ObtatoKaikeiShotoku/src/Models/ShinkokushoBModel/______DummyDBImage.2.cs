@@ -109,7 +109,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             dialog.配偶者.控除対象 = this.DummyBoolean();
             dialog.配偶者.同居 = this.DummyBoolean();
             dialog.配偶者.合計所得金額 = this.DummyMaxDecimal(9);
-            dialog.配偶者.障害者区分 = 障害者区分.特別障害者;
+            dialog.配偶者.障害者区分 = 障害者区分.同居特別障害者;
             dialog.配偶者.配偶者控除額 = this.DummyMaxDecimal(12);
             dialog.配偶者.障害者控除額 = this.DummyMaxDecimal(12);
             if (dialog.配偶者 is Data.申告書B_ダイアログ本人該当事項等配偶者_V2_0)
@@ -124,7 +124,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
             if (dialog.配偶者 is Data.配偶者_V9)
             {
-                dialog.配偶者.AsV90().調整 = 配偶者扶養親族調整区分.指定なし;
+                dialog.配偶者.AsV90().調整 = 配偶者扶養親族調整区分.廃止;
             }
             #endregion
 
@@ -154,7 +154,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     }
                     if (v20.扶養親族_V2_0[i] is Data.扶養親族_V9)
                     {
-                        v20.扶養親族_V2_0[i].AsV90().調整 = 配偶者扶養親族調整区分.指定なし;
+                        v20.扶養親族_V2_0[i].AsV90().調整 = 配偶者扶養親族調整区分.廃止;
                     }
                     if (v20.扶養親族_V2_0[i] is Data.扶養親族_V12)
                     {

@@ -73,7 +73,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             dialog.雑所得.雑所得の金額の計算.雑所得 = this.DummyMaxDecimal(9);
 
             //雑所得（その他）ダイアログ
-            dialog.雑所得.AsV90().業務の金額.AsV110().前々年分の収入金額 = 前々年分の収入金額区分.収入等が300万円以下で現金主義によっている;
+            dialog.雑所得.AsV90().業務の金額.AsV110().前々年分の収入金額 = 前々年分の収入金額区分.未青色申告または白色申告である;
             dialog.雑所得.AsV90().業務の金額.収入金額 = this.DummyMaxDecimal(9);
             dialog.雑所得.AsV90().業務の金額.必要経費 = this.DummyMaxDecimal(9);
             // Net amounts use one more digit than income and expenses, leaving room for the wider

@@ -695,7 +695,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     dst_障害者 = (配偶者.障害者控除_制御 && 配偶者.障害者区分 == 障害者区分.その他障害者);
                     dst_特別障害者 = (配偶者.障害者控除_制御 && 配偶者.障害者区分 == 障害者区分.特別障害者);
                     dst_国外 = 申告書B_扶養_Model.Is国外居住(((申告書B_ダイアログ本人該当事項等配偶者_V3_0)配偶者).同居区分);
-                    dst_国外居住_年調 = (((申告書B_ダイアログ本人該当事項等配偶者_V3_0)配偶者).同居区分 == 同居区分.別居);
+                    dst_国外居住_年調 = (((申告書B_ダイアログ本人該当事項等配偶者_V3_0)配偶者).同居区分 == 同居区分.国外居住);
                     dst_住民税_同一 = 同一生計配偶者かどうか(data);
                 }
             }
@@ -742,7 +742,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
                 if (!data.Page1.AsV60().差引金額.AsV90().小計_編集)
                 {
-                    if (配偶者.同居区分 == Data.同居区分.別居 || 配偶者.同居区分 == Data.同居区分.別居)
+                    if (配偶者.同居区分 == Data.同居区分.通常同居非居住 || 配偶者.同居区分 == Data.同居区分.別居)
                     {
                         if (data.Page1.AsV110().合計所得金額.GetValueOrDefault() <= 18050000)
                         {
@@ -1094,7 +1094,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 dst.個人番号.Value = ((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).個人番号.Value;
                 dst.障害者 = (((申告書B_ダイアログ本人該当事項等扶養親族)src).障害者区分 == Data.障害者区分.その他障害者);
                 dst.特別障害者 = (((申告書B_ダイアログ本人該当事項等扶養親族)src).障害者区分 == Data.障害者区分.特別障害者);
-                dst.国外居住_年調 = (((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分 == Data.同居区分.別居);
+                dst.国外居住_年調 = (((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分 == Data.同居区分.国外居住);
                 dst.住民税_16 = 扶養親族_16歳未満か(((申告書B_ダイアログ本人該当事項等扶養親族)src).生年月日);
                 dst.国外居住 = 国外居住;
                 dst.国外居住区分 = src.国外居住区分;
@@ -1121,7 +1121,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
                 if (!data.Page1.AsV60().差引金額.AsV90().小計_編集)
                 {
-                    if (((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分 == Data.同居区分.別居 || ((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分 == Data.同居区分.別居)
+                    if (((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分 == Data.同居区分.通常同居非居住 || ((申告書B_ダイアログ本人該当事項等扶養親族_V3_0)src).同居区分 == Data.同居区分.別居)
                     {
                         // Unlike the spouse, a dependant needs no income test of its own for
                         // category 2; only the taxpayer's total income of 18,050,000 or less is

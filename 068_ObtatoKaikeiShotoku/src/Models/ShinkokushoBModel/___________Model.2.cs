@@ -78,7 +78,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         {
             // The flag 1 is set only for this prior-year category and only when a business net
             // amount exists; otherwise it is blank.
-            if (zatsuSlb.業務の金額.AsV110().前々年分の収入金額 == 前々年分の収入金額区分.収入等が300万円以下で現金主義によっている)
+            if (zatsuSlb.業務の金額.AsV110().前々年分の収入金額 == 前々年分の収入金額区分.未青色申告または白色申告である)
             {
                 if (zatsuSlb.業務の金額.差引金額 != null)
                 {

@@ -271,7 +271,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             外書きの有無 = false;
             if (外書きの金額 != null)
             {
-                外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(外書きの金額, MinusSignType.Triangle, false);
+                外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(外書きの金額, MinusSignType.TopBracket, false);
                 if (!string.IsNullOrEmpty(外書き括弧付き文字))
                 {
                     外書きの有無 = true;

@@ -32,7 +32,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 objD.明細_V2_0[i].前年から繰り越された上場株式等に係る譲渡損失の金額_外書き括弧付き文字
                     = ShinkokushoBSumUpModelBase.Get国外転出課税制度括弧付き金額(
                     objD.明細_V2_0[i].前年から繰り越された上場株式等に係る譲渡損失の金額_外書き,
-                    MinusSignType.Triangle, false);
+                    MinusSignType.TopBracket, false);
                 // The flag is forced to true so the bracketed text is always printed in this
                 // sample.
                 objD.明細_V2_0[i].前年から繰り越された上場株式等に係る譲渡損失の金額_外書きの有無 = true;
@@ -41,14 +41,14 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 objD.明細_V2_0[i].株式等に係る譲渡所得等の金額から差し引く部分_外書き括弧付き文字
                     = ShinkokushoBSumUpModelBase.Get国外転出課税制度括弧付き金額(
                     objD.明細_V2_0[i].株式等に係る譲渡所得等の金額から差し引く部分_外書き,
-                    MinusSignType.Triangle, false);
+                    MinusSignType.TopBracket, false);
                 objD.明細_V2_0[i].株式等に係る譲渡所得等の金額から差し引く部分_外書きの有無 = true;
                 objD.明細_V2_0[i].分離課税所得金額から差し引く部分 = DummyMaxDecimal(12);
                 objD.明細_V2_0[i].分離課税所得金額から差し引く部分_外書き = DummyMaxDecimal(12);
                 objD.明細_V2_0[i].分離課税所得金額から差し引く部分_外書き括弧付き文字
                     = ShinkokushoBSumUpModelBase.Get国外転出課税制度括弧付き金額(
                     objD.明細_V2_0[i].分離課税所得金額から差し引く部分_外書き,
-                    MinusSignType.Triangle, false);
+                    MinusSignType.TopBracket, false);
                 objD.明細_V2_0[i].分離課税所得金額から差し引く部分_外書きの有無 = true;
 
                 // Row 0 is skipped here because the real calculation never fills this column for
@@ -60,7 +60,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                         = DummyMaxDecimal(12);
                     objD.明細_V2_0[i].本年度で差し引くことのできなかった上場株式等に係る譲渡損失の金額_外書き括弧付き文字
                         = ShinkokushoBSumUpModelBase.Get国外転出課税制度括弧付き金額(
-                        objD.明細_V2_0[i].本年度で差し引くことのできなかった上場株式等に係る譲渡損失の金額_外書き, MinusSignType.Triangle, false);
+                        objD.明細_V2_0[i].本年度で差し引くことのできなかった上場株式等に係る譲渡損失の金額_外書き, MinusSignType.TopBracket, false);
                     objD.明細_V2_0[i].本年度で差し引くことのできなかった上場株式等に係る譲渡損失の金額_外書きの有無 = true;
                 }
             }
@@ -68,26 +68,26 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             objD.本年分で株式等に係る譲渡所得等の金額から差し引く上場株式等に係る譲渡損失の金額の合計額_外書き = DummyMaxDecimal(13);
             objD.本年分で株式等に係る譲渡所得等の金額から差し引く上場株式等に係る譲渡損失の金額の合計額_外書き括弧付き文字
                 = ShinkokushoBSumUpModelBase.Get国外転出課税制度括弧付き金額(objD.本年分で株式等に係る譲渡所得等の金額から差し引く上場株式等に係る譲渡損失の金額の合計額_外書き,
-                MinusSignType.Triangle, false);
+                MinusSignType.TopBracket, false);
             objD.本年分で株式等に係る譲渡所得等の金額から差し引く上場株式等に係る譲渡損失の金額の合計額_外書きの有無 = true;
             objD.本年分で分離課税配当所得金額から差し引く上場株式等に係る譲渡損失の金額の合計額 = DummyMaxDecimal(13);
             objD.本年分で分離課税配当所得金額から差し引く上場株式等に係る譲渡損失の金額の合計額_外書き = DummyMaxDecimal(13);
             objD.本年分で分離課税配当所得金額から差し引く上場株式等に係る譲渡損失の金額の合計額_外書き括弧付き文字
                 = ShinkokushoBSumUpModelBase.Get国外転出課税制度括弧付き金額(
                 objD.本年分で分離課税配当所得金額から差し引く上場株式等に係る譲渡損失の金額の合計額_外書き,
-                MinusSignType.Triangle, false);
+                MinusSignType.TopBracket, false);
             objD.本年分で分離課税配当所得金額から差し引く上場株式等に係る譲渡損失の金額の合計額_外書きの有無 = true;
             objD.翌年以後に繰り越される上場株式等に係る譲渡損失の金額 = DummyMaxDecimal(15);
             objD.翌年以後に繰り越される上場株式等に係る譲渡損失の金額_外書き = DummyMaxDecimal(15);
             objD.翌年以後に繰り越される上場株式等に係る譲渡損失の金額_外書き括弧付き文字
                 = ShinkokushoBSumUpModelBase.Get国外転出課税制度括弧付き金額(objD.翌年以後に繰り越される上場株式等に係る譲渡損失の金額_外書き,
-                MinusSignType.Triangle, false);
+                MinusSignType.TopBracket, false);
             objD.翌年以後に繰り越される上場株式等に係る譲渡損失の金額_外書きの有無 = true;
             objD.本年分の分離課税配当所得金額 = DummyMaxDecimal(13);
             objD.本年分の分離課税配当所得金額_外書き = DummyMaxDecimal(13);
             objD.本年分の分離課税配当所得金額_外書き括弧付き文字
                 = ShinkokushoBSumUpModelBase.Get国外転出課税制度括弧付き金額(objD.本年分の分離課税配当所得金額_外書き,
-                MinusSignType.Triangle, false);
+                MinusSignType.TopBracket, false);
             objD.本年分の分離課税配当所得金額_外書きの有無 = true;
         }
 

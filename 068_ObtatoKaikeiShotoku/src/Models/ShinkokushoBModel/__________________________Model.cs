@@ -148,9 +148,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             jotoPage1.所得金額_未公開分_外書き括弧付き文字 = string.Empty;
             if (jotoPage1.所得金額_未公開分_外書き != null)
             {
-                // Bracket is passed here instead of the user's minus-sign setting, so this text
-                // always uses that style.
-                jotoPage1.所得金額_未公開分_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(jotoPage1.所得金額_未公開分_外書き, MinusSignType.Bracket, true);
+                // Circled is passed here instead of the user's minus-sign setting, so this text
+                // always uses the circled style.
+                jotoPage1.所得金額_未公開分_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(jotoPage1.所得金額_未公開分_外書き, MinusSignType.Circled, true);
             }
 
             // Listed amounts use no floor, so a loss stays negative here, unlike the unlisted
@@ -164,7 +164,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 jotoPage1.所得金額_上場分_外書きの有無 = true;
                 // As for the unlisted row, circled is forced here regardless of kessanData.
-                jotoPage1.所得金額_上場分_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(jotoPage1.所得金額_上場分_外書き, MinusSignType.Bracket, true);
+                jotoPage1.所得金額_上場分_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(jotoPage1.所得金額_上場分_外書き, MinusSignType.Circled, true);
             }
 
             // No check here produces an error result.

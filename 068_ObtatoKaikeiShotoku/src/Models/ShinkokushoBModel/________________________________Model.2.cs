@@ -39,7 +39,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (page2.本年分の分離課税配当所得金額_外書き != null)
             {
                 // 金額の括弧付き文字を取得する
-                page2.本年分の分離課税配当所得金額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(page2.本年分の分離課税配当所得金額_外書き, MinusSignType.MathSign, false);
+                page2.本年分の分離課税配当所得金額_外書き括弧付き文字 = Get国外転出課税制度括弧付き金額(page2.本年分の分離課税配当所得金額_外書き, MinusSignType.Classic, false);
                 // 括弧付き文字が存在するかどうか
                 if (!string.IsNullOrEmpty(page2.本年分の分離課税配当所得金額_外書き括弧付き文字))
                     page2.本年分の分離課税配当所得金額_外書きの有無 = true;

@@ -541,7 +541,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
             // Defaults are recalculated only when a deduction is selected and the return is not
             // after-deadline. Otherwise the caller's amounts are saved as they are.
-            if (控除額設定.青色申告特別控除_65万円の != 青色申告特別控除.青色申告特別控除額を編集する && 控除額設定.申告区分 != 申告区分.白色申告)
+            if (控除額設定.青色申告特別控除_65万円の != 青色申告特別控除.青色申告特別控除額を編集する && 控除額設定.申告区分 != 申告区分.期限後申告)
             {
                 double main, sub;
                 デフォルト主副控除額取得(out main, out sub, 控除額設定.青色申告特別控除_65万円の);

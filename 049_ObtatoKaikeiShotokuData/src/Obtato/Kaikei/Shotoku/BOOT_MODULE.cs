@@ -30,6 +30,12 @@ namespace Obtato.Kaikei.Shotoku
         KESSANSHO = 0x8000,
         SHINKOKUSHO = 0x10000,
 
+        // Screens of the accounting program that a notice may link to (part 037), outside both
+        // masks.
+        総勘定元帳 = 0x20000,
+        補助簿 = 0x40000,
+        試算表 = 0x80000,
+
         // Names used by the notice and form-error code (part 014). The six forms name their screens;
         // a notice's target screens hold the screens it shows on plus their group, so that both a
         // screen view and a KESSANSHO/SHINKOKUSHO scope find it. MAX matches every target.

@@ -1,8 +1,9 @@
 namespace Obtato.App.Kaikei.Plugin.VelleVex
 {
     /// <summary>
-    /// 負の値の表示方法（表示設定に保存される値）。The members and values are those of the
-    /// screen controls' Obtato.CommonApp.WPF.Control.Misc.MinusSignType.
+    /// 負の値の表示方法（表示設定に保存される値）。The first five members and values are those of
+    /// the screen controls' Obtato.CommonApp.WPF.Control.Misc.MinusSignType; the others are the
+    /// styles the income-tax models (part 068) hand their bracketed amounts.
     /// </summary>
     public enum MinusSignType
     {
@@ -16,5 +17,8 @@ namespace Obtato.App.Kaikei.Plugin.VelleVex
         Triangle,
         /// <summary>(1,000)</summary>
         Bracket,
+        Circled,
+        TopBracket,
+        Classic,
     }
 }
