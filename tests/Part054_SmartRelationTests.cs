@@ -5,13 +5,23 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.Text;
+using Obtato.CommonApp.CCProxy.Communication.Communicate;
+using Obtato.CommonApp.CCProxy.Communication.Communicate.WebHttp;
+using Obtato.CommonApp.CCProxy.Communication.DataDef;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart.Biz;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart.Model;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart.Utility;
+using Obtato.CommonApp.CCProxy.Communication.Util;
 using Obtato.Kaikei.SmartRelation;
 using Obtato.Kaikei.SmartRelation.Biz;
 using Obtato.Kaikei.SmartRelation.DataDef;
 using Obtato.Kaikei.SmartRelation.Interop;
 using Obtato.Kaikei.SmartRelation.Resources.Message;
 using Obtato.Kaikei.SmartRelation.Resources.StaticString;
+using Obtato.Kaikei.SmartRelation.UI;
 using Obtato.Kaikei.SmartRelation.UI.Utility;
+using Obtato.MessageCenter.Client.FeedbackUpload;
 using Xunit;
 
 namespace Obtato.Tests
@@ -277,6 +287,148 @@ namespace Obtato.Tests
             ledger.Feedback.Add(new FeedbackRecord() { dsGUID = Guid.NewGuid(), torihikiDate = new DateTime(2024, 3, 5), debitKanjoId = Genkin, debitKazeiKBN = 1 });
             Assert.False(workflow.Send(ledger));
             Assert.Equal(0, ledger.CounterCalls);
+        }
+
+        [Fact]
+        public void ARelationRunSavesTheTwoTransactionsOfTheServiceAsEntriesInTheBookAfterTheBackup()
+        {
+            using (var smart = new SmartTestService())
+            {
+                var sale = Guid.NewGuid();
+                var supplies = Guid.NewGuid();
+                smart.Hold(
+                    SmartTestService.Dealing(sale.ToString(), "2024-05-10", "商品売上", "1/現金/11000/0/0", "2/売上高/11000/2/4"),
+                    SmartTestService.Dealing(supplies.ToString(), "2024-06-20", "文具", "1/消耗品費/3300/0/0", "2/現金/3300/0/0"));
+
+                // The accounting program's call (desktop mode, import) stops at once: the workflow
+                // holds its dialogs (WPF). Past it, the workflow hands the book's chart to the
+                // communication center's operation (106), which stops at its waiting dialog (WPF).
+                bool rerun;
+                Assert.Throws<FileNotFoundException>(() => new SmartRelation().Retrieve(IntPtr.Zero, IntPtr.Zero, (int)SmartRelationMode.SRM_Desktop,
+                    (int)SmartSettingMode.SSM_Torihiki, (int)SmartPageId.SPI_None, "会計", true, false, out rerun));
+                var manager = SmartTestService.Engine();
+                var stopped = SmartTestService.ThroughCommunicationCenter(() => new Obtato.CommonApp.CCProxy.SmartOperation().Execute(IntPtr.Zero,
+                    SmartTestService.Chart(manager), smart.Office, DesktopOption));
+                Assert.Equal(Obtato.CommonApp.CCProxy.ResultType.Error, stopped.Result.ResultType);
+
+                // Past the waiting dialog, the steps of its desktop thread; past the backup dialog,
+                // its default (back up first), then the import.
+                var received = ShiwakeRelationDataContract.FromFiles(new[] { Download(smart, manager) });
+                var backup = new BackupViewModel().BackupModel;
+                backup.Backup(IntPtr.Zero);
+                manager = SmartTestService.Engine();
+                RecieveDataValidator.Validate(manager, new KoteiKanjoManager(), received);
+                var matching = new KamkuMatchingEngine();
+                matching.Execute(manager, received);
+                new SaveShiwakeManager(manager).Execute(received, matching.AdditionalKanjoList, matching.AdditionalHojoList,
+                    new BumonMatchingEngine().SmartBumonToKaikeiBumonMap);
+
+                var book = SmartBook.Load();
+                Assert.Equal(new[] { sale, supplies }, book.Shiwake.Select(s => s.Row.Single().saasdata.guidTorihikiId));
+                var entry = book.Shiwake[0].Row[0];
+                Assert.Equal(new DateTime(2024, 5, 10), entry.TorihikiDate);
+                Assert.Equal(new[] { 1, 3 }, new[] { entry.debitSide.kanjoId, entry.creditSide.kanjoId });
+                // Sales at 10% tax included: 1,000 of the 11,000 is tax.
+                Assert.Equal(new[] { 11000.0, 10000.0, 1000.0 }, new[] { entry.debitSide.amount, entry.creditSide.amount, entry.creditSide.zeiAmount });
+                Assert.Equal(new[] { 4, 1 }, new[] { book.Shiwake[1].Row[0].debitSide.kanjoId, book.Shiwake[1].Row[0].creditSide.kanjoId });
+                Assert.True(book.LastTorikomiDate > DateTime.Today);
+                // The backup is the book as it was before the import.
+                var copy = File.ReadAllText(Path.Combine(backup.BackupPath, backup.BackupName + ".xml"));
+                Assert.Contains("<JigyoshoName>見本商店</JigyoshoName>", copy);
+                Assert.DoesNotContain("SmartBookShiwake", copy);
+                // The service sends them once.
+                var state = StayDataState.NoneData;
+                new ConnectSmartServer().RequestStayData(smart.AccessToken, smart.Office, "2024-01-01", "2024-12-31", ref state);
+                Assert.Equal(StayDataState.NoneData, state);
+            }
+        }
+
+        [Fact]
+        public void ATransactionDatedOnTheLockDateIsRefusedAndTheBookGetsNoEntry()
+        {
+            using (var smart = new SmartTestService())
+            {
+                smart.Hold(SmartTestService.Dealing(Guid.NewGuid().ToString(), "2024-03-31", "元入れ", "1/現金/50000/0/0", "2/事業主借/50000/0/0"));
+                var manager = SmartTestService.Engine();
+                var received = ShiwakeRelationDataContract.FromFiles(new[] { Download(smart, manager) });
+
+                var refused = Assert.Throws<BizException>(() => RecieveDataValidator.Validate(manager, new KoteiKanjoManager(), received));
+
+                Assert.Equal(ErrMsgID.MSG018, refused.ErrMsgID);
+                Assert.Empty(SmartBook.Load().Shiwake);
+            }
+        }
+
+        [Fact]
+        public void FeedbackRecordedInTheBookIsSentUpAndReceivedByTheService()
+        {
+            using (var smart = new SmartTestService())
+            {
+                var corrected = Guid.NewGuid();
+                var book = SmartBook.Load();
+                book.Feedback.Add(new FeedbackRecord()
+                {
+                    dsGUID = corrected, torihikiDate = new DateTime(2024, 5, 10), tekiyo = "商品売上",
+                    debitKanjoId = book.Kanjo.Single(k => k.name == "現金").dsGUID, debitKazeiKBN = 1, debitAmount = 11000,
+                    creditKanjoId = book.Kanjo.Single(k => k.name == "売上高").dsGUID, creditKazeiKBN = 2, creditJigyoKBN = 3, creditRateKBN = 4, creditAmount = 11000,
+                });
+                book.Save();
+
+                // The accounting program's call hands the files to the communication center, which
+                // stops at its window (WPF): nothing counts as sent.
+                SmartTestService.ThroughCommunicationCenter(() => { new SmartRelation().Feedback(IntPtr.Zero); return 0; });
+                Assert.Equal(0, SmartBook.Load().FeedbackCounter);
+
+                // Past that stop: the files queued for the signed-in user, which the message
+                // center uploads.
+                var files = FeedbackWorkflow.Dump(SmartTestService.Engine());
+                var login = new GetLoginInfo().Execute(smart.Tokens).LoginInfo;
+                Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Obtato", "MessageCenter"));
+                var queue = SmartFeedback.Load();
+                try
+                {
+                    queue.UploadItem.Add(new UploadData()
+                    {
+                        UserId = login.UserId, JsonDataPath = files.KamokuPath, FeedbackPath = files.FeedbackPath, RulePath = files.RulePath,
+                        JigyoshoToken = files.CompanyToken, Date = DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture),
+                    });
+                    SmartFeedback.Save(queue);
+                    AppModel.Singleton.LoginInfoSet(login);
+                    new FeedbackUploader().Execute(false);
+                }
+                finally
+                {
+                    AppModel.Singleton.LoginInfoSet(null);
+                }
+
+                var sent = Assert.Single(smart.Server.Smart.ReceivedFeedback(smart.Office.ToString()));
+                Assert.Equal(corrected.ToString(), ((Dictionary<string, object>)sent)["dealing_id"]);
+                Assert.Empty(SmartFeedback.Load().UploadItem.Where(u => u.FeedbackPath == files.FeedbackPath));
+                Assert.False(File.Exists(files.FeedbackPath));
+            }
+        }
+
+        /// <summary>The workflow's option for desktop mode: the fiscal year and the lock date of the book.</summary>
+        private const string DesktopOption = "{\"smart_mode\":1,\"setting_mode\":0,\"page_id\":0,\"ban_dealing_max_date\":\"2024-03-31\","
+            + "\"year_array\":[{\"beginning_date\":\"2024-01-01\",\"settlement_date\":\"2024-12-31\",\"year_label\":\"2024（令和06）年度\",\"working_year_flag\":true}]}";
+
+        /// <summary>
+        /// What the waiting workflow's desktop thread (018) does once its dialog is up, for the
+        /// year: the chart goes up, the stay check, a polling key, the stay transactions asked for,
+        /// polling, the download. Returns the received file.
+        /// </summary>
+        private static string Download(SmartTestService smart, ISmartManager manager)
+        {
+            var server = new ConnectSmartServer();
+            Assert.False(server.InitialAccountingSetting(smart.AccessToken, DTSmartCommon.GetInitialAccountingSettingURL(), SmartTestService.Chart(manager), true).HasError);
+            var state = StayDataState.NoneData;
+            Assert.False(server.RequestStayData(smart.AccessToken, smart.Office, "2024-01-01", "2024-12-31", ref state).HasError);
+            Assert.Equal(StayDataState.Dealings, state);
+            var polling = new ConnectPollingServer();
+            var key = JsonUtility.ToClassData<IssuePollingkeyResponse>(polling.IssuePollingkey(smart.AccessToken, "SMART", "1080").Body).Pollingkey;
+            Assert.False(server.PostStayDealings(smart.AccessToken, smart.Office, key, "2024-01-01", "2024-12-31").HasError);
+            Assert.Equal(1, JsonUtility.ToClassData<PollingResponse>(polling.Polling(key).Body).PollingStasus);
+            return DTSmartCommon.ExtractZip(polling.Download(smart.AccessToken, key).Body);
         }
 
         private string Write(string json)

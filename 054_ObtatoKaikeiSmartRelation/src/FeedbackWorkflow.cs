@@ -14,8 +14,8 @@ namespace Obtato.Kaikei.SmartRelation
 {
     /// <summary>
     /// 利用者が会計側で直した仕訳（フィードバック）と仕訳ルールをサービスへ送る。
-    /// 送れたときだけエンジンの送信カウンタを進める。失敗はログに残すだけで呼出元へは伝えない。
-    /// 送った一時ファイルは必ず消す。
+    /// 渡せたときだけエンジンの送信カウンタを進める。失敗はログに残すだけで呼出元へは伝えない。
+    /// 渡したファイルはコミュニケーションセンターがアップロードの後で消す。渡せなかったファイルはここで消す。
     /// </summary>
     public class FeedbackWorkflow
     {
@@ -40,17 +40,39 @@ namespace Obtato.Kaikei.SmartRelation
             {
                 if (smartManager != null)
                 {
-                    Marshal.ReleaseComObject(smartManager);
+                    ComUtil.Release(smartManager);
                 }
             }
         }
 
         /// <summary>
-        /// 送るものがなければ何もしない。送信に成功したら真。
+        /// 送るものがなければ何もしない。コミュニケーションセンターへ渡せたら真。
         /// </summary>
         public bool Send(ISmartManager smartManager)
         {
-            var temporaryFilePathList = new List<string>();
+            FeedbackFiles files = Dump(smartManager);
+            if (files == null)
+            {
+                return false;
+            }
+
+            SmartFeedbackResult result = new SmartFeedback().Execute(ParentHandle, files.KamokuPath, files.FeedbackPath, files.RulePath, files.CompanyToken);
+            if (result.Result.ResultType != ResultType.Success)
+            {
+                Log.Error("フィードバック送信失敗:" + result.Result.ResultMessage);
+                files.Delete();
+                return false;
+            }
+
+            smartManager.IncreaseCounters(files.HasFeedback, files.HasRules);
+            return true;
+        }
+
+        /// <summary>
+        /// 送るもの（科目一覧・フィードバック・仕訳ルール）をファイルに書き出す。送るものがなければ null。
+        /// </summary>
+        public static FeedbackFiles Dump(ISmartManager smartManager)
+        {
             try
             {
                 var koteiKanjoManager = new KoteiKanjoManager();
@@ -75,41 +97,26 @@ namespace Obtato.Kaikei.SmartRelation
 
                 if (feedback.Items.Count == 0 && rules.Items.Count == 0)
                 {
-                    return false;
+                    return null;
                 }
 
                 // 事業主貸・事業主借はサービス側の固定 ID で送る
                 koteiKanjoManager.SetFixedToKamokuList(feedback);
                 koteiKanjoManager.SetFixedToKamokuList(rules);
 
-                string kamokuPath = kamokuList.Dump();
-                temporaryFilePathList.Add(kamokuPath);
-                string feedbackPath = feedback.Dump();
-                temporaryFilePathList.Add(feedbackPath);
-                string rulePath = rules.Dump();
-                temporaryFilePathList.Add(rulePath);
-
-                SmartFeedbackResult result = new SmartFeedback().Execute(ParentHandle, kamokuPath, feedbackPath, rulePath, kamokuList.CompanyToken);
-                if (result.Result.ResultType != ResultType.Success)
+                return new FeedbackFiles()
                 {
-                    Log.Error("フィードバック送信失敗:" + result.Result.ResultMessage);
-                    return false;
-                }
-
-                smartManager.IncreaseCounters(feedback.Items.Count > 0, rules.Items.Count > 0);
-                return true;
+                    CompanyToken = kamokuList.CompanyToken,
+                    KamokuPath = kamokuList.Dump(),
+                    FeedbackPath = feedback.Dump(),
+                    RulePath = rules.Dump(),
+                    HasFeedback = feedback.Items.Count > 0,
+                    HasRules = rules.Items.Count > 0,
+                };
             }
             finally
             {
                 KamokuCache.Clear();
-                foreach (string path in temporaryFilePathList)
-                {
-                    try
-                    {
-                        File.Delete(path);
-                    }
-                    catch { }
-                }
             }
         }
 
@@ -126,6 +133,31 @@ namespace Obtato.Kaikei.SmartRelation
                 list.Add(value);
             }
             return list;
+        }
+    }
+
+    /// <summary>
+    /// サービスへ送るファイル一式。
+    /// </summary>
+    public class FeedbackFiles
+    {
+        public Guid CompanyToken { get; set; }
+        public string KamokuPath { get; set; }
+        public string FeedbackPath { get; set; }
+        public string RulePath { get; set; }
+        public bool HasFeedback { get; set; }
+        public bool HasRules { get; set; }
+
+        public void Delete()
+        {
+            foreach (string path in new[] { KamokuPath, FeedbackPath, RulePath })
+            {
+                try
+                {
+                    File.Delete(path);
+                }
+                catch { }
+            }
         }
     }
 }

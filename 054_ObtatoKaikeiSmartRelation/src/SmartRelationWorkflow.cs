@@ -475,10 +475,10 @@ namespace Obtato.Kaikei.SmartRelation
             #region オプション情報構築2
 
             // 年度情報を追加
-            if (_option.setting_mode == (int)SmartSettingMode.SSM_Settei)
+            if (_option.smart_mode == (int)SmartRelationMode.SRMode_Setting)
             {
-                // The fiscal-year list is sent only in setting mode. In every other mode
-                // year_array stays null.
+                // The fiscal-year list is sent only in the mode where the trading range is set
+                // (desktop); the browser mode leaves year_array null.
                 _option.year_array = new List<SmartOperationOptionYear>();
                 int nendoCount = ComUtil.GetValue<int>(_smartManager.GetNendoCount);
                 for (int nendoIndex = 0;
@@ -519,7 +519,7 @@ namespace Obtato.Kaikei.SmartRelation
         {
             if (_smartManager != null)
             {
-                Marshal.ReleaseComObject(_smartManager);
+                ComUtil.Release(_smartManager);
                 _smartManager = null;
             }
             _smartManager = KmSmartBiz.CreateSmartManager();

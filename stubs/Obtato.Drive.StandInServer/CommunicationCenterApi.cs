@@ -416,6 +416,15 @@ namespace Obtato.Drive.StandInServer
             }).ToList();
         }
 
+        /// <summary>The ID of the user a live access token was issued to, or null (for the other services on this port).</summary>
+        public string ObtatoIdOf(string accessToken)
+        {
+            lock (_sync)
+            {
+                return UserOf(accessToken)?.ObtatoId;
+            }
+        }
+
         private User UserOf(string bearer)
         {
             Token token;
@@ -426,19 +435,19 @@ namespace Obtato.Drive.StandInServer
             return null;
         }
 
-        private static object Get(Dictionary<string, object> values, string key)
+        internal static object Get(Dictionary<string, object> values, string key)
         {
             object value;
             return values != null && values.TryGetValue(key, out value) ? value : null;
         }
 
         /// <summary>The items of a JSON array (none for a missing value).</summary>
-        private static IEnumerable<object> Items(object array)
+        internal static IEnumerable<object> Items(object array)
         {
             return (array as System.Collections.IEnumerable)?.Cast<object>() ?? Enumerable.Empty<object>();
         }
 
-        private static string BearerToken(string header)
+        internal static string BearerToken(string header)
         {
             const string scheme = "Bearer ";
             return header != null && header.StartsWith(scheme, StringComparison.OrdinalIgnoreCase) ? header.Substring(scheme.Length).Trim() : null;

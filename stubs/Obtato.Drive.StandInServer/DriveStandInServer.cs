@@ -55,12 +55,19 @@ namespace Obtato.Drive.StandInServer
         /// <summary>The user registration's web services answered on the same port (see UserRegistrationApi).</summary>
         public UserRegistrationApi UserRegistration { get; } = new UserRegistrationApi();
 
+        /// <summary>The smart-transaction service answered on the same port (see SmartServiceApi).</summary>
+        public SmartServiceApi Smart { get; private set; }
+
+        /// <summary>The root address of the smart service.</summary>
+        public string SmartRoot => $"http://127.0.0.1:{Port}{SmartServiceApi.PathPrefix.TrimEnd('/')}";
+
         /// <param name="storageFolder">Where files are kept (created if missing).</param>
         /// <param name="port">Port on 127.0.0.1; 0 takes a free one.</param>
         public DriveStandInServer(string storageFolder, int port = 0)
         {
             Store = new DriveStore(storageFolder);
             CommunicationCenter.NoticeFile = Path.Combine(storageFolder, "notices.txt");
+            Smart = new SmartServiceApi(Path.Combine(storageFolder, "smart"), CommunicationCenter.ObtatoIdOf);
             Port = port != 0 ? port : FreePort();
             _listener.Prefixes.Add($"http://127.0.0.1:{Port}/");
         }
@@ -111,7 +118,7 @@ namespace Obtato.Drive.StandInServer
         {
             try
             {
-                if (CommunicationCenter.TryAnswer(context) || UserRegistration.TryAnswer(context))
+                if (CommunicationCenter.TryAnswer(context) || UserRegistration.TryAnswer(context) || Smart.TryAnswer(context))
                 {
                     return;
                 }

@@ -19,6 +19,11 @@ namespace Obtato.Drive.StandInServer
                 Console.WriteLine("LoginWebPageURL=" + server.CommunicationCenterRoot + CommunicationCenterApi.AuthorizePath + "<ID>");
                 Console.WriteLine("NoticeFile=" + server.CommunicationCenter.NoticeFile);
                 Console.WriteLine("UserRegistrationRoot=http://127.0.0.1:" + server.Port + UserRegistrationApi.PathPrefix);
+                Console.WriteLine("SmartFolder=" + server.Smart.Folder);
+                foreach (var setting in SmartServiceApi.Settings(server.SmartRoot))
+                {
+                    Console.WriteLine(setting.Key + "=" + setting.Value);
+                }
                 Console.ReadLine();
             }
         }

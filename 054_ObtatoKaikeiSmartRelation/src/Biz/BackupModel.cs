@@ -95,7 +95,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
 			}
 			finally
 			{
-				Marshal.ReleaseComObject(backup);
+				ComUtil.Release(backup);
 			}
 		}
 	}

@@ -193,7 +193,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
             {
                 // The COM collection is released even if an entry fails partway through. Dealings
                 // already entered before the failure stay saved.
-                Marshal.ReleaseComObject(shiwakeCol);
+                ComUtil.Release(shiwakeCol);
             }
 
             Log.DebugFormat("count[{0}]", currentCount);

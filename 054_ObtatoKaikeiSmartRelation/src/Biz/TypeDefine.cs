@@ -55,6 +55,8 @@ namespace Obtato.Kaikei.SmartRelation.Biz
 	{
 		SRM_Browser = 0,
 		SRM_Desktop,
+		// 取引範囲を設定するモード（デスクトップモード）。年度一覧を渡す。
+		SRMode_Setting = SRM_Desktop,
 	}
 
 	public enum SmartSettingMode

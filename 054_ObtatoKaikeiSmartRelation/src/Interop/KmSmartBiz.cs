@@ -5,21 +5,11 @@ namespace Obtato.Kaikei.SmartRelation.Interop
 {
 	/// <summary>
 	/// 会計本体の連携エンジン（KmSmartBiz.dll）が公開する生成関数。
-	/// 返るオブジェクトは COM オブジェクトなので、使い終わったら Marshal.ReleaseComObject で解放する。
+	/// 返るオブジェクトは COM オブジェクトなので、使い終わったら ComUtil.Release で解放する。
+	/// エンジンの関数（NativeCreate～）は、このビルドではエンジンのスタンドイン（stubs/KmSmartBiz）が持つ。
 	/// </summary>
-	public static class KmSmartBiz
+	public static partial class KmSmartBiz
 	{
-		private const string DllName = "KmSmartBiz.dll";
-
-		[DllImport(DllName, EntryPoint = "CreateSmartManager")]
-		private static extern int NativeCreateSmartManager([MarshalAs(UnmanagedType.Interface)] out ISmartManager value);
-
-		[DllImport(DllName, EntryPoint = "CreateShiwakeCollection")]
-		private static extern int NativeCreateShiwakeCollection([MarshalAs(UnmanagedType.Interface)] out IShiwakeCollection value);
-
-		[DllImport(DllName, EntryPoint = "CreateRelationBackup")]
-		private static extern int NativeCreateRelationBackup([MarshalAs(UnmanagedType.Interface)] out IRelationBackup value);
-
 		public static ISmartManager CreateSmartManager()
 		{
 			ISmartManager value;

@@ -1,3 +1,5 @@
+using System.Runtime.InteropServices;
+
 namespace Obtato.Kaikei.SmartRelation.Utility
 {
 	/// <summary>
@@ -21,6 +23,17 @@ namespace Obtato.Kaikei.SmartRelation.Utility
 			T value;
 			getter(arg, out value);
 			return value;
+		}
+
+		/// <summary>
+		/// エンジンが返したオブジェクトを解放する。COM オブジェクトでないもの（プロセス内のマネージドなエンジン）には解放するものがない。
+		/// </summary>
+		public static void Release(object value)
+		{
+			if (Marshal.IsComObject(value))
+			{
+				Marshal.ReleaseComObject(value);
+			}
 		}
 	}
 }
