@@ -2,13 +2,26 @@ using System;
 using System.CodeDom.Compiler;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Collections.Generic;
+using System.Security.Cryptography;
 using Microsoft.CSharp;
 using Microsoft.Win32;
 using Obtato.CommonApp.CCProxy.Communication.Communicate;
 using Obtato.CommonApp.CCProxy.Communication.Communicate.WebHttp;
 using Obtato.CommonApp.CCProxy.Communication.DataDef;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart.Biz;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart.Model;
+using Obtato.CommonApp.CCProxy.Communication.DTSmart.Utility;
 using Obtato.CommonApp.CCProxy.Communication.Util;
 using Obtato.Drive.StandInServer;
+using Obtato.Kaikei.SmartRelation;
+using Obtato.Kaikei.SmartRelation.Biz;
+using Obtato.VoucherViewer.Biz;
+using Obtato.VoucherViewer.Common;
+using Obtato.VoucherViewer.OpeLog;
 using Xunit;
 
 namespace Obtato.Tests
@@ -220,6 +233,99 @@ namespace Obtato.Tests
             }
             System.Threading.Thread.Sleep(200);
             Assert.Equal("/PRODUCT:1210|True|True", File.ReadAllText(started));
+        }
+
+        [Fact]
+        public void AVoucherImageIsUploadedThenListedAsHeldAndReadBackByTheViewer()
+        {
+            using (var smart = new SmartTestService())
+            {
+                // The book's office is one the service knows: its chart went up.
+                Assert.False(new ConnectSmartServer().InitialAccountingSetting(smart.AccessToken, DTSmartCommon.GetInitialAccountingSettingURL(),
+                    SmartTestService.Chart(SmartTestService.Engine()), true).HasError);
+                // The accounting program's call stops in the module loader (107), whose message box is WPF.
+                var stopped = SmartTestService.ThroughCommunicationCenter(() => new Obtato.CommonApp.CCProxy.VoucherFileUpload().Execute(IntPtr.Zero,
+                    "{\"jigyousho_token\":\"" + smart.Office + "\"}"));
+                Assert.Contains("\"saas_torihiki_id\":\"" + Guid.Empty + "\"", stopped);
+
+                // Past the upload dialog (WPF), its steps for the file chosen: the duplicate check, the upload.
+                var image = Path.Combine(smart.Folder, "receipt.jpg");
+                var bytes = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
+                File.WriteAllBytes(image, bytes);
+                Func<VoucherFileDuplicationBiz> check = () => new VoucherFileDuplicationBiz()
+                {
+                    AccessToken = smart.AccessToken, CompanyToken = smart.Office, FileName = "receipt.jpg",
+                    FileHash = Convert.ToBase64String(MD5.Create().ComputeHash(bytes)),
+                };
+                var first = check();
+                first.Execute();
+                Assert.False(first.Result.HasError || first.Result.IsDuplicate);
+                var upload = new VoucherFileUploadBiz()
+                {
+                    AccessToken = smart.AccessToken, CompanyToken = smart.Office, VoucherType = 1, VoucherDivision = 1, FileName = "receipt.jpg", FilePath = image,
+                };
+                upload.Execute();
+                Assert.False(upload.Result.HasError, upload.Result.ErrorDetail);
+
+                // Listed: the same file is now one the service holds.
+                var again = check();
+                again.Execute();
+                Assert.True(again.Result.IsDuplicate);
+
+                // Read back: the voucher viewer that GetEvidenceImage starts (a Windows window)
+                // takes an access key for the transaction and downloads its image. Its web client
+                // reads the reply across its worker domain, which Mono's remoting cannot (the bytes
+                // stay behind), so it stops there; past it, its two requests.
+                var key = new GetAccessKeyBiz()
+                {
+                    DealingId = upload.Result.DealingId, DealingIdList = new List<Guid> { upload.Result.DealingId }, JigyoshoToken = smart.Office, OperationLogging = new OpeLogging(),
+                };
+                key.Execute();
+                Assert.True(key.Result.HasError);
+                using (var viewer = new WebClient())
+                {
+                    viewer.Headers[HttpRequestHeader.Authorization] = "Bearer " + smart.AccessToken;
+                    viewer.Headers[HttpRequestHeader.ContentType] = "application/json";
+                    var keys = viewer.UploadString(UrlManager.GetAccessKeyUrl, "{\"company_token\":\"" + smart.Office + "\",\"dealing_id_list\":[{\"dealing_id\":\"" + upload.Result.DealingId + "\"}]}");
+                    var imageId = Regex.Match(keys, "\"image_id\":\"([^\"]+)\"").Groups[1].Value;
+                    viewer.Headers["AccessKey"] = viewer.ResponseHeaders["AccessKey"];
+                    Assert.Equal(bytes, viewer.DownloadData(UrlManager.GetImageFileUrl + "?image_id=" + Uri.EscapeDataString(imageId) + "&image_source_type=1"));
+                }
+            }
+        }
+
+        [Fact]
+        public void TheShareSettingIsSetForTheBooksOfficeAndReleased()
+        {
+            using (var smart = new SmartTestService())
+            {
+                // The accounting program's call in settings mode stops at once (the workflow's
+                // dialogs are WPF); so does the communication center's operation it calls (107).
+                bool rerun;
+                Assert.Contains("PresentationFramework", Record.Exception(() => new SmartRelation().Retrieve(IntPtr.Zero, IntPtr.Zero, (int)SmartRelationMode.SRM_Browser,
+                    (int)SmartSettingMode.SSM_Settei, (int)SmartPageId.SPI_None, "会計", true, false, out rerun)).Message);
+                var chart = SmartTestService.Chart(SmartTestService.Engine());
+                var stopped = SmartTestService.ThroughCommunicationCenter(() => new Obtato.CommonApp.CCProxy.SmartOperation().Execute(IntPtr.Zero, chart, smart.Office,
+                    "{\"smart_mode\":0,\"setting_mode\":1,\"page_id\":0}"));
+                Assert.Equal(Obtato.CommonApp.CCProxy.ResultType.Error, stopped.Result.ResultType);
+
+                // Past the settings dialog (WPF), its steps: the chart goes up, the areas are listed,
+                // the share is tried and set; later released.
+                var biz = new SmartSettingBiz();
+                Assert.Equal(SmartInitialAccountingResult.ResultType.Success, biz.SendSmartInitialAccounting(smart.AccessToken, chart));
+                var area = biz.RequestAccessibleSmartArea(smart.AccessToken).Single(a => a.CompanyToken == smart.Office.ToString());
+                Assert.Equal("見本商店", area.OfficeName);
+                Assert.True(biz.ShareSettingSmartArea(smart.AccessToken, area.CompanyToken, area.BusinessDataID, true));
+                Assert.True(biz.ShareSettingSmartArea(smart.AccessToken, area.CompanyToken, area.BusinessDataID, false));
+                Assert.Equal(new[] { area.BusinessDataID }, smart.Server.Smart.SharedTo(area.CompanyToken));
+                // Another office must have it released first.
+                Assert.False(biz.ShareSettingSmartArea(smart.AccessToken, Guid.NewGuid().ToString(), area.BusinessDataID, true));
+
+                biz.ReleaseSmartArea(smart.AccessToken, area.CompanyToken, area.BusinessDataID);
+
+                Assert.Empty(smart.Server.Smart.SharedTo(area.CompanyToken));
+                Assert.Throws<DTSmartException>(() => biz.ReleaseSmartArea(smart.AccessToken, area.CompanyToken, area.BusinessDataID));
+            }
         }
     }
 }

@@ -304,8 +304,8 @@ namespace Obtato.Tests
                 // holds its dialogs (WPF). Past it, the workflow hands the book's chart to the
                 // communication center's operation (106), which stops at its waiting dialog (WPF).
                 bool rerun;
-                Assert.Throws<FileNotFoundException>(() => new SmartRelation().Retrieve(IntPtr.Zero, IntPtr.Zero, (int)SmartRelationMode.SRM_Desktop,
-                    (int)SmartSettingMode.SSM_Torihiki, (int)SmartPageId.SPI_None, "会計", true, false, out rerun));
+                Assert.Contains("PresentationFramework", Record.Exception(() => new SmartRelation().Retrieve(IntPtr.Zero, IntPtr.Zero, (int)SmartRelationMode.SRM_Desktop,
+                    (int)SmartSettingMode.SSM_Torihiki, (int)SmartPageId.SPI_None, "会計", true, false, out rerun)).Message);
                 var manager = SmartTestService.Engine();
                 var stopped = SmartTestService.ThroughCommunicationCenter(() => new Obtato.CommonApp.CCProxy.SmartOperation().Execute(IntPtr.Zero,
                     SmartTestService.Chart(manager), smart.Office, DesktopOption));
