@@ -199,7 +199,7 @@ namespace Obtato.Drive.StandInServer
                         Reply(response, 200, VouchersBusinessData(request));
                         break;
                     case "area-list":
-                        Reply(response, 200, Ok(new Dictionary<string, object> { { "office_array_list", _offices.Values.Select(o => new Dictionary<string, object>
+                        Reply(response, 200, Ok(new Dictionary<string, object> { { "office_array_list", _offices.Values.Where(o => o.HasChart).Select(o => new Dictionary<string, object>
                         {
                             { "company_token", o.Token }, { "business_data_id", o.BusinessDataId }, { "office_name", o.Name }, { "svc_contract_id", null },
                         }).ToArray() } }));
@@ -384,7 +384,7 @@ namespace Obtato.Drive.StandInServer
         /// <summary>Shares the area to the office; an area shared to another office must be released first.</summary>
         private object SetShare(string companyToken, string businessDataId, bool tryOnly)
         {
-            if (!_offices.Values.Any(o => o.BusinessDataId == businessDataId))
+            if (!_offices.Values.Any(o => o.HasChart && o.BusinessDataId == businessDataId))
             {
                 return Error("E99999-011", "no such area");
             }
