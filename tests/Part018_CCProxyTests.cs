@@ -44,7 +44,6 @@ namespace Obtato.Tests
         private const string ServiceUrlKey = @"SOFTWARE\Obtato\CCDebugBuild\ServiceURL";
         private const string ModulesKey = @"Software\Obtato\Modules\Part018Tests";
         private const string DriveUrlKey = @"SOFTWARE\Obtato\CCDebugBuild\SeldeNoService";
-        private const string RedirectUri = "https://127.0.0.1/callback";
 
         private readonly string folder = Path.Combine(Path.GetTempPath(), "Part018_" + Guid.NewGuid().ToString("N"));
         private readonly DriveStandInServer server;
@@ -64,18 +63,7 @@ namespace Obtato.Tests
             // The installed modules: the startup folder; the drive (proxy module) and the
             // communication center sit beside it, as ..\yd\ and ..\mc\ (relative paths the
             // client resolves literally here).
-            var startup = Path.Combine(folder, "startup");
-            Directory.CreateDirectory(startup);
-            using (var key = Registry.LocalMachine.CreateSubKey(ModulesKey + @"\Startup"))
-            {
-                key.SetValue("Category", "Common");
-                key.SetValue("Name", "Startup");
-                key.SetValue("Version", "1.0");
-                key.SetValue("StartupPath4.8", startup);
-            }
-            var yd = Path.GetFullPath(Path.Combine(startup, @"..\yd\"));
-            Directory.CreateDirectory(yd);
-            File.Copy(typeof(Obtato.YmActivateProxy.Managed.StartupProxy).Assembly.Location, Path.Combine(yd, "YmStartupProxy.dll"), true);
+            CommunicationCenterSetup.InstallStartupModule(folder, ModulesKey);
             TokenManagerSigleton.Reset(null);
             using (var key = Registry.LocalMachine.CreateSubKey(DriveUrlKey))
             {
@@ -109,17 +97,10 @@ namespace Obtato.Tests
             try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 
-        private AuthCodeInfo SignIn(string obtatoId)
-        {
-            var pkce = PKCEInfoManager.GetInstance();
-            var code = server.CommunicationCenter.IssueAuthorizationCode(obtatoId, pkce.CodeChallenge, RedirectUri);
-            return new AuthCodeInfo { AuthCode = code, RedirectUri = RedirectUri, CodeVerifier = pkce.CodeVerifier };
-        }
-
         [Fact]
         public void SignInCodeIsExchangedForStoredTokensThatIdentifyTheUser()
         {
-            var result = new GetTokensBiz().Execute(SignIn("user@example.com"));
+            var result = new GetTokensBiz().Execute(CommunicationCenterSetup.SignIn(server, "user@example.com"));
 
             Assert.Equal(StatusType.Loggedin, result.UniIDAuthInfo.Status);
             Assert.False(string.IsNullOrEmpty(result.TokenInfo.AccessToken));
@@ -138,8 +119,8 @@ namespace Obtato.Tests
         [Fact]
         public void WrongCodeVerifierIsRefusedAsAuthErrorAndKeepsStoredTokens()
         {
-            var first = new GetTokensBiz().Execute(SignIn("user@example.com"));
-            var forged = SignIn("user@example.com");
+            var first = new GetTokensBiz().Execute(CommunicationCenterSetup.SignIn(server, "user@example.com"));
+            var forged = CommunicationCenterSetup.SignIn(server, "user@example.com");
             forged.CodeVerifier = PKCEInfoManager.GetInstance().CodeVerifier;
 
             var result = new GetTokensBiz().Execute(forged);
@@ -154,7 +135,7 @@ namespace Obtato.Tests
         [Fact]
         public void ExpiredAccessTokenIsRenewedWithTheRefreshTokenWhichThenStopsWorking()
         {
-            var signedIn = new GetTokensBiz().Execute(SignIn("user@example.com")).TokenInfo;
+            var signedIn = new GetTokensBiz().Execute(CommunicationCenterSetup.SignIn(server, "user@example.com")).TokenInfo;
             signedIn.AccessTokenExpiresAt = DateTimeOffset.UtcNow.AddMinutes(-1).ToUnixTimeSeconds();
 
             var refreshed = new TokenRefresher(signedIn).Execute();
@@ -185,7 +166,7 @@ namespace Obtato.Tests
         {
             server.CommunicationCenter.AddNotice(11, 1, "お知らせ", "本文");
             server.CommunicationCenter.AddNotice(12, 2, "他製品", "本文");
-            var token = new GetTokensBiz().Execute(SignIn("user@example.com")).TokenInfo.AccessToken;
+            var token = new GetTokensBiz().Execute(CommunicationCenterSetup.SignIn(server, "user@example.com")).TokenInfo.AccessToken;
 
             var messages = new GetMessages().Execute(new InstalledProducts { new InstalledProduct { ProductId = 1 } }, new RelatedProducts(), token);
             new MessageRead().Execute(new[] { 11 }, new string[0], token);
@@ -267,7 +248,7 @@ namespace Obtato.Tests
         {
             ObtatoDriveService.Singleton.Clear();
             AppModel.Singleton.AuthYDInfo = null;
-            token = new GetTokensBiz().Execute(SignIn("user@example.com")).TokenInfo.AccessToken;
+            token = new GetTokensBiz().Execute(CommunicationCenterSetup.SignIn(server, "user@example.com")).TokenInfo.AccessToken;
             root = server.Store.Roots().Single();
             statement = Hold("決算書.pdf", Statement);
             payroll = Hold("給与.csv", Payroll);

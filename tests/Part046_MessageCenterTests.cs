@@ -27,7 +27,6 @@ namespace Obtato.Tests
     {
         private const string ServiceUrlKey = @"SOFTWARE\Obtato\CCDebugBuild\ServiceURL";
         private const string ModulesKey = @"Software\Obtato\Modules\Part046Tests";
-        private const string RedirectUri = "https://127.0.0.1/callback";
         private const string User = "user@example.com";
 
         private readonly string folder = Path.Combine(Path.GetTempPath(), "Part046_" + Guid.NewGuid().ToString("N"));
@@ -39,18 +38,7 @@ namespace Obtato.Tests
             server.Start();
             PointAt(server.CommunicationCenterRoot);
             // The proxy module the communication part loads sits in ..\yd\ beside the startup folder.
-            var startup = Path.Combine(folder, "startup");
-            Directory.CreateDirectory(startup);
-            using (var key = Registry.LocalMachine.CreateSubKey(ModulesKey + @"\Startup"))
-            {
-                key.SetValue("Category", "Common");
-                key.SetValue("Name", "Startup");
-                key.SetValue("Version", "1.0");
-                key.SetValue("StartupPath4.8", startup);
-            }
-            var yd = Path.GetFullPath(Path.Combine(startup, @"..\yd\"));
-            Directory.CreateDirectory(yd);
-            File.Copy(typeof(Obtato.YmActivateProxy.Managed.StartupProxy).Assembly.Location, Path.Combine(yd, "YmStartupProxy.dll"), true);
+            CommunicationCenterSetup.InstallStartupModule(folder, ModulesKey);
             TokenManagerSigleton.Reset(null);
         }
 
@@ -85,9 +73,7 @@ namespace Obtato.Tests
         /// <summary>Tokens the stand-in issues for the user.</summary>
         private TokenInfo Tokens()
         {
-            var pkce = PKCEInfoManager.GetInstance();
-            var code = server.CommunicationCenter.IssueAuthorizationCode(User, pkce.CodeChallenge, RedirectUri);
-            return new GetTokensBiz().Execute(new AuthCodeInfo { AuthCode = code, RedirectUri = RedirectUri, CodeVerifier = pkce.CodeVerifier }).TokenInfo;
+            return new GetTokensBiz().Execute(CommunicationCenterSetup.SignIn(server, User)).TokenInfo;
         }
 
         /// <summary>Signs the user in as the tray program holds it: tokens from the stand-in, then the user's login information.</summary>

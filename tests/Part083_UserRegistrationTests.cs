@@ -38,18 +38,7 @@ namespace Obtato.Tests
             PointAt("http://127.0.0.1:" + server.Port);
             // The installed startup module: the web client takes its proxy setting from the startup
             // proxy in the drive folder beside it (..\yd\, resolved literally here).
-            var startup = Path.Combine(folder, "startup");
-            Directory.CreateDirectory(startup);
-            using (var key = Registry.LocalMachine.CreateSubKey(ModulesKey + @"\Startup"))
-            {
-                key.SetValue("Category", "Common");
-                key.SetValue("Name", "Startup");
-                key.SetValue("Version", "1.0");
-                key.SetValue("StartupPath4.8", startup);
-            }
-            var yd = Path.GetFullPath(Path.Combine(startup, @"..\yd\"));
-            Directory.CreateDirectory(yd);
-            File.Copy(typeof(Obtato.YmActivateProxy.Managed.StartupProxy).Assembly.Location, Path.Combine(yd, "YmStartupProxy.dll"), true);
+            CommunicationCenterSetup.InstallStartupModule(folder, ModulesKey);
         }
 
         public void Dispose()

@@ -23,7 +23,6 @@ namespace Obtato.Tests
     {
         private const string ServiceUrlKey = @"SOFTWARE\Obtato\CCDebugBuild\ServiceURL";
         private const string ModulesKey = @"Software\Obtato\Modules\SmartTests";
-        private const string RedirectUri = "https://127.0.0.1/callback";
 
         internal readonly string Folder = Path.Combine(Path.GetTempPath(), "Smart_" + Guid.NewGuid().ToString("N"));
         internal readonly DriveStandInServer Server;
@@ -42,22 +41,9 @@ namespace Obtato.Tests
                     key.SetValue(setting.Key, setting.Value);
                 }
             }
-            var startup = Path.Combine(Folder, "startup");
-            Directory.CreateDirectory(startup);
-            using (var key = Registry.LocalMachine.CreateSubKey(ModulesKey + @"\Startup"))
-            {
-                key.SetValue("Category", "Common");
-                key.SetValue("Name", "Startup");
-                key.SetValue("Version", "1.0");
-                key.SetValue("StartupPath4.8", startup);
-            }
-            var yd = Path.Combine(startup, @"..\yd\");
-            Directory.CreateDirectory(yd);
-            File.Copy(typeof(Obtato.YmActivateProxy.Managed.StartupProxy).Assembly.Location, Path.Combine(yd, "YmStartupProxy.dll"));
+            CommunicationCenterSetup.InstallStartupModule(Folder, ModulesKey);
             TokenManagerSigleton.Reset(null);
-            var pkce = PKCEInfoManager.GetInstance();
-            var code = Server.CommunicationCenter.IssueAuthorizationCode("smart@example.com", pkce.CodeChallenge, RedirectUri);
-            Tokens = new GetTokensBiz().Execute(new AuthCodeInfo { AuthCode = code, RedirectUri = RedirectUri, CodeVerifier = pkce.CodeVerifier }).TokenInfo;
+            Tokens = new GetTokensBiz().Execute(CommunicationCenterSetup.SignIn(Server, "smart@example.com")).TokenInfo;
 
             Directory.CreateDirectory(Path.Combine(Folder, "book"));
             File.Copy(Path.Combine(Path.GetDirectoryName(Source()), "..", "stubs", "KmSmartBiz", SmartBook.FileName), Path.Combine(Folder, "book", SmartBook.FileName));

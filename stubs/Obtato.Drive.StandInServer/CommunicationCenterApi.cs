@@ -199,12 +199,7 @@ namespace Obtato.Drive.StandInServer
                 context.Response.Close();
                 return true;
             }
-            var bytes = Encoding.UTF8.GetBytes(_json.Serialize(reply));
-            context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json; charset=utf-8";
-            context.Response.ContentLength64 = bytes.Length;
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
+            DriveStandInServer.Send(context.Response, status, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(_json.Serialize(reply)));
             return true;
         }
 

@@ -47,13 +47,13 @@ namespace Obtato.Drive.StandInServer
         public string ServiceUrl => $"http://127.0.0.1:{Port}/WcfService.svc";
 
         /// <summary>The port the same services are answered on over https.</summary>
-        public int SecurePort { get; private set; }
+        public int SecurePort { get; }
 
         /// <summary>The address to give a client that talks only https.</summary>
         public string SecureServiceUrl => $"https://127.0.0.1:{SecurePort}/WcfService.svc";
 
         /// <summary>The certificate https is answered with (kept in the storage folder).</summary>
-        public StandInCertificate Certificate { get; private set; }
+        public StandInCertificate Certificate { get; }
 
         /// <summary>The communication center's web services answered on the same port (see CommunicationCenterApi).</summary>
         public CommunicationCenterApi CommunicationCenter { get; } = new CommunicationCenterApi();
@@ -65,7 +65,7 @@ namespace Obtato.Drive.StandInServer
         public UserRegistrationApi UserRegistration { get; } = new UserRegistrationApi();
 
         /// <summary>The smart-transaction service answered on the same port (see SmartServiceApi).</summary>
-        public SmartServiceApi Smart { get; private set; }
+        public SmartServiceApi Smart { get; }
 
         /// <summary>The root address of the smart service.</summary>
         public string SmartRoot => $"http://127.0.0.1:{Port}{SmartServiceApi.PathPrefix.TrimEnd('/')}";
@@ -325,12 +325,17 @@ namespace Obtato.Drive.StandInServer
             writer.WriteEndElement();
             writer.WriteEndElement();
             writer.Flush();
-            context.Response.StatusCode = status;
-            context.Response.ContentType = $"multipart/related; type=\"application/xop+xml\"; start=\"<{start}>\"; boundary=\"{boundary}\"; start-info=\"text/xml\"";
-            var bytes = output.ToArray();
-            context.Response.ContentLength64 = bytes.Length;
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
+            Send(context.Response, status, $"multipart/related; type=\"application/xop+xml\"; start=\"<{start}>\"; boundary=\"{boundary}\"; start-info=\"text/xml\"", output.ToArray());
+        }
+
+        /// <summary>Answers with the status and the content (for every service on this port).</summary>
+        internal static void Send(HttpListenerResponse response, int status, string contentType, byte[] bytes)
+        {
+            response.StatusCode = status;
+            response.ContentType = contentType;
+            response.ContentLength64 = bytes.Length;
+            response.OutputStream.Write(bytes, 0, bytes.Length);
+            response.Close();
         }
 
         private static FileInfoBase FromXml(string xml)

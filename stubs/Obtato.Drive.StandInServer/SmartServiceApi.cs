@@ -19,6 +19,7 @@ using System.Text;
 using System.Web;
 using System.Web.Script.Serialization;
 using static Obtato.Drive.StandInServer.CommunicationCenterApi;
+using static Obtato.Drive.StandInServer.DriveStandInServer;
 
 namespace Obtato.Drive.StandInServer
 {
@@ -78,7 +79,7 @@ namespace Obtato.Drive.StandInServer
             _userOf = userOf;
         }
 
-        public string Folder { get; private set; }
+        public string Folder { get; }
 
         /// <summary>
         /// The values under HKLM\SOFTWARE\Obtato\CCDebugBuild\ServiceURL that point the communication
@@ -160,7 +161,7 @@ namespace Obtato.Drive.StandInServer
                         Reply(response, 200, Ok(null));
                         break;
                     case "dealings":
-                        _polling[Text(request, "token")] = new Ready { CompanyToken = Text(request, "company_token"), Dealings = Unsent(Text(request, "company_token"), Text(request, "start_date"), Text(request, "end_date")) };
+                        _polling[Text(request, "token")] = new Ready { CompanyToken = Text(request, "company_token"), Dealings = InRange(Unsent(Text(request, "company_token")), Text(request, "start_date"), Text(request, "end_date")) };
                         Reply(response, 200, Ok(null));
                         break;
                     case "polling/v1/issuepollingkey":
@@ -250,8 +251,8 @@ namespace Obtato.Drive.StandInServer
 
         private object DealingsCount(string companyToken, string start, string end)
         {
-            var all = Unsent(companyToken, null, null);
-            int inRange = Unsent(companyToken, start, end).Count;
+            var all = Unsent(companyToken);
+            int inRange = InRange(all, start, end).Count;
             return Ok(new Dictionary<string, object>
             {
                 { "dealings_count", inRange }, { "out_of_range_dealings_count", all.Count - inRange },
@@ -269,11 +270,10 @@ namespace Obtato.Drive.StandInServer
         }
 
         /// <summary>
-        /// The office's transactions not yet sent, dated within the range (yyyy-MM-dd, both ends in)
-        /// when one is given. A detail without an account id gets the id of the account of its name
-        /// in the chart held for the office (or a new one, for an account the chart lacks).
+        /// The office's transactions not yet sent. A detail without an account id gets the id of the
+        /// account of its name in the chart held for the office (or a new one, for an account the chart lacks).
         /// </summary>
-        private List<Dictionary<string, object>> Unsent(string companyToken, string start, string end)
+        private List<Dictionary<string, object>> Unsent(string companyToken)
         {
             var file = Path.Combine(Folder, companyToken ?? string.Empty, "dealings.json");
             var dealings = File.Exists(file) ? _json.Deserialize<List<Dictionary<string, object>>>(File.ReadAllText(file, Encoding.UTF8)) : new List<Dictionary<string, object>>();
@@ -283,10 +283,14 @@ namespace Obtato.Drive.StandInServer
                 string id;
                 detail["kanjo_id"] = Text(detail, "kanjo_id") ?? (office.Accounts.TryGetValue(Text(detail, "kanjo_name") ?? string.Empty, out id) ? id : Guid.NewGuid().ToString());
             }
-            return dealings.Where(d => !office.Sent.Contains(Text(d, "dealing_id"))
-                && (start == null || string.CompareOrdinal(Text(d, "dealing_date"), start) >= 0)
-                && (end == null || string.CompareOrdinal(Text(d, "dealing_date"), end) <= 0))
-                .ToList();
+            return dealings.Where(d => !office.Sent.Contains(Text(d, "dealing_id"))).ToList();
+        }
+
+        /// <summary>The transactions dated within the range (yyyy-MM-dd, both ends in; an end not given is open).</summary>
+        private static List<Dictionary<string, object>> InRange(List<Dictionary<string, object>> dealings, string start, string end)
+        {
+            return dealings.Where(d => (start == null || string.CompareOrdinal(Text(d, "dealing_date"), start) >= 0)
+                && (end == null || string.CompareOrdinal(Text(d, "dealing_date"), end) <= 0)).ToList();
         }
 
         /// <summary>The transactions readied for the polling key, as a zip of one JSON file; they count as sent.</summary>
@@ -326,7 +330,7 @@ namespace Obtato.Drive.StandInServer
                 Send(response, 404, "text/html; charset=utf-8", Encoding.UTF8.GetBytes("<html><body>unknown polling key</body></html>"));
                 return;
             }
-            var dealings = Unsent(companyToken, null, null);
+            var dealings = Unsent(companyToken);
             _polling[key] = new Ready { CompanyToken = companyToken, Dealings = dealings };
             var rows = string.Concat(dealings.Select(d => "<li>" + HttpUtility.HtmlEncode(Text(d, "dealing_date") + " " + Text(d, "dealing_summary")) + "</li>"));
             Send(response, 200, "text/html; charset=utf-8", Encoding.UTF8.GetBytes("<html><body><p>" + dealings.Count + "</p><ul>" + rows + "</ul></body></html>"));
@@ -506,15 +510,6 @@ namespace Obtato.Drive.StandInServer
         private void Reply(HttpListenerResponse response, int status, object reply)
         {
             Send(response, status, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(_json.Serialize(reply)));
-        }
-
-        private static void Send(HttpListenerResponse response, int status, string contentType, byte[] bytes)
-        {
-            response.StatusCode = status;
-            response.ContentType = contentType;
-            response.ContentLength64 = bytes.Length;
-            response.OutputStream.Write(bytes, 0, bytes.Length);
-            response.Close();
         }
     }
 }

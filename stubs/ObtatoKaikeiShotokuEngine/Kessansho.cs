@@ -137,10 +137,9 @@ internal sealed unsafe class OutputValues : IDisposable
 
     public void GetDouble(int id, int row, PsDouble* value)
     {
-        double number;
-        bool isValue = double.TryParse(Get(id, row), NumberStyles.Float, CultureInfo.InvariantCulture, out number);
-        *(double*)value = isValue ? number : 0;
-        *(int*)((byte*)value + 8) = isValue ? 0 : 1;
+        double? number = Number(id, row);
+        *(double*)value = number ?? 0;
+        *(int*)((byte*)value + 8) = number.HasValue ? 0 : 1;
     }
 
     public void SetDouble(int id, int row, PsDouble* value)
@@ -215,6 +214,7 @@ internal sealed unsafe class OutputValues : IDisposable
         }
     }
 
+    /// <summary>The number held for id and row; null for none or for text that is no number.</summary>
     private double? Number(int id, int row)
     {
         double number;
