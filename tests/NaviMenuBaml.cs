@@ -134,8 +134,8 @@ namespace Obtato.Tests
         /// Each item carries the string of the ActionString constant its name names: the part
         /// after the first underscore in capitals, or the constant that <paramref name="named"/>
         /// gives where the name is spelled otherwise. Items in <paramref name="noConstant"/> name no
-        /// constant (and keep their bound action); those in <paramref name="noLabel"/> have a
-        /// constant without a comment to take a label from.
+        /// constant (and keep their bound action). Every item has a label but those in
+        /// <paramref name="noLabel"/>, whose constant has no comment to take a label from.
         /// </summary>
         public static void AssertItemsCarryTheirActions(Assembly navi, string actionString, IDictionary<string, string> named, string[] noConstant, string[] noLabel)
         {
@@ -146,6 +146,7 @@ namespace Obtato.Tests
             foreach (Item item in items)
             {
                 string where = item.Control + "/" + item.Name;
+                Assert.True(noLabel.Contains(item.Name) || item.LabelBound || !string.IsNullOrEmpty(item.Label), where + " has no label");
                 if (!named.TryGetValue(item.Name, out string constant))
                     constant = item.Name.Substring(item.Name.IndexOf('_') + 1).ToUpperInvariant();
                 FieldInfo field = actions.GetField(constant, BindingFlags.Public | BindingFlags.Static);
@@ -156,7 +157,6 @@ namespace Obtato.Tests
                 }
                 Assert.True(field != null, where + " names no constant " + constant);
                 Assert.True((string)field.GetValue(null) == item.Action, where + " carries " + item.Action + ", not " + constant);
-                Assert.True(noLabel.Contains(item.Name) || item.LabelBound || !string.IsNullOrEmpty(item.Label), where + " has no label");
             }
         }
     }
