@@ -272,7 +272,7 @@ namespace Obtato.Tests
         /// </summary>
         private sealed class FileListCall : ObtatoDriveGetFileList
         {
-            public FileListCall(string token, long rootId, long fileId) : base(IntPtr.Zero, token, rootId, fileId, "") { }
+            public FileListCall(string token, long rootId, long fileId, string targetNameForward = "") : base(IntPtr.Zero, token, rootId, fileId, targetNameForward) { }
             public void Run() { Login(); TargetAction(); }
         }
 
@@ -299,6 +299,21 @@ namespace Obtato.Tests
             Assert.Equal(root.FileId, listed.FileId);
             Assert.Equal(new[] { "決算書.pdf", "給与.csv" }, listed.ChildInfo.Select(c => c.FileName).OrderBy(n => n, StringComparer.Ordinal));
             Assert.Equal(new[] { "WrapLoginComponent", "WrapFileInfoBaseComponent", "WrapFileListComponent" }, server.Received);
+        }
+
+        [Fact]
+        public void ProductListNamesTheFilesUnderTheRootsOfTheSignInAndByPrefixOnlyTheMatchingOne()
+        {
+            SignInWithTwoFilesHeld();
+            // A product's list with no file id: the roots the sign-in answer names, with their files.
+            var all = new FileListCall(token, 0, 0);
+            all.Run();
+            var prefixed = new FileListCall(token, 1, 0, "決算");
+            prefixed.Run();
+
+            Assert.Equal(root.FileId, all.FileList.Single().FileId);
+            Assert.Equal(new[] { "決算書.pdf", "給与.csv" }, all.FileList.Single().ChildInfo.Select(c => c.FileName).OrderBy(n => n, StringComparer.Ordinal));
+            Assert.Equal(new[] { statement.FileId }, prefixed.FileList.SelectMany(r => r.ChildInfo).Select(c => c.FileId));
         }
 
         [Fact]

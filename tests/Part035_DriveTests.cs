@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Obtato.Drive.Bussiness.Entity.Ex.EnumType;
+using Obtato.Drive.Bussiness.Entity.Ex.Plain;
+using Obtato.Drive.Bussiness.Entity.Ex.Plain.MyPage;
 using Obtato.Drive.Bussiness.Entity.Ex.Tracking;
 using Obtato.Drive.Client.Model;
 using Obtato.Drive.Client.Model.Command;
@@ -126,6 +128,24 @@ namespace Obtato.Tests
 
             var downloaded = (FileInfoBase)Call(ApiBase.API_FILE_INFO, Chain(root, entry, ExecModeType.Download));
             Assert.Equal("決算の報告", Encoding.UTF8.GetString(downloaded.FileData));
+        }
+
+        [Fact]
+        public void SignInGetsACustomerRootForTheRootTheDriveHolds()
+        {
+            // CallUniIDLogin past its access token (106's LoginExternal stops on WPF types here):
+            // the login API, sent as ExecuteApi sends it (which adds the entry program's version,
+            // absent under the test host), then one customer root per support entry, from its result.
+            var authInfo = new Obtato.Drive.Client.Presentation.Entity.File.UniIDAuth();
+            var auth = new AuthenticationInfo { AuthType = authInfo.AuthType, Registration = "access-token", Version = new Version(1, 0) };
+            var answer = (AuthObtatoDriveInfo)AppModel.Instance.Login.ProxyManager.GenerateProxy(ProxyType.ForegroundProxy)
+                .Execute(new Torrera.Transfer.Core.RequestContainer<AuthenticationInfo> { Component = ApiBase.API_LOGIN, Parameter = auth }).DataResult;
+
+            var customer = new AuthResultModel(authInfo, answer.SupportList.Single());
+
+            Assert.True(customer.IsSuccess);
+            Assert.Equal(Root().FileId, customer.FileId);
+            Assert.Equal(Root().FileName, customer.CustomerNo);
         }
 
         [Fact]

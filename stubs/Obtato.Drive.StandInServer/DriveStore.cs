@@ -94,13 +94,19 @@ namespace Obtato.Drive.StandInServer
 
         #region operations
 
-        /// <summary>Sign-in: any registration is accepted.</summary>
+        /// <summary>
+        /// Sign-in: any registration is accepted. The answer names each root folder held as a
+        /// customer root of the user (support entry), known by the root's name.
+        /// </summary>
         public AuthObtatoDriveInfo Login(AuthenticationInfo auth)
         {
             lock (_sync)
             {
                 SignedInUser = auth?.Registration ?? string.Empty;
-                return new AuthObtatoDriveInfo { AuthID = SignedInUser, AuthResult = "success", RoleCode = "NONE", AdminMenuList = new List<AdminMenu>() };
+                var info = new AuthObtatoDriveInfo { AuthID = SignedInUser, AuthResult = "success", RoleCode = "NONE", AdminMenuList = new List<AdminMenu>() };
+                info.SupportList.AddRange(_index.Files.Where(f => f.FileAttribute == FileAttributeType.Root)
+                    .Select(f => new AuthSupportInfo { CustomerNo = f.FileName, Result = "success", FileId = f.FileId }));
+                return info;
             }
         }
 
