@@ -183,6 +183,71 @@ namespace Obtato.Tests
             }
         }
 
+        // A new white trader whose books show the given wages (line 11) and 960,000 of rent (line
+        // 15), loaded and summed up in the shell's models; the white general statement as its view
+        // reaches it (所得税申告書_Model.Instance).
+        private 収支内訳書_一般用_Model WhiteStatement(decimal wagesInBooks, out 所得税申告書 data)
+        {
+            office.Office(2, 1, "IsIppan", "Output/Ippan/0000000002/0000005060/0000000000=" + wagesInBooks, "Output/Ippan/0000000002/0000005064/0000000000=960000");
+            var shell = office.ShellModels(notices);
+            data = shell.LoadData();
+            shell.SumUpAll(ref data);
+            return (収支内訳書_一般用_Model)shell.Instance(typeof(収支内訳書_一般用_Model));
+        }
+
+        // Two employees' rows (3,900,000 of pay and 450,000 of bonuses in all) and a rent row typed
+        // on the statement's pages, summed up as its view does after each edit (SumUp).
+        private static void EnterRows(収支内訳書_一般用_Model model, ref 所得税申告書 data)
+        {
+            var wages = data.収支内訳書_一般用.Page1[0].給料賃金;
+            wages[0].氏名.Value = "佐藤一郎";
+            wages[0].給料賃金 = 2400000m;
+            wages[0].賞与 = 300000m;
+            wages[1].氏名.Value = "鈴木花子";
+            wages[1].給料賃金 = 1500000m;
+            wages[1].賞与 = 150000m;
+            var rent = data.収支内訳書_一般用.Page2[0].地代家賃[0];
+            rent.賃借料 = 960000m;
+            rent.必要経費算入額 = 960000m;
+            model.SumUp(ref data);
+        }
+
+        [Fact]
+        public void WhiteStatementTotalsFollowEachEditOfTheirRows()
+        {
+            所得税申告書 data;
+            var model = WhiteStatement(4350000m, out data);
+            EnterRows(model, ref data);
+
+            var page1 = data.収支内訳書_一般用.Page1[0];
+            Assert.Equal(new decimal?[] { 2700000m, 1650000m }, page1.給料賃金.Take(2).Select(r => r.合計));
+            Assert.Equal(new decimal?[] { 3900000m, 450000m, 4350000m }, new[] { page1.給料賃金_給料賃金_計, page1.給料賃金_賞与_計, page1.給料賃金_合計_計 });
+            Assert.Equal(960000m, data.収支内訳書_一般用.Page2[0].地代家賃_計);
+            Assert.Null(page1.給料賃金_収支内訳額_11_差額);
+            Assert.DoesNotContain(お知らせメッセージID.B202, notices.Keys);
+
+            page1.給料賃金[1].賞与 = 250000m;
+            model.SumUp(ref data);
+            Assert.Equal(1750000m, page1.給料賃金[1].合計);
+            Assert.Equal(new decimal?[] { 550000m, 4450000m }, new[] { page1.給料賃金_賞与_計, page1.給料賃金_合計_計 });
+            Assert.Equal(-100000m, page1.給料賃金_収支内訳額_11_差額);
+        }
+
+        [Fact]
+        public void WagesOffTheBooksRaiseB202PlacedOnThePageAndItem()
+        {
+            所得税申告書 data;
+            var model = WhiteStatement(4000000m, out data);
+            EnterRows(model, ref data);
+
+            Assert.Equal(-350000m, data.収支内訳書_一般用.Page1[0].給料賃金_収支内訳額_11_差額);
+            var place = notices[お知らせメッセージID.B202].発生場所.items.Single();
+            Assert.Equal(BOOT_MODULE.白色申告決算書_一般, place.帳票);
+            Assert.Equal(ERR_PAGE.収支内訳書_内訳1, place.page);
+            Assert.Contains("決算書1", place.name);
+            Assert.Contains("給料賃金の内訳", place.name);
+        }
+
         // Life-insurance certificates as the return's board enters them, summed up.
         private static decimal? LifeInsurance(申告書B_Model model, 所得税申告書 data, params Tuple<生命保険料の区分, decimal>[] certificates)
         {

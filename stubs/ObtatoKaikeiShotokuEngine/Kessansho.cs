@@ -5,8 +5,8 @@
 // Update), monthly breakdowns ("Tsukibetsu/id", "TsukibetsuKamoku/id"), depreciation rows
 // ("GenkaShokyaku/type/id") and real-estate income rows ("Fudosan/id"). Text never saved comes
 // back as empty text. It computes no tax rules: SumUp works out only the wage, family-employee and
-// rent totals the statements read back (see OutputValues.SumUp), and a total only adds up the
-// amount columns of the rows.
+// rent totals the statements read back (see OutputValues.SumUp), again whenever a row they add up
+// is stored, and a total only adds up the amount columns of the rows.
 // All of it is kept in the data file of the folder that OBTATO_SHOTOKU_DATA_FOLDER names (see
 // EngineStore).
 using System;
@@ -106,9 +106,16 @@ internal sealed unsafe class OutputValues : IDisposable
         return pending.TryGetValue(key, out value) ? value : EngineStore.Get(key);
     }
 
+    /// <summary>
+    /// Keeps a value until Update; a value that a total adds up sums the totals up again.
+    /// </summary>
     public void Set(int id, int row, string value)
     {
         pending[EngineStore.Key(Prefix, id, row)] = value;
+        if (Totalled.Contains(id))
+        {
+            SumUp();
+        }
     }
 
     public int GetInt(int id, int row)
@@ -194,6 +201,9 @@ internal sealed unsafe class OutputValues : IDisposable
         new[] { 21495, 21494 },
     };
 
+    // The ids the totals add up.
+    private static readonly HashSet<int> Totalled = new HashSet<int>(RowTotals.Concat(ColumnTotals).SelectMany(total => total.Skip(1)));
+
     /// <summary>
     /// Works out the totals from the values held and set, row totals first; a total of nothing is
     /// empty. The totals wait for Update like set values.
@@ -226,7 +236,7 @@ internal sealed unsafe class OutputValues : IDisposable
         List<double> held = values.Where(v => v.HasValue).Select(v => v.Value).ToList();
         if (held.Count > 0 || Get(id, row) != null)
         {
-            Set(id, row, held.Count > 0 ? held.Sum().ToString("R", CultureInfo.InvariantCulture) : "");
+            pending[EngineStore.Key(Prefix, id, row)] = held.Count > 0 ? held.Sum().ToString("R", CultureInfo.InvariantCulture) : "";
         }
     }
 
