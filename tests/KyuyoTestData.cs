@@ -23,7 +23,7 @@ namespace Obtato.Tests
     /// <summary>
     /// The payroll engine stand-in's data for the year-end tests: a temp folder that
     /// OBTATO_KYUYO_DATA_FOLDER names, into which a test puts the data file shipped with the
-    /// stand-in (stubs/ObtatoKyuyoSystemLogic: a company for 2024, employees 1 and 2), with its own
+    /// stand-in (stubs/ObtatoKyuyoSystemLogic: a company for 2023, employees 1 and 2), with its own
     /// records added; after each write the engine reads its folder anew. Also the year-end
     /// program's models over KyuyoService as its bootstrapper registers them.
     /// </summary>
@@ -48,7 +48,7 @@ namespace Obtato.Tests
             typeof(ShinkokushoEmployeeInfoContainerData), typeof(MynumberSalaryPayerContainerData), typeof(FuyoKojoShinkokushoContainerData),
             typeof(KihaishoKojoShinkokushoContainerData), typeof(ZenshokuInfoContainerData), typeof(PaymentSummaryData),
             typeof(NenchoSummaryData), typeof(従業員賃金台帳), typeof(勤怠情報), typeof(HouteiChoshoGokeiHyoContainerData),
-            typeof(HouteiChoshoGokeiHyoUchiwakeContainerData), typeof(decimal),
+            typeof(HouteiChoshoGokeiHyoUchiwakeContainerData),
         };
 
         /// <summary>The temp folder, empty, named for the test class.</summary>
@@ -124,12 +124,12 @@ namespace Obtato.Tests
         /// Two employees of the year-end tests' own, with their year's pay: 3 (山田 一郎) earned a
         /// salary of 5,000,000 and a bonus of 1,000,000, paid 900,000 of social insurance and had
         /// 200,000 withheld; he declares that pay, a spouse without income and two dependants, a
-        /// son of 20 (a specified dependant) and a daughter of 10. 4 (佐藤 二郎) earned 3,000,000,
+        /// son of 19 (a specified dependant) and a daughter of 9. 4 (佐藤 二郎) earned 3,000,000,
         /// paid 450,000 and had 60,000 withheld; he declares nobody.
         /// </summary>
         internal static Record[] TwoEmployees()
         {
-            var spouseForm = new KihaishoKojoShinkokushoContainerData { Year = 2024, EmployeeID = 3 };
+            var spouseForm = new KihaishoKojoShinkokushoContainerData { Year = 2023, EmployeeID = 3 };
             spouseForm.input.Has配偶者 = true;
             spouseForm.input.あなた_所得入力.給与所得_収入 = 6000000m;
             var dependants = new FuyoKojoShinkokushoContainerData
@@ -166,7 +166,7 @@ namespace Obtato.Tests
             return employee;
         }
 
-        private static PaymentSummaryData Pay(long id, 支給情報 salary, 支給情報 bonus)
+        internal static PaymentSummaryData Pay(long id, 支給情報 salary, 支給情報 bonus)
         {
             return new PaymentSummaryData { 従業員ID = id, Salary = salary, Bonus = bonus, PreviousJob = new ZenshokuInfoContainerData.PreviousJobInfoData() };
         }

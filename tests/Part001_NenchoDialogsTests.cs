@@ -18,7 +18,7 @@ namespace Obtato.Tests
     /// <summary>
     /// The dependant input dialog's model (part 001) over the year-end models of part 075, whose
     /// service calls go to the payroll adapters of part 062 as 024's KyuyoService sends them, over
-    /// the engine stand-in's shipped data file (a company for 2024, employees 1 and 2) in a temp folder.
+    /// the engine stand-in's shipped data file (a company for 2023, employees 1 and 2) in a temp folder.
     /// </summary>
     public class Part001_NenchoDialogsTests : IDisposable
     {
@@ -51,7 +51,7 @@ namespace Obtato.Tests
 
         // Save runs these steps and then sends the form to the service (FuyoKojoShinkokushoModel.Save);
         // its answer is read in a method that shows WPF message boxes, which Mono cannot load.
-        private sealed class Dialog : FuyoInputDialogModel
+        internal sealed class Dialog : FuyoInputDialogModel
         {
             public Dialog(IUnityContainer container, EmployeeModel employee, IEventAggregator events, CommonMasterModel master, LabelFilterModelCollection labels)
                 : base(container, employee, events, master, labels)
@@ -92,7 +92,7 @@ namespace Obtato.Tests
             DependantModel child = dialog.Dependants.Single();
             child.Name = "見本 一郎";
             child.Relationship = "長男";
-            child.Birthday = new DateTime(2004, 5, 10);   // 20 at the end of 2024: a specific dependant
+            child.Birthday = new DateTime(2004, 5, 10);   // 19 at the end of 2023: a specific dependant
 
             Assert.True(dialog.IsDirty);
             Assert.Equal(1L, dialog.税額計算上の合計Count);

@@ -24,7 +24,7 @@ namespace Obtato.Tests
     /// <summary>
     /// The year-end detail list of module 010: one row (NenchoMeisaiIchiranModel) per employee, its
     /// figures worked out by 075's logic from what the payroll program's KyuyoService (024) serves over
-    /// the engine stand-in's shipped data file (a company for 2024, employees 1 and 2) in a temp
+    /// the engine stand-in's shipped data file (a company for 2023, employees 1 and 2) in a temp
     /// folder, with each one's pay for the year and the summary of an earlier annual calculation, and
     /// the tests' own employees 3 and 4 (KyuyoTestData.TwoEmployees), whose annual calculation is run.
     /// The list's view model derives from the print frame's collection, whose page orientation is a

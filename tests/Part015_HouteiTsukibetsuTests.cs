@@ -19,7 +19,7 @@ namespace Obtato.Tests
     /// <summary>
     /// The statutory report's breakdown by month (part 015): the months the payroll engine keeps
     /// for the report come from the payroll program's KyuyoService (024) over the engine stand-in,
-    /// whose shipped data file (a company for 2024) in a temp folder is given the engine's
+    /// whose shipped data file (a company for 2023) in a temp folder is given the engine's
     /// breakdown record; the module's collection adds the subtotal, year-end shortfall and excess
     /// and total rows. The window, its waiting dialog and the print pages are WPF, which Mono
     /// cannot load: the collection is totalled as the presenter's DoTotalize does. Its rows are

@@ -25,7 +25,7 @@ namespace Obtato.Tests
     /// <summary>
     /// The statutory report's breakdown per employee (part 021): its model collection totals the
     /// employees of the payroll program's KyuyoService (024) over the engine stand-in's shipped data
-    /// file (a company for 2024, employees 1 and 2) in a temp folder. The engine's records for the
+    /// file (a company for 2023, employees 1 and 2) in a temp folder. The engine's records for the
     /// year (payments and year-end summaries) are added to that file; its statutory report counts
     /// the employees paid. The window, its waiting dialog and the print pages are WPF, which Mono cannot
     /// load: the collection is totalled as the presenter's DoTotalize does. Its rows, the totals row

@@ -4,9 +4,15 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.Xml.Linq;
+using Microsoft.Practices.Composite.Events;
+using Microsoft.Practices.Unity;
 using Nencho.Obtato.Kyuyo.ServiceContract;
 using Obtato.Kyuyo.DataContract;
+using Obtato.Kyuyo.Nencho.BizService.Models;
+using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Xunit;
+using Kind = Obtato.Kyuyo.DataContract.LabelFilterContainerData.FilteringConditionData.ConditionKind;
+using Destination = Obtato.Kyuyo.DataContract.LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination;
 
 namespace Obtato.Tests
 {
@@ -15,8 +21,8 @@ namespace Obtato.Tests
     // lies in Nencho, and NenchoFacade.StartKyuyoService hosts the service through 024's
     // KyuyoHostController. The test is the year-end program's side of the channel, over
     // netTcpBinding on a free loopback port. The payroll engine stand-in starts from the
-    // data file shipped with it (a company, employees 1 and 2) in a temp folder, with each one's
-    // taxable pay as the engine reports it.
+    // data file shipped with it (a company, employees 1 and 2, no labels) in a temp folder, with
+    // each one's pay of the year.
     public class Part024_KyuyoServiceTests : IDisposable
     {
         private readonly KyuyoTestData data = new KyuyoTestData("Part024");
@@ -28,8 +34,8 @@ namespace Obtato.Tests
         public Part024_KyuyoServiceTests()
         {
             data.Write(
-                KyuyoTestData.Entry("課税支給額/1", 9200000m),
-                KyuyoTestData.Entry("課税支給額/2", 5000000m));
+                KyuyoTestData.Entry(1, KyuyoTestData.Pay(1, new 支給情報 { 課税支給額合計 = 8000000m }, new 支給情報 { 課税支給額合計 = 1200000m })),
+                KyuyoTestData.Entry(2, KyuyoTestData.Pay(2, new 支給情報 { 課税支給額合計 = 5000000m }, new 支給情報())));
 
             StartPayroll();
         }
@@ -43,7 +49,7 @@ namespace Obtato.Tests
         private void StartPayroll()
         {
             payroll = PayrollProgram.Start(data.Folder, out address);
-            Assert.True(payroll.StartKyuyoService(2024));
+            Assert.True(payroll.StartKyuyoService(2023));
             factory = new ChannelFactory<IKyuyoService>(new NetTcpBinding(), address);
             kyuyo = factory.CreateChannel();
         }
@@ -62,9 +68,8 @@ namespace Obtato.Tests
             Assert.True(payroll.IsEstablished());
             Assert.Equal(new[] { "太郎", "花子" }, kyuyo.GetPortalEmployeeListContainerData().PortalEmployeeDatas.Select(e => e.EmployeeBasicInfo.名));
             Assert.Equal("見本商事株式会社", kyuyo.GetCommonMasterContainerData().CompanyInfo.社名);
-            Assert.Empty(kyuyo.GetLabelFilterContainerData().FilteringConditions);
 
-            kyuyo.SetFilteringConditionData(new LabelFilterContainerData.FilteringConditionData { Name = "申告書未提出" });
+            kyuyo.SetFilteringConditionData(new LabelFilterContainerData.FilteringConditionData { Name = "申告書未提出", Kind = Kind.UserLabel });
             FuyoKojoShinkokushoContainerData fuyo = kyuyo.GetFuyoKojoShinkokushoContainerData(2);
             Assert.Equal(2, fuyo.EmployeeID);
             fuyo.Dependants = new List<FuyoKojoShinkokushoContainerData.DependantInfoData>
@@ -76,12 +81,43 @@ namespace Obtato.Tests
             StopPayroll();
             StartPayroll();
 
-            Assert.Equal("申告書未提出", kyuyo.GetLabelFilterContainerData().FilteringConditions.Single().Name);
+            Assert.Equal("申告書未提出", kyuyo.GetLabelFilterContainerData().FilteringConditions.Single(c => c.Kind == Kind.UserLabel).Name);
             FuyoKojoShinkokushoContainerListData read = kyuyo.GetFuyoKojoShinkokushoContainerListData(new List<long> { 1, 2 });
             Assert.Empty(read.扶養控除申告書List[0].Dependants);
             FuyoKojoShinkokushoContainerData.DependantInfoData child = read.扶養控除申告書List[1].Dependants.Single();
             Assert.Equal("見本 一郎", child.Name);
             Assert.Equal(FuyoKojoShinkokushoContainerData.DependType.Specific, child.DependType);
+        }
+
+        // The year-end program's labels (075) over the channel, as it loads them at the start; no
+        // employee list is filtered by them.
+        private LabelFilterModelCollection Labels()
+        {
+            var program = new UnityContainer();
+            program.RegisterInstance<IEmployeeSelector>(new EmployeeSelector());
+            return new LabelFilterModelCollection(new CommonMasterModel(kyuyo), kyuyo, new EventAggregator(), program);
+        }
+
+        [Fact]
+        public void TheSystemLabelsAreHeldAndLabelItemsAreReadBackByTheIdsTheProgramGivesThemAlsoAfterARestart()
+        {
+            // The data file holds no label: the engine holds the system labels the program attaches.
+            LabelFilterModelCollection labels = Labels();
+            LabelFilterModel sl101 = labels.GetSystemLabel(LabelFilterModelCollection.SL101);
+            Assert.Equal("朱記 社員保険料総額 登録金額訂正", sl101.Name);
+            Assert.Equal(Kind.SystemLabel, sl101.Kind);
+            // The company's first item is numbered 0, the second 1; each is read back once saved.
+            sl101.SetEmployeeIdToConditionDetails(1, Destination.計算結果画面);
+            labels.GetSystemLabel(LabelFilterModelCollection.SL115).SetEmployeeIdToConditionDetails(2, Destination.申告入力);
+
+            StopPayroll();
+            StartPayroll();
+
+            labels = Labels();
+            var first = labels.GetSystemLabel(LabelFilterModelCollection.SL101).ConditionDetails.Single();
+            var second = labels.GetSystemLabel(LabelFilterModelCollection.SL115).ConditionDetails.Single();
+            Assert.Equal(new[] { 0L, 1L, 1L, 2L }, new[] { first.ItemID, first.ItemKey, second.ItemID, second.ItemKey });
+            Assert.Equal(Destination.申告入力, kyuyo.GetFilteringConditionAttachedItemData(1).Destination);
         }
 
         [Fact]

@@ -25,12 +25,12 @@ namespace Obtato.Tests
     /// </summary>
     public class Part029_KazeigakuTenkiTests : IDisposable
     {
-        private const int Year = 2024;
+        private const int Year = 2023;
         private readonly KyuyoTestData data = new KyuyoTestData("Part029");
 
         public Part029_KazeigakuTenkiTests()
         {
-            data.Write(KyuyoTestData.Entry("課税支給額/1", 4800000m));
+            data.Write(KyuyoTestData.TwoEmployees());
         }
 
         public void Dispose()
@@ -47,20 +47,27 @@ namespace Obtato.Tests
             var master = new CommonMasterModel(service);
             master.Load();
             PortalEmployeeContainerData portal = service.GetPortalEmployeeListContainerData()
-                .PortalEmployeeDatas.Single(p => p.EmployeeID == 1);
+                .PortalEmployeeDatas.Single(p => p.EmployeeID == 4);
 
-            QueryTaxPayAmountResult pay = service.QueryTaxPayAmount(new List<long> { 1 });
+            // The taxable pay the engine reports is the pay it holds for the year: 山田's salary
+            // and bonus, 佐藤's salary.
+            QueryTaxPayAmountResult pay = service.QueryTaxPayAmount(new List<long> { 3, 4 });
             Assert.True(pay.Result);
+            Assert.Equal(new[] { 6000000m, 3000000m }, pay.Amount);
             var form = new KihaishoKojoShinkokushoModel(new EmployeeModel(container, portal, null, service, master), master);
             form.Load();
-            Assert.True(form.課税支給額転記(pay.Amount[0]));
+            Assert.True(form.課税支給額転記(pay.Amount[1]));
             form.Save();
             // The same amount again is no change, and nothing is stored for it.
-            Assert.False(form.課税支給額転記(pay.Amount[0]));
+            Assert.False(form.課税支給額転記(pay.Amount[1]));
 
             ClosingAdapter.NenchoModuleClosing();   // the engine reads its data file anew
-            KihaishoKojoShinkokushoContainerData stored = service.GetKihaishoKojoShinkokushoContainerData(1);
-            Assert.Equal(4800000m, stored.input.あなた_所得入力.給与所得_収入);
+            KihaishoKojoShinkokushoContainerData stored = service.GetKihaishoKojoShinkokushoContainerData(4);
+            Assert.Equal(3000000m, stored.input.あなた_所得入力.給与所得_収入);
+
+            // An employee the engine does not hold is refused, and no amount is answered.
+            SystemException refused = Assert.Throws<SystemException>(() => service.QueryTaxPayAmount(new List<long> { 3, 99 }));
+            Assert.Contains("NO_DATA_EXCEPTION", refused.InnerException.Message);
         }
     }
 }

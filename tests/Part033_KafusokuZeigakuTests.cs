@@ -29,7 +29,7 @@ namespace Obtato.Tests
     /// <summary>
     /// The over/under-payment list of the year-end program (part 033): the employees and their year
     /// come from the payroll program's KyuyoService (024) over the engine stand-in's shipped data file
-    /// (a company for 2024, employees 1 and 2) in a temp folder, with each one's withheld tax and the
+    /// (a company for 2023, employees 1 and 2) in a temp folder, with each one's withheld tax and the
     /// annual tax the payroll program worked out; the list's model totals them with 075's logic. The
     /// list's view, the waiting dialog, the settlement dialog's window and the employee grid's rows
     /// are WPF, which Mono cannot load: the list is totalled as the toolbar's 集計 does behind its
@@ -38,7 +38,7 @@ namespace Obtato.Tests
     /// </summary>
     public class Part033_KafusokuZeigakuTests : IDisposable
     {
-        private const int Year = 2024;
+        private const int Year = 2023;
         private readonly KyuyoTestData data = new KyuyoTestData("Part033");
         private readonly IUnityContainer container = new UnityContainer();
         private readonly IKyuyoService service;

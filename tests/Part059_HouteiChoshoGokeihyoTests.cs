@@ -28,7 +28,7 @@ namespace Obtato.Tests
     /// The statutory report totals (part 059): the screen's model (HouteiChoshoGokeihyoModel, made
     /// by the screen's view model) loads the totals, totals the employees whose withholding slips go
     /// to the tax office (the 集計 button) and saves what is entered, over the payroll program's
-    /// KyuyoService (024) and the engine stand-in's shipped data file (a company for 2024, employees
+    /// KyuyoService (024) and the engine stand-in's shipped data file (a company for 2023, employees
     /// 1 and 2) in a temp folder, to which the test adds their year's pay, year-end tax, the totals
     /// the engine holds and the payer's number. The presenter's confirmation, waiting dialog and the
     /// layers are WPF, and the print view model names System.Printing: neither loads under Mono, so
@@ -36,7 +36,7 @@ namespace Obtato.Tests
     /// </summary>
     public class Part059_HouteiChoshoGokeihyoTests : IDisposable
     {
-        private const int Year = 2024;
+        private const int Year = 2023;
         private readonly KyuyoTestData data = new KyuyoTestData("Part059");
         private readonly IUnityContainer container = new UnityContainer();
         private readonly List<DataModifiedEventArgs> published = new List<DataModifiedEventArgs>();
@@ -179,9 +179,9 @@ namespace Obtato.Tests
             Loaded().集計();
 
             // The print form loads the totals afresh, as the screen does: the year of the form
-            // (令和6年分), the totals and the payer's own number, masked unless printed in full.
+            // (令和5年分), the totals and the payer's own number, masked unless printed in full.
             HouteiChoshoGokeihyoModel printed = Loaded();
-            Assert.Equal("06", printed.年調年度_和暦_文字列);
+            Assert.Equal("05", printed.年調年度_和暦_文字列);
             Assert.Equal(11200000m, printed.ContractContainer.給与所得の源泉徴収票合計表.源泉徴収票を提出するもの_支払金額);
             Assert.Equal(81680m, printed.計_源泉徴収税額);
             Assert.True(printed.IsRegisterPayerMynumber);

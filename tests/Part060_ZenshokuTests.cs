@@ -28,14 +28,14 @@ namespace Obtato.Tests
     /// <summary>
     /// The previous-employer form (part 060): figures entered in its model and saved by its
     /// presenter go to the payroll program's KyuyoService (024) over the engine stand-in's shipped
-    /// data file (a company for 2024, employees 1 and 2) in a temp folder, and from there into the
+    /// data file (a company for 2023, employees 1 and 2) in a temp folder, and from there into the
     /// year-end totals of 075. The form's sticky notes and the presenter's focus handling are WPF,
     /// which Mono cannot load: the form is used without notes, and the presenter saves through
     /// doSave, as its Save does after moving the focus.
     /// </summary>
     public class Part060_ZenshokuTests : IDisposable
     {
-        private const int Year = 2024;
+        private const int Year = 2023;
         private readonly KyuyoTestData data = new KyuyoTestData("Part060");
 
         public Part060_ZenshokuTests()

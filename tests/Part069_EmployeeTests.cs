@@ -27,7 +27,7 @@ namespace Obtato.Tests
 {
     /// <summary>
     /// The employee list of the year-end program (part 069): the employees come from the payroll
-    /// program's KyuyoService (024) over the engine stand-in's shipped data file (a company for 2024,
+    /// program's KyuyoService (024) over the engine stand-in's shipped data file (a company for 2023,
     /// employees 001 and 002) in a temp folder, into 075's models as the bootstrapper registers them.
     /// The grid's rows and the dialog's view model hold WPF images and windows, which Mono cannot
     /// load: the list is read as the grid's Load reads it (EmployeeModelManager over the shared

@@ -11,6 +11,7 @@ using Obtato.Kyuyo.MainUnit.BizAdapter;
 using Obtato.Kyuyo.Nencho.BizService.Communication;
 using Obtato.Kyuyo.Nencho.BizService.Events;
 using Obtato.Kyuyo.Nencho.BizService.Models;
+using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.Modules.KihaishoKojo.KihaishoKojoView;
 using Obtato.Kyuyo.Nencho.Modules.KihaishoKojo.KihaishoKojoView.Models;
 using Xunit;
@@ -20,12 +21,12 @@ namespace Obtato.Tests
     /// <summary>
     /// The basic, spouse and income amount adjustment deduction form (part 072) over the year-end
     /// models of part 075, whose service calls go to the payroll adapters of part 062, over the
-    /// engine stand-in's shipped data file (a company for 2024, employees 1 and 2) in a temp folder.
+    /// engine stand-in's shipped data file (a company for 2023, employees 1 and 2) in a temp folder.
     /// The form's calculation is the engine's; the year-end summary the form reads is given here.
     /// </summary>
     public class Part072_KihaishoKojoTests : IDisposable
     {
-        private const int Year = 2024;
+        private const int Year = 2023;
         private readonly KyuyoTestData data = new KyuyoTestData("Part072");
 
         // The calls the form makes, sent to the adapters as 024's KyuyoService does; the year-end
@@ -133,6 +134,51 @@ namespace Obtato.Tests
             service.Summary = new NenchoSummaryData { 給与所得控除後の金額 = 10100000m, 基礎控除 = 480000m, 配偶者特別控除額 = 260000m };
             again.ReloadNenchoSummaryData();
             Assert.Equal(0m, again.配偶者特別控除額);
+        }
+
+        [Fact]
+        public void ACalculatedEmployeesDeclarationChangedWithoutRecalculationGetsSL101AndTheFormIsSaved()
+        {
+            // The year-end program over KyuyoService, its employee selector made before the service is
+            // available; the data file holds no label. Employee 1 was calculated.
+            IKyuyoService kyuyo = KyuyoTestData.Register(container, Year);
+            container.Resolve<IEmployeeSelector>();
+            KyuyoTestData.Load(container);
+            kyuyo.CalculateAnnualIncome(new List<long> { 1 });
+            var master = container.Resolve<CommonMasterModel>();
+            var labels = container.Resolve<LabelFilterModelCollection>();
+            PortalEmployeeContainerData portal = kyuyo.GetPortalEmployeeListContainerData().PortalEmployeeDatas.Single(p => p.EmployeeID == 1);
+            var employee = new EmployeeModel(container, portal, null, kyuyo, master);
+
+            // The form's dependant dialog (FuyoInputDialogPresenter.Save): a child of 19 is declared,
+            // and the question whether to recalculate is answered no.
+            var dialog = new Part001_NenchoDialogsTests.Dialog(container, employee, container.Resolve<IEventAggregator>(), master, labels);
+            dialog.Load扶養親族情報();
+            dialog.扶養親族等の詳細設定を行う = true;
+            dialog.AddDependent();
+            dialog.Dependants.Single().Name = "見本 一郎";
+            dialog.Dependants.Single().Birthday = new DateTime(2004, 5, 10);
+            Assert.Equal(0, dialog.SaveAsTheDialogDoes());
+            Assert.True(dialog.ShouldCalculateAnnualIncome());
+            dialog.NotDoneCalculateAnnualIncome();
+            dialog.SetLabelSL115();
+            dialog.SetLabelSL116();
+            dialog.SetLabelSL119();
+            dialog.SetLabelSL120();
+
+            // Back on the form, an income is entered and the form saved (KihaishoKojoPresenter.doSave).
+            var form = new KihaishoKojoViewModel(container, container.Resolve<IEventAggregator>(), null, master, labels);
+            form.Load(employee);
+            form.KihaishoKojoShinkokusho.基配所控除.あなたの給与所得_収入金額等 = 4000000m;
+            form.Save();
+
+            // Read anew from the engine's data file.
+            ClosingAdapter.NenchoModuleClosing();
+            labels.Load();
+            var attached = labels.GetSystemLabel(LabelFilterModelCollection.SL101).ConditionDetails.Single();
+            Assert.Equal(1L, attached.ItemKey);
+            Assert.Equal(LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.計算結果画面, attached.Destination);
+            Assert.Equal(4000000m, kyuyo.GetKihaishoKojoShinkokushoContainerData(1).input.あなた_所得入力.給与所得_収入);
         }
 
         [Fact]

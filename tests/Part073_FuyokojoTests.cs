@@ -36,14 +36,14 @@ namespace Obtato.Tests
     /// <summary>
     /// The dependant deduction form (part 073): the dependants entered for an employee in the input
     /// dialog its presenter opens go to the payroll program's KyuyoService (024) over the engine
-    /// stand-in's shipped data file (a company for 2024, employees 1 and 2) in a temp folder, and
+    /// stand-in's shipped data file (a company for 2023, employees 1 and 2) in a temp folder, and
     /// come back onto the form, sorted by age and kind and counted. The form fills its sticky notes
     /// with WPF colours and its view is WPF, which Mono cannot load: the form is used without notes,
     /// and the view is a plain stand-in that counts its bindings.
     /// </summary>
     public class Part073_FuyokojoTests : IDisposable
     {
-        private const int Year = 2024;
+        private const int Year = 2023;
         private readonly KyuyoTestData data = new KyuyoTestData("Part073");
 
         public Part073_FuyokojoTests()
@@ -242,7 +242,7 @@ namespace Obtato.Tests
             Assert.Equal(NenzeigakuModel.CalcResult.Succeed, run.税額算出実行(new List<long> { 4 }));
             Assert.Equal(54500m, summary().年税額);
 
-            // A son of 20 is a specified dependant: 630,000 more off the 1,090,000 leaves 460,000,
+            // A son of 19 is a specified dependant: 630,000 more off the 1,090,000 leaves 460,000,
             // taxed at 5%.
             var dialog = new Dialog(presenter);
             dialog.扶養親族等の詳細設定を行う = true;
@@ -275,7 +275,7 @@ namespace Obtato.Tests
             Presenter presenter = Open(1);
             var dialog = new Dialog(presenter);
             dialog.扶養親族等の詳細設定を行う = true;
-            dialog.Add("見本 三郎", "三男", new DateTime(2009, 6, 1));   // 14 at the end of the form's year, 16 at the end of the next
+            dialog.Add("見本 三郎", "三男", new DateTime(2008, 6, 1));   // 15 at the end of the form's year, 16 at the end of the next
             Assert.Equal(0, dialog.Ok());
             presenter.Show(presenter.Employee);   // reloaded, as after the dialog's OK
             Assert.Equal("見本 三郎", presenter.FuyokojoModel.BindData.扶養親族画面.扶養親族_16歳未満_氏名の一行目.Value);

@@ -34,7 +34,7 @@ namespace Obtato.Tests
     /// </summary>
     public class Part096_SokatsuhyoTests : IDisposable
     {
-        private const int Year = 2024;
+        private const int Year = 2023;
         private readonly KyuyoTestData data = new KyuyoTestData("Part096");
         private readonly IUnityContainer container = new UnityContainer();
 
@@ -54,7 +54,7 @@ namespace Obtato.Tests
         private static string Row(long id, int from, long employed, long retired)
         {
             return "<c:給与支払報告書_総括表項目><c:住民税納付先ID>" + id + "</c:住民税納付先ID>" +
-                "<c:各市区町村の給与の支払い期間><c:終了月>2024-12-01T00:00:00</c:終了月><c:開始月>2024-" + from.ToString("00") + "-01T00:00:00</c:開始月></c:各市区町村の給与の支払い期間>" +
+                "<c:各市区町村の給与の支払い期間><c:終了月>2023-12-01T00:00:00</c:終了月><c:開始月>2023-" + from.ToString("00") + "-01T00:00:00</c:開始月></c:各市区町村の給与の支払い期間>" +
                 "<c:市区町村の報告人員><c:その他>0</c:その他><c:在職者>" + employed + "</c:在職者><c:退職者>" + retired + "</c:退職者></c:市区町村の報告人員>" +
                 "</c:給与支払報告書_総括表項目>";
         }
@@ -141,7 +141,7 @@ namespace Obtato.Tests
             Assert.Equal("見本商事株式会社", sheet.事業所名);
             Assert.Equal("代表取締役  見本 一郎", sheet.給与支払者);
             Assert.Equal("令和", sheet.元号);
-            Assert.Equal(6, sheet.支払年);
+            Assert.Equal(5, sheet.支払年);
             Assert.Equal(4L, sheet.受給者総人員);
             Assert.Equal(2, sheet.提出市区町村数);
             Assert.Equal(new[] { "◯", "" }, new[] { sheet.年間分, sheet.退職者分 });

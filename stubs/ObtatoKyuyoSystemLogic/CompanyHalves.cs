@@ -125,14 +125,48 @@ public static partial class NenchoLabelColorAdapter
 	}
 }
 
-// The label filters are one record; a condition or item saved with no id (0 or less) gets the next one.
+// The label filters are one record; a condition saved with no id (0 or less) gets the next one, an
+// item keeps the id the year-end program numbers it with. The engine holds the system labels of every
+// company: a system code the record lacks is held as a condition with the next id.
 public static partial class LabelFilterContainerAdapter
 {
+	// The system labels the year-end program attaches (FusenBizLogic, part 075), named as it names them.
+	private static readonly Dictionary<string, string> SystemLabels = new Dictionary<string, string>
+	{
+		{ "SL101", "朱記 社員保険料総額 登録金額訂正" },
+		{ "SL102", "朱記 過不足該当なし" },
+		{ "SL108", "朱記 計算結果修正" },
+		{ "SL110", "朱記 控除額入力モレ" },
+		{ "SL111", "朱記 一部回数の控除額入力モレ" },
+		{ "SL112", "朱記 5年以内の控除適用漏れ" },
+		{ "SL113", "朱記 居住年月日該当なし" },
+		{ "SL115", "朱記 配偶者の配偶者控除額未入力" },
+		{ "SL116", "朱記 配偶者控除適用漏れ" },
+		{ "SL119", "朱記 所得金額調整控除誤り（「申告入力」にて所得金額調整控除を入力していない）" },
+		{ "SL120", "朱記 総所得500万以内対象者で適用漏れ可能性あり" },
+	};
+
 	private static LabelFilterContainerData GetLabelFilterContainerDataInternal()
 	{
 		LabelFilterContainerData filters = EngineStore.Find<LabelFilterContainerData>("") ?? new LabelFilterContainerData();
 		filters.FilteringConditions = filters.FilteringConditions ?? new List<LabelFilterContainerData.FilteringConditionData>();
+		foreach (string code in SystemLabels.Keys.OrderBy(c => c).Where(c => !filters.FilteringConditions.Any(h => h.SystemCode == c)).ToList())
+		{
+			filters.FilteringConditions.Add(new LabelFilterContainerData.FilteringConditionData
+			{
+				ID = NextConditionId(filters),
+				SystemCode = code,
+				Kind = LabelFilterContainerData.FilteringConditionData.ConditionKind.SystemLabel,
+				Name = SystemLabels[code],
+				FilteringItems = new List<LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData>(),
+			});
+		}
 		return filters;
+	}
+
+	private static long NextConditionId(LabelFilterContainerData filters)
+	{
+		return filters.FilteringConditions.Select(c => c.ID).DefaultIfEmpty(0).Max() + 1;
 	}
 
 	private static IEnumerable<LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData> Items(LabelFilterContainerData filters)
@@ -157,7 +191,7 @@ public static partial class LabelFilterContainerAdapter
 		LabelFilterContainerData filters = GetLabelFilterContainerDataInternal();
 		if (refCondition.ID <= 0)
 		{
-			refCondition.ID = filters.FilteringConditions.Select(c => c.ID).DefaultIfEmpty(0).Max() + 1;
+			refCondition.ID = NextConditionId(filters);
 		}
 		long id = refCondition.ID;
 		filters.FilteringConditions.RemoveAll(c => c.ID == id);
@@ -172,10 +206,6 @@ public static partial class LabelFilterContainerAdapter
 		long conditionId = refItem.ID;
 		LabelFilterContainerData.FilteringConditionData condition = filters.FilteringConditions.FirstOrDefault(c => c.ID == conditionId)
 			?? throw EngineStore.NoData("FilteringConditionData", conditionId);
-		if (refItem.ItemID <= 0)
-		{
-			refItem.ItemID = Items(filters).Select(i => i.ItemID).DefaultIfEmpty(0).Max() + 1;
-		}
 		long itemId = refItem.ItemID;
 		condition.FilteringItems = condition.FilteringItems ?? new List<LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData>();
 		condition.FilteringItems.RemoveAll(i => i.ItemID == itemId);

@@ -39,7 +39,7 @@ internal static class EngineStore
 		typeof(HouteiChoshoGokeiHyoContainerData), typeof(HouteiChoshoGokeiHyoUchiwakeContainerData),
 		typeof(KyuyoShiharaiSokatsuhyoContainer), typeof(PCDeskRenkeiData), typeof(OtherSalaryPayerData),
 		typeof(PCDeskExportRecordData), typeof(TaxExemptionCarfareData), typeof(UserInformationData),
-		typeof(double), typeof(decimal), typeof(byte[]),
+		typeof(double), typeof(byte[]),
 	};
 
 	private static readonly object Gate = new object();

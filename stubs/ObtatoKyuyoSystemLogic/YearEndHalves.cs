@@ -8,7 +8,7 @@
 // deduction, the annual tax, the spouse form's calculation, the annual calculation (which stores each
 // employee's summary and status), the adjustment (which records the settlement in the status) and
 // the statutory totals, summed over the held employees' slips. The taxable pay that QueryTaxPayAmount
-// reports is what the store holds under "課税支給額/<employee id>".
+// reports is each employee's held pay of the year (YearEndRules.TaxablePay).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,12 +39,7 @@ public static partial class TaxCalculationAdapter
 		foreach (long id in employeeIDs)
 		{
 			EngineStore.Employee(id);
-			decimal? amount = EngineStore.Find<decimal?>("課税支給額/" + id);
-			if (amount == null)
-			{
-				return false;
-			}
-			payAmountList.Add(amount.Value);
+			payAmountList.Add(YearEndRules.TaxablePay(EngineStore.Find<PaymentSummaryData>(id)));
 		}
 		return true;
 	}
