@@ -136,6 +136,7 @@ namespace Obtato.Tests
             // CallUniIDLogin past its access token (106's LoginExternal stops on WPF types here):
             // the login API, sent as ExecuteApi sends it (which adds the entry program's version,
             // absent under the test host), then one customer root per support entry, from its result.
+            var root = Root();
             var authInfo = new Obtato.Drive.Client.Presentation.Entity.File.UniIDAuth();
             var auth = new AuthenticationInfo { AuthType = authInfo.AuthType, Registration = "access-token", Version = new Version(1, 0) };
             var answer = (AuthObtatoDriveInfo)AppModel.Instance.Login.ProxyManager.GenerateProxy(ProxyType.ForegroundProxy)
@@ -144,8 +145,10 @@ namespace Obtato.Tests
             var customer = new AuthResultModel(authInfo, answer.SupportList.Single());
 
             Assert.True(customer.IsSuccess);
-            Assert.Equal(Root().FileId, customer.FileId);
-            Assert.Equal(Root().FileName, customer.CustomerNo);
+            Assert.Equal(root.FileId, customer.FileId);
+            Assert.Equal(root.FileName, customer.CustomerNo);
+            // The refresh's common-root load then finds no second model of that root.
+            Assert.Empty((List<FileInfoBase>)Call(ApiBase.API_ROOT_SEARCH, null));
         }
 
         [Fact]

@@ -258,7 +258,7 @@ namespace Obtato.Drive.StandInServer
                 case "WrapLogoutComponent":
                     return Ok(Store.Logout());
                 case "WrapRootSearchComponent":
-                    return Ok(Store.Roots());
+                    return Ok(Store.SharedRoots());
                 case "WrapCommonInfoComponent":
                     return Ok(Store.CommonInfo((FileInfoBase)request.Parameter));
                 case "WrapCommonSetComponent":

@@ -129,6 +129,18 @@ namespace Obtato.Drive.StandInServer
             }
         }
 
+        /// <summary>
+        /// The root folders shared with the user (root search): the roots its sign-in does not name
+        /// as the user's own, so none once signed in, as the sign-in names every root.
+        /// </summary>
+        public List<FileInfoBase> SharedRoots()
+        {
+            lock (_sync)
+            {
+                return SignedInUser.Length == 0 ? Roots() : new List<FileInfoBase>();
+            }
+        }
+
         /// <summary>The addressed item with its share settings.</summary>
         public FileInfoBase CommonInfo(FileInfoBase chain)
         {
