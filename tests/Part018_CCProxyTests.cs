@@ -393,7 +393,14 @@ namespace Obtato.Tests
             Assert.Equal(72020, refused.ResultCode);
             Assert.Null(list.FileList);
         }
+    }
 
+    /// <summary>
+    /// 018's smart workflows against the stand-in's smart-transaction service, which SmartTestService
+    /// starts with its own sign-in and installed startup module.
+    /// </summary>
+    public class Part018_SmartTests
+    {
         [Fact]
         public void AVoucherImageIsUploadedThenListedAsHeldAndReadBackByTheViewer()
         {

@@ -16,10 +16,40 @@ namespace Obtato.Tests
     /// file it names exists, else 1. xunit shadow-copies assemblies, so the proxy runs in a domain on the output
     /// folder. The drive folder lives under the user's application data, which Mono takes from XDG_CONFIG_HOME.
     /// </summary>
-    public class Part097_YDProxyTests : IDisposable
+    public class Part097_YDProxyTests : IDisposable, IClassFixture<Part097_YDProxyTests.DriveClientProgram>
     {
         private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         private static readonly string Client = Path.Combine(Bin, "ObtatoDrive.exe");
+
+        /// <summary>ObtatoDrive.exe beside the proxy, compiled once for the class.</summary>
+        public sealed class DriveClientProgram : IDisposable
+        {
+            public DriveClientProgram()
+            {
+                var compiled = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
+                    new CompilerParameters(new[] { "System.dll", Path.Combine(Bin, "Obtato.Drive.Client.Presentation.dll"), Path.Combine(Bin, "Obtato.Drive.Client.Common.dll") }, Client) { GenerateExecutable = true },
+                    @"using System; using System.IO;
+                    class ObtatoDriveStart : Obtato.Drive.Client.Presentation.Command.StartProcess {
+                      static int Main() {
+                        var start = new ObtatoDriveStart();
+                        bool accepted = start.GetStartMode();
+                        string[] args = Environment.GetCommandLineArgs();
+                        File.WriteAllLines(Path.ChangeExtension(typeof(ObtatoDriveStart).Assembly.Location, ""txt""), new[] {
+                          string.Join(""|"", args, 1, args.Length - 1),
+                          start.StartMode + "" product "" + start.TargetProduct + "" h "" + start.HasHOption + "" mt "" + start.IsMigrationTool,
+                          start.LocalPath });
+                        return accepted && File.Exists(start.LocalPath) ? 0 : 1;
+                      }
+                    }");
+                Assert.Empty(compiled.Errors);
+            }
+
+            public void Dispose()
+            {
+                File.Delete(Client);
+            }
+        }
+
         private readonly string _configHome = Path.Combine(Path.GetTempPath(), "Part097 " + Guid.NewGuid().ToString("N"));
         private readonly string _previousConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
 
@@ -32,7 +62,6 @@ namespace Obtato.Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _previousConfigHome);
-            File.Delete(Client);
             File.Delete(Path.ChangeExtension(Client, "txt"));
             try { Directory.Delete(_configHome, true); } catch (IOException) { }
         }
@@ -43,22 +72,6 @@ namespace Obtato.Tests
         /// </summary>
         private string[] Call(string call, ProductKind prod, string file, out object result)
         {
-            var compiled = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
-                new CompilerParameters(new[] { "System.dll", Path.Combine(Bin, "Obtato.Drive.Client.Presentation.dll"), Path.Combine(Bin, "Obtato.Drive.Client.Common.dll") }, Client) { GenerateExecutable = true },
-                @"using System; using System.IO;
-                class ObtatoDriveStart : Obtato.Drive.Client.Presentation.Command.StartProcess {
-                  static int Main() {
-                    var start = new ObtatoDriveStart();
-                    bool accepted = start.GetStartMode();
-                    string[] args = Environment.GetCommandLineArgs();
-                    File.WriteAllLines(Path.ChangeExtension(typeof(ObtatoDriveStart).Assembly.Location, ""txt""), new[] {
-                      string.Join(""|"", args, 1, args.Length - 1),
-                      start.StartMode + "" product "" + start.TargetProduct + "" h "" + start.HasHOption + "" mt "" + start.IsMigrationTool,
-                      start.LocalPath });
-                    return accepted && File.Exists(start.LocalPath) ? 0 : 1;
-                  }
-                }");
-            Assert.Empty(compiled.Errors);
             var domain = AppDomain.CreateDomain("Part097", null, Bin, null, false);
             try
             {

@@ -199,7 +199,7 @@ namespace Obtato.Drive.StandInServer
                 context.Response.Close();
                 return true;
             }
-            DriveStandInServer.Send(context.Response, status, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(_json.Serialize(reply)));
+            DriveStandInServer.SendJson(context.Response, status, _json.Serialize(reply));
             return true;
         }
 

@@ -338,6 +338,12 @@ namespace Obtato.Drive.StandInServer
             response.Close();
         }
 
+        /// <summary>Answers with the status and the JSON text.</summary>
+        internal static void SendJson(HttpListenerResponse response, int status, string json)
+        {
+            Send(response, status, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(json));
+        }
+
         private static FileInfoBase FromXml(string xml)
         {
             using (var reader = new StringReader(xml))

@@ -84,7 +84,7 @@ namespace Obtato.Drive.StandInServer
             {
                 _index = new StoredIndex();
             }
-            if (!_index.Files.Any(f => f.FileAttribute == FileAttributeType.Root))
+            if (!RootFiles().Any())
             {
                 var root = NewFile(0, FIRST_ROOT_NAME, FileAttributeType.Root);
                 root.CommonStatus = ShareStateType.Common;
@@ -104,7 +104,7 @@ namespace Obtato.Drive.StandInServer
             {
                 SignedInUser = auth?.Registration ?? string.Empty;
                 var info = new AuthObtatoDriveInfo { AuthID = SignedInUser, AuthResult = "success", RoleCode = "NONE", AdminMenuList = new List<AdminMenu>() };
-                info.SupportList.AddRange(_index.Files.Where(f => f.FileAttribute == FileAttributeType.Root)
+                info.SupportList.AddRange(RootFiles()
                     .Select(f => new AuthSupportInfo { CustomerNo = f.FileName, Result = "success", FileId = f.FileId }));
                 return info;
             }
@@ -125,7 +125,7 @@ namespace Obtato.Drive.StandInServer
         {
             lock (_sync)
             {
-                return _index.Files.Where(f => f.FileAttribute == FileAttributeType.Root).Select(f => ToEntity(f, false)).ToList();
+                return RootFiles().Select(f => ToEntity(f, false)).ToList();
             }
         }
 
@@ -230,7 +230,7 @@ namespace Obtato.Drive.StandInServer
                 var ancestor = item;
                 while (ancestor != null && ancestor.FileId != param.RootId)
                 {
-                    ancestor = ancestor.FileAttribute == FileAttributeType.Root ? null : Find(ancestor.ParentId);
+                    ancestor = ParentOf(ancestor);
                 }
                 if (ancestor == null)
                 {
@@ -486,9 +486,20 @@ namespace Obtato.Drive.StandInServer
             }
         }
 
+        private IEnumerable<StoredFile> RootFiles()
+        {
+            return _index.Files.Where(f => f.FileAttribute == FileAttributeType.Root);
+        }
+
+        /// <summary>The folder holding file; null for a root.</summary>
+        private StoredFile ParentOf(StoredFile file)
+        {
+            return file.FileAttribute == FileAttributeType.Root ? null : Find(file.ParentId);
+        }
+
         private string FullPath(StoredFile file)
         {
-            var parent = file.FileAttribute == FileAttributeType.Root ? null : Find(file.ParentId);
+            var parent = ParentOf(file);
             return parent == null ? file.FileName : FullPath(parent) + "\\" + file.FileName;
         }
 
@@ -496,13 +507,13 @@ namespace Obtato.Drive.StandInServer
         private FileInfoBase PathFromRoot(StoredFile file)
         {
             var entity = ToEntity(file, false);
-            var parent = file.FileAttribute == FileAttributeType.Root ? null : Find(file.ParentId);
+            var parent = ParentOf(file);
             while (parent != null)
             {
                 var parentEntity = ToEntity(parent, false);
                 parentEntity.ChildInfo.Add(entity);
                 entity = parentEntity;
-                parent = parent.FileAttribute == FileAttributeType.Root ? null : Find(parent.ParentId);
+                parent = ParentOf(parent);
             }
             return entity;
         }

@@ -134,7 +134,7 @@ namespace Obtato.Drive.StandInServer
             var response = context.Response;
             lock (_sync)
             {
-                string user = _userOf(CommunicationCenterApi.BearerToken(context.Request.Headers["Authorization"]));
+                string user = _userOf(BearerToken(context.Request.Headers["Authorization"]));
                 if (user == null && !new[] { "polling/v1/polling", "kaikeiportal", "viewer-settings", "viewer/image" }.Contains(route))
                 {
                     Reply(response, 401, Error("401", "アクセストークンが無効です。"));
@@ -170,8 +170,9 @@ namespace Obtato.Drive.StandInServer
                         Polling(response, 200, new Dictionary<string, object> { { "polling_key", key } });
                         break;
                     case "polling/v1/polling":
-                        var polled = PollingKey(body);
-                        Polling(response, _polling.ContainsKey(polled) ? 200 : 404, new Dictionary<string, object> { { "polling_status", _polling.ContainsKey(polled) && _polling[polled] != null ? 1 : 0 } });
+                        Ready ready;
+                        bool issued = _polling.TryGetValue(PollingKey(body), out ready);
+                        Polling(response, issued ? 200 : 404, new Dictionary<string, object> { { "polling_status", ready != null ? 1 : 0 } });
                         break;
                     case "polling/v1/cancel":
                         Polling(response, _polling.Remove(PollingKey(body)) ? 200 : 404, new Dictionary<string, object>());
@@ -372,15 +373,15 @@ namespace Obtato.Drive.StandInServer
         private object VouchersBusinessData(Dictionary<string, object> request)
         {
             var companyToken = Items(Get(request, "company_tokens")).Select(Convert.ToString).FirstOrDefault();
-            Office office;
-            var known = companyToken != null && _offices.TryGetValue(companyToken, out office) && office.HasChart;
+            var office = OfficeOf(companyToken);
+            var known = companyToken != null && office.HasChart;
             return new Dictionary<string, object>
             {
                 { "status", "ok" }, { "error_code", null }, { "message", null }, { "dest_bns_data_list", new object[0] },
                 { "user_bns_data", new Dictionary<string, object>
                 {
-                    { "bns_id", OfficeOf(companyToken).BusinessDataId }, { "bns_data_type", "vouchers" }, { "status", known ? 0 : 2 },
-                    { "smart_link", new Dictionary<string, object> { { "company_token", companyToken }, { "office_name", OfficeOf(companyToken).Name } } },
+                    { "bns_id", office.BusinessDataId }, { "bns_data_type", "vouchers" }, { "status", known ? 0 : 2 },
+                    { "smart_link", new Dictionary<string, object> { { "company_token", companyToken }, { "office_name", office.Name } } },
                 } },
             };
         }
@@ -408,8 +409,8 @@ namespace Obtato.Drive.StandInServer
         /// <summary>Releases the area's share, asked by the office it is shared to or the area's own office.</summary>
         private object ReleaseShare(string companyToken, string businessDataId)
         {
-            int released = _shares.RemoveAll(s => s.BusinessDataId == businessDataId
-                && (Same(s.CompanyToken, companyToken) || OfficeOf(companyToken).BusinessDataId == businessDataId));
+            bool ownArea = OfficeOf(companyToken).BusinessDataId == businessDataId;
+            int released = _shares.RemoveAll(s => s.BusinessDataId == businessDataId && (ownArea || Same(s.CompanyToken, companyToken)));
             return released == 0 ? Error("E99999-011", "no such share") : Ok(new Dictionary<string, object> { { "pre_requisite_work_type", 0 } });
         }
 
@@ -509,7 +510,7 @@ namespace Obtato.Drive.StandInServer
 
         private void Reply(HttpListenerResponse response, int status, object reply)
         {
-            Send(response, status, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(_json.Serialize(reply)));
+            SendJson(response, status, _json.Serialize(reply));
         }
     }
 }

@@ -9,6 +9,7 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using System.Web.Script.Serialization;
+using static Obtato.Drive.StandInServer.CommunicationCenterApi;
 
 namespace Obtato.Drive.StandInServer
 {
@@ -85,7 +86,7 @@ namespace Obtato.Drive.StandInServer
                         break;
                 }
             }
-            DriveStandInServer.Send(context.Response, status, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(_json.Serialize(reply)));
+            DriveStandInServer.SendJson(context.Response, status, _json.Serialize(reply));
             return true;
         }
 
@@ -165,12 +166,6 @@ namespace Obtato.Drive.StandInServer
                 { "field_name", field },
                 { "details", new[] { new Dictionary<string, object> { { "error_code", code }, { "error_message", message } } } },
             };
-        }
-
-        private static object Get(Dictionary<string, object> values, string key)
-        {
-            object value;
-            return values != null && values.TryGetValue(key, out value) ? value : null;
         }
     }
 }

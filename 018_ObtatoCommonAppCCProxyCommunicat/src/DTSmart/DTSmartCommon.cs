@@ -37,12 +37,10 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart
 
         /// <summary>
         /// 初期設定(会計情報の受け渡し)画面のURLです。subPath を指定すると末尾に付けます。
-        /// サービスのアドレスは ConnectSmartServer と同じく、デバッグ用のレジストリ設定があればそちらを使います。
         /// </summary>
         public static string GetInitialAccountingSettingURL(string subPath = null)
         {
-            var root = new Util.RegistryManager().GetFromHKLM<string>(Properties.Resources.RegistryKey_DebugServiceURL, Properties.Resources.Registry_DebugSmartServerURL, null);
-            var url = (root ?? Properties.Resources.SmartURL) + "/InitialAccountingSetting";
+            var url = Properties.Resources.SmartURL + "/InitialAccountingSetting";
             return string.IsNullOrEmpty(subPath) ? url : url + "/" + subPath;
         }
 
