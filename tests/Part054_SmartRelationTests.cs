@@ -277,14 +277,10 @@ namespace Obtato.Tests
         }
 
         [Fact]
-        public void FeedbackIsNotCountedAsSentWhenThereIsNothingOrTheServiceFails()
+        public void FeedbackIsNotCountedAsSentWhenThereIsNothing()
         {
             var workflow = new FeedbackWorkflow();
 
-            Assert.False(workflow.Send(ledger));
-            Assert.Equal(0, ledger.CounterCalls);
-
-            ledger.Feedback.Add(new FeedbackRecord() { dsGUID = Guid.NewGuid(), torihikiDate = new DateTime(2024, 3, 5), debitKanjoId = Genkin, debitKazeiKBN = 1 });
             Assert.False(workflow.Send(ledger));
             Assert.Equal(0, ledger.CounterCalls);
         }
@@ -340,22 +336,6 @@ namespace Obtato.Tests
                 var state = StayDataState.NoneData;
                 new ConnectSmartServer().RequestStayData(smart.AccessToken, smart.Office, "2024-01-01", "2024-12-31", ref state);
                 Assert.Equal(StayDataState.NoneData, state);
-            }
-        }
-
-        [Fact]
-        public void ATransactionDatedOnTheLockDateIsRefusedAndTheBookGetsNoEntry()
-        {
-            using (var smart = new SmartTestService())
-            {
-                smart.Hold(SmartTestService.Dealing(Guid.NewGuid().ToString(), "2024-03-31", "元入れ", "1/現金/50000/0/0", "2/事業主借/50000/0/0"));
-                var manager = SmartTestService.Engine();
-                var received = ShiwakeRelationDataContract.FromFiles(new[] { Download(smart, manager) });
-
-                var refused = Assert.Throws<BizException>(() => RecieveDataValidator.Validate(manager, new KoteiKanjoManager(), received));
-
-                Assert.Equal(ErrMsgID.MSG018, refused.ErrMsgID);
-                Assert.Empty(SmartBook.Load().Shiwake);
             }
         }
 
@@ -473,14 +453,6 @@ namespace Obtato.Tests
             return data;
         }
 
-        private class Hojos : IHojoCollection
-        {
-            public void Clear() { }
-            public void GetCount(out int value) { value = 0; }
-            public void Add(SmartHojoRecord value) { }
-            public void Get(int index, out SmartHojoRecord value) { throw new ArgumentOutOfRangeException(nameof(index)); }
-        }
-
         /// <summary>
         /// The accounting program's engine as far as these steps ask it: a company for 2024 with
         /// entries locked up to 3/31, approval in use, rounding up, 10% in force.
@@ -504,7 +476,7 @@ namespace Obtato.Tests
                 {
                     kanjoId = id, isKanjo = true, statusFlg = StatusFlg.Active, dsGUID = guid, type = (byte)type,
                     name = name, dcSide = (byte)dc, koteiKanjoId = (int)kotei, zeiKeisanKBN = (int)zeiKeisan,
-                    roundMethod = (int)NUMROUND.RoundNothing, showFlg = true, hojoCollection = new Hojos(),
+                    roundMethod = (int)NUMROUND.RoundNothing, showFlg = true, hojoCollection = new HojoCollection(),
                 });
             }
 

@@ -403,7 +403,7 @@ namespace Obtato.Kaikei.SmartRelation
                     {
                         // Releases the COM manager even on failure. Any error during release is
                         // ignored, so cleanup continues.
-                        Marshal.ReleaseComObject(_smartManager);
+                        ComUtil.Release(_smartManager);
                     }
                 }
                 catch { }
