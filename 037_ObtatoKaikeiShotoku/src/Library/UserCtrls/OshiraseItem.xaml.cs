@@ -151,8 +151,8 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
                 if (links.items[i].帳票 == BOOT_MODULE.総勘定元帳
                     || links.items[i].帳票 == BOOT_MODULE.補助簿
                     || links.items[i].帳票 == BOOT_MODULE.試算表
-                    || links.items[i].帳票 == BOOT_MODULE.KESSANSHO
-                    || links.items[i].帳票 == BOOT_MODULE.SETTING)
+                    || links.items[i].帳票 == BOOT_MODULE.決算書
+                    || links.items[i].帳票 == BOOT_MODULE.設定)
                 {
                     strCommandParameter = links.items[i].帳票.ToViewName() + links.items[i].page.ViewString() + " ToggleNavigation OSHIRASE_" + pram + " True";
                     changeViewCommand[i].RegisterCommand(errorViewCommand[i]);

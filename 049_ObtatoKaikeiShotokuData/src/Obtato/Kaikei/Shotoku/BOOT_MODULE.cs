@@ -54,6 +54,10 @@ namespace Obtato.Kaikei.Shotoku
         FIRST_SETTING_TAXRATE_2019 = FIRST_SETTING_TAXRATE_2014,
         FIRST_SETTING_TAXRATE_2019_RENTAL = FIRST_SETTING_TAXRATE_2014_RENTAL,
         SETTING = FIRST_SETTING_ASSET,
+        // The statement and setting screens as a notice names them beside the accounting
+        // program's screens (part 037).
+        決算書 = KESSANSHO,
+        設定 = SETTING,
         TOP = KAKUTEI_B | S_IRYOHI | S_SHOTOKU | S_JOTO | S_JOTOTOKUTEI | S_JOTOSHOTOKU | S_FUHYO
             | S_FUHYOTOKUTEI | S_SAKIMONOMEISAI | S_SAKIMONOFUHYO | SHINKOKUSHO,
         MAX = FIRST_SETTING_ASSET | TOP,
