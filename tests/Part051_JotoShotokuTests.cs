@@ -54,9 +54,7 @@ namespace Obtato.Tests
         {
             var check = new Dummy_データチェック_Model_外部共通 { お知らせメッセージ一覧 = notices };
             var model = (申告書B_Model)申告書B_Model.ModelFactory(check, Adapters, notices, new 帳票エラー情報()).Single();
-            var database = typeof(申告書B_Model).GetField("_dataBase", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(model);
-            typeof(申告書Bデータベース_Model).GetField("proxy", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(database, ShotokuTestData.Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15));
+            ShotokuTestData.FormB(model);
             return model;
         }
 

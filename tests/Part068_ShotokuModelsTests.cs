@@ -43,8 +43,7 @@ namespace Obtato.Tests
             var accountsCheck = new データチェック_Model_外部共通(office.Adapters) { お知らせメッセージ一覧 = notices };
             ShotokuTestData.Swap(accountsCheck, "kaikeiDataCheckAdapter", ShotokuTestData.Service<IKaikeiDataCheckAdapterWrapper>(ServiceEndpoint.DataCheckService));
             var model = (申告書B_Model)申告書B_Model.ModelFactory(accountsCheck, office.Adapters, notices, new 帳票エラー情報()).Single();
-            var database = typeof(申告書B_Model).GetField("_dataBase", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(model);
-            ShotokuTestData.Swap(database, "proxy", ShotokuTestData.Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15));
+            ShotokuTestData.FormB(model);
             return model;
         }
 
@@ -139,9 +138,8 @@ namespace Obtato.Tests
             return data.申告書B.Page1.税務署長 + " " + (blue ? row.氏名.Value + " " + row.給料賃金 : white.氏名.Value + " " + white.給料賃金);
         }
 
-        // The office's data read by a program of its own (ShotokuReadBack, compiled here), with
-        // the data folder of this one.
-        private string ReadBackInANewProcess(string folder, bool blue)
+        // The program that reads an office's data back (ShotokuReadBack), compiled once here.
+        private static readonly Lazy<string> ReadBackProgram = new Lazy<string>(() =>
         {
             var dir = AppDomain.CurrentDomain.BaseDirectory;
             var exe = Path.Combine(dir, "Part068.ReadBack.exe");
@@ -152,7 +150,14 @@ namespace Obtato.Tests
                 Assert.Empty(compiler.CompileAssemblyFromSource(options, program).Errors);
             }
             File.Copy(Path.Combine(dir, "Obtato.Tests.dll.config"), exe + ".config", true);
-            var start = new ProcessStartInfo("mono", "\"" + exe + "\" " + (blue ? "blue" : "white")) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = dir };
+            return exe;
+        });
+
+        // The office's data read by that program of its own, with the data folder of this one.
+        private string ReadBackInANewProcess(string folder, bool blue)
+        {
+            var exe = ReadBackProgram.Value;
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\" " + (blue ? "blue" : "white")) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory };
             start.EnvironmentVariables["OBTATO_SHOTOKU_DATA_FOLDER"] = folder;
             using (var process = Process.Start(start))
             {

@@ -120,19 +120,26 @@ namespace Obtato.Tests
                     }
                 }
             }
+            bool pastYear = Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15).IsExistPastYearData();
             foreach (var statement in parts.OfType<KessanshoModelBase>().Distinct())
             {
                 var proxy = typeof(KessanshoModelBase).GetField("proxy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(statement);
                 if (proxy != null)
                 {
-                    Statement(statement, (string)typeof(ProxyBase<IKessanshoService>).GetProperty("endPoint", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(proxy));
+                    Statement(statement, (string)typeof(ProxyBase<IKessanshoService>).GetProperty("endPoint", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(proxy), pastYear);
                 }
             }
             foreach (var form in shell.Models.OfType<申告書B_Model>())
             {
-                Swap(typeof(申告書B_Model).GetField("_dataBase", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form), "proxy", Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15));
+                FormB(form);
             }
             return shell;
+        }
+
+        /// <summary>A form B model's database proxy swapped for a channel.</summary>
+        internal static void FormB(申告書B_Model model)
+        {
+            Swap(typeof(申告書B_Model).GetField("_dataBase", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(model), "proxy", Service<IShinkokushoBProxy>(ServiceEndpoint.ShinkokushoBServiceV15));
         }
 
         internal static void Swap(object owner, string field, object channel)

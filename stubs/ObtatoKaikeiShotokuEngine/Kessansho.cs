@@ -107,14 +107,23 @@ internal sealed unsafe class OutputValues : IDisposable
     }
 
     /// <summary>
-    /// Keeps a value until Update; a value that a total adds up sums the totals up again.
+    /// Keeps a value until Update; a value that totals add up works those totals out again (and
+    /// the column totals of a row total it changes).
     /// </summary>
     public void Set(int id, int row, string value)
     {
         pending[EngineStore.Key(Prefix, id, row)] = value;
-        if (Totalled.Contains(id))
+        foreach (int[] total in RowTotals.Where(total => total[1] == id || total[2] == id))
         {
-            SumUp();
+            SumRow(total, row);
+            foreach (int[] column in ColumnTotals.Where(column => column[1] == total[0]))
+            {
+                SumColumn(column);
+            }
+        }
+        foreach (int[] column in ColumnTotals.Where(column => column[1] == id))
+        {
+            SumColumn(column);
         }
     }
 
@@ -201,9 +210,6 @@ internal sealed unsafe class OutputValues : IDisposable
         new[] { 21495, 21494 },
     };
 
-    // The ids the totals add up.
-    private static readonly HashSet<int> Totalled = new HashSet<int>(RowTotals.Concat(ColumnTotals).SelectMany(total => total.Skip(1)));
-
     /// <summary>
     /// Works out the totals from the values held and set, row totals first; a total of nothing is
     /// empty. The totals wait for Update like set values.
@@ -215,13 +221,23 @@ internal sealed unsafe class OutputValues : IDisposable
             int rows = Math.Max(GetRowCount(total[1]), GetRowCount(total[2]));
             for (int row = 0; row < rows; row++)
             {
-                SetTotal(total[0], row, new[] { Number(total[1], row), Number(total[2], row) });
+                SumRow(total, row);
             }
         }
         foreach (int[] total in ColumnTotals)
         {
-            SetTotal(total[0], 0, Enumerable.Range(0, GetRowCount(total[1])).Select(row => Number(total[1], row)));
+            SumColumn(total);
         }
+    }
+
+    private void SumRow(int[] total, int row)
+    {
+        SetTotal(total[0], row, new[] { Number(total[1], row), Number(total[2], row) });
+    }
+
+    private void SumColumn(int[] total)
+    {
+        SetTotal(total[0], 0, Enumerable.Range(0, GetRowCount(total[1])).Select(row => Number(total[1], row)));
     }
 
     /// <summary>The number held for id and row; null for none or for text that is no number.</summary>
