@@ -78,13 +78,7 @@ namespace Obtato.Tests
 
         internal static PaymentSummaryData Payment(long id, decimal salary, decimal bonus, decimal socialInsurance, decimal withheld)
         {
-            return new PaymentSummaryData
-            {
-                従業員ID = id,
-                Salary = new 支給情報 { 課税支給額合計 = salary, 社会保険料合計 = socialInsurance, 源泉徴収額合計 = withheld },
-                Bonus = new 支給情報 { 課税支給額合計 = bonus },
-                PreviousJob = new ZenshokuInfoContainerData.PreviousJobInfoData(),
-            };
+            return KyuyoTestData.Pay(id, new 支給情報 { 課税支給額合計 = salary, 社会保険料合計 = socialInsurance, 源泉徴収額合計 = withheld }, new 支給情報 { 課税支給額合計 = bonus });
         }
 
         // The employees the selector shows, loaded as a row's Load loads them.
@@ -151,8 +145,8 @@ namespace Obtato.Tests
             Assert.Equal(new[] { "山田 一郎", "佐藤 二郎" }, rows.Select(r => r.氏名).ToArray());
 
             // 3: 6,000,000 of pay is 1,500,000 x 3.2 - 440,000 = 4,360,000 after the deduction; social
-            // insurance 900,000, basic 480,000, the spouse 380,000 and the son of 20 630,000 (the
-            // daughter of 10 none) leave 1,970,000: 10% - 97,500 = 99,500, with the surtax 101,589.5
+            // insurance 900,000, basic 480,000, the spouse 380,000 and the son of 19 630,000 (the
+            // daughter of 9 none) leave 1,970,000: 10% - 97,500 = 99,500, with the surtax 101,589.5
             // cut to 101,500; 200,000 was withheld. 4: 3,000,000 is 750,000 x 2.8 - 80,000 =
             // 2,020,000; less 450,000 and 480,000, 1,090,000 at 5% = 54,500, then 55,644.5 -> 55,600.
             Assert.Equal(new[] { 4360000m, 2020000m }, rows.Select(r => r.給与所得控除後の金額Amt).ToArray());

@@ -72,7 +72,7 @@ public static partial class CommonMasterContainerAdapter
 		return Common.SimeGroupInfo;
 	}
 
-	private static int GetNenchoNendoInternal()
+	internal static int GetNenchoNendoInternal()
 	{
 		return (int)Common.処理中年調年度;
 	}

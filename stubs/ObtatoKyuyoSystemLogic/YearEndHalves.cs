@@ -359,7 +359,7 @@ namespace Obtato.Kyuyo.MainUnit.BizAdapter
 		// as the annual calculation does.
 		internal static KihaishoKojoShinkokushoContainerData CalculateHeld(long empId)
 		{
-			KihaishoKojoShinkokushoContainerData container = GetContainerDataInternal((int)YearEndRules.Year, (int)empId);
+			KihaishoKojoShinkokushoContainerData container = GetContainerDataInternal(CommonMasterContainerAdapter.GetNenchoNendoInternal(), (int)empId);
 			CalcContainerDataInternal(ref container);
 			EngineStore.Save(empId, container);
 			return container;

@@ -171,7 +171,7 @@ internal static class YearEndRules
 		decimal socialInsurance = pay == null ? 0m : Salary(pay).社会保険料合計 + Bonus(pay).社会保険料合計 + PreviousJob(pay).TotalSocialInsAmount;
 		decimal deductions = socialInsurance + s.社会保険料申告分合計 + s.小規模企業共済等掛金控除合計 + s.生命保険料控除 + s.損害保険料控除
 			+ s.配偶者控除 + s.配偶者特別控除額 + s.基礎控除 + s.扶養控除 + s.障害者控除 + s.寡婦_ひとり親控除 + s.勤労学生控除;
-		s.年税額 = Nenzeigaku(s.給与所得控除後の金額 - Adjustment(id, Year, paid) - deductions);
+		s.年税額 = Nenzeigaku(s.給与所得控除後の金額 - Adjustment(id, CommonMasterContainerAdapter.GetNenchoNendoInternal(), paid) - deductions);
 		EngineStore.Save(id, s);
 		employee.NenchoStatus.Has税額算出が行われた = true;
 		EngineStore.Save(id, employee);
@@ -210,16 +210,6 @@ internal static class YearEndRules
 	{
 		return type == Fuyo.DisabilityPersonType.General ? 270000m
 			: type == Fuyo.DisabilityPersonType.Special ? (livingTogether ? 750000m : 400000m) : 0m;
-	}
-
-	/// <summary>The year-end year the company's data is in.</summary>
-	public static long Year
-	{
-		get
-		{
-			CommonMasterContainerData master = EngineStore.Find<CommonMasterContainerData>("");
-			return master == null ? 0 : master.処理中年調年度;
-		}
 	}
 
 	private static 支給情報 Salary(PaymentSummaryData pay)
