@@ -402,7 +402,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書1　項目：④不動産所得の収入の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書1　項目：④不動産所得の収入の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書1_不動産所得の収入の内訳 {
             get {
@@ -411,7 +411,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書1　項目：専従者控除 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書1　項目：専従者控除 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書1_専従者控除 {
             get {
@@ -420,7 +420,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書1　項目：減価償却費 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書1　項目：減価償却費 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書1_減価償却費 {
             get {
@@ -429,7 +429,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書1　項目：給料賃金の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書1　項目：給料賃金の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書1_給料賃金の内訳 {
             get {
@@ -438,7 +438,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書1　項目：青色申告特別控除額 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書1　項目：青色申告特別控除額 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書1_青色申告特別控除額 {
             get {
@@ -447,7 +447,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：④うち軽減税率対象 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：④うち軽減税率対象 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_うち軽減税率対象 {
             get {
@@ -456,7 +456,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：④不動産所得の収入の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：④不動産所得の収入の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_不動産所得の収入の内訳 {
             get {
@@ -465,7 +465,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：仕入金額の明細(登録番号/法人番号) に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：仕入金額の明細(登録番号/法人番号) に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_仕入金額の明細_登録番号_法人番号 {
             get {
@@ -474,7 +474,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：修繕費の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：修繕費の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_修繕費の内訳 {
             get {
@@ -483,7 +483,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：借入金利子の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：借入金利子の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_借入金利子の内訳 {
             get {
@@ -492,7 +492,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：利子割引料の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：利子割引料の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_利子割引料の内訳 {
             get {
@@ -501,7 +501,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：収入金額の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：収入金額の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_収入金額の内訳 {
             get {
@@ -510,7 +510,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：収入金額の内訳（雑収入） に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：収入金額の内訳（雑収入） に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_収入金額の内訳_雑収入 {
             get {
@@ -519,7 +519,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：地代家賃の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：地代家賃の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_地代家賃の内訳 {
             get {
@@ -528,7 +528,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：売上収入金額の明細（登録番号/法人番号） に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：売上収入金額の明細（登録番号/法人番号） に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_売上収入金額の明細_登録番号_法人番号 {
             get {
@@ -537,7 +537,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：専従者給与の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：専従者給与の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_専従者給与の内訳 {
             get {
@@ -546,7 +546,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：⑤減価償却費（６の計）（普通償却費／白色） に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：⑤減価償却費（６の計）（普通償却費／白色） に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_普通償却費_白色 {
             get {
@@ -555,7 +555,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：本年中における特殊事情 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：本年中における特殊事情 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_本年中における特殊事情 {
             get {
@@ -564,7 +564,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：減価償却費の計算 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：減価償却費の計算 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_減価償却費の計算 {
             get {
@@ -573,7 +573,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：給料賃金の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：給料賃金の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_給料賃金の内訳 {
             get {
@@ -582,7 +582,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：貸倒引当金繰入額の計算 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：貸倒引当金繰入額の計算 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_貸倒引当金繰入額の計算 {
             get {
@@ -591,7 +591,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：農作物以外の棚卸高の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：農作物以外の棚卸高の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_農作物以外の棚卸高の内訳 {
             get {
@@ -600,7 +600,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書2　項目：雇人費の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書2　項目：雇人費の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書2_雇人費の内訳 {
             get {
@@ -609,7 +609,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書3　項目：仕入金額の明細 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書3　項目：仕入金額の明細 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書3_仕入金額の明細 {
             get {
@@ -618,7 +618,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書3　項目：借入金利子の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書3　項目：借入金利子の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書3_借入金利子の内訳 {
             get {
@@ -627,7 +627,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書3　項目：利子割引料の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書3　項目：利子割引料の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書3_利子割引料の内訳 {
             get {
@@ -636,7 +636,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書3　項目：地代_賃借料の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書3　項目：地代_賃借料の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書3_地代_賃借料の内訳 {
             get {
@@ -645,7 +645,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書3　項目：地代家賃の内訳 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書3　項目：地代家賃の内訳 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書3_地代家賃の内訳 {
             get {
@@ -654,7 +654,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書3　項目：売上収入金額の明細 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書3　項目：売上収入金額の明細 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書3_売上収入金額の明細 {
             get {
@@ -663,7 +663,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書3　項目：⑤減価償却費（６の計）（普通償却費／青色） に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書3　項目：⑤減価償却費（６の計）（普通償却費／青色） に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書3_普通償却費_青色 {
             get {
@@ -672,7 +672,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書3　項目：本年中における特殊事情 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書3　項目：本年中における特殊事情 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書3_本年中における特殊事情 {
             get {
@@ -681,7 +681,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書3　項目：果樹・牛馬等の育成費用の計算 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書3　項目：果樹・牛馬等の育成費用の計算 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書3_果樹_牛馬等の育成費用の計算 {
             get {
@@ -690,7 +690,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書3　項目：減価償却費の計算 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書3　項目：減価償却費の計算 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書3_減価償却費の計算 {
             get {
@@ -699,7 +699,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書4　項目：貸倒引当金繰入額の計算 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書4　項目：貸倒引当金繰入額の計算 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書4_貸倒引当金繰入額の計算 {
             get {
@@ -708,7 +708,7 @@ namespace Obtato.Kaikei.Shotoku.Properties {
         }
         
         /// <summary>
-        ///   画面：決算書4　項目：貸借対照表 に類似しているローカライズされた文字列を検索します。
+        ///   画面：不動産所得用_決算書4　項目：貸借対照表 に類似しているローカライズされた文字列を検索します。
         /// </summary>
         public static string 発生場所_決算書4_貸借対照表 {
             get {
