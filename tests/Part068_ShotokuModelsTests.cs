@@ -249,8 +249,7 @@ namespace Obtato.Tests
             var place = notices[お知らせメッセージID.B202].発生場所.items.Single();
             Assert.Equal(BOOT_MODULE.白色申告決算書_一般, place.帳票);
             Assert.Equal(ERR_PAGE.収支内訳書_内訳1, place.page);
-            Assert.Contains("決算書1", place.name);
-            Assert.Contains("給料賃金の内訳", place.name);
+            Assert.Equal("画面：不動産所得用_決算書1　項目：給料賃金の内訳", place.name);
         }
 
         // Life-insurance certificates as the return's board enters them, summed up.
