@@ -45,7 +45,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog
         public SaveResult Save()
         {
             // Is保存可能 is cleared by EmployeeModifiedEventHandler when a calculation result arrives
-            // for this employee, so the dialog then closes without writing anything.
+            // after this employee was removed, so the dialog then closes without writing anything.
             if (!FuyoInputDialogModel.Is保存可能)
             {
                 // 保存不可能（従業員が退職した）場合
@@ -342,9 +342,9 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog
                 return;
             }
 
-            // Only a calculation result for this dialog's own employee blocks saving; results for
-            // other employees are ignored.
-            if (FuyoInputDialogModel.EmployeeModel.Parent.Contains(FuyoInputDialogModel.EmployeeModel.Id))
+            // Saving is blocked only when this dialog's employee is no longer in its parent
+            // collection.
+            if (!FuyoInputDialogModel.EmployeeModel.Parent.Contains(FuyoInputDialogModel.EmployeeModel.Id))
             {
                 FuyoInputDialogModel.Is保存可能 = false;
             }
