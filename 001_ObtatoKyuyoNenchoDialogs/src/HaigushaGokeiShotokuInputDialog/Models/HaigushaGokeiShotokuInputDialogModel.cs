@@ -158,28 +158,29 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.HaigushaGokeiShotokuInputDialog.Models
 
         /// <summary>
         /// Retirement income: a changed revenue or expense clears the manual income and its flag so
-        /// the amount is recalculated. Each branch returns, so at most one side is reset per call.
+        /// the amount is recalculated. Both sides are checked, so each side can be reset in one call.
         /// </summary>
         private bool CheckTaishokuData()
         {
+            bool isModified = false;
             //あなた
             if (EmployeeModel.HaigushaKojoShinkokushoContainerData.input.あなた_所得入力.退職所得_収入 != this.配偶者控除.あなたの退職所得_収入金額等.GetValueOrDefault())
             {
                 this.配偶者控除.inputData.あなた_所得入力.退職所得 = 0;
                 this.配偶者控除.あなたの退職所得_手入力区分 = false;
-                return true;
+                isModified = true;
             }
 
             if (EmployeeModel.HaigushaKojoShinkokushoContainerData.input.あなた_所得入力.退職所得_経費 != this.配偶者控除.あなたの退職所得_必要経費等.GetValueOrDefault())
             {
                 this.配偶者控除.inputData.あなた_所得入力.退職所得 = 0;
                 this.配偶者控除.あなたの退職所得_手入力区分 = false;
-                return true;
+                isModified = true;
             }
 
             // A changed income amount alone keeps the manual flag and is saved as entered.
             if (EmployeeModel.HaigushaKojoShinkokushoContainerData.input.あなた_所得入力.退職所得 != this.配偶者控除.あなたの退職所得_所得金額.GetValueOrDefault())
-                return true;
+                isModified = true;
 
             //配偶者
             if (EmployeeModel.HaigushaKojoShinkokushoContainerData.input.配偶者_所得入力.退職所得_収入 != this.配偶者控除.配偶者の退職所得_収入金額等.GetValueOrDefault())
@@ -199,7 +200,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.HaigushaGokeiShotokuInputDialog.Models
             if (EmployeeModel.HaigushaKojoShinkokushoContainerData.input.配偶者_所得入力.退職所得 != this.配偶者控除.配偶者の退職所得_所得金額.GetValueOrDefault())
                 return true;
 
-            // Reached only when nothing differs; a non-manual amount is blanked and still reported
+            // Reached only when no spouse value differs; a non-manual amount is blanked and still reported
             // as a change, so every such call saves and recalculates.
             if (!this.配偶者控除.あなたの退職所得_手入力区分) 
             {
@@ -215,7 +216,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.HaigushaGokeiShotokuInputDialog.Models
                 return true;
             }
 
-            return false;
+            return isModified;
         }
 
         /// <summary>
@@ -224,26 +225,27 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.HaigushaGokeiShotokuInputDialog.Models
         /// </summary>
         private bool CheckOtherData()
         {
+            bool isModified = false;
             //あなた
             if (EmployeeModel.HaigushaKojoShinkokushoContainerData.input.あなた_所得入力.その他所得_収入 != this.配偶者控除.あなたの一から六以外の所得_収入金額等.GetValueOrDefault())
             {
                 this.配偶者控除.inputData.あなた_所得入力.その他所得 = 0;
                 this.配偶者控除.あなたの一から六以外の所得_手入力区分 = false;
-                return true;
+                isModified = true;
             }
             if (EmployeeModel.HaigushaKojoShinkokushoContainerData.input.あなた_所得入力.その他所得_経費 != this.配偶者控除.あなたの一から六以外の所得_必要経費等.GetValueOrDefault())
             {
                 this.配偶者控除.inputData.あなた_所得入力.その他所得 = 0;
                 this.配偶者控除.あなたの一から六以外の所得_手入力区分 = false;
-                return true;
+                isModified = true;
             }
             if (EmployeeModel.HaigushaKojoShinkokushoContainerData.input.あなた_所得入力.その他所得 != this.配偶者控除.あなたの一から六以外の所得_所得金額.GetValueOrDefault())
             {
-                return true;
+                isModified = true;
             }
             if (EmployeeModel.HaigushaKojoShinkokushoContainerData.input.あなた_所得入力.その他所得_経費内 != this.配偶者控除.あなたの一から六以外の所得_必要経費等_うち特別控除額.GetValueOrDefault())
             {
-                return true;
+                isModified = true;
             }
             //配偶者
             if (EmployeeModel.HaigushaKojoShinkokushoContainerData.input.配偶者_所得入力.その他所得_収入 != this.配偶者控除.配偶者の一から六以外の所得_収入金額等.GetValueOrDefault())
@@ -281,7 +283,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.HaigushaGokeiShotokuInputDialog.Models
                 this.配偶者控除.inputData.配偶者_所得入力.その他所得 = 0; 
                 return true;
             }
-            return false;
+            return isModified;
 
         }
 
