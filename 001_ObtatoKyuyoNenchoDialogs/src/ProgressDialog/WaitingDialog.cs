@@ -18,8 +18,8 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.ProgressDialog
         private static WaitingDialogImpl _wDialog;
         private readonly int _objectId;
         private bool _isDisposed = false;
-        private AutoResetEvent _waitHandleClose = new AutoResetEvent(false);
-        private AutoResetEvent _waitHandleCloseCallback = new AutoResetEvent(false);
+        private static AutoResetEvent _waitHandleClose = new AutoResetEvent(false);
+        private static AutoResetEvent _waitHandleCloseCallback = new AutoResetEvent(false);
 
         public WaitingDialog()
         {
