@@ -349,15 +349,14 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
         protected IDictionary<int, PsKessanShoKamokuRecord> SelectKessanShoKamokuDic(CommonDef.KamokuViewType type)
         {
-            // The kind check is grouped with the profit-and-loss branch only. The
-            // manufacturing-cost and balance-sheet branches match on item id alone. The result is
+            // The kind check applies to every statement branch. The result is
             // keyed by account id, so two rows for one account would throw.
             return (from n in this.kessanhoKamokuDictionary
-                    where (n.Value.kind == this.Execute(() => this.jigyoshoAdapter.ShinkokuKind)
-                           && type == CommonDef.KamokuViewType.ProfitAndLoss
+                    where n.Value.kind == this.Execute(() => this.jigyoshoAdapter.ShinkokuKind)
+                     && ((type == CommonDef.KamokuViewType.ProfitAndLoss
                            && this.勘定項目テーブル.損益計算書か(n.Value.itemId))
                      || (type == CommonDef.KamokuViewType.MfgCost && this.勘定項目テーブル.製造原価か(n.Value.itemId))
-                     || (type == CommonDef.KamokuViewType.BalanceSheet && this.勘定項目テーブル.貸借対応表か(n.Value.itemId))
+                     || (type == CommonDef.KamokuViewType.BalanceSheet && this.勘定項目テーブル.貸借対応表か(n.Value.itemId)))
                     select n.Value).ToDictionary(k => k.kanjoId);
         }
 
