@@ -206,10 +206,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             // real-estate side business. In that case sub is 0.
             デフォルト主副控除額取得(out main, out sub, this.Get控除設定());
 
-            // Key 103 is written regardless of filing kind, whereas GetKojoAmountID uses 106 for
-            // non-final returns.
-            this.commonOutputMgr.SetDouble(103, main, 0);
-            this.commonOutputMgr.SetDouble(103, sub, 1);
+            // The key follows the filing kind through GetKojoAmountID, 103 for a final return and
+            // 106 otherwise.
+            this.commonOutputMgr.SetDouble(GetKojoAmountID(), main, 0);
+            this.commonOutputMgr.SetDouble(GetKojoAmountID(), sub, 1);
         }
 
         /// <summary>
