@@ -181,11 +181,15 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.InstanceContainer
 
                 //インスタンスをつくりなおして代入
                 IDisposable instance;
-                // If rebuilding fails, the disposed object stays stored and later Resolve calls
-                // return it.
+                // If rebuilding fails, the entry is left without an instance and later Resolve
+                // calls return null.
                 if (CreateInstance(out instance, key))
                 {
                     instanceDictionary[key].Instance = instance;
+                }
+                else
+                {
+                    instanceDictionary[key].Instance = null;
                 }
             }
 		}
