@@ -319,7 +319,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page4_1
             _presenter.ShowKakuteiBSlidingBoard<T1, T2>(
                 paper,
                 pos,
-                elem.Tag,
+                elem != null ? elem.Tag : null,
                 () =>
                 {
                     // The callback re-enables the layer first, because a disabled element cannot
@@ -352,7 +352,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page4_1
             _presenter.ShowKakuteiBSlidingBoard<T1, T2>(
                 paper,
                 pos,
-                elem.Tag,
+                elem != null ? elem.Tag : null,
                 () =>
                 {
                     // Re-enabling must come before Focus, since focus cannot move to an element
