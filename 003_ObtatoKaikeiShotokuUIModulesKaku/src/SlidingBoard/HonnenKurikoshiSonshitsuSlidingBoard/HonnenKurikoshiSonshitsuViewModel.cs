@@ -59,7 +59,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurik
                     return;
 
                 _IsBlockVisible = value;
-                this.OnPropertyChanged("_IsBlockVisible");
+                this.OnPropertyChanged("IsBlockVisible");
 
             }
         }
