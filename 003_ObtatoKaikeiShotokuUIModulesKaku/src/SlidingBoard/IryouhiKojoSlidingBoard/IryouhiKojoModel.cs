@@ -34,6 +34,15 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.IryouhiKojo
         public IryouhiKojoModel()
         {
             this.医療費リスト = new ExtendObservableCollection<IryouhiMeisaiModel>();
+            PropertyChangedEventHandler item医療費Changed = (a, b) =>
+            {
+                //どれかの項目が更新された場合はアイテムを計算されに通知
+                if (b.PropertyName == "医療費" || b.PropertyName == "補填金額")
+                {
+                    this.Sum医療費();
+                    Update控除額();
+                }
+            };
             _lcv医療費 = CollectionViewSource.GetDefaultView(this.医療費リスト);
             _lcv医療費.CollectionChanged += (s, e) =>
             {
@@ -42,15 +51,15 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.IryouhiKojo
                     foreach (INotifyPropertyChanged item in e.NewItems)
                     {
                         //←登録
-                        item.PropertyChanged += (a, b) =>
-                        {
-                            //どれかの項目が更新された場合はアイテムを計算されに通知
-                            if (b.PropertyName == "医療費" || b.PropertyName == "補填金額")
-                            {
-                                this.Sum医療費();
-                                Update控除額();
-                            }
-                        };
+                        item.PropertyChanged += item医療費Changed;
+                    }
+                }
+                else if (e.Action == NotifyCollectionChangedAction.Reset)
+                {
+                    foreach (INotifyPropertyChanged item in this.医療費リスト)
+                    {
+                        item.PropertyChanged -= item医療費Changed;
+                        item.PropertyChanged += item医療費Changed;
                     }
                 }
                 Sum医療費();
@@ -69,6 +78,15 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.IryouhiKojo
             };
 
             this.購入費リスト = new ExtendObservableCollection<IryouhiMeisaiModel>();
+            PropertyChangedEventHandler item購入費Changed = (a, b) =>
+            {
+                //どれかの項目が更新された場合はアイテムを計算されに通知
+                if (b.PropertyName == "医療費" || b.PropertyName == "補填金額")
+                {
+                    this.Sum購入費();
+                    Update控除額();
+                }
+            };
             _lcv購入費 = CollectionViewSource.GetDefaultView(this.購入費リスト);
             _lcv購入費.CollectionChanged += (s, e) =>
             {
@@ -77,15 +95,15 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.IryouhiKojo
                     foreach (INotifyPropertyChanged item in e.NewItems)
                     {
                         //←登録
-                        item.PropertyChanged += (a, b) =>
-                        {
-                            //どれかの項目が更新された場合はアイテムを計算されに通知
-                            if (b.PropertyName == "医療費" || b.PropertyName == "補填金額")
-                            {
-                                this.Sum購入費();
-                                Update控除額();
-                            }
-                        };
+                        item.PropertyChanged += item購入費Changed;
+                    }
+                }
+                else if (e.Action == NotifyCollectionChangedAction.Reset)
+                {
+                    foreach (INotifyPropertyChanged item in this.購入費リスト)
+                    {
+                        item.PropertyChanged -= item購入費Changed;
+                        item.PropertyChanged += item購入費Changed;
                     }
                 }
                 Sum購入費();
@@ -151,17 +169,17 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.IryouhiKojo
         public void Backup明細()
         {
             this._org医療費明細.Clear();
-            foreach (var item in this.医療費リスト)
+            foreach (var item in this.医療費リスト.Where(x => x.IsEmpty == false))
             {
                 this._org医療費明細.Add(item.Clone());
             }
             this._org購入費明細.Clear();
-            foreach (var item in this.購入費リスト)
+            foreach (var item in this.購入費リスト.Where(x => x.IsEmpty == false))
             {
                 this._org購入費明細.Add(item.Clone());
             }
             this._org証明書明細.Clear();
-            foreach (var item in this.証明書リスト)
+            foreach (var item in this.証明書リスト.Where(x => x.IsEmpty == false))
             {
                 this._org証明書明細.Add(item.Clone());
             }
