@@ -99,6 +99,8 @@ namespace WebInstallerClient
 
                             // ファイルを消す
                             DeleteFile(filename);
+
+                            currentApp.mainBar.DownloadError();
                         }
                     }
                 }
