@@ -250,8 +250,8 @@ namespace Obtato.Kyuyo.Nencho.MainWindowLib.UserControls
                 var p = e.GetPosition(this.Parent as UIElement);
 
                 // Width and Height are two-way bound to the item, so the model follows the resize.
-                this.Width += p.X - resizeStartPos.X;
-                this.Height += p.Y - resizeStartPos.Y;
+                this.Width = Math.Max(0, this.Width + p.X - resizeStartPos.X);
+                this.Height = Math.Max(0, this.Height + p.Y - resizeStartPos.Y);
 
                 resizeStartPos = p;
             }
