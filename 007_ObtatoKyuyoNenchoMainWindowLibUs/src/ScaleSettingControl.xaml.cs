@@ -49,6 +49,7 @@ namespace Obtato.Kyuyo.Nencho.MainWindowLib.UserControls
 		/// </summary>
 		private void ScaleSettingControl_Loaded(object sender, RoutedEventArgs e)
 		{
+			this.Loaded -= new RoutedEventHandler(ScaleSettingControl_Loaded);
 			// The null check keeps a click from throwing when no host has subscribed to the event;
 			// the click is then ignored.
 			this.FitPage.LeftMouseClick += new ImageButtonClickHandler(() => { if (FitToPageClick != null) { FitToPageClick(); } });
