@@ -40,6 +40,11 @@ namespace Obtato.Kaikei.eTax
         /// </summary>
         private static XmlSchemaType Traverse(this XmlSchemaType type)
         {
+            if (_types.Contains(type.QualifiedName))
+            {
+                return type;
+            }
+
             XmlSchemaType baseType = type.BaseXmlSchemaType;
             if (baseType == null)
             {
@@ -52,7 +57,7 @@ namespace Obtato.Kaikei.eTax
             }
 
             // The recursion starts again from the base type, so a type found in _types itself is
-            // not matched, only its ancestors.
+            // matched as well as its ancestors.
             return Traverse(type.BaseXmlSchemaType);
         }
 
