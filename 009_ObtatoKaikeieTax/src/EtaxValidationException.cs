@@ -305,7 +305,7 @@ namespace Obtato.Kaikei.eTax
 
             if (ConstraintResult.Failed == rc.MinExclusive.Validate(value))
             {
-                return string.Format(Res.Err_MinInclusive, rc.MinInclusive.Value);
+                return string.Format(Res.Err_MinExclusive, rc.MinExclusive.Value);
             }
 
             if (ConstraintResult.Failed == rc.MinInclusive.Validate(value))
