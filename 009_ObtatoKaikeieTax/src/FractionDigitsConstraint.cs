@@ -50,15 +50,15 @@ namespace Obtato.Kaikei.eTax
 			// fraction digits.
 			value = decimal.Parse(value).ToString();
 			Match m = Regex.Match(value, @"\.\d+");
-			// An integer value has no decimal point, so it gives NG here even though it has zero
-			// fraction digits.
+			// An integer value has no decimal point and has zero fraction digits, so it passes
+			// here.
 			if (!m.Success)
 			{
-				return false;
+				return true;
 			}
 			// The match includes the point, so with a limit of 2 ".25" (length 3) passes and
 			// ".255" gives NG.
-			return (m.Length < (this.Value + 1));
+			return (m.Length <= (this.Value + 1));
 		}
 	}
 }
