@@ -53,10 +53,8 @@ namespace Obtato.Kaikei.eTax
 				.All(pattern =>
 				{
 					//マッチの検査において開始位置を指定できない問題の回避策を適用する。
-					Match m = Regex.Match(value, pattern);
-					// Requiring the match to equal the whole input stands in for anchoring, but a
-					// shorter leftmost match can still cause NG where an anchored match would
-					// succeed.
+					Match m = Regex.Match(value, @"\A(?:" + pattern + @")\z");
+					// The pattern is anchored to the whole input, as XML Schema patterns are.
 					return m.Success && (m.Value == value);
 				});
 		}
