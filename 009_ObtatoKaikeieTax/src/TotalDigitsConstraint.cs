@@ -56,9 +56,9 @@ namespace Obtato.Kaikei.eTax
 			{
 				return false;
 			}
-			// The comparison is strict, so with a limit of 5 a four-digit run passes and a
-			// five-digit run gives NG.
-			return (m.Length < this.Value);
+			// The comparison allows equality, so with a limit of 5 a five-digit run passes and a
+			// six-digit run gives NG.
+			return (m.Length <= this.Value);
 		}
 	}
 }
