@@ -31,8 +31,8 @@ namespace Obtato.Kaikei.eTax
 			}
 		}
 		/// <summary>
-		/// Set as a side effect of enumerating the facet query, so it reads None until Facets has
-		/// been enumerated at least once.
+		/// Set from the schema type given to the constructor, so it holds that type's own code
+		/// whether or not Facets has been enumerated.
 		/// </summary>
 		private XmlTypeCode TypeCode { get; set; }
 
@@ -74,8 +74,12 @@ namespace Obtato.Kaikei.eTax
 		/// </param>
 		public XmlSchemaSimpleTypeRestrictionCrucker(XmlSchemaType psviSchemaType)
 		{
-			// Nothing is enumerated here, so TraverseSchemaSimpleTypeRestrictions runs, and
-			// TypeCode is assigned, only when a caller enumerates Facets.
+			// Nothing is enumerated here, so TraverseSchemaSimpleTypeRestrictions runs only when a
+			// caller enumerates Facets.
+			if (psviSchemaType != null)
+			{
+				this.TypeCode = psviSchemaType.TypeCode;
+			}
 			this._facets =
 				TraverseSchemaSimpleTypeRestrictions(psviSchemaType)
 					.Where(r => r != null);
@@ -106,11 +110,14 @@ namespace Obtato.Kaikei.eTax
 			if (complexType != null)
 			{
 				// TypeCodeを保存
-				this.TypeCode = complexType.TypeCode;
+				if (this.TypeCode == XmlTypeCode.None)
+				{
+					this.TypeCode = complexType.TypeCode;
+				}
 
 				// SimpleContentであれば、
 				var restriction =
-					complexType.ContentModel.Content as XmlSchemaSimpleContentRestriction;
+					complexType.ContentModel != null ? complexType.ContentModel.Content as XmlSchemaSimpleContentRestriction : null;
 				// Facets here belong to the derived type itself and come before those of its base
 				// types.
 				if (restriction != null)
@@ -130,7 +137,10 @@ namespace Obtato.Kaikei.eTax
 			if (simpleType != null)
 			{
 				// TypeCodeを保存
-				this.TypeCode = simpleType.TypeCode;
+				if (this.TypeCode == XmlTypeCode.None)
+				{
+					this.TypeCode = simpleType.TypeCode;
+				}
 
 				// SimpleTypeRestriction
 				var simpleRestriction = simpleType.Content as XmlSchemaSimpleTypeRestriction;
