@@ -60,7 +60,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.PrintForm
             // The resources must be doubles. Any other type makes the unboxing cast throw.
             this.PrintPageData.RecordSize = (double)DataGrid.FindResource("CellWidth");
             this.PrintPageData.GridHeaderSize = (double)DataGrid.FindResource("LabelWidth");
-            this.PrintPageData.HeaderSize = (double)Header.ActualHeight;
+            Header.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+            this.PrintPageData.HeaderSize = (double)Header.DesiredSize.Height;
             // A fixed margin of 10 is kept at the lower right of the page.
             this.PrintPageData.LowerRightMargin = 10d;
         }
