@@ -332,13 +332,13 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Models
     }
 
     /// <summary>
-    /// Reads the salary, bonus and prior-employer fields directly instead of through their
-    /// properties. Any of them not yet built is passed as null.
+    /// Reads the salary, bonus and prior-employer models through their properties, so any of them
+    /// not yet built is built first.
     /// </summary>
     protected virtual void SetTotalModel()
     {
-      _gensenChoshuboTotalModel = new GensenChoshuboTotalModel(_gensenChoshuboSalaryModel,
-        _gensenChoshuboBonusModel, _gensenChoshuboZenshokuModel);
+      _gensenChoshuboTotalModel = new GensenChoshuboTotalModel(GensenChoshuboSalaryModel,
+        GensenChoshuboBonusModel, GensenChoshuboZenshokuModel);
     }
 
     protected virtual void SetYukyuModel()
