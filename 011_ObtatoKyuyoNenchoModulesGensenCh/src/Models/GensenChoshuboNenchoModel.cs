@@ -382,21 +382,22 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Models
             // The H30 grand total uses the threshold-checked spouse amount, so it can differ from
             // _合計控除額TDA for the same employee.
             _合計控除額H30TDA = CommonBizLogic.合計(_給与等からの社会保険料控除分DA, _申告した社会保険料の控除分DA, _申告した小規模企業共済掛金等の控除額DA, _生命保険料の控除額DA, _地震保険料の控除額DA, _配偶者特別控除額H30DA, _扶養基礎等の控除額の合計H30TDA);
-            // One guard covers both H30 and R02. It compares the deductions with the amount before
-            // the income adjustment deduction, even though the R02 figure subtracts from the
-            // adjusted amount.
+            // The outer guard compares the deductions with the amount before the income adjustment
+            // deduction. The R02 figure subtracts from the adjusted amount and is also checked
+            // against that adjusted amount.
             if (_給与所得控除後の給与等の金額Amt > _合計控除額H30TDA)
             {
                 _差引課税給与所得金額H30Amt = CommonBizLogic.DecimalIntegerTruncation(給与所得控除後の給与等の金額Amt - _合計控除額H30TDA, 3);
 
                 // The R02 taxable income starts from the amount after the adjustment deduction.
                 // For example, 9,650,000 minus 3,200,000 gives 6,450,000 before truncation.
-                _差引課税給与所得金額R02Amt = CommonBizLogic.DecimalIntegerTruncation(_給与所得控除後の給与等_調整控除後Amt - _合計控除額H30TDA, 3);
+                _差引課税給与所得金額R02Amt = _給与所得控除後の給与等_調整控除後Amt > _合計控除額H30TDA
+                    ? CommonBizLogic.DecimalIntegerTruncation(_給与所得控除後の給与等_調整控除後Amt - _合計控除額H30TDA, 3)
+                    : 0m;
             }
             else
             {
-                // Both taxable incomes are set to 0 together, so the H30 and R02 lines never
-                // disagree on zero.
+                // Both taxable incomes are set to 0 together here.
                 _差引課税給与所得金額H30Amt = 0;
                 _差引課税給与所得金額R02Amt = 0;
             }
