@@ -174,7 +174,7 @@ namespace Obtato.Kyuyo.WPF.Controls
 			{
 				// lParam packs screen x in the low word and y in the high word. For example,
 				// 0x012C0050 gives (80, 300).
-				Point screenPoint = new Point((int)lParam & 0xFFFF, ((int)lParam >> 16) & 0xFFFF);
+				Point screenPoint = new Point(unchecked((short)(lParam.ToInt64() & 0xFFFF)), unchecked((short)((lParam.ToInt64() >> 16) & 0xFFFF)));
 				Point point = this.view.PointFromScreen(screenPoint);
 
 				// ドラッグ
