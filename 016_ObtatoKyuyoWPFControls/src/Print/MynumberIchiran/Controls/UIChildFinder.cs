@@ -37,12 +37,14 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Controls
                     {
                         // When a name is given, only FrameworkElements with that Name match. A
                         // matching-type child with another name is skipped, and its own
-                        // descendants are not searched.
+                        // descendants are searched recursively.
                         var frameworkElement = child as FrameworkElement;
                         // If the child's name is set for search
                         if ( frameworkElement == null || frameworkElement.Name != childName )
                         {
                             // the child's name is not the requested name
+                            foundChild = FindChild( child, childType, childName );
+                            if ( foundChild != null ) break;
                             continue;
                         }
                         foundChild = child;
