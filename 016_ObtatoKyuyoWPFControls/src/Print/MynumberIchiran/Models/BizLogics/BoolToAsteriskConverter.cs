@@ -21,9 +21,9 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Models.BizLogics
             object parameter,
             System.Globalization.CultureInfo culture)
         {
-            // Only true yields "*". The value must be a boxed bool: null makes the unboxing cast
-            // throw, and another type throws InvalidCastException.
-            return (bool)value == false ? "" : "*";
+            // Only true yields "*". The value must be a boxed bool or null: null gives "",
+            // and another type throws InvalidCastException.
+            return (bool?)value == true ? "*" : "";
         }
 
         /// <summary>
