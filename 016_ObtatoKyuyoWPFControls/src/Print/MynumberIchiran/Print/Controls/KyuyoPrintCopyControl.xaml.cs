@@ -18,7 +18,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls {
 			set {
 				if (value >= 1) {
 					_printCopy = value;
-					if (CurrentWriter.OutputDeviceInfo != null) {
+					if (CurrentWriter != null && CurrentWriter.OutputDeviceInfo != null) {
 						CurrentWriter.OutputDeviceInfo.Copy = _printCopy;
 						_printCopy = CurrentWriter.OutputDeviceInfo.Copy;
 					}
