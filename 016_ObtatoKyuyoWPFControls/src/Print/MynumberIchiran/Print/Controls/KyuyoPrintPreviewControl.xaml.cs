@@ -99,7 +99,8 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls
             {
                 _grayLayerBrush = new SolidColorBrush(new Color { A = 64, R = 56, G = 93, B = 138 });
             }
-            base.DataContext = _presenter.PageControlModel;
+            if (_presenter != null)
+                base.DataContext = _presenter.PageControlModel;
         }
 
         public KyuyoPrintPreviewControl()
@@ -205,13 +206,14 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls
                 // CreatePrintPage left CurrentDocument null, validateFlg was set back to true, so
                 // the next tick retries.
                 timer.IsEnabled = validateFlg;
-                // isRun is cleared only on the normal path. If an exception jumps to the catch,
-                // isRun stays true and every later call returns early until the Unloaded handler
-                // resets it.
+                // isRun is cleared here on the normal path, and in the catch if an exception
+                // occurs, so later calls are not blocked.
                 isRun = false;
             }
             catch
             {
+                isRun = false;
+                if (_presenter != null && _presenter.PrintView != null) SetResetWaitCursor(false);
                 return;
             }
             finally
