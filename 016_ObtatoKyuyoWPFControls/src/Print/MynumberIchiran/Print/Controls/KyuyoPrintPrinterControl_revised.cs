@@ -262,7 +262,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls
         {
             // The default orientation fills in only an unset orientation. A value read from the
             // ticket or chosen by the user is never overwritten.
-            if (this.CurrentWriter.OutputDeviceInfo.PageOrientation == null)
+            if (this.CurrentWriter.OutputDeviceInfo.PageOrientation == null && _container != null)
             {
                 //※アプリ帳票クラスのプロパティ借用
                 var kyuyoCommon =  _container.Resolve<MynumberIchiranModelCollection>();
@@ -620,9 +620,10 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls
         {
             var writer = this.CurrentWriter;
             // This flag stops OnPrinterChanged from refreshing the preview during this external
-            // update. OnPrinterChanged clears it once it runs.
+            // update. It is cleared once the selection change is done.
             this.CalledFromFormControl = true;
             this.ChangeSelectedPrinter(writer);
+            this.CalledFromFormControl = false;
             this.UpdateControls();
         }
         #endregion
