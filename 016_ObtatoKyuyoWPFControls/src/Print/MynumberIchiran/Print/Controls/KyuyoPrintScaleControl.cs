@@ -118,14 +118,14 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls
 
                         if (thisSyoshiki == null)
                         {
-                            // The new printer element is added beside the format, not inside it.
+                            // The new printer element is added inside the format.
                             thisChohyo.Add(
                                         new XElement("書式",
                                             new XAttribute("書式名", base.CurrentForm),
-                                            new XAttribute("選択プリンター", base.CurrentWriter.FullName)),
+                                            new XAttribute("選択プリンター", base.CurrentWriter.FullName),
                                         new XElement("プリンター",
                                             new XAttribute("プリンター名", base.CurrentWriter.FullName),
-                                            new XAttribute("印刷倍率", this.ScaleRate)));
+                                            new XAttribute("印刷倍率", this.ScaleRate))));
                         }
                         else
                         {
