@@ -155,7 +155,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls
 		/// </summary>
 		protected override void OnLostFocus(RoutedEventArgs e)
 		{
-			if (this.isInvalidate)
+			if (this.isInvalidate || !this.CheckIsValidateInputNumeric())
 			{
 				// Invalid text reverts to the last committed CurrentValue.
 				this.Text = this.CurrentValue.ToString();
