@@ -293,7 +293,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.PrintForm
                 gd.BringRecordIntoView(gd.Records[this.CurrentItem + i]);
                 StaticVisualUtil.DoEvents(System.Windows.Threading.DispatcherPriority.DataBind);
                 DataRecordCellArea dataRecordCellArea = RecordPresenter.FromRecord(gd.Records[this.CurrentItem + i]).FindVisualChild<DataRecordCellArea>();
-                if (IsVertical())
+                if (IsVertical() && headerLabelArea != null)
                 {
                     // Row cells are widened to the header label width so captured rows line up
                     // with the header image.
