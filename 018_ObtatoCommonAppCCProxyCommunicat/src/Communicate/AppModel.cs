@@ -158,11 +158,9 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
 
                     break;
                 case ExpireCheckResultType.AccessTokenBeforeExpired:
-                    // An access token with less than two hours left is treated as an authorization
-                    // error without calling the server.
-                    LoginInfoSet(null);
-                    LoginStatus = WebApiErrorUtil.GetWAStatusCode(UniIDAuthErrorType.ErrorAuth);
-                    return false;
+                    // An access token with less than two hours left is refreshed with the
+                    // refresh token, like an expired one.
+                    goto case ExpireCheckResultType.AccessTokenExpired;
             }
 
             // ユーザー情報取得
@@ -276,6 +274,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
                         // application has shut down.
                         if (IsLoggedIn || Application.Current == null)
                         {
+                            res = IsLoggedIn;
                             break;
                         }
 
