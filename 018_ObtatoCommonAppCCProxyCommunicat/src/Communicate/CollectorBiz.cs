@@ -93,8 +93,8 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
             // ステータスがProtocolErrorかつ、レスポンスボディーが空ではない場合
             if ((we.Status == WebExceptionStatus.ProtocolError) && (we.ResponseBody != null))
             {
-                // エラーステータスコードが取得できた場合
-                if (null != we.StatusCode)
+                // エラーステータスコードが認証エラーの場合
+                if (we.StatusCode == HttpStatusCode.Unauthorized)
                 {
                     return WAStatusCode.WASC_ERROR_AUTH;
                 }
