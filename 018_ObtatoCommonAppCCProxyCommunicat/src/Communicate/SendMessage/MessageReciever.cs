@@ -16,7 +16,9 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.SendMessage
         {
             var cds = new NativeMethods.COPYDATASTRUCT();
             cds = (NativeMethods.COPYDATASTRUCT)Marshal.PtrToStructure(lParam, typeof(NativeMethods.COPYDATASTRUCT));
-            var str = Marshal.PtrToStringAnsi(cds.lpData, cds.cbData / 2);
+            var str = Marshal.PtrToStringAnsi(cds.lpData, cds.cbData);
+            var end = str.IndexOf('\0');
+            if (end >= 0) str = str.Substring(0, end);
 
             return JsonUtility.ToClassData<T>(str);
         }
