@@ -48,6 +48,12 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.SharedMemory
 
                 this.mmfHandle = NativeMethods.CreateFileMapping(hw, pSa, flProtect, logonDitSz, size,
                     this.mmfName);
+                // An existing mapping refuses the full access CreateFileMapping asks for, so it is
+                // opened for reading and writing, which everyone is granted.
+                if (this.mmfHandle == IntPtr.Zero)
+                {
+                    this.mmfHandle = NativeMethods.OpenFileMapping(NativeMethods.FILE_MAP_READ | NativeMethods.FILE_MAP_WRITE, false, this.mmfName);
+                }
                 return this.mmfHandle != IntPtr.Zero;
             }
             finally
@@ -91,7 +97,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.SharedMemory
         private IntPtr CreateFullControlACLPtr(IntPtr pSid)
         {
             var access = new NativeMethods.EXPLICIT_ACCESS();
-            access.grfAccessPermissions = NativeMethods.SPECIFIC_RIGHTS_ALL | NativeMethods.STANDARD_RIGHTS_ALL;
+            access.grfAccessPermissions = (int)(NativeMethods.FILE_MAP_READ | NativeMethods.FILE_MAP_WRITE);
             access.grfAccessMode = NativeMethods.ACCESS_MODE.SET_ACCESS;
             access.grfInheritance = NativeMethods.NO_INHERITANCE;
 
