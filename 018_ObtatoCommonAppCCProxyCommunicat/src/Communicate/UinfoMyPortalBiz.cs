@@ -61,9 +61,9 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
             //トークン期限更新
             var refresher = new TokenRefresher();
             var tokenres = refresher.Execute();
-            // An expired token is refreshed before the call. An Error result aborts with a status
+            // A renewed token is saved before the call. An Error result aborts with a status
             // mapped from the refresh error.
-            if (tokenres.Status == TokenRefresherStatus.Expired)
+            if (tokenres.Status == TokenRefresherStatus.Renewal)
             {
                 refresher.RefreshAccessToken(tokenres);
             }
