@@ -411,8 +411,8 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.WCF
 		{
 			object response = null;
 
-			// There are at most 3 attempts. If every attempt ends in re-login or retry, the loop
-			// ends and null is returned, and the caller's cast then dereferences null.
+			// There are at most 3 attempts. If the last attempt still asks for re-login or retry,
+			// the server's exception is thrown.
 			for (int retryNum = 1; retryNum <= IMMEDIATE_RETRY_COUNT; retryNum++)
 			{
 				try
@@ -446,6 +446,11 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.WCF
 						//通常のログイン状態で再度Loginが必要な場合
 						if (IsReloginException(detail))
 						{
+							if (retryNum >= IMMEDIATE_RETRY_COUNT)
+							{
+								throw detail;
+							}
+
 							// 再ログイン処理
 							for (int reloginNum = 1; reloginNum <= RELOGIN_COUNT; reloginNum++)
 							{
@@ -476,6 +481,11 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.WCF
 						//サーバーメッセージに従ってリトライ処理を行う
 						if (IsRetryException(detail))
 						{
+							if (retryNum >= IMMEDIATE_RETRY_COUNT)
+							{
+								throw detail;
+							}
+
 							Thread.Sleep(1000);
 							continue;
 						}
