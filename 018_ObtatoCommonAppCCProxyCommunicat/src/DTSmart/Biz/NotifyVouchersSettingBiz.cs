@@ -350,9 +350,9 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Biz
             bnsDataVouchers = bnsDatasVouchers.FirstOrDefault(d => d.BnsDataId == bnsDataId);
             if (bnsDataVouchers != null)
             {
-                // Any status other than 0 notifies, so both 1 and a status of -1 from the server
-                // count; only an explicit 0 stays silent.
-                return bnsDataVouchers.Status != 0;
+                // Any status other than 1 notifies, so both 0 and a status of -1 from the server
+                // count; only an explicit 1 stays silent.
+                return bnsDataVouchers.Status != 1;
             }
             // An empty record with status -1 is returned on no match so the caller can log it
             // without a null check.
