@@ -271,7 +271,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Biz
             }
 
             // Unlike the three properties below, ContractInfoList gets no empty default and stays
-            // null when the response lacks it; ExtractKaikeiAccountNumber enumerates it.
+            // null when the response lacks it; ExtractKaikeiAccountNumber skips it when null.
             this.ContractInfoList = userInfo.UserInfo.ContractInfoList;
             this.BnsInfo = userInfo.UserInfo.BnsInfo != null ? userInfo.UserInfo.BnsInfo : new BnsInfoMypage();
             this.UserBnsDataList = userInfo.UserInfo.UserBnsDataList != null ? userInfo.UserInfo.UserBnsDataList : new UserBnsDataList();
@@ -793,6 +793,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Biz
             List<string> result = new List<string>();
 
             // 保有製品
+            if (this.ContractInfoList != null)
             foreach (var contractInfoMypage in this.ContractInfoList)
             {
                 // 対象外や無効製品は処理しない
