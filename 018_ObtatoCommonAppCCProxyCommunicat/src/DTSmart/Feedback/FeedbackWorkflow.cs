@@ -32,27 +32,32 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Feedback
 
                     // 設定ファイル更新排他取得
                     SmartFeedback.Begin();
+                    try
+                    {
+                        CCPUtil.Logger.Info("推論フィードバックのファイル更新 排他取得完了");
 
-                    CCPUtil.Logger.Info("推論フィードバックのファイル更新 排他取得完了");
+                        CCPUtil.Logger.Info("推論フィードバックの設定ファイル 読み込み開始");
 
-                    CCPUtil.Logger.Info("推論フィードバックの設定ファイル 読み込み開始");
-
-                    // 設定ファイルの取り出し
-                    SmartFeedbackData smartFeedbackData = SmartFeedback.Load();
+                        // 設定ファイルの取り出し
+                        SmartFeedbackData smartFeedbackData = SmartFeedback.Load();
                     
-                    CCPUtil.Logger.Info("推論フィードバックの設定ファイル 読み込み完了");
-                    CCPUtil.Logger.Info("推論フィードバックの設定ファイル 更新開始");
+                        CCPUtil.Logger.Info("推論フィードバックの設定ファイル 読み込み完了");
+                        CCPUtil.Logger.Info("推論フィードバックの設定ファイル 更新開始");
 
-                    // 設定ファイルの更新
-                    smartFeedbackResult = SmartFeedback.Save(smartFeedbackData, parent, jsonDataPath, feedbackPath, rulePath, jigyoshoToken);
+                        // 設定ファイルの更新
+                        smartFeedbackResult = SmartFeedback.Save(smartFeedbackData, parent, jsonDataPath, feedbackPath, rulePath, jigyoshoToken);
 
-                    CCPUtil.Logger.Info("推論フィードバックの設定ファイル 更新完了");
-                    CCPUtil.Logger.Info("推論フィードバックのファイル更新 排他解放開始");
+                        CCPUtil.Logger.Info("推論フィードバックの設定ファイル 更新完了");
+                    }
+                    finally
+                    {
+                        CCPUtil.Logger.Info("推論フィードバックのファイル更新 排他解放開始");
 
-                    // 設定ファイル更新排他解放
-                    SmartFeedback.End();
+                        // 設定ファイル更新排他解放
+                        SmartFeedback.End();
 
-                    CCPUtil.Logger.Info("推論フィードバックのファイル更新 排他解放完了");
+                        CCPUtil.Logger.Info("推論フィードバックのファイル更新 排他解放完了");
+                    }
                 }
             }
             catch (DTSmartException dtse)
