@@ -464,6 +464,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.UI.ViewModel
             // Written by the worker thread and read by the completion action. If it is still empty
             // there, the token could not be obtained.
             string accessToken = String.Empty;
+            Exception uploadError = null;
 
             // テンポラリファイルを作成
             var tempFilePath = CreateTemporaryFile(UploadFilePath);
@@ -520,13 +521,20 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.UI.ViewModel
                     duplicationBiz.AccessToken = accessToken;
                     uploadBiz.AccessToken = accessToken;
 
-                    // 重複チェックの実行
-                    duplicationBiz.Execute();
-                    // The upload runs only when the duplicate check succeeded and found no match.
-                    if (!duplicationBiz.Result.HasError && !duplicationBiz.Result.IsDuplicate)
+                    try
                     {
-                        // アップロードの実行
-                        uploadBiz.Execute();
+                        // 重複チェックの実行
+                        duplicationBiz.Execute();
+                        // The upload runs only when the duplicate check succeeded and found no match.
+                        if (!duplicationBiz.Result.HasError && !duplicationBiz.Result.IsDuplicate)
+                        {
+                            // アップロードの実行
+                            uploadBiz.Execute();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        uploadError = ex;
                     }
                 }
             };
@@ -544,6 +552,12 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.UI.ViewModel
                     {
                         // アクセストークンが取得できない
                         ShowMessage(ViewerStaticString.M301);
+                        return;
+                    }
+
+                    if (uploadError != null)
+                    {
+                        ShowMessage(ViewerStaticString.M304);
                         return;
                     }
 
@@ -795,13 +809,21 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.UI.ViewModel
             // Loads the lists and the size limit off the UI thread. Controls become visible and
             // enabled only on success.
             var biz = new VoucherFileUploadSettingBiz();
+            bool execFailed = false;
             Action act_ExecMaster = () =>
             {
-                biz.Execute();
+                try
+                {
+                    biz.Execute();
+                }
+                catch (Exception)
+                {
+                    execFailed = true;
+                }
             };
             Action act_ExecMasterEnd = () =>
             {
-                if (biz.Result.HasError)
+                if (execFailed || biz.Result.HasError)
                 {
                     ShowMessage(ViewerStaticString.M314);
 
