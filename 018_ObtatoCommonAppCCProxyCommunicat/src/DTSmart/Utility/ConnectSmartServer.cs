@@ -210,7 +210,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Utility
                     return sResult;
                 }
                 // Every list entry needs a non-null ConfirmImageHistoryData, or the Sum throws.
-                if (sResult != null && sResult.Result.ConfirmImageHistoryList != null &&
+                if (sResult != null && sResult.Result != null && sResult.Result.ConfirmImageHistoryList != null &&
                     (sResult.Result.ConfirmImageHistoryList.Sum(x => x.ConfirmImageHistoryData.ReasoningDealingCount) > 0))
                 {
                     //推論完了の件数を計算して、推論中のデータかをチェック
