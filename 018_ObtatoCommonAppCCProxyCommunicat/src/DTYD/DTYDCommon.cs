@@ -235,10 +235,14 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
                 File.Delete(destFilePath);
                 File.Move(orgFilePath, destFilePath);
             }
+            catch (OperationCanceledException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
-                // Every failure, including a cancellation raised inside the loop, leaves this
-                // method as a FailedDecompression exception with the original as inner exception.
+                // Every other failure leaves this method as a FailedDecompression exception
+                // with the original as inner exception.
                 throw new SeldeNoException(SeldeNoException.ExceptionCode.FailedDecompression, ex);
             }
             finally
