@@ -132,7 +132,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
                                 Result = ObtatoDriveServerApi.ExecuteUpload(_folderInfo, tempStream, AccessToken);
                                 // The lock record is removed only after a re-send of an existing
                                 // file. A fresh insert leaves the lock file untouched.
-                                RemoveFromYDLockInfo(ydLockInfo, this.paretneFolder);
+                                RemoveFromYDLockInfo(ydLockInfo, folderInfo);
                             }
                         }
                     }
