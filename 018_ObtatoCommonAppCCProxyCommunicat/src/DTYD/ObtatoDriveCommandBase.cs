@@ -131,7 +131,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
                     if (fe != null)
                     {
                         var ex = (BussinessExceptionBase)fe.Detail.GetException();
-                        if (ex is FileLockException)
+                        if (ex is FileLockException && DialogManager != null)
                         {
                             DialogManager.SetIsHelpUrlVisible(true);
                             DialogManager.SetHelpLinkUrl("https://support.example/myportal/file-lock-notes");
