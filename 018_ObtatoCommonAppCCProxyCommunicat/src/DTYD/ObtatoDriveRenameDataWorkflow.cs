@@ -283,6 +283,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
               // Release leaves the lock unchanged.
               if (CurrentExecModel == ExecModel.Rename || CurrentExecModel == ExecModel.Lock)
               {
+                IsNeedRestoreLockState = true;
                 var retException = ex.InnerException?.GetBaseException();
                 if (retException != null)
                 {
