@@ -161,7 +161,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
                                     isRelease = Upload(updateFileInfo);
 
                                     //アップロードが成功してかつ旧キャッシュが残っていた（名前変更した）場合
-                                    if (IsNeedLockReleaseByRenamed(updateFileInfo))
+                                    if (isRelease && IsNeedLockReleaseByRenamed(updateFileInfo))
                                     {
                                         ReleaseLockNotExists(updateFileInfo);
                                     }
