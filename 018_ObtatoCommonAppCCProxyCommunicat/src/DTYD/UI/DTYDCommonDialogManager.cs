@@ -301,6 +301,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD.UI
             this.Invoke(() =>
             {
                 //プログレスバーを画像で再現
+                this.sri.Stream.Position = 0;
                 this.dialog.ProgressChild.Image = System.Drawing.Image.FromStream(this.sri.Stream);
             });
         }
