@@ -85,7 +85,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD.UI.ViewModel
         if (this.enable == value)
           return;
         this.enable = value;
-        this.RaisePropertyChanged("EnableCommand");
+        this.RaisePropertyChanged("IsEnable");
       }
     }
 
