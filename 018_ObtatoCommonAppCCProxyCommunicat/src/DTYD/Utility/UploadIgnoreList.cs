@@ -122,11 +122,19 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD.Utility
         /// <returns>含まれているかどうか</returns>
         public bool ContainsPath(string path)
         {
-            if (_ignoreAddList.Contains(path))
+            try
             {
-                return true;
+                _lock.AcquireReaderLock(-1);
+                if (_ignoreAddList.Contains(path))
+                {
+                    return true;
+                }
+                return false;
             }
-            return false;
+            finally
+            {
+                _lock.ReleaseReaderLock();
+            }
         }
 
         /// <summary>
@@ -137,9 +145,17 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD.Utility
         {
             // Paths are compared as exact ordinal strings, so the same folder with different case
             // counts as a different entry.
-            if (!_ignoreAddList.Contains(path))
+            try
             {
-                _ignoreAddList.Add(path);
+                _lock.AcquireWriterLock(-1);
+                if (!_ignoreAddList.Contains(path))
+                {
+                    _ignoreAddList.Add(path);
+                }
+            }
+            finally
+            {
+                _lock.ReleaseWriterLock();
             }
         }
 
@@ -149,7 +165,15 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD.Utility
         /// <param name="path">削除フォルダパス</param>
         public void DeleteAddList(string path)
         {
-            _ignoreAddList.Remove(path);
+            try
+            {
+                _lock.AcquireWriterLock(-1);
+                _ignoreAddList.Remove(path);
+            }
+            finally
+            {
+                _lock.ReleaseWriterLock();
+            }
         }
         #endregion
 
