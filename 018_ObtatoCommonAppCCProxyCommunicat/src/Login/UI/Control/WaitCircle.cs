@@ -19,7 +19,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Login.UI.Control
         public WaitCircle()
         {
             this.InitializeComponent();
-            (this.Resources["rotateStoryboard"] as Storyboard).Begin();
+            (this.Resources["rotateStoryboard"] as Storyboard).Begin(this);
         }
 
         #endregion
