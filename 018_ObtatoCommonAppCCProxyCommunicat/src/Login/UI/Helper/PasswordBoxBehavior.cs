@@ -89,7 +89,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Login.UI.Helper
             DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             var passwordBox = sender as PasswordBox;
-            var newPass = (string)e.NewValue;
+            var newPass = (string)e.NewValue ?? string.Empty;
             //パスワードの添付プロパティを"添付されている"に設定
             if (!GetIsAttached(passwordBox))
             {
