@@ -76,8 +76,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Util
         /// </summary>
         public IDictionary<string, T> GetList<T>(string key, string valueName)
         {
-            // The keys are the value names found under each child key. If a second child holds the
-            // same name, Add throws.
+            // The keys are the child key names, each mapped to that child's requested value.
             var result = new Dictionary<string, T>();
 
             try
@@ -89,13 +88,10 @@ namespace Obtato.CommonApp.CCProxy.Communication.Util
                     {
                         using (var childKey = Registry.LocalMachine.OpenSubKey(key + @"\" + name))
                         {
-                            foreach (var param in childKey.GetValueNames())
+                            var value = childKey.GetValue(valueName);
+                            if (value != null)
                             {
-                                var value = childKey.GetValue(valueName);
-                                if (value != null)
-                                {
-                                    result.Add(param, (T)value);
-                                }
+                                result[name] = (T)value;
                             }
                         }
                     }
