@@ -20,15 +20,15 @@ namespace Obtato.Kyuyo.Plugin.Loader
 		#region メソッド
 
 		/// <summary>
-		/// 対象年度が2014年かどうか判定する
+		/// 対象年度が2015年かどうか判定する
 		/// </summary>
 		/// <param name="year">対象年度</param>
-		/// <returns>対象年度が2014年の場合はTrue</returns>
+		/// <returns>対象年度が2015年の場合はTrue</returns>
 		public override bool CanHandle(long year)
 		{
-			// Only exactly 2014 is accepted; every other year, including zero or negative values,
+			// Only exactly 2015 is accepted; every other year, including zero or negative values,
 			// returns false.
-			return year == 2014;
+			return year == 2015;
 		}
 
 		/// <summary>
@@ -38,7 +38,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
 		public override long GetPrimaryTargetYear()
 		{
 			// This matches the single year that CanHandle accepts.
-			return 2014;
+			return 2015;
 		}
 
 		public override string GetDirectoryPath()
