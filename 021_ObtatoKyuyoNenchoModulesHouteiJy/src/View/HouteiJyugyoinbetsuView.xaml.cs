@@ -180,9 +180,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiJyugyoinbetsu.View
             // the button cannot.
             commandBinding.CanExecute += (sender, e) => { e.CanExecute = this.printButton.IsEnabled; };
             commandBinding.Executed += (sender, e) => ShowPrintForm();
-            // A class command binding applies to every instance of this view type, and each load
-            // registers one more.
-            CommandManager.RegisterClassCommandBinding(typeof(HouteiJyugyoinbetsuView), commandBinding);
+            // The command binding is added to this window instance only.
+            this.CommandBindings.Add(commandBinding);
             this.InputBindings.Add(new KeyBinding(showPrintFormCommand, new KeyGesture(Key.P, ModifierKeys.Control)));
         }
 
