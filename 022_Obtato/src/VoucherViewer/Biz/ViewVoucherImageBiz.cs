@@ -310,7 +310,7 @@ namespace Obtato.VoucherViewer.Biz
                     } while (pageNumber == 0);
                 }
 
-                while (extractVoucherWorker.IsProcessingDealingId(cacheDealingId))
+                while (extractVoucherWorker.IsProcessingDealingId(CurrentDealingID))
                 {
                     // For PDF, the method does not wait for every page. It returns dummy paths for
                     // all pages straight away so the viewer can open while pages are still being
