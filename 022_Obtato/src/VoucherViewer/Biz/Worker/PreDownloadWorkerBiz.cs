@@ -32,6 +32,9 @@ namespace Obtato.VoucherViewer.Biz.Worker
         /// <summary>事業所トークン</summary>
         private Guid JigyoshoToken { get; set; }
 
+        /// <summary>事前ダウンロードキューの排他用オブジェクト</summary>
+        private readonly object dealingIdQueueLock = new object();
+
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -69,7 +72,10 @@ namespace Obtato.VoucherViewer.Biz.Worker
                 {
                     // Clearing on an office change keeps IDs from another office from being
                     // downloaded with the new token.
-                    DealingIdQueue.Clear();
+                    lock (dealingIdQueueLock)
+                    {
+                        DealingIdQueue.Clear();
+                    }
                     JigyoshoToken = jigyoshoToken;
                 }
 
@@ -154,14 +160,17 @@ namespace Obtato.VoucherViewer.Biz.Worker
                 GetAccessKey(dealingList.Where(x => x.SmartEvidenceFlg != 5).Select(x => x.DealingId).ToList());
 
                 //ダウンロードキューに積む
-                DealingIdQueue.Clear();
-                // Enqueues in ring order, so nearer rows download first and later rows come before
-                // earlier ones at the same distance.
-                dealingIdList.ForEach(x =>
+                lock (dealingIdQueueLock)
                 {
-                    DealingIdQueue.Enqueue(x);
-                    Logger.Instance.Debug(new MaintenanceCode(521, 1), $"事前ダウンロードキュー追加[取引ID：{x}]");
-                });
+                    DealingIdQueue.Clear();
+                    // Enqueues in ring order, so nearer rows download first and later rows come before
+                    // earlier ones at the same distance.
+                    dealingIdList.ForEach(x =>
+                    {
+                        DealingIdQueue.Enqueue(x);
+                        Logger.Instance.Debug(new MaintenanceCode(521, 1), $"事前ダウンロードキュー追加[取引ID：{x}]");
+                    });
+                }
             }
             catch (Exception ex)
             {
@@ -250,7 +259,15 @@ namespace Obtato.VoucherViewer.Biz.Worker
                     }
 
                     //次の取引を取得する
-                    this.TargetDealingId = DealingIdQueue.Dequeue();
+                    lock (dealingIdQueueLock)
+                    {
+                        if (DealingIdQueue.Count == 0)
+                        {
+                            hasInfinite = true;
+                            return;
+                        }
+                        this.TargetDealingId = DealingIdQueue.Dequeue();
+                    }
 
                     //ダウンロード済み場合はスリープしない
                     if (FileUtil.IsCompleteCacheExists(this.TargetDealingId))
@@ -561,7 +578,12 @@ namespace Obtato.VoucherViewer.Biz.Worker
             queInDealingId.AddRange(DeleteDealingInfoAccessKey(info.AccessKey));
 
             //キュー中の取引に設定されているアクセスキーも消す
-            foreach (var queue in DealingIdQueue)
+            Guid[] queuedIds;
+            lock (dealingIdQueueLock)
+            {
+                queuedIds = DealingIdQueue.ToArray();
+            }
+            foreach (var queue in queuedIds)
             {
                 var queueDealing = MainWindowViewModel.SharedVM.DealingInfoList.FirstOrDefault(x => x.DealingId == queue);
                 if (queueDealing != null)
@@ -577,9 +599,10 @@ namespace Obtato.VoucherViewer.Biz.Worker
 
             // After this point the retry runs with the newly fetched key.
             Logger.Instance.Debug(new MaintenanceCode(520, 4), $"事前ダウンロード再実行開始[取引ID：{info.DealingId}]");
-            // Reads info, the object captured before the refresh. Whether it picks up the new key
-            // depends on GetAccessKeyBiz, which is not shown.
-            Download(info, false);
+            // Reads the entry again after the refresh, so the new key is used when one was fetched.
+            Guid retryDealingId = info.DealingId;
+            DealingInfo refreshedInfo = MainWindowViewModel.SharedVM.DealingInfoList.FirstOrDefault(x => x.DealingId == retryDealingId);
+            Download(refreshedInfo ?? info, false);
         }
 
         /// <summary>
