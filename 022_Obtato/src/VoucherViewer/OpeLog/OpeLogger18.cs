@@ -74,17 +74,17 @@ namespace Obtato.VoucherViewer.OpeLog
                             foreach (string key in dict.Keys)
                             {
                                 // Each dictionary entry becomes its own field named by its key. A
-                                // null value throws and abandons the rest of the record before the
-                                // flush.
-                                CommonProxy.WriteOpeLogString17(key, dict[key].ToString());
+                                // null value is written as a null field.
+                                CommonProxy.WriteOpeLogString17(key, dict[key] == null ? null : dict[key].ToString());
                             }
                         }
                     }
                     else
                     {
-                        // A null property value throws here. The record is lost, because the flush
-                        // is skipped.
-                        CommonProxy.WriteOpeLogString17(property.Name, property.GetValue(item, null).ToString());
+                        // A null property value is written as a null field, as WriteLog does for
+                        // an omitted SubTarget.
+                        object value = property.GetValue(item, null);
+                        CommonProxy.WriteOpeLogString17(property.Name, value == null ? null : value.ToString());
                     }
                 }
                 CommonProxy.WriteOpeLogFlush17();
