@@ -748,11 +748,11 @@ namespace Obtato.VoucherViewer.UI.Converter
             const double mm = 25.4;
 
             // Width is converted to mm and rounded up. For example, 793.7 units × 25.4 / 96 ≈
-            // 210.0 gives 210, and a null Width casts through double? to an empty value, which
+            // 210.0 gives 210, and a null Width gives an empty double? value, which
             // prints as blank.
-            double width = Math.Ceiling(((double)(pageMediaSize.Width) * mm) / inch);
+            double? width = pageMediaSize.Width.HasValue ? Math.Ceiling((pageMediaSize.Width.Value * mm) / inch) : (double?)null;
             // Height is converted in the same way as width. For example, 1122.5 units gives 297.
-            double height = Math.Ceiling(((double)(pageMediaSize.Height) * mm) / inch);
+            double? height = pageMediaSize.Height.HasValue ? Math.Ceiling((pageMediaSize.Height.Value * mm) / inch) : (double?)null;
 
             // Gives output such as "A4 (210x297mm)". The numbers are formatted with the current
             // thread culture, not the culture argument.
