@@ -563,8 +563,8 @@ namespace Obtato.VoucherViewer.UI.ViewModel
                 // network but not connected do not appear.
                 _printQueueCollection = localPrintServer.GetPrintQueues(enumerationFlags);
                 var printerNames = _printQueueCollection.Select(x => x.Name);
-                // If no queue is returned this list is empty, and the fallback branch below throws
-                // when it indexes item 0.
+                // If no queue is returned this list is empty, and the fallback branch below then
+                // selects no printer.
                 _printerList = new ObservableCollection<string>(printerNames);
 
                 // 選択可能な前回印刷情報のプリンターが存在する場合は前回設定をセット
@@ -582,13 +582,17 @@ namespace Obtato.VoucherViewer.UI.ViewModel
                 else
                 {
                     // 既定のプリンターを選択状態にする（名前が取得できない場合は最初のプリンター）
-                    _selectedPrinter = string.IsNullOrEmpty(localPrintServer.DefaultPrintQueue.Name)
-                                           ? _printerList[0]
-                                           : localPrintServer.DefaultPrintQueue.Name;
+                    var defaultPrintQueue = localPrintServer.DefaultPrintQueue;
+                    _selectedPrinter = (defaultPrintQueue == null || string.IsNullOrEmpty(defaultPrintQueue.Name))
+                                           ? _printerList.FirstOrDefault()
+                                           : defaultPrintQueue.Name;
 
                     // This also selects the printer's default paper size from its default print
                     // ticket.
-                    this.SelectedPrinterChanged();
+                    if (!string.IsNullOrEmpty(_selectedPrinter))
+                    {
+                        this.SelectedPrinterChanged();
+                    }
                 }
             }
 
