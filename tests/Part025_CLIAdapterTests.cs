@@ -77,11 +77,9 @@ namespace Obtato.Tests
         }
 
         [Fact]
-        public void MissingModuleIsSwallowedAtLoadAndFailsAtFirstInvoke()
+        public void MissingModuleThrowsAtLoad()
         {
-            var loader = new CAssemblyLoaderUtil("NoSuchModule.dll", TypeName, null);
-
-            Assert.ThrowsAny<Exception>(() => loader.Invoke("Prefix", null));
+            Assert.ThrowsAny<Exception>(() => new CAssemblyLoaderUtil("NoSuchModule.dll", TypeName, null));
         }
     }
 }

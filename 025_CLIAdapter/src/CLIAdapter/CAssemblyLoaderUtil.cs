@@ -99,12 +99,13 @@ namespace CLIAdapter
                 m_MethodTable = new Dictionary<string, MethodInfo>();
 
                 // GetMethods with no flags returns public instance and static members alike;
-                // overloads or a method name shared with an inherited one make Add throw.
+                // for overloads or a method name shared with an inherited one only the first found is kept.
                 miArray = this.m_TargetType.GetMethods();
                 for (int i = 0; i < miArray.Length; i++)
                 {
                     var mi = miArray[i];
-                    m_MethodTable.Add(mi.Name,mi);
+                    if (!m_MethodTable.ContainsKey(mi.Name))
+                        m_MethodTable.Add(mi.Name,mi);
                 }
             }
             catch (Exception ex)
@@ -114,8 +115,8 @@ namespace CLIAdapter
         }
 
         /// <summary>
-        /// Load errors are swallowed, so the object can exist with no instance or method table; the
-        /// first Invoke then fails.
+        /// Load errors are passed on to the caller, so no object exists without an instance and
+        /// method table.
         /// </summary>
         public CAssemblyLoaderUtil(string moduleName, string targetTypeName, object[] @params)
         {
@@ -129,7 +130,7 @@ namespace CLIAdapter
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
