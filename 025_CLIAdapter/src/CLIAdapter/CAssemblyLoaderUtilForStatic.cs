@@ -64,13 +64,14 @@ namespace CLIAdapter
 
                 m_MethodTable = new Dictionary<string, MethodInfo>();
 
-                // Keyed by name only, so a type with overloaded static methods makes Add throw on
-                // the second overload.
+                // Keyed by name only, so for overloaded static methods only the first overload
+                // found is stored.
                 miArray = this.m_TargetType.GetMethods(BindingFlags.Public | BindingFlags.Static);
                 for (int i = 0; i < miArray.Length; i++)
                 {
                     var mi = miArray[i];
-                    this.m_MethodTable.Add(mi.Name, mi);
+                    if (!this.m_MethodTable.ContainsKey(mi.Name))
+                        this.m_MethodTable.Add(mi.Name, mi);
                 }
             }
             catch (Exception ex)
@@ -80,8 +81,7 @@ namespace CLIAdapter
         }
 
         /// <summary>
-        /// Any failure while loading is swallowed here, leaving the method table null or partly
-        /// filled; the first Invoke then throws instead.
+        /// Any failure while loading is passed on to the caller.
         /// </summary>
         public CAssemblyLoaderUtilForStatic(string moduleName, string targetTypeName)
         {
@@ -95,7 +95,7 @@ namespace CLIAdapter
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
