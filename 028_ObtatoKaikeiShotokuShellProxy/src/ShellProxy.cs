@@ -725,6 +725,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
             };
             ForceCloseCompleted += ac;
             ForceCloseAsync();
+            AsyncInvoker.WaitForCompleted(true, "ForceClose");
             ForceCloseCompleted -= ac;
 
             // 非同期処理側で例外が発生していたら、ここで再度投げる
