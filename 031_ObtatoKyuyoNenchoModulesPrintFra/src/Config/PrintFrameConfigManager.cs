@@ -24,6 +24,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Config
 
         private PrintFrameConfig _printFrameConfig;
 
+        private bool _readFailed;
+
         /// <summary>
         /// 現在の設定情報を取得
         /// </summary>
@@ -104,14 +106,16 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Config
                 using (var reader = new FileStream(printFrameConfigPath, FileMode.Open))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(PrintFrameConfig));
-                    // When deserialization fails, the empty config from the start of Read is kept
-                    // and the error is only logged.
+                    // When the file cannot be opened or read, the empty config from the start of
+                    // Read is kept, the error is logged, and the existing file is not written over;
+                    // a file whose content cannot be deserialized is replaced as before.
                     this._printFrameConfig = (PrintFrameConfig)serializer.Deserialize(reader);
                 }
             }
             catch (Exception ex)
             {
                 // ログ出力
+                this._readFailed = !(ex is InvalidOperationException);
                 Logger.Instance.Fatal("PirntFrameConfigの読み込み失敗", ex);
             }
         }
@@ -121,6 +125,11 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Config
         /// </summary>
         public void Write()
         {
+            if (this._readFailed)
+            {
+                return;
+            }
+
             string path = ConfigCommon.GetPrintFrameConfigPath();
             string dir = Path.GetDirectoryName(path);
             // The folder is created outside the try block, so a failure here is thrown to the
