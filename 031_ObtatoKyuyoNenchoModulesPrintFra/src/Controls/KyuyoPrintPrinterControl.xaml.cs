@@ -124,13 +124,12 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls
             // set. Only the constructor taking a report name and a container sets them.
             KyuyoPrinterBase printer = _container.Resolve<KyuyoPrinterBase>(this._printReportName);
             // The MultiMapping printer and the named A4 and page forms all get the per-page naming
-            // message. The last form name is compared outside the null check, so CurrentForm must
-            // be non-null when the printer is not MultiMapping.
+            // message. Each form name is compared only when CurrentForm is non-null.
             if ((printer is MultiMappingKyuyoPrinter
                     || (!string.IsNullOrEmpty(this.CurrentForm) 
                          && (this.CurrentForm.Equals("A4単票_普通紙給与所得の源泉徴収票_モノクロ(受給者交付用)") 
                              || this.CurrentForm.Equals("A4単票_普通紙給与支払報告書(個人別明細書)_モノクロ(1枚に2人分を印刷)"))))
-                || this.CurrentForm.Equals("ページ_弥生給与支払報告書(個人別明細書:1枚に2人分を印刷)"))
+                || (this.CurrentForm != null && this.CurrentForm.Equals("ページ_弥生給与支払報告書(個人別明細書:1枚に2人分を印刷)")))
             {
                 pdfMessage = "PDFまたはXPSファイルを作成する場合、\nファイルはページ毎に作成されます。\nファイル名の最後に、ページ番号を\n自動的に挿入します。\n";
             }
@@ -177,7 +176,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls
         {
             // The report model's default orientation is applied only when the saved or read ticket
             // left the orientation unset. An orientation the user chose is never overwritten.
-            if ((!this.CurrentWriter.OutputDeviceInfo.PageOrientation.HasValue))
+            if (_container != null && (!this.CurrentWriter.OutputDeviceInfo.PageOrientation.HasValue))
             {
                 IModelCollectionForPrint model = _container.Resolve<IModelCollectionForPrint>(this._printReportName);
                 if (model.DefaultPageOrientation.HasValue)
@@ -229,7 +228,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls
             // follows UpdatePrinterControl. This assumes that change actually raises
             // SelectionChanged.
             this.CalledFromFormControl = false;
-            _container.Resolve<PrintViewPresenter>().UpdateConfiguration();
+            if (_container != null)
+            {
+                _container.Resolve<PrintViewPresenter>().UpdateConfiguration();
+            }
         }
 
         /// <summary>
