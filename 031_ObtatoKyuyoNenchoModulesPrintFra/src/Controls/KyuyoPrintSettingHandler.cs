@@ -274,6 +274,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls
             }
             catch
             {
+                throw;
             }
         }
 
@@ -489,8 +490,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls
         /// </summary>
         private OutputDocument CreatePrintPage(IEnumerable<PrintPage> sourcePrintPage)
         {
-            // Any failure while building the document is swallowed, and the method returns null,
-            // as it also does for a null source.
+            // Any failure while building the document is passed on to the caller; the method
+            // returns null for a null source.
             try
             {
                 if (sourcePrintPage != null)
@@ -513,6 +514,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls
             }
             catch
             {
+                throw;
             }
             return null;
         }
