@@ -187,7 +187,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls {
         protected override void OnLostFocus(RoutedEventArgs e) {
             // Invalid text reverts to the last accepted value; valid text is parsed and written
             // back, which removes leading zeros, so "007" becomes "7".
-            if (isInvalidate) {
+            if (isInvalidate || !this.CheckIsValidateInputNumeric()) {
                 this.Text = this.CurrentValue.ToString();
             } else {
                 this.CurrentValue = int.Parse(this.Text);
