@@ -38,6 +38,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls
 							foundChild = child;
 							break;
 						}
+						// recursively drill down the tree
+						foundChild = FindChild(child, childType, childName);
+						if (foundChild != null) break;
 					}
 					else
 					{
