@@ -341,7 +341,8 @@ namespace Obtato.Kyuyo.Nencho.Modules
             // Counts up until one more record would overflow, then returns the last count that
             // fit. For example, a 100 grid header, records of 20 and 500 usable space gives fits
             // up to 20 records, fails at 21 and returns 20. If even one record does not fit, it
-            // returns 0. A RecordSize of 0 never overflows, so the loop would not end.
+            // returns 0. A RecordSize of 0 or less never overflows, so it returns 0 at once.
+            if (RecordSize <= 0) return 0;
             do
             {
                 count++;
@@ -402,9 +403,12 @@ namespace Obtato.Kyuyo.Nencho.Modules
                 if (IsVertical())
                 {
                     // Each row is widened to the header width so its cells line up with the header
-                    // image. This assumes a header exists whenever the layout is vertical.
-                    c.Width = header.ActualWidth;
-                    c.UpdateLayout();
+                    // image, when a header exists.
+                    if (header != null)
+                    {
+                        c.Width = header.ActualWidth;
+                        c.UpdateLayout();
+                    }
                 }
                 var rect = GetVisualImage(c);
                 
