@@ -93,7 +93,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.SelectionViews
             if (this.ViewModel.Count == 0) return;
 
             // 選択されているレコードを取得する
-            var record = dataGrid.Records.Single(e => ((GridViewModelBase)(e as DataRecord).DataItem).選択されている);
+            var record = dataGrid.Records.FirstOrDefault(e => ((GridViewModelBase)(e as DataRecord).DataItem).選択されている);
 
             if (record != null)
             {
