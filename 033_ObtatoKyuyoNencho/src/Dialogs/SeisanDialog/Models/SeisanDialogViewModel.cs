@@ -279,10 +279,10 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog.Models
 		{
 			get
 			{
-				// Salary and bonus settlement are always allowed here; only cash settlement
+				// Salary and bonus settlement need a selected employee; only cash settlement
 				// depends on its date.
 				if (!this.IsGenkinSeisanChecked) {
-					return true;
+					return _empViewModel.ExistsSelectedItem;
 				}
 				return this.CanGenkinSeisan();
 			}
