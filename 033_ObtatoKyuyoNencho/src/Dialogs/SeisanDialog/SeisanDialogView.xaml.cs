@@ -83,9 +83,9 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog
             commandBinding.Command = routedCommand;
 
             commandBinding.Executed += (sender, e) => this.FocusInDateBox();
-            // The binding is registered at class level for SeisanDialogView, and this runs on
+            // The binding is registered on this window instance, and this runs on
             // every Loaded.
-            CommandManager.RegisterClassCommandBinding(typeof(SeisanDialogView), commandBinding);
+            this.CommandBindings.Add(commandBinding);
 
             //// Alt+Pの場合に上記のデリゲートを実行するように、入力バインディングをスクリーンに登録
             this.InputBindings.Add(new KeyBinding(routedCommand, new KeyGesture(Key.P, ModifierKeys.Alt)));
@@ -101,7 +101,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.SeisanDialog
             commandBinding.Command = routedCommand;
 
             commandBinding.Executed += (sender, e) => this.Presenter.SelectUnselectAllEmployees();
-            CommandManager.RegisterClassCommandBinding(typeof(SeisanDialogView), commandBinding);
+            this.CommandBindings.Add(commandBinding);
 
             //// Alt+Eの場合に上記のデリゲートを実行するように、入力バインディングをスクリーンに登録
             this.InputBindings.Add(new KeyBinding(routedCommand, new KeyGesture(Key.E, ModifierKeys.Alt)));
