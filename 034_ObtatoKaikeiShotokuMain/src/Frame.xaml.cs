@@ -79,7 +79,8 @@ namespace Obtato.Kaikei.Shotoku.Main
 
                switch ((FillMode)e.NewValue)
                {
-                  // Visibility is reset first; only the widths come back from the memento.
+                  // Visibility is reset first; only the widths and column 0's maximum come back
+                  // from the memento.
                   case FillMode.None:
                      foreach (UIElement element in frame.Children)
                      {
@@ -115,6 +116,7 @@ namespace Obtato.Kaikei.Shotoku.Main
 
                      frame.ColumnDefinitions[2].Width = new GridLength(0, GridUnitType.Star);
                      frame.ColumnDefinitions[1].Width = new GridLength(0, GridUnitType.Star);
+                     frame.ColumnDefinitions[0].MaxWidth = double.PositiveInfinity;
                      frame.ColumnDefinitions[0].Width = new GridLength(1, GridUnitType.Star);
                      break;
 
@@ -154,6 +156,7 @@ namespace Obtato.Kaikei.Shotoku.Main
          /// </summary>
          GridLength[] tempLength = new GridLength[3];
          double[] tempActualLength = new double[3];
+         double tempMaxWidth;
 
          /// <summary>
          /// The three column definitions must already exist.
@@ -165,6 +168,7 @@ namespace Obtato.Kaikei.Shotoku.Main
                this.tempLength[i] = source.ColumnDefinitions[i].Width;
                this.tempActualLength[i] = source.ColumnDefinitions[i].ActualWidth;
             }
+            this.tempMaxWidth = source.ColumnDefinitions[0].MaxWidth;
          }
 
          public void Restore(ShellFrame dest)
@@ -173,6 +177,7 @@ namespace Obtato.Kaikei.Shotoku.Main
             {
                dest.ColumnDefinitions[i].Width = this.tempLength[i];
             }
+            dest.ColumnDefinitions[0].MaxWidth = this.tempMaxWidth;
          }
       }
       #endregion
