@@ -562,6 +562,7 @@ namespace Obtato.Kaikei.Shotoku.Main
             animationNaviWidth.To = new GridLength(arg.NaviWidth);
             animationNaviWidth.Duration = new Duration(
                 TimeSpan.FromSeconds(0.3));
+            animationNaviWidth.FillBehavior = FillBehavior.Stop;
 
             //後からMaxWidthを変更したほうが、Duration/テンポ良く見える
 
@@ -576,6 +577,8 @@ namespace Obtato.Kaikei.Shotoku.Main
             _animationNavigationStoryBoard.Completed += storyboard_Completed;
             _animationNavigationStoryBoard.Children.Add(animationNaviWidth);
             _ea.GetEvent<NaviAnimationEvent>().Publish(true);
+            //アニメーション終了後の幅を設定
+            this.Frame.ColumnDefinitions[0].Width = new GridLength(arg.NaviWidth);
             //アニメーション開始
             this.Frame.ColumnDefinitions[0].BeginStoryboard(_animationNavigationStoryBoard);
         }
