@@ -59,7 +59,7 @@ namespace Obtato.Drive.Client.Model.Command
             // Merge must come before FindModel, otherwise the new ID would not yet be in the tree.
             _target.Root.MergeEntity(resultinfo);
 
-            NewFolder = _target.Root.FindModel(resultinfo.FileId);
+            NewFolder = _target.Root.FindModel(GetTerminalEntity(resultinfo).FileId);
 
         }
     }
