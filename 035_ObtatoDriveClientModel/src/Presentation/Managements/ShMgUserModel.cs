@@ -212,14 +212,15 @@ namespace Obtato.Drive.Client.Model.Presentation.Managements
         /// <param name="source">マージしたい新規の情報</param>
         private static void Merge(IList<ShMgUserInfo> target, IEnumerable<ShMgUserInfo> source)
         {
-            // ToDictionary throws if two entries in target share a DisplayName.
-            var dic = target.ToDictionary(x => x.DisplayName);
+            // Several entries in target may share a DisplayName, so they are grouped by it.
+            var dic = target.ToLookup(x => x.DisplayName);
 
             foreach (var item in source)
             {
                 // An item is merged only when both the display name matches and Equals is true;
                 // otherwise it is appended, even if the name already exists.
-                if (dic.TryGetValue(item.DisplayName, out var ret) && item.Equals(ret))
+                var ret = dic[item.DisplayName].FirstOrDefault(x => item.Equals(x));
+                if (ret != null)
                 {
                     ret.UserName = item.UserName;
                     // The merge recurses into the children of matched nodes, so a subtree is
