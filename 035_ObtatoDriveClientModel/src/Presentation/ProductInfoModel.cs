@@ -152,9 +152,8 @@ namespace Obtato.Drive.Client.Model.Presentation
 
         public override int GetHashCode()
         {
-            // The hash uses RegKey case-sensitively, so keys that differ only in case can be Equal
-            // but hash differently. A null RegKey throws.
-            return this.RegKey.GetHashCode();
+            // The hash uses RegKey ignoring case, matching Equals. A null RegKey throws.
+            return StringComparer.OrdinalIgnoreCase.GetHashCode(this.RegKey);
         }
         #endregion
 
