@@ -39,15 +39,17 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
                     // The image is reloaded from Source's string form, so Source must be a
                     // URI-based bitmap. Gray32Float drops alpha, so the colour copy becomes the
                     // opacity mask to keep transparency.
+                    if (autoGreyScaleImg.Source == null) return;
                     var bmp = new BitmapImage(new Uri(autoGreyScaleImg.Source.ToString()));
                     autoGreyScaleImg.Source = new FormatConvertedBitmap(bmp, PixelFormats.Gray32Float, null, 0);
                     autoGreyScaleImg.OpacityMask = new ImageBrush(bmp);
                 }
                 else
                 {
-                    // Source must still be the FormatConvertedBitmap set when the image was
-                    // disabled; unwrapping it restores the colour bitmap.
-                    autoGreyScaleImg.Source = ((FormatConvertedBitmap)autoGreyScaleImg.Source).Source;
+                    // When Source is still the FormatConvertedBitmap set when the image was
+                    // disabled, unwrapping it restores the colour bitmap.
+                    if (autoGreyScaleImg.Source is FormatConvertedBitmap)
+                        autoGreyScaleImg.Source = ((FormatConvertedBitmap)autoGreyScaleImg.Source).Source;
                     autoGreyScaleImg.OpacityMask = null;
                 }
             }
