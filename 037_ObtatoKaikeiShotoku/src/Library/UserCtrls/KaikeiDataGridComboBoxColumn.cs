@@ -134,12 +134,11 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
                         };
                     }
                     // Each selection is pushed to the source at once, not when the cell edit is
-                    // committed. This assumes SelectedValue is bound, since the binding expression
-                    // is used without a null check.
+                    // committed. When SelectedValue is not bound, nothing is pushed here.
                     cb.SelectionChanged += (s, e) =>
                     {
                         BindingExpression be = BindingOperations.GetBindingExpression(cb, ComboBox.SelectedValueProperty);
-                        be.UpdateSource();
+                        if (be != null) be.UpdateSource();
                     };
                 }
                 return fe;
@@ -201,7 +200,7 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
                         if (cell.IsEditing)
                         {
                             c.GetBindingExpression(TextBox.TextProperty).UpdateSource();
-                            fe.GetBindingExpression(ComboBox.TextProperty).UpdateSource();
+                            if (TextBinding != null) fe.GetBindingExpression(ComboBox.TextProperty).UpdateSource();
                         }
                     };
                 };
