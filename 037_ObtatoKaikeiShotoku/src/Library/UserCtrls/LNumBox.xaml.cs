@@ -50,7 +50,7 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
 
             // IsNumBoxFocused has no public setter, so it is only fed by this binding to the inner
             // box's IsFocused.
-            this.textBox1.SetBinding(LNumBox.IsNumBoxFocusedProperty, binding2);
+            this.SetBinding(LNumBox.IsNumBoxFocusedProperty, binding2);
 
         }
 
