@@ -130,8 +130,8 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls.LightboxLayer
 			// The width runs from the left edge of lefttop to the right edge of rightbottom, plus
 			// margins. For example, lefttop at X 10, rightbottom at X 100 with Width 50, and
 			// margins of 5 give left 5 and width (100+50+5)-(10-5) = 150.
-			var width = ((rbPos.Value.X + rightbottom.Width) + margin.Right) - (ltPos.Value.X - margin.Left);
-			var height = ((rbPos.Value.Y + rightbottom.Height) + margin.Bottom) - (ltPos.Value.Y - margin.Top);
+			var width = ((rbPos.Value.X + rightbottom.ActualWidth) + margin.Right) - (ltPos.Value.X - margin.Left);
+			var height = ((rbPos.Value.Y + rightbottom.ActualHeight) + margin.Bottom) - (ltPos.Value.Y - margin.Top);
 
 			AddHighlight(new Rect(left, top, width, height));
 		}
