@@ -35,7 +35,7 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
             }
             set
             {
-                if (Num1 != null)
+                if (Num1 != value)
                 {
                     SetValue(Num1Property, value);
                 }
@@ -53,7 +53,7 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
             }
             set
             {
-                if (Num2 != null)
+                if (Num2 != value)
                 {
                     SetValue(Num2Property, value);
                 }
@@ -71,7 +71,7 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
             }
             set
             {
-                if (Num3 != null)
+                if (Num3 != value)
                 {
                     SetValue(Num3Property, value);
                 }
