@@ -312,8 +312,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Dialogs.ProgressDialog
                 {
                     // At zero, a pending timer shows the window on its next tick; an existing
                     // window is made visible here.
-                    Interlocked.Decrement(ref _suppressCount);
-                    if (_impl != null)
+                    if (0 == Interlocked.Decrement(ref _suppressCount) && _impl != null)
                     {
                         log.Debug("Visible");
                         _impl.Dispatcher.Invoke(new Action(() =>
