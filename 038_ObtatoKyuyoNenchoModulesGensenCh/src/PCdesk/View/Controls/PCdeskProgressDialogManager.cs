@@ -100,6 +100,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View.Controls
             {
                 // Stored before ShowImpl, which reads _owner.
                 this._owner = owner;
+                _isDisposed = false;
 
                 WindowStartupLocation location;
                 if (owner != null)
@@ -152,7 +153,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View.Controls
         public void CloseProgressDialog()
         {
             // Closing is the same as Dispose, so after this, Close and Dispose calls only reset
-            // IsDataReading.
+            // IsDataReading until the next ShowProgressDialog.
             this.Dispose();
         }
 
