@@ -417,7 +417,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View
             // Every history row gets the fileOutputter's OutputDateTime, so all rows from one run
             // share one timestamp. History is written only after the CSV and attachment steps both
             // succeed.
-            SetExportRecordData(CSVDataDictionary, kyuyoService, fileOutputter.OutputDateTime, dlg);
+            if (SetExportRecordData(CSVDataDictionary, kyuyoService, fileOutputter.OutputDateTime, dlg).Result != ExecutionResult.Success)
+            {
+                return false;
+            }
 
             return true;
         }
