@@ -328,9 +328,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View
             {
                 if (this.DialogViewModel.EmployeeGridDetailColumnVisible)
                 {
-                    // With the detail columns visible, the current maximum width is kept and only
-                    // capped below by the window width.
-                    selectionColumnMaxWidth = this.SelectionColumnDefinition.MaxWidth;
+                    // With the detail columns visible, the maximum width is the width left in the
+                    // window.
+                    selectionColumnMaxWidth = this.GetLimitedSelectionColumnWidth();
                 }
                 else
                 {
