@@ -102,7 +102,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.A4単票H23.Colo
         /// </summary>
         public IEnumerable<PrintPage> GetSourceVisualPrint()
         {
-            var checkedEmpList = UnityContainerExtension.GetPrintingModelForPrintEnum<IEmployeeModelForPrint>(Container);
+            var checkedEmpList = this.Container.GetPrintingModelForPrintEnum<IEmployeeModelForPrint>();
 
             foreach (var emp in checkedEmpList)
             {
