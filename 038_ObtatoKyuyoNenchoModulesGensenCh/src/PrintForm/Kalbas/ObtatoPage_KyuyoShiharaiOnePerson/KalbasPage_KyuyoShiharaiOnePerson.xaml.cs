@@ -24,9 +24,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.Kalbas.ObtatoPag
         }
         public override System.Windows.Controls.UserControl StaticLayer
         {
-            // Returns this same property, so reading StaticLayer on this page recurses without
-            // end.
-            get { return this.StaticLayer; }
+            // Returns the left data layer of this page.
+            get { return this.KalbasPageStaticLayerKyuyoShiharaiLeft; }
         }
 
         public System.Windows.Controls.UserControl StaticLayer_KyuyoShiharaiLeft
