@@ -99,7 +99,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.日本法令H23.
         /// </summary>
         public IEnumerable<PrintPage> GetSourceVisualPrint()
         {
-            var checkedEmpList = UnityContainerExtension.GetPrintingModelForPrintEnum<IEmployeeModelForPrint>(Container);
+            var checkedEmpList = this.Container.GetPrintingModelForPrintEnum<IEmployeeModelForPrint>();
 
             foreach (var emp in checkedEmpList)
             {
