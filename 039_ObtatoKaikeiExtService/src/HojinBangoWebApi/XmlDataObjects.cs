@@ -287,7 +287,7 @@ namespace Obtato.Kaikei.ExtService.HojinBangoWebApi
         /// <summary>
         /// Compared with process as exact strings, so "0" and "00" are not equal.
         /// </summary>
-        public static readonly string 新規 = "0";
+        public static readonly string 新規 = "01";
         public static readonly string 商号又は名称の変更 = "11";
         public static readonly string 国内所在地の変更 = "12";
         public static readonly string 登記記録の閉鎖等 = "21";
