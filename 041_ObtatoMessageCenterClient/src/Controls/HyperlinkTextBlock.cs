@@ -78,11 +78,12 @@ namespace Obtato.MessageCenter.Client.Controls
             foreach (string lineString in lines)
             {
                 // ハイパーリンク化の対象のURLの場合は、ハイパーリンクを作る
-                if (this.IsMatchedHyperlink(lineString))
+                Uri navigateUri;
+                if (this.IsMatchedHyperlink(lineString) && Uri.TryCreate(lineString, UriKind.Absolute, out navigateUri))
                 {
                     Hyperlink hyperlink = new Hyperlink(new Run(lineString))
                     {
-                        NavigateUri = new Uri(lineString)
+                        NavigateUri = navigateUri
                     };
                     // Outside a navigation host, WPF does not follow a Hyperlink on its own, so
                     // each link needs this handler to open it.
