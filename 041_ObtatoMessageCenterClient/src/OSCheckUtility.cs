@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace Obtato.MessageCenter.Client
@@ -87,9 +88,9 @@ namespace Obtato.MessageCenter.Client
       public ushort wProcessorArchitecture;
       public ushort wReserved;
       public uint dwPageSize;
-      public uint lpMinimumApplicationAddress;
-      public uint lpMaximumApplicationAddress;
-      public uint dwActiveProcessorMask;
+      public UIntPtr lpMinimumApplicationAddress;
+      public UIntPtr lpMaximumApplicationAddress;
+      public UIntPtr dwActiveProcessorMask;
       public uint dwNumberOfProcessors;
       public uint dwProcessorType;
       public uint dwAllocationGranularity;
