@@ -49,7 +49,7 @@ namespace Obtato.MessageCenter.Client.ViewModel.Home
         {
             get
             {
-                return this.ProductTabData != null
+                return this.ProductTabData != null && this.ProductTabData.Items != null
                     ? this.ProductTabData.Items
                         .Concat(new[] { new LauncherInfoVoucherManagement() })
                         .Concat(new[] { new LauncherInfoShikinNavi() })
