@@ -227,8 +227,24 @@ namespace Obtato.Kaikei.KantanTorihiki
                 {
                     focusTextBox.SelectAll();
                 }
+                else if (start < 0)
+                {
+                    // A start of -1 removes the current selection.
+                    focusTextBox.SelectionLength = 0;
+                }
                 else
                 {
+                    // A negative end means the end of the text, and a reversed pair is swapped.
+                    if (end < 0)
+                    {
+                        end = (focusTextBox.Text ?? "").Length;
+                    }
+                    if (start > end)
+                    {
+                        var tmp = start;
+                        start = end;
+                        end = tmp;
+                    }
                     // The end is exclusive. For example, (2, 5) becomes start 2 and length 3.
                     focusTextBox.SelectionStart = start;
                     focusTextBox.SelectionLength = end - start;
