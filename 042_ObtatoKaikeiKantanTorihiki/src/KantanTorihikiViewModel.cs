@@ -162,6 +162,7 @@ namespace Obtato.Kaikei.KantanTorihiki {
                     if (binder != null) {
                         // 取引タイプを変更
                         ShiwakeEntry.取引タイプ = binder.TorihikiType;
+                        ShiwakeEntry.DisablePropertyChangedNotification = true;
 
                         // 科目を変更
                         if ((binder.TorihikiType == TorihikiType.Shishutsu) ||
@@ -214,6 +215,8 @@ namespace Obtato.Kaikei.KantanTorihiki {
                             // so later edits still raise change events.
                             ShiwakeEntry.DisablePropertyChangedNotification = false;
                         }
+                        // The accounts were set quietly, so the view is told to read the entry again.
+                        OnPropertyChanged("ShiwakeEntry");
 
                         ShiwakeEntry.摘要 = binder.Tekiyo;
                         ShiwakeEntry.金額 = Book.GetBinderAmount();
