@@ -35,8 +35,8 @@ namespace Obtato.Kaikei.KantanTorihiki
 
 
         /// <summary>
-        /// Bindings and styles set the property without going through the CLR setter; this routes
-        /// the new value through the setter so the highlight is recomputed. Re-setting the same
+        /// Bindings and styles set the property without going through the CLR setter; this stores
+        /// null as empty without replacing a binding and recomputes the highlight. Re-setting the same
         /// value raises no further change callback.
         /// </summary>
         private static void OnFilterTextChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
@@ -44,7 +44,8 @@ namespace Obtato.Kaikei.KantanTorihiki
             var cell = sender as SearchKeyCell;
             if (null != cell)
             {
-                cell.FilterText = e.NewValue as string;
+                cell.SetCurrentValue(FilterTextProperty, (e.NewValue as string) ?? string.Empty);
+                cell.SetHighlight();
             }
         }
 
@@ -58,14 +59,14 @@ namespace Obtato.Kaikei.KantanTorihiki
             new PropertyMetadata(CodeMatchingType.Forward, OnMatchingTypeChanged));
 
         /// <summary>
-        /// Same routing as OnFilterTextChanged.
+        /// Recomputes the highlight without replacing a binding.
         /// </summary>
         private static void OnMatchingTypeChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             var cell = sender as SearchKeyCell;
             if (cell != null)
             {
-                cell.MatchingType = (CodeMatchingType)e.NewValue;
+                cell.SetHighlight();
             }
         }
 
@@ -105,7 +106,8 @@ namespace Obtato.Kaikei.KantanTorihiki
             var cell = sender as SearchKeyCell;
             if (null != cell)
             {
-                cell.Text = e.NewValue as string;
+                cell.SetCurrentValue(TextProperty, (e.NewValue as string) ?? string.Empty);
+                cell.SetHighlight();
             }
         }
 
@@ -137,10 +139,12 @@ namespace Obtato.Kaikei.KantanTorihiki
         /// </summary>
         private void SetHighlight()
         {
-            // With empty Text there is nothing to split, and the three runs keep their previous
-            // contents.
+            // With empty Text there is nothing to split, and the three runs are cleared.
             if (string.IsNullOrEmpty(Text))
             {
+                forward.Text = string.Empty;
+                highlight.Text = string.Empty;
+                follower.Text = string.Empty;
                 return;
             }
 
