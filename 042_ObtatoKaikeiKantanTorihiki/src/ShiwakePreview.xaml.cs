@@ -32,14 +32,13 @@ namespace Obtato.Kaikei.KantanTorihiki
             new PropertyMetadata(ShiwakePreviewFormat.KokuyoFormat, OnFormatChanged));
 
         /// <summary>
-        /// Setting the property here does not recurse, because SetValue with an unchanged value
-        /// does not call this callback again.
+        /// Only the template is updated here, so any binding on the property stays in place.
         /// </summary>
         private static void OnFormatChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             var control = sender as ShiwakePreview;
             if (control != null)
-                control.Format = (ShiwakePreviewFormat)e.NewValue;
+                control.SetTemplate();
         }
 
         /// <summary>
@@ -69,7 +68,7 @@ namespace Obtato.Kaikei.KantanTorihiki
         {
             var control = sender as ShiwakePreview;
             if (control != null)
-                control.ShowBumon = (bool)e.NewValue;
+                control.SetTemplate();
         }
 
         /// <summary>
