@@ -112,10 +112,9 @@ namespace Obtato.Kaikei.KantanTorihiki {
             Logger.Instance.Debug(MethodBase.GetCurrentMethod().Name + "() enter");
             try {
                 if (kingaku.HasFocus) {
-                    // While the amount box has focus, ordinary text is dropped and only input
-                    // carrying SystemText gets through, so typed characters never reach the amount
-                    // box by this route.
-                    if (string.IsNullOrEmpty(e.SystemText)) {
+                    // While the amount box has focus, input carrying SystemText is dropped and
+                    // ordinary typed characters get through to the amount box.
+                    if (!string.IsNullOrEmpty(e.SystemText)) {
                         e.Handled = true;
                         return;
                     }
