@@ -381,8 +381,8 @@ namespace Obtato.CommonApp.Print.OutputDevice.Controls
 
                 if (Offset.Value.X < 0)
                 {
-                    // Example: offset X -10 with page offset 20 gives X 10, so Right is -10.
-                    Canvas.SetRight(element, -X);
+                    // Example: offset X -10 with page offset 20 gives Right 30.
+                    Canvas.SetRight(element, pageOffset.X - Offset.Value.X);
                 }
                 else
                 {
@@ -390,7 +390,7 @@ namespace Obtato.CommonApp.Print.OutputDevice.Controls
                 }
                 if (Offset.Value.Y < 0)
                 {
-                    Canvas.SetBottom(element, -Y);
+                    Canvas.SetBottom(element, pageOffset.Y - Offset.Value.Y);
                 }
                 else
                 {
