@@ -54,8 +54,8 @@ namespace Obtato.CommonApp.Print.OutputDevice.Controls
                     // kept for use by draw handlers.
                     this.PageNoOffset = OutputDocument.CurrentDocument.CurrentPageNo - this.PageNo;
                     // Each CreatePage advances CurrentItem by the records it drew; with
-                    // RecordsPerPage at zero or below it never advances and this loop never ends.
-                    while (CurrentItem < _recordsCount)
+                    // RecordsPerPage at zero or below it would never advance, so no pages are made then.
+                    while (CurrentItem < _recordsCount && RecordsPerPage > 0)
                     {
                         InvokePreDraw(OutputDocument.CurrentDocument.CurrentPageNo, this);
                         yield return CreatePage();
