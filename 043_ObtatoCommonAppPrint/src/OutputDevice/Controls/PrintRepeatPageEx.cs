@@ -146,13 +146,14 @@ namespace Obtato.CommonApp.Print.OutputDevice.Controls
             if (this.Footer != null)
             {
                 Point pt = PrintDynamicPage.GetOffset(this.Footer as UIElement) ?? new Point();
+                size.Height += PageHeaderFooterUtil.GetVisualImage(this.Footer).Height;
                 size.Height += Math.Abs(pt.Y);
             }
             else
             {
                 // With no footer, the header space is doubled and used in its place. For example,
-                // a header 40 high at offset 10 reserves 100. With a footer, only the footer's
-                // absolute vertical offset is added.
+                // a header 40 high at offset 10 reserves 100. With a footer, the footer's image
+                // height and absolute vertical offset are added.
                 size.Height *= 2;
             }
 
