@@ -163,8 +163,10 @@ namespace Obtato.CommonApp.Print.OutputDevice
                 }
             }
 
-            // Spaces become underscores in the name given to the result.
-            doc.Name = document.DocumentTitle.Replace(" ", "_");
+            // Spaces and other characters not allowed in a name become underscores in the name
+            // given to the result, and a leading digit gets an underscore prefix.
+            var docName = new string(document.DocumentTitle.Select(c => char.IsLetterOrDigit(c) ? c : '_').ToArray());
+            doc.Name = (docName.Length > 0 && char.IsDigit(docName[0])) ? "_" + docName : docName;
 
             return doc;
         }
