@@ -178,11 +178,23 @@ namespace Obtato.CommonApp.Print.OutputDevice.PDF
       if (string.IsNullOrEmpty(filename))
         result = false;
       else
-        new System.Threading.Thread(
+      {
+        var thread = new System.Threading.Thread(
           delegate()
           {
-            result = this.SaveFile(filename, IWriterUtil.PageMask(this, document), dialog);
-          }).Start();
+            try
+            {
+              result = this.SaveFile(filename, IWriterUtil.PageMask(this, document), dialog);
+            }
+            catch (Exception ex)
+            {
+              Log.Logger.Error("", ex);
+              result = false;
+            }
+          });
+        thread.SetApartmentState(System.Threading.ApartmentState.STA);
+        thread.Start();
+      }
       // The lambda captures the local, so later calls see the value the worker thread assigned.
       return () => result;
     }
