@@ -309,15 +309,16 @@ namespace Obtato.CommonApp.Print.OutputDevice
           if (currentWriterOutputDeviceInfo.Range.Count() == 0)
             continue;
         }
-        if (!printSetting.CurrentWriter.Write(createDoc(element.Document), null))
+        var outputDocument = createDoc(element.Document);
+        if (!printSetting.CurrentWriter.Write(outputDocument, null))
           return false;
         if (fileDialogableWriter != null)
         {
           fileDialogableWriter.CurrentJobIndex++;
         }
-        // Without a range the whole current document's page count is added, otherwise only the
+        // Without a range the whole written document's page count is added, otherwise only the
         // pages that were selected.
-        CurrentPrintedNo += currentWriterOutputDeviceInfo.Range == null ? printSetting.CurrentDocument.MaxPageNo : currentWriterOutputDeviceInfo.Range.Count();
+        CurrentPrintedNo += currentWriterOutputDeviceInfo.Range == null ? outputDocument.MaxPageNo : currentWriterOutputDeviceInfo.Range.Count();
       }
       // The dialog reference is removed from the printer after the job so that a later job cannot
       // update a closed dialog.
