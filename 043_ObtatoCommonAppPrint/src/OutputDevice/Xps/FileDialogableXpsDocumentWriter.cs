@@ -91,11 +91,13 @@ namespace Obtato.CommonApp.Print.OutputDevice.Xps
         /// </summary>
         protected override bool SaveFile(System.Windows.Documents.FixedDocument document, string filePath)
         {
+            Package package = null;
+            XpsDocument xpsDocument = null;
             try
             {
                 // Create a new Xps Document package and write document to it.
-                var package = Package.Open(filePath, FileMode.Create);
-                var xpsDocument = new XpsDocument(package);
+                package = Package.Open(filePath, FileMode.Create);
+                xpsDocument = new XpsDocument(package);
                 XpsDocumentWriter writer = XpsDocument.CreateXpsDocumentWriter(xpsDocument);
 
                 // Handlers must be attached before Write so progress and completion are forwarded
@@ -106,14 +108,15 @@ namespace Obtato.CommonApp.Print.OutputDevice.Xps
                 // document's own settings.
                 writer.Write(document, this.OutputDeviceInfo.InternalObject as PrintTicket);
                 // The XpsDocument is closed before its package so the package receives the
-                // document's final parts. On an exception neither is closed, which leaves the file
-                // open.
+                // document's final parts. On an exception both are closed in the catch block.
                 xpsDocument.Close();
                 package.Close();
             }
             catch (Exception exception)
             {
                 Logger.Error("", exception);
+                try { if (xpsDocument != null) xpsDocument.Close(); } catch (Exception closeException) { Logger.Error("", closeException); }
+                try { if (package != null) package.Close(); } catch (Exception closeException) { Logger.Error("", closeException); }
                 return false;
             }
             return true;
