@@ -363,6 +363,7 @@ namespace Obtato.CommonApp.Print.OutputDevice.Xps
             };
             // Cancel closes the dialog with Result still null, so the print reports false.
             dlg.OnCancelClickHandler += () => {
+                writer.CancelAsync();
                 dlg.ForceClose();
             };
         }
