@@ -48,6 +48,10 @@ namespace Obtato.CommonApp.Print.OutputDevice
                 local =
                     System.Linq.Expressions.Expression.Lambda<Func<T>>(
                         Expression.Divide(Expression.Constant(min), Expression.Constant(min))).Compile()();
+                if (!_lessThan(local, _add(local, local)))
+                {
+                    throw new System.DivideByZeroException();
+                }
             }
             catch
             {
@@ -56,6 +60,10 @@ namespace Obtato.CommonApp.Print.OutputDevice
                     local =
                         System.Linq.Expressions.Expression.Lambda<Func<T>>(
                             Expression.Divide(Expression.Constant(max), Expression.Constant(max))).Compile()();
+                    if (!_lessThan(local, _add(local, local)))
+                    {
+                        throw new System.DivideByZeroException();
+                    }
                 }
                 catch (System.Exception exception)
                 {
