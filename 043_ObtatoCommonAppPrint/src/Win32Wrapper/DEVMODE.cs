@@ -62,6 +62,7 @@ namespace Obtato.CommonApp.Print.Win32Wrapper
         private readonly int _offset_dmPanningWidth;
         private readonly int _offset_dmPanningHeight;
         private readonly int _offset_ExtendData;
+        private readonly Encoding _encode;
 
         public string dmDeviceName
         {
@@ -379,6 +380,7 @@ namespace Obtato.CommonApp.Print.Win32Wrapper
             CCHDEVICENAME = 32 * encode.GetByteCount("a");
             CCHFORMNAME = 32 * encode.GetByteCount("a");
 
+            _encode = encode;
             _offset_dmDeviceName = 0;
             // With Unicode, dmSpecVersion lands at 64, dmSize at 68, dmFields at 72 and
             // dmOrientation at 76. With code page 932, the same fields sit 32 bytes earlier.
@@ -656,13 +658,13 @@ namespace Obtato.CommonApp.Print.Win32Wrapper
         /// <summary>
         /// Copies dmSize + dmDriverExtra bytes into a newly allocated buffer, passing through a
         /// managed array because Marshal.Copy has no pointer-to-pointer overload. The copy is
-        /// wrapped through the single-pointer constructor, so it uses code page 932 and the flag is
+        /// wrapped with this instance's encoding, so it uses the same layout, and the flag is
         /// false.
         /// </summary>
         public DEVMODE CloneNew() {
             // For example, with dmSize 220 and dmDriverExtra 1000, this copies 1220 bytes.
             int size = dmSize + dmDriverExtra;
-            var newDevMode = new DEVMODE(Marshal.AllocHGlobal(size));
+            var newDevMode = new DEVMODE(Marshal.AllocHGlobal(size), _encode);
             byte[] buffer = new byte[size];
             Marshal.Copy(this.BufferPtr, buffer, 0, size);
             Marshal.Copy(buffer, 0, newDevMode.BufferPtr, size);
