@@ -30,10 +30,10 @@ namespace Obtato.CommonApp.Print.Window
                 {
                     this._printCopy = value;
                     // 出力デバイス側で反映された枚数を保持する
-                    if (CurrentWriter.OutputDeviceInfo != null)
+                    if (CurrentWriter != null && CurrentWriter.OutputDeviceInfo != null)
                     {
                         // The device may adjust the count, so the value is read back and the
-                        // control keeps the one the device holds. Throws if CurrentWriter is null.
+                        // control keeps the one the device holds.
                         CurrentWriter.OutputDeviceInfo.Copy = this._printCopy;
                         this._printCopy = CurrentWriter.OutputDeviceInfo.Copy;
                     }
