@@ -209,6 +209,12 @@ namespace Obtato.CommonApp.Print.Window
         /// </summary>
         private void UpdateXdocumentSetting()
         {
+            // Margins are stored per printer name, so nothing is written without a current writer.
+            if (CurrentWriter == null)
+            {
+                return;
+            }
+
             // The fast path assumes the 帳票, 書式 and プリンター elements already exist. A missing level
             // makes a query return null, the member access then throws, and the catch builds the
             // missing levels.
