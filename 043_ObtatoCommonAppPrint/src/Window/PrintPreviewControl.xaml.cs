@@ -136,7 +136,7 @@ namespace Obtato.CommonApp.Print.Window
         /// <summary>
         /// isRun is static, so it is shared by every instance: while one instance is inside this
         /// method, the others return at once. If an exception is thrown after it is set, the catch
-        /// logs it but never clears it, so later calls also return without doing anything.
+        /// logs it and clears it, so later calls can run again.
         /// </summary>
         private void UpdateControlInternal(object sender, EventArgs e)
         {
@@ -206,6 +206,7 @@ namespace Obtato.CommonApp.Print.Window
             }
             catch (Exception ex)
             {
+                isRun = false;
                 Logger.Error("", ex);
             }
         }
