@@ -380,6 +380,7 @@ namespace Obtato.CommonApp.Print.Window
 			// UpdatePreview again.
 			CalledFromFormControl = true;
 			ChangeSelectedPrinter(writer);
+			CalledFromFormControl = false;
             UpdateControls();
 		}
 	}
