@@ -441,7 +441,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
 
                 // ファイルとフォルダで同じ名前が存在しないかチェック(ファイルの新規上書きのみ)
                 if (this._folderInfo.Children.FirstOrDefault(n => string.Equals(n.FileName, fileName, StringComparison.OrdinalIgnoreCase)
-                                                                                      && n.FileAttribute != FileAttributeType.Folder) != null)
+                                                                                      && n.FileAttribute == FileAttributeType.Folder) != null)
                 {
                     duplicateFileName = fileName;
                     return true;
