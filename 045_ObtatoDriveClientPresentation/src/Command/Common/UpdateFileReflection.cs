@@ -984,6 +984,7 @@ namespace Obtato.Drive.Client.Presentation.Command.Common
                         }
                         catch (DuplicateNameException)
                         {
+                            throw new UpdateFileReflectionException(UpdateFileReflectionErrorType.InvalidFolder);
                         }
                     }
                     else if (target.FileAttribute == FileAttributeType.Folder)
