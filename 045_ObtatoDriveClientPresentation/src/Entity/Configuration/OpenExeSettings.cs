@@ -250,11 +250,10 @@ namespace Obtato.Drive.Client.Presentation.Entity.Configuration
                 return "";
             }
 
-            // Without a %...% marker the path is never treated as absolute here; only the
-            // special-folder form is accepted.
+            // Without a %...% marker the path is returned as is when it is absolute.
             if (!CacheFolder.Contains("%"))
             {
-                return "";
+                return Path.IsPathRooted(CacheFolder) ? CacheFolder : "";
             }
 
             //%特殊フォルダ名%とそれ以降のパスを抽出する
