@@ -77,16 +77,6 @@ namespace Obtato.Drive.Client.Presentation
         protected OpenExeSettings Extensions { get; set; }
 
         /// <summary>
-        /// 存在確認タイムアウト用タイマー
-        /// </summary>
-        protected Timer FileExistTimer { get; set; }
-
-        /// <summary>
-        /// フォルダチェック ManualResetEvent
-        /// </summary>
-        protected ManualResetEvent SyncRoot { get; set; }
-
-        /// <summary>
         /// ファイルの存在をチェックする
         /// </summary>
         /// <param name="path">ファイルのフルパス</param>
@@ -136,25 +126,6 @@ namespace Obtato.Drive.Client.Presentation
             }
 
             IsDoing = true;
-
-            // A fresh timer and event are built for each search. The old ones are stopped and
-            // released first.
-            if (FileExistTimer != null)
-            {
-                FileExistTimer.Stop();
-                FileExistTimer.Dispose();
-                FileExistTimer = null;
-            }
-
-            FileExistTimer = new Timer(TIMEOUT);
-            FileExistTimer.Elapsed += this.FileExistTimer_Elapsed;
-
-            if (SyncRoot != null)
-            {
-                SyncRoot.Close();
-            }
-
-            SyncRoot = new ManualResetEvent(false);
 
             // Snapshot of the drives at search start. GetDriveType compares against this list, so
             // a drive mounted later is reported as Network.
@@ -577,7 +548,6 @@ namespace Obtato.Drive.Client.Presentation
         /// <param name="networkPath">ネットワークフォルダ格納用List</param>
         private void CheckNetworkPath(List<string> networkPath)
         {
-            var paths = new List<string>();
             // ネットワークドライブなどのファイルチェック
             foreach (var path in networkPath)
             {
@@ -588,19 +558,20 @@ namespace Obtato.Drive.Client.Presentation
                 }
 
                 // paths is captured by the worker below, which may replace the list or add to it.
-                paths.Clear();
+                var paths = new List<string>();
 
                 // SMB接続だと、存在確認のタイムアウト時間が不定
                 // その為、接続を別スレッドに切り出し、タイムアウトタイマーで、時間監視を行う
-                SyncRoot.Reset();
+                var syncRoot = new ManualResetEvent(false);
+                var fileExistTimer = new Timer(TIMEOUT);
+                fileExistTimer.Elapsed += (sender, e) => syncRoot.Set();
 
                 // 存在確認処理は止まる可能性を持つことから
                 new Action<string>((path_) =>
                 {
-                    // FileExistTimer is shared with IsExist. Its Elapsed handler sets SyncRoot, so
-                    // only one check may be in flight at a time; the search runs these checks one
-                    // after another on a single thread.
-                    FileExistTimer.Start();
+                    // Each check has its own timer and event, so a worker that finishes late does
+                    // not affect the checks that follow it.
+                    fileExistTimer.Start();
                     try
                     {
                         if (Directory.Exists(path))
@@ -616,13 +587,13 @@ namespace Obtato.Drive.Client.Presentation
                     }
                     finally
                     {
-                        FileExistTimer.Stop();
-                        SyncRoot.Set();
+                        fileExistTimer.Stop();
+                        syncRoot.Set();
                     }
                 }).BeginInvoke(path, null, null);
 
                 // Returns when the worker finishes or when TIMEOUT elapses, whichever comes first.
-                SyncRoot.WaitOne();
+                syncRoot.WaitOne();
 
                 if (paths.Count == 0)
                 {
@@ -721,13 +692,15 @@ namespace Obtato.Drive.Client.Presentation
         /// <returns>ファイルが存在している場合にTrueを返す</returns>
         private bool IsExist(string path)
         {
-            // Same timed pattern as IsExistFile, but it uses the shared timer and event. An
+            // Same timed pattern as IsExistFile, with its own timer and event for each check. An
             // exception or a timeout yields false.
             var result = false;
-            SyncRoot.Reset();
+            var syncRoot = new ManualResetEvent(false);
+            var fileExistTimer = new Timer(TIMEOUT);
+            fileExistTimer.Elapsed += (sender, e) => syncRoot.Set();
             new Action<string>(s =>
             {
-                this.FileExistTimer.Start();
+                fileExistTimer.Start();
                 try
                 {
                     result = File.Exists(s);
@@ -737,12 +710,12 @@ namespace Obtato.Drive.Client.Presentation
                 }
                 finally
                 {
-                    this.FileExistTimer.Stop();
-                    SyncRoot.Set();
+                    fileExistTimer.Stop();
+                    syncRoot.Set();
                 }
             }).BeginInvoke(path, null, null);
 
-            SyncRoot.WaitOne();
+            syncRoot.WaitOne();
             return result;
         }
 
@@ -935,14 +908,6 @@ namespace Obtato.Drive.Client.Presentation
             catch
             {
             }
-        }
-
-        /// <summary>
-        /// Releases the waits in IsExist and CheckNetworkPath when a check runs past TIMEOUT.
-        /// </summary>
-        private void FileExistTimer_Elapsed(object sender, ElapsedEventArgs e)
-        {
-            SyncRoot.Set();
         }
 
         /// <summary>
