@@ -322,11 +322,11 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
                 this.PART_Main.RootCollectionView.SortDescriptions.Add(sortDesc);
             }
 
-            // アイテムを全選択する
+            // 選択キーが退避されていればキーで選択し、なければ全選択する
             // 初期表示時は全て選択状態にしておく
             foreach (GridViewItemBase<IViewItem> item in gridViewItems)
             {
-                item.IsSelected = true;
+                item.IsSelected = !this.InternalSelectedKeys.Any() || this.InternalSelectedKeys.Contains(item.BaseModel.Key);
             }
         }
 
