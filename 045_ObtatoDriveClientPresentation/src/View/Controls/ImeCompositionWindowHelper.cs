@@ -27,6 +27,8 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
 
             public const int CfsPoint = 0x0002;
             public const int CfsRect = 0x0001;
+            public const int CfsCandidatePos = 0x0040;
+            public const int CfsExclude = 0x0080;
 
             [StructLayout(LayoutKind.Sequential)]
             public struct NativePoint
@@ -325,13 +327,13 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
                 var candForm = new NativeMethods.CandidateForm
                 {
                     DwIndex = 0,
-                    DwStyle = NativeMethods.CfsPoint,
+                    DwStyle = NativeMethods.CfsCandidatePos,
                     PtCurrentPos = ToNativePoint(caretPoint),
                     RcArea = textBoxRect
                 };
                 NativeMethods.ImmSetCandidateWindow(hIMC, ref candForm);
 
-                candForm.DwStyle = NativeMethods.CfsRect;
+                candForm.DwStyle = NativeMethods.CfsExclude;
                 candForm.PtCurrentPos = ToNativePoint(caretPoint);
                 candForm.RcArea = textBoxRect;
                 NativeMethods.ImmSetCandidateWindow(hIMC, ref candForm);
@@ -392,13 +394,13 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
             var caretIndex = textBox.CaretIndex;
             // A rect taken at the leading edge of the caret character is empty when the caret sits
             // past the last character.
-            var caretRect = textBox.GetRectFromCharacterIndex(caretIndex, true);
+            var caretRect = textBox.GetRectFromCharacterIndex(caretIndex, false);
 
             if (caretRect.IsEmpty && caretIndex > 0)
             {
                 // Falls back to the trailing edge of the previous character, which is where the
                 // caret is drawn at the end of the text.
-                caretRect = textBox.GetRectFromCharacterIndex(caretIndex - 1, false);
+                caretRect = textBox.GetRectFromCharacterIndex(caretIndex - 1, true);
             }
 
             Point localPoint;
