@@ -29,6 +29,9 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
             this.IsEnabledEnterKey = true;
         }
 
+        /// <summary>このプロセスでドラッグ中のファイルモデルのリスト</summary>
+        private static List<FileInfoBaseModel> _draggingData;
+
         /// <summary>名称変更イベント</summary>
         public static readonly RoutedEvent NameChangedEvent =
                 EventManager.RegisterRoutedEvent("NameChanged", RoutingStrategy.Bubble,
@@ -197,19 +200,8 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
                     return false;
                 }
 
-                if (e.Data.GetDataPresent(typeof(List<FileInfoBaseModel>)))
-                {
-                    dragData = e.Data.GetData(typeof(List<FileInfoBaseModel>)) as List<FileInfoBaseModel>;
-                }
-                else
-                {
-                    var ms = (System.IO.MemoryStream)e.Data.GetData(typeof(FileInfoBaseModel));
-                    if (ms != null)
-                    {
-                        var bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                        dragData = (List<FileInfoBaseModel>)bf.Deserialize(ms);
-                    }
-                }
+                // ドラッグ元の中身は読まず、このプロセスでドラッグ中のモデルを使う
+                dragData = ListViewDataGrid._draggingData;
 
 
 
@@ -490,18 +482,9 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
                                                     }
                                                     catch
                                                     {
-                                                        // ロックされていたら2KB飛ばしで空ファイルを転送
-                                                        if (fs.Length - fs.Position < bufsz)
-                                                        {
-                                                            len = (int)(fs.Length - fs.Position);
-                                                        }
-                                                        else
-                                                        {
-                                                            len = bufsz;
-                                                        }
-                                                        fs.Seek(len, System.IO.SeekOrigin.Current);
-                                                        s.Write(buffer2, 0, len);
-                                                        continue;
+                                                        // 読み込みに失敗した場合は転送を中止する
+                                                        ret = false;
+                                                        throw;
                                                     }
                                                     ret = true;
                                                     if (len == 0)
@@ -542,6 +525,7 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
                     VirtualData.SetData(fds);
                 }
                 VirtualData.SetData((short)DataFormats.GetDataFormat(typeof(FileInfoBaseModel).ToString()).Id, dragData);
+                ListViewDataGrid._draggingData = dragData;
                 // ドラッグ開始（ドロップ時の処理は、ドロップ側のイベント処理にて行う。）
                 // 右クリックドラッグの場合
                 if (e.RightButton == MouseButtonState.Pressed)
@@ -560,6 +544,7 @@ namespace Obtato.Drive.Client.Presentation.View.Controls
             }
             finally
             {
+                ListViewDataGrid._draggingData = null;
                 this.NeedInEditMode = false;
                 this.ListViewDataGrid_DragCancel(null, e);
             }
