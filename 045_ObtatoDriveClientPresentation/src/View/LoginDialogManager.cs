@@ -63,6 +63,10 @@ namespace Obtato.Drive.Client.Presentation.View
                     {
                         model.Result = AutoLogin.Status.Login;
                     }
+                    else if (model.Result == AutoLogin.Status.Login)
+                    {
+                        model = null;
+                    }
                 }
             }
             return model;
