@@ -267,7 +267,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
             if (this.type == ActionPattern.Upload)
             {
                 // Move and copy close without checks; only upload validates the target here.
-                if (!this.CanUpload(SelectedDirectory))
+                if (this.SelectedDirectory == null || !this.CanUpload(SelectedDirectory))
                 {
                     this.CancelClose = true;
                 }
@@ -409,6 +409,10 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
         {
 
             FileInfoBaseModel currentFolder = this.FolderTreeViewModel.SelectedDirectory;
+            if (currentFolder == null)
+            {
+                return;
+            }
             // Leaves room for the separator under a 148-character path limit; e.g. a 40-character
             // parent path allows 107 characters.
             int maxLength = 148 - (currentFolder.FullPathFromRoot.Length + 1);
