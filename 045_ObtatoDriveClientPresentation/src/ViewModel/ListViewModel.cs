@@ -33,6 +33,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
                 if (_isAllChecked == value) return;
                 _isAllChecked = value;
                 // Deleted children keep their selection state when all are checked or unchecked.
+                if (SelectedDirectory != null)
                 foreach (var child in SelectedDirectory.Children)
                 {
                     if (child.FileAttribute != FileAttributeType.Recycle)
@@ -130,6 +131,12 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
             if (BindingCollectionView != null)
             {
                 BindingCollectionView.CollectionChanged -= this.BindingCollectionView_CollectionChanged;
+            }
+
+            if (value == null)
+            {
+                this.BindingCollectionView = null;
+                return;
             }
 
             this.BindingCollectionView = new CollectionViewSource { Source = value.Children }.View;
