@@ -338,10 +338,10 @@ namespace Obtato.Drive.Client.Presentation.ViewModel.Managements
                 }
                 else
                 {
-                    // Selecting the loaded role again takes one pending edit away. The guard stops
-                    // the count going below zero, and IsEditable is cleared only when the count is
-                    // decremented.
-                    if (this.EditCount > 0)
+                    // Selecting the loaded role again on an edited row takes its pending edit away.
+                    // The guard stops the count going below zero, and IsEditable is cleared only
+                    // when the count is decremented.
+                    if (selectedItem.IsEditable && this.EditCount > 0)
                     {
                         this.EditCount--;
                         selectedItem.IsEditable = false;
