@@ -150,13 +150,12 @@ namespace Obtato.MessageCenter.Client.Common
             catch { }
             try
             {
-                // 実行アプリケーションが取得できた場合
-                if (assocApp != "")
+                // 実行アプリケーションが取得できた場合はそのパス、できなかった場合は通常の取得方法
                 {
                     // アプリケーションへのパス
-                    regKey = Registry.ClassesRoot.OpenSubKey(string.Format(@"Applications\{0}\shell\open\command", assocApp));
-                    // The ProgID fallback below runs only when a per-user program name was found.
-                    // Otherwise the result stays empty.
+                    regKey = string.IsNullOrEmpty(assocApp) ? null : Registry.ClassesRoot.OpenSubKey(string.Format(@"Applications\{0}\shell\open\command", assocApp));
+                    // The ProgID fallback below runs when no per-user program name was found
+                    // or its command key is missing.
                     if (regKey != null)
                     {
                         appPath = (string)regKey.GetValue("");
