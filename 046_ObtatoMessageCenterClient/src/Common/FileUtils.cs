@@ -133,10 +133,10 @@ namespace Obtato.MessageCenter.Client.Common
                     NativeMethods.DestroyIcon(large);
 
                 // Both extracted handles are destroyed, whichever size was used.
-                if (lrgs[0] != IntPtr.Zero)
+                if (lrgs[0] != IntPtr.Zero && lrgs[0] != large)
                     NativeMethods.DestroyIcon(lrgs[0]);
 
-                if (smals[0] != IntPtr.Zero)
+                if (smals[0] != IntPtr.Zero && smals[0] != large)
                     NativeMethods.DestroyIcon(smals[0]);
             }
 
