@@ -101,7 +101,7 @@ namespace Obtato.MessageCenter.Client.Common
 
             ImageSource icon = null;
 
-            // When isNeedFind is false, nothing is looked up and null is returned.
+            // When isNeedFind is false, only the stored icons are read, and null is returned if none is stored.
             if (isNeedFind)
             {
                 //拡張子から高速取得
@@ -114,6 +114,22 @@ namespace Obtato.MessageCenter.Client.Common
                 // Set stores the icon and returns it. A failed lookup gets the cached "UNKNOWN"
                 // entry instead.
                 icon = Set(extension, icon, isSmall);
+            }
+            else
+            {
+                _lock.AcquireReaderLock(Timeout.Infinite);
+                try
+                {
+                    ImageSource[] cached;
+                    if (IconList.TryGetValue(extension.ToUpper(), out cached))
+                    {
+                        icon = isSmall ? cached[0] : cached[1];
+                    }
+                }
+                finally
+                {
+                    _lock.ReleaseReaderLock();
+                }
             }
             return icon;
         }
