@@ -16,7 +16,6 @@ namespace Obtato.MessageCenter.Client.Common
             // oldItem must be in the collection. Otherwise IndexOf gives -1 and SetItem throws
             // ArgumentOutOfRangeException.
             base.SetItem(base.IndexOf(oldItem), newItem);
-            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace));
         }
 
         /// <summary>
