@@ -47,7 +47,7 @@ namespace Obtato.MessageCenter.Client.Controls
         private static void HyperlinkUrlPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             // Runs only when the value changes, so IsEnabled follows HyperlinkUrl from its first
-            // assignment on. The default null leaves the button's initial state unchanged.
+            // assignment on. The constructor sets the initial state for the default null.
             HyperlinkButton control = sender as HyperlinkButton;
 
             if (control == null)
@@ -64,6 +64,7 @@ namespace Obtato.MessageCenter.Client.Controls
         public HyperlinkButton()
         {
             this.InitializeComponent();
+            this.SetEnabled();
         }
 
         /// <summary>
