@@ -1108,7 +1108,7 @@ namespace Obtato.MessageCenter.Client
                 selectProduct.IsSelected = true;
                 this.ProductTabSelector.SelectedItem = selectProduct;
 
-                this.OpenProductCommand.Execute(productCode);
+                this.OpenProductCommand.Execute(selectProduct.Code);
             }
             else
             {
