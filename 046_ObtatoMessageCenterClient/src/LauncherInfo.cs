@@ -201,6 +201,7 @@ namespace Obtato.MessageCenter.Client
                 var info = new BalloonInfo(news.Concat(personalnews),
                                                                                mypagenews);    // サポートサイトの情報は全て表示
                 BalloonMessage = info.Message;
+                BalloonProductCode = info.Code;
                 Icon = info.Icon;
             }
             finally
