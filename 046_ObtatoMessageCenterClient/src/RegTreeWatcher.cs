@@ -197,7 +197,10 @@ namespace Obtato.MessageCenter.Client
 			Thread.Sleep(10000);
 
 			// イベントを実行する
-			RegistryTreeChanged(this, e);
+			var handler = RegistryTreeChanged;
+			if (handler != null) {
+				handler(this, e);
+			}
 		}
 
 		/// <summary>
@@ -211,7 +214,10 @@ namespace Obtato.MessageCenter.Client
 			var invokeEvent = asyncResult.AsyncDelegate as Action<EventArgs>;
 
 			// 非同期操作の終了
-			invokeEvent.EndInvoke(ar);
+			try {
+				invokeEvent.EndInvoke(ar);
+			} catch (Exception) {
+			}
 
 			// 非同期操作を終了させるのでイベント実行制御フラグを戻す
 			lock (lockObject) {
