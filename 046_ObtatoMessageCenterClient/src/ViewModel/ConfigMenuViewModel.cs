@@ -333,7 +333,7 @@ namespace Obtato.MessageCenter.Client.ViewModel
 				if (this.isExpanded != value)
 				{
 					this.isExpanded = value;
-					this.OnPropertyChanged("IsExpanded");
+					this.OnPropertyChanged("IsExpand");
 
 					//ログイン / ログアウト状態によってメニューの表示文言を変更する
 					this.SetLoginLogoutCaption();
