@@ -1869,6 +1869,9 @@ namespace Obtato.Kaikei.Shotoku.Data
             Temporary_28bDash = null;
             Temporary_15bDash2 = null;
             Temporary_28cDash = null;
+            Temporary_19 = null;
+            Temporary_33 = null;
+            Temporary_37 = null;
             Temporary_19_Dash = null;
             Temporary_33_Dash = null;
             Temporary_29eDash = null;
