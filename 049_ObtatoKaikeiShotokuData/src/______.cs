@@ -197,7 +197,7 @@ namespace Obtato.Kaikei.Shotoku.Data
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.決算書項目Id ^ this.グループ種別 ^ (this.決算書項目名 == null ? 0 : this.決算書項目名.GetHashCode());
         }
 
         /// <summary>
