@@ -11,7 +11,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
 	[Serializable]
 	[XmlRoot]
 	[DataContract]
-	public class 還付金受取場所 {
+	public class 還付金受取場所 : INotifyPropertyChanged {
 		#region フィールド
 
 		/// <summary>
