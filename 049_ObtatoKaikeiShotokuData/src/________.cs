@@ -125,7 +125,7 @@ namespace Obtato.Kaikei.Shotoku.Data
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.選択状態.GetHashCode() ^ (this.編集可能か.GetHashCode() << 1);
         }
 
         /// <summary>
