@@ -152,7 +152,17 @@ namespace Obtato.Kaikei.Shotoku.Data
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + this.勘定科目Id;
+                hash = hash * 31 + this.決算書項目Id;
+                hash = hash * 31 + this.タイトルか.GetHashCode();
+                hash = hash * 31 + this.システム勘定科目か.GetHashCode();
+                hash = hash * 31 + (this.勘定科目名 == null ? 0 : this.勘定科目名.GetHashCode());
+                hash = hash * 31 + (this.決算書項目名 == null ? 0 : this.決算書項目名.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
