@@ -8,7 +8,7 @@ namespace Obtato.Kaikei.Shotoku.Data
 {
 	[XmlRootAttribute(Namespace="", IsNullable=true)]
 	[DataContractAttribute(Name="退職所得のある配偶者親族明細")]
-	public class 退職所得のある配偶者親族明細
+	public class 退職所得のある配偶者親族明細 : INotifyPropertyChanged
 	{
 		/// <summary>
 		/// No field has an initializer, so a new row starts with nulls and false flags.
