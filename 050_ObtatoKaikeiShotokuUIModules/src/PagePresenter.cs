@@ -48,10 +48,9 @@ namespace Obtato.Kaikei.Shotoku.UIModules
         public void PublishWheelZoomEvent(object sender, MouseWheelEventArgs e)
         {
             // Only Ctrl+wheel is published as zoom; a plain wheel is left for normal scrolling.
-            // Comparing with == Down fails if the key is also Toggled, so that state is not
-            // treated as pressed.
-            if (Keyboard.GetKeyStates(Key.LeftCtrl) == KeyStates.Down ||
-                Keyboard.GetKeyStates(Key.RightCtrl) == KeyStates.Down)
+            // Only the Down flag is tested, so a key that is also Toggled still counts as pressed.
+            if ((Keyboard.GetKeyStates(Key.LeftCtrl) & KeyStates.Down) == KeyStates.Down ||
+                (Keyboard.GetKeyStates(Key.RightCtrl) & KeyStates.Down) == KeyStates.Down)
             {
                 if (_wheelZoomEvent != null)
                 {
@@ -187,9 +186,12 @@ namespace Obtato.Kaikei.Shotoku.UIModules
             };
 
 
-            // An undefined Tag returns early after sender was already disabled, and onClosed is
-            // never registered, so sender stays disabled.
-            if (!Enum.IsDefined(typeof(Settei.KihonSetteiView.BlockType), element.Tag)) return;
+            // An undefined Tag re-enables sender and returns early without opening the board.
+            if (!Enum.IsDefined(typeof(Settei.KihonSetteiView.BlockType), element.Tag))
+            {
+                sender.IsEnabled = true;
+                return;
+            }
 
             Func<SurfaceDesign> initialize = () =>
             {
