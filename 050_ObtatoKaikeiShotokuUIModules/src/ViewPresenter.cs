@@ -157,16 +157,25 @@ namespace Obtato.Kaikei.Shotoku.UIModules
         {
             try
             {
-                // Any failure while saving is swallowed, so the caller gets no sign that the save
-                // did not happen.
+                // Any failure while saving is shown to the user, so a failed save is not taken for
+                // a successful one.
                 所得税申告書_Model shotokuModel = _container.Resolve<所得税申告書_Model>();
                 所得税申告書 data = _container.Resolve<所得税申告書_V2_0>();
                 this.GetBindData(ref data);
                 shotokuModel.SaveData(data);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ShowSaveError(ex);
             }
+        }
+
+        // The message box is shown from a method of its own, so a save that succeeds does not load
+        // the WPF assemblies.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void ShowSaveError(Exception ex)
+        {
+            MessageBox.Show(ex.Message, string.Empty, MessageBoxButton.OK, MessageBoxImage.Error);
         }
 
 
