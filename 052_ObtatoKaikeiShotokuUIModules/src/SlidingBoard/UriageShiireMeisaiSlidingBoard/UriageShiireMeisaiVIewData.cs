@@ -135,7 +135,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.SlidingBoard.UriageShiireMeisaiSliding
                 if (this._合計金額 != value)
                 {
                     this._合計金額 = value;
-
+                    this.Sumup();
                     this.OnPropertyChanged("合計金額");
                 }
             }
@@ -266,9 +266,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.SlidingBoard.UriageShiireMeisaiSliding
                 return;
             }
 
-            // When 合計金額 is null, both subtotals become null rather than 0. The 合計金額 setter does
-            // not call Sumup, so changing only the total leaves the subtotals stale until a line
-            // amount changes or Calculation is switched on again.
+            // When 合計金額 is null, both subtotals become null rather than 0. The 合計金額 setter
+            // calls Sumup, so changing only the total recomputes the subtotals.
             if (this.合計金額 == null)
             {
                 this.明細の金額計 = null;
