@@ -149,7 +149,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page1
             this.IsEnabled = false;
             _presenter.ShowKakuteiBSlidingBoard<T1, T2>(view,
                                                        p,
-                                                       elem.Tag,
+                                                       elem != null ? elem.Tag : null,
                                                        () =>
                                                        {
                                                            this.IsEnabled = true;
@@ -408,7 +408,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page1
             this.IsEnabled = false;
             _presenter.ShowKakuteiBSlidingBoard<T1, T2>(view,
                                                        p,
-                                                       elem.Tag,
+                                                       elem != null ? elem.Tag : null,
                                                        () =>
                                                        {
                                                            this.IsEnabled = true;
