@@ -127,7 +127,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.ShotokuUchi
         {
             this._org明細.Clear();
 
-            foreach (var val in this.明細)
+            foreach (var val in this.明細.Where(x => !x.IsEmpty()))
             {
                 // Clones are stored so later edits to the live rows do not change the snapshot.
                 this._org明細.Add(val.Clone());
@@ -154,8 +154,6 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.ShotokuUchi
 
                 for (int i = 0; i < _org明細.Count; i++)
                 {
-                    // Snapshot rows are not filtered for emptiness; if a blank row existed at
-                    // open, the counts or positions differ and a change is reported.
                     if (!_org明細[i].IsEquivalent(now明細[i]))
                     {
                         return true;
