@@ -19,6 +19,7 @@ namespace Obtato.Kyuyo.Nencho.MainWindowLib.UserControls
 
         private void ShinchokuJyokyoControl_Loaded(object sender, RoutedEventArgs e)
         {
+            Loaded -= ShinchokuJyokyoControl_Loaded;
             notDoneRadioButton.Checked += radioButton_Checked;
             doneRadioButton.Checked += radioButton_Checked;
             doingRadioButton.Checked += radioButton_Checked;
