@@ -8,7 +8,9 @@ using Obtato.Kyuyo.MainUnit.BizAdapter;
 using Obtato.Kyuyo.Nencho.BizService.Communication;
 using Obtato.Kyuyo.Nencho.BizService.Events;
 using Obtato.Kyuyo.Nencho.BizService.Models;
+using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.Dialogs.CompanyInfoInputDialog.Models;
+using Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog;
 using Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models;
 using Xunit;
 using Fuyo = Obtato.Kyuyo.DataContract.FuyoKojoShinkokushoContainerData;
@@ -198,6 +200,30 @@ namespace Obtato.Tests
             Assert.Equal("麹町", stored.税務署名);
             Assert.Equal("12345678", stored.整理番号);
             Assert.Equal("見本商事株式会社", stored.社名);
+        }
+
+        [Fact]
+        public void AnEmployeeChangeLeavesTheDialogOfAnEmployeeStillListedSavable()
+        {
+            // The models as the bootstrapper registers them, loaded; the dialog opened for employee 1.
+            var container = new UnityContainer();
+            KyuyoTestData.Register(container, Year);
+            IEmployeeModelManager employees = container.Resolve<IEmployeeModelManager>();
+            container.Resolve<IEmployeeSelector>();
+            KyuyoTestData.Load(container);
+            employees.Load();
+            var events = container.Resolve<IEventAggregator>();
+            var model = new FuyoInputDialogModel(container, employees.Find(1), events,
+                container.Resolve<CommonMasterModel>(), container.Resolve<LabelFilterModelCollection>());
+            model.Load扶養親族情報();
+            var presenter = new FuyoInputDialogPresenter(events) { FuyoInputDialogModel = model };
+
+            // Another screen changes employees while the dialog is open; employee 1 stays listed.
+            events.GetEvent<DataModifiedEvent>().Publish(new DataModifiedEventArgs(DataKind.Employee));
+
+            Assert.True(employees.Contains(1));
+            Assert.True(model.Is保存可能);
+            GC.KeepAlive(presenter);
         }
 
         [Fact]
