@@ -190,7 +190,7 @@ namespace Obtato.Kyuyo.WPF.Controls
 			{
 				// Screen coordinates: x is in the low word and y in the high word. For example,
 				// 0x00C80064 gives (100, 200).
-				Point screenPoint = new Point((int)lParam & 0xFFFF, ((int)lParam >> 16) & 0xFFFF);
+				Point screenPoint = new Point(unchecked((short)(lParam.ToInt64() & 0xFFFF)), unchecked((short)((lParam.ToInt64() >> 16) & 0xFFFF)));
 				Point point = this.view.PointFromScreen(screenPoint);
 
 				// ドラッグ
