@@ -1,6 +1,7 @@
 using System;
 using System.Security.Permissions;
 using System.Windows;
+using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using System.Runtime.InteropServices;
@@ -178,7 +179,7 @@ namespace Obtato.Kyuyo.WPF.Controls
 				Point point = this.view.PointFromScreen(screenPoint);
 
 				// ドラッグ
-				if (this.view.CaptionRect.Contains(point))
+				if (this.view.CaptionRect.Contains(point) && Mouse.LeftButton == MouseButtonState.Pressed)
 				{
 					// The message goes to the parent's parent, so the outer host window is
 					// dragged.
