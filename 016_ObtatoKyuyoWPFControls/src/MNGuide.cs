@@ -4,6 +4,7 @@ using Obtato.Kyuyo.WPF.Controls;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using System.Windows;
+using System.Windows.Input;
 using System.Runtime.InteropServices;
 
 namespace Obtato.Kyuyo.WPF.Controls
@@ -151,9 +152,9 @@ namespace Obtato.Kyuyo.WPF.Controls
                     Win32Adapter.RedrawWindow(_hwndSource.Handle, IntPtr.Zero, IntPtr.Zero, Win32Adapter.RDW.RDW_Invalidate | Win32Adapter.RDW.RDW_Erase | Win32Adapter.RDW.RDW_EraseNow);
 
                     break;
-                // When the cursor is over the title strip, the message sends WM_NCLBUTTONDOWN with
-                // HTCAPTION to the parent of the host window, so dragging the title moves that
-                // outer window.
+                // When the left button is down over the title strip, the message sends
+                // WM_NCLBUTTONDOWN with HTCAPTION to the parent of the host window, so dragging the
+                // title moves that outer window.
                 case WM_NCHITTEST:
                     //マウスカーソルの座標を取得
                     Point ptMouse =
@@ -161,7 +162,7 @@ namespace Obtato.Kyuyo.WPF.Controls
                     //マウスカーソルの座標をコントロールのローカル座標に変換
                     Point ctrlptMouse = this._mnGuide.PointFromScreen(ptMouse);
                     //ヒットテスト(干渉判定)
-                    bool exp = this._mnGuide.CaptionRect.Contains(ctrlptMouse);
+                    bool exp = this._mnGuide.CaptionRect.Contains(ctrlptMouse) && Mouse.LeftButton == MouseButtonState.Pressed;
                     if (exp)
                     {
                         Win32Adapter.SendMessage(Win32Adapter.GetParent(_parentWnd), WM_NCLBUTTONDOWN, HTCAPTION, IntPtr.Zero);
