@@ -224,9 +224,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls
                 this.UpdatePreview();
             }
 
-            // The flag is cleared here, so it suppresses only the one selection change that
-            // follows UpdatePrinterControl. This assumes that change actually raises
-            // SelectionChanged.
+            // The flag is cleared here and in UpdatePrinterControl, so it suppresses only the one
+            // selection change that follows UpdatePrinterControl.
             this.CalledFromFormControl = false;
             if (_container != null)
             {
@@ -563,6 +562,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame.Controls
             this.CalledFromFormControl = true;
 
             this.ChangeSelectedPrinter(currentWriter);
+            this.CalledFromFormControl = false;
             this.UpdateControls();
         }
 
