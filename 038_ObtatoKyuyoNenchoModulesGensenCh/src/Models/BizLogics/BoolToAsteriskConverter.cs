@@ -16,9 +16,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Models.BizLogics
         public object Convert(object value, Type targetType
             , object parameter, CultureInfo culture)
         {
-            // Throws if value is null or not a bool; false shows as an empty string and true as
-            // "*".
-            if (!(bool)value)
+            // Throws if value is not a bool or null; false and null show as an empty string and
+            // true as "*".
+            if ((bool?)value != true)
             {
                 return "";
             }
