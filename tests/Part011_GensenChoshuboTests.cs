@@ -282,5 +282,47 @@ namespace Obtato.Tests
             Assert.Equal(17357m - 23314m, taro.Bonus.差引徴収税額_2行目TxA);
             Assert.Equal(34714m - 23314m, taro.Bonus.差引徴収税額_計TxA);
         }
+
+        [Fact]
+        public void TheIncomeAdjustmentTakesTheTaxableIncomeToZeroNotBelow()
+        {
+            // Employee 1 earns 9,200,000 and has a son of 20 marked for the income amount
+            // adjustment: (9,200,000 - 8,500,000) / 10 = 70,000 comes off his 7,250,000 after the
+            // employment deduction. His deductions of 7,200,000 leave 50,000 before the adjustment
+            // and nothing after it.
+            WriteData(2023, records =>
+            {
+                var wages = new 従業員賃金台帳 { 従業員ID = 1 };
+                for (int month = 1; month <= 12; month++)
+                {
+                    wages.給与手当等支給リスト.Add(new 給与手当等支給());
+                    wages.給与手当等支給明細リスト.Add(new 給与賞与等明細());
+                }
+                Add(records, 1, wages);
+                Add(records, 1, new 勤怠情報 { 従業員ID = 1 });
+                Add(records, 1, KyuyoTestData.Pay(1, new 支給情報 { 課税支給額合計 = 9200000m, 社会保険料合計 = 6090000m }, new 支給情報()));
+                Add(records, 1, new NenchoSummaryData { 従業員ID = 1, 給与所得控除後の金額 = 7250000m, 基礎控除 = 480000m, 扶養控除 = 630000m });
+                Add(records, 1, new FuyoKojoShinkokushoContainerData
+                {
+                    EmployeeID = 1,
+                    PersonalInfo = new FuyoKojoShinkokushoContainerData.PersonalInfoData { DoDependDeductConfig = true },
+                    SpouseInfo = new FuyoKojoShinkokushoContainerData.SpouseInfoData(),
+                    Dependants = new List<FuyoKojoShinkokushoContainerData.DependantInfoData>
+                    {
+                        new FuyoKojoShinkokushoContainerData.DependantInfoData
+                        {
+                            DependantId = 11, Name = "見本 一郎", Birthday = new DateTime(2003, 5, 10),
+                            DependType = FuyoKojoShinkokushoContainerData.DependType.Specific, IsLivingTogether = true, IncomeAmountAdjustment = true,
+                        },
+                    },
+                    IaaDependentInfo = new FuyoKojoShinkokushoContainerData.IaaDependentInfoData(),
+                    DepRetirements = new List<FuyoKojoShinkokushoContainerData.DepRetirementData>(),
+                });
+            });
+
+            GensenChoshuboNenchoModel nencho = Open(2023, 1).Nencho;
+            Assert.Equal(50000m, nencho.差引課税給与所得金額H30Amt);
+            Assert.Equal(0m, nencho.差引課税給与所得金額R02Amt);
+        }
     }
 }
