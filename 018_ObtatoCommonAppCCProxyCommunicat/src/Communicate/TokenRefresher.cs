@@ -100,9 +100,10 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
               };
             }
 
-          // Both kinds of expiry try the refresh token. The server's answer decides whether the
-          // result is Renewal or Error.
+          // Both kinds of expiry, and an access token with less than two hours left, try the
+          // refresh token. The server's answer decides whether the result is Renewal or Error.
           case ExpireCheckResultType.AccessTokenExpired:
+          case ExpireCheckResultType.AccessTokenBeforeExpired:
           case ExpireCheckResultType.RefreshTokenExpired:
             {
               return this.GetAccessToken();
