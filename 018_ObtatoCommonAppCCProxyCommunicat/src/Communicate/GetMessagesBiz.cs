@@ -27,7 +27,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
                 // トークン更新
                 var tokenRefresher = new TokenRefresher();
                 var refresherResult = tokenRefresher.Execute();
-                if (refresherResult.Status == TokenRefresherStatus.Refreshed)
+                if (refresherResult.Status == TokenRefresherStatus.Renewal)
                 {
                     // アクセストークンの更新
                     tokenRefresher.RefreshAccessToken(refresherResult);
