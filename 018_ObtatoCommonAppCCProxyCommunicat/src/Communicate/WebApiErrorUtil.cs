@@ -21,7 +21,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
         {
             if (we.Status == WebExceptionStatus.ProtocolError && we.ResponseBody != null)
             {
-                if (we.StatusCode != null)
+                if (we.StatusCode == HttpStatusCode.Unauthorized)
                 {
                     return WAStatusCode.WASC_ERROR_AUTH;
                 }
