@@ -17,7 +17,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Dialogs.ProgressDialog
             // The storyboard and its target path exist only after InitializeComponent. It repeats
             // forever, one turn per second.
             InitializeComponent();
-            (Resources["rotateStoryboard"] as Storyboard).Begin();
+            (Resources["rotateStoryboard"] as Storyboard).Begin(this);
         }
     }
 }
