@@ -147,6 +147,18 @@ namespace Obtato.Tests
         }
 
         [Fact]
+        public void AccessTokenWithLessThanTwoHoursLeftIsRenewedWithTheRefreshToken()
+        {
+            var signedIn = new GetTokensBiz().Execute(CommunicationCenterSetup.SignIn(server, "user@example.com")).TokenInfo;
+            signedIn.AccessTokenExpiresAt = DateTimeOffset.UtcNow.AddHours(1).ToUnixTimeSeconds();
+
+            var refreshed = new TokenRefresher(signedIn).Execute();
+
+            Assert.Equal(TokenRefresherStatus.Renewal, refreshed.Status);
+            Assert.NotEqual(signedIn.AccessToken, refreshed.Result.TokenInfo.AccessToken);
+        }
+
+        [Fact]
         public void UnknownAccessTokenGetsNoLoginAndIsCleared()
         {
             var token = TokenInfo.Default;
