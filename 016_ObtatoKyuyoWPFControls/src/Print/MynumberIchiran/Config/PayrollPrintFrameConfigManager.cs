@@ -15,6 +15,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Config
         private readonly string _printReportName;
         private readonly IModelCollectionForPrint _modelCollection;
         private PayrollPrintFrameConfig _printFrameConfig;
+        private bool _readFailed;
 
         /// <summary>
         /// 設定ファイルが存在していたかどうか
@@ -83,6 +84,9 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Config
             }
             catch (Exception ex)
             {
+                // A file that could not be opened or read is not written over; one whose content
+                // cannot be deserialized is replaced.
+                this._readFailed = !(ex is InvalidOperationException);
                 Logger.Instance.Fatal("PayrollPrintFrameConfigの読み込み失敗", ex);
             }
         }
@@ -92,6 +96,10 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Config
         /// </summary>
         public void Write()
         {
+            if (this._readFailed)
+            {
+                return;
+            }
             try
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(ConfigPath));
