@@ -246,7 +246,9 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.PrintForm
             }
             int count = 0;
             // Uses the configured GridHeaderSize and RecordSize with HeaderSize and FooterSize,
-            // not measured visuals, so the result is available before any page is laid out.
+            // not measured visuals, so the result is available before any page is laid out. A
+            // RecordSize of 0 or less never overflows, so it returns 0 at once.
+            if (this.RecordSize <= 0) return 0;
             do
             {
                 count++;
