@@ -206,10 +206,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiTsukibetsu.View
             commandBinding.CanExecute += (sender, e) => e.CanExecute = this.printButton.IsEnabled;
             commandBinding.Executed += (sender, e) => this.ShowPrintForm();
 
-            // A class command binding applies to every HouteiTsukibetsuView, so each load adds one
-            // more binding for a new command; only the KeyBinding below, which is per window, ties
-            // Ctrl+P to this window's command.
-            CommandManager.RegisterClassCommandBinding(typeof(HouteiTsukibetsuView), commandBinding);
+            // The command binding is added to this window instance only.
+            this.CommandBindings.Add(commandBinding);
             var inputBinding = new KeyBinding(routedCommand, new KeyGesture(Key.P, ModifierKeys.Control));
             this.InputBindings.Add(inputBinding);
         }
