@@ -29,6 +29,22 @@ namespace Obtato.Tests
         public static string Stamp() { return "stamp"; }
     }
 
+    // A library type whose methods share names, as overloads do.
+    public class Part025_Overloads
+    {
+        public string Pick(int value) { return "int"; }
+
+        public string Pick(string value) { return "string"; }
+
+        public string After() { return "after"; }
+
+        public static int Count(int value) { return value; }
+
+        public static int Count(string value) { return value.Length; }
+
+        public static string Last() { return "last"; }
+    }
+
     public class Part025_CLIAdapterTests
     {
         private const string Module = "Obtato.Tests.dll";
@@ -74,6 +90,16 @@ namespace Obtato.Tests
             var loader = new CAssemblyLoaderUtilForStatic(Module, TypeName);
 
             Assert.Throws<KeyNotFoundException>(() => loader.Invoke("Describe", null));
+        }
+
+        [Fact]
+        public void OverloadedNamesLeaveTheTypesOtherMethodsCallable()
+        {
+            var loader = new CAssemblyLoaderUtil(Module, "Obtato.Tests.Part025_Overloads", null);
+            var statics = new CAssemblyLoaderUtilForStatic(Module, "Obtato.Tests.Part025_Overloads");
+
+            Assert.Equal("after", loader.Invoke("After", null));
+            Assert.Equal("last", statics.Invoke("Last", null));
         }
 
         [Fact]
