@@ -74,7 +74,7 @@ namespace Obtato.Drive.Client.Model.Command
             // The server result is merged into the local tree before lookup, so FindModel can
             // locate the new file by its returned ID.
             _target.Root.MergeEntity(resultinfo);
-            NewFile = _target.Root.FindModel(resultinfo.FileId);
+            NewFile = _target.Root.FindModel(GetTerminalEntity(resultinfo).FileId);
         }
     }
 }
