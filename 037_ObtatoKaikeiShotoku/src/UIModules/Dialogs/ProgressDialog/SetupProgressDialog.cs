@@ -315,8 +315,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Dialogs.ProgressDialog
                 {
                     // Once the count is zero, a pending timer shows the window on its next tick.
                     // An existing window is made visible here.
-                    Interlocked.Decrement(ref _suppressCount);
-                    if (_impl != null)
+                    if (0 == Interlocked.Decrement(ref _suppressCount) && _impl != null)
                     {
                         log.Debug("Visible");
                         _impl.Dispatcher.Invoke(new Action(() =>
