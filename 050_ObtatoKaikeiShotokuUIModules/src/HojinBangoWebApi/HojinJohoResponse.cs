@@ -292,7 +292,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.HojinBangoWebApi
         /// <summary>
         /// 新規
         /// </summary>
-        public static readonly string 新規 = "0";
+        public static readonly string 新規 = "01";
 
         /// <summary>
         /// 商号又は名称の変更
