@@ -243,6 +243,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View
                 animation.From = new GridLength(from);
                 animation.To = new GridLength(to);
                 animation.Duration = new Duration(TimeSpan.FromSeconds(0.3));
+                animation.FillBehavior = FillBehavior.Stop;
                 Storyboard.SetTargetProperty(animation, new PropertyPath("Width"));
 
                 var storyboard = new Storyboard();
@@ -262,6 +263,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View
                 };
                 storyboard.Children.Add(animation);
 
+                animationDoingColumn.Width = new GridLength(to);
                 animationDoingColumn.BeginStoryboard(storyboard);
             }
         }
