@@ -741,6 +741,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame
                 gla.From = new GridLength(from);
                 gla.To = new GridLength(to);
                 gla.Duration = new Duration(TimeSpan.FromSeconds(0.3));
+                gla.FillBehavior = FillBehavior.Stop;
                 Storyboard.SetTargetProperty(gla, new PropertyPath("Width"));
 
                 Storyboard storyboard = new Storyboard();
@@ -760,6 +761,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.PrintFrame
                 };
 
                 storyboard.Children.Add(gla);
+                animationDoingColumn.Width = new GridLength(to);
                 // Starting the storyboard on the column itself makes that column's Width property
                 // the target.
                 animationDoingColumn.BeginStoryboard(storyboard);
