@@ -360,6 +360,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran
                 animation.To = new GridLength(to);
                 // At 0.3 s, collapsing from 350 to 30 moves the column 320 px in that time.
                 animation.Duration = new Duration(TimeSpan.FromSeconds(0.3));
+                animation.FillBehavior = FillBehavior.Stop;
                 Storyboard.SetTargetProperty(animation, new PropertyPath("Width"));
 
                 Storyboard storyboard = new Storyboard();
@@ -378,6 +379,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran
 
                 storyboard.Children.Add(animation);
 
+                animationDoingColumn.Width = new GridLength(to);
                 animationDoingColumn.BeginStoryboard(storyboard);
             }
         }
