@@ -10,6 +10,7 @@ using Obtato.Drive.Bussiness.Entity.Ex.Tracking;
 using Obtato.Drive.Client.Model;
 using Obtato.Drive.Client.Model.Command;
 using Obtato.Drive.Client.Model.Presentation;
+using Obtato.Drive.Client.Model.Presentation.Managements;
 using Obtato.Drive.StandInServer;
 using Xunit;
 using DriveFileNotFoundException = Obtato.Drive.Bussiness.Entity.Ex.Exception.FileNotFoundException;
@@ -179,6 +180,20 @@ namespace Obtato.Tests
 
             Call(ApiBase.API_FILE_DELETE, Chain(root, file, ExecModeType.Delete));
             Assert.Throws<DriveFileNotFoundException>(() => Download(root, file));
+        }
+
+        [Fact]
+        public void UserCacheTakesAnotherUpdateAfterAUserMovedGroup()
+        {
+            // The moved user is added beside the old row of the same display name; the next
+            // refresh must still merge into the cache.
+            var cache = new ShMgUserModel();
+            cache.CreateCache(new ShMgUserInfo("営業部", 7, "sato") { UserName = "佐藤" });
+            cache.UpdateCache(new ShMgUserInfo("総務部", 7, "sato") { UserName = "佐藤" });
+
+            cache.UpdateCache(new ShMgUserInfo("総務部", 7, "sato") { UserName = "佐藤" });
+
+            Assert.Equal(new[] { "営業部", "総務部" }, cache.Users.Select(u => u.BusinessGroupName));
         }
     }
 }
