@@ -145,6 +145,11 @@ namespace Obtato.CommonApp.Print.Window
 
 		private void UpdateXdocumentSetting()
 		{
+			// Tickets are stored per printer name, so nothing is written without a current writer.
+			if (CurrentWriter == null)
+			{
+				return;
+			}
 			try
 			{
 				// The happy path assumes the report, layout and printer elements all exist; any
