@@ -244,6 +244,12 @@ namespace Obtato.CommonApp.Print.Window
         /// </summary>
         private void UpdateXdocumentSetting()
         {
+            // Offsets are stored per printer name, so nothing is written without a current writer.
+            if (CurrentWriter == null)
+            {
+                return;
+            }
+
             try
             {
                 // A null at any level makes the next member access throw, which switches to the
