@@ -269,6 +269,27 @@ namespace Obtato.Tests
             }
         }
 
+        [Fact]
+        public void AUnicodePrinterSettingIsClonedWithItsOwnLayout()
+        {
+            var xml = new XElement("PrinterDEVMODE", new XAttribute("dmDeviceName", "Printer 1"),
+                new XAttribute("dmSpecVersion", 1025), new XAttribute("dmDriverVersion", 1), new XAttribute("dmSize", 220),
+                new XElement("dmDriverExtra", 0), new XElement("dmFields", 259),
+                new XElement("dmOrientation", 2), new XElement("dmPaperSize", 9), new XElement("dmCopies", 3));
+
+            using (var devMode = new DEVMODE(xml))
+            {
+                var clone = devMode.CloneNew();
+                Assert.True(XNode.DeepEquals(xml, clone.GetXElement()), clone.GetXElement().ToString());
+            }
+        }
+
+        [Fact]
+        public void ARangeOfDoublesFromZeroCountsInUnitSteps()
+        {
+            Assert.Equal(new[] { 0d, 1d, 2d, 3d }, new Obtato.CommonApp.Print.OutputDevice.Range<double>(0, 3).ToArray());
+        }
+
         #endregion
     }
 }
