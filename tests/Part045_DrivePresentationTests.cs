@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Obtato.Drive.Client.Common;
 using Obtato.Drive.Client.Presentation.Command;
+using Obtato.Drive.Client.Presentation.Entity.Configuration;
 using Obtato.Drive.Client.Presentation.Entity.File;
 using Xunit;
 
@@ -64,6 +65,14 @@ namespace Obtato.Tests
             Assert.True(File.Exists(opened));
             Assert.False(Directory.Exists(Path.GetDirectoryName(emptied)));
             Assert.True(File.Exists(notCache));
+        }
+
+        [Fact]
+        public void OpenSetting_AbsoluteCacheFolderIsUsedAsItIs()
+        {
+            var folder = Path.Combine(_configHome, "Preview");
+
+            Assert.Equal(folder, new OpenExeSettingsItem { CacheFolder = folder }.GetCacheFolder());
         }
     }
 }
