@@ -143,9 +143,8 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD.Utility
                 // The program's own open command under Applications is tried first; otherwise the
                 // open command of the extension's default class is used. The raw command string is
                 // returned, possibly with arguments, and "" when nothing is found.
-                if (progid != "")
                 {
-                    regkey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(
+                    regkey = string.IsNullOrEmpty(progid) ? null : Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(
                         string.Format(@"Applications\{0}\shell\open\command", progid));
                     if (regkey != null)
                     {
