@@ -107,6 +107,7 @@ namespace Obtato.MessageCenter.Client
         // ここからバルーン表示情報計算---------------------------------
         var balloon = new BalloonInfo(changedMessages.Concat(personalchangedMessages), mypagechangedMessages);
         BalloonMessage = balloon.Message;
+        BalloonProductCode = balloon.Code;
         Icon = balloon.Icon;
         // バルーン表示情報計算ここまで---------------------------------
       }
