@@ -64,7 +64,7 @@ namespace Obtato.Kaikei.Shotoku.Data
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.Id ^ (this.科目名 == null ? 0 : this.科目名.GetHashCode());
         }
 
         public override string ToString()
@@ -145,7 +145,7 @@ namespace Obtato.Kaikei.Shotoku.Data
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.科目データId ^ this.項目ID.GetHashCode();
         }
         
         public override string ToString()
