@@ -1,6 +1,7 @@
 using System;
 using System.Security.Permissions;
 using System.Windows;
+using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using System.Runtime.InteropServices;
@@ -189,11 +190,11 @@ namespace Obtato.Kyuyo.WPF.Controls
 			{
 				// Screen coordinates: x is in the low word and y in the high word. For example,
 				// 0x00C80064 gives (100, 200).
-				Point screenPoint = new Point((int)lParam & 0xFFFF, ((int)lParam >> 16) & 0xFFFF);
+				Point screenPoint = new Point(unchecked((short)(lParam.ToInt64() & 0xFFFF)), unchecked((short)((lParam.ToInt64() >> 16) & 0xFFFF)));
 				Point point = this.view.PointFromScreen(screenPoint);
 
 				// ドラッグ
-				if (this.view.CaptionRect.Contains(point))
+				if (this.view.CaptionRect.Contains(point) && Mouse.LeftButton == MouseButtonState.Pressed)
 				{
 					// Sent to the parent's parent, so the host's outer window moves, not the
 					// embedded child.

@@ -1,6 +1,7 @@
 using System;
 using System.Security.Permissions;
 using System.Windows;
+using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using System.Runtime.InteropServices;
@@ -174,11 +175,11 @@ namespace Obtato.Kyuyo.WPF.Controls
 			{
 				// lParam packs screen x in the low word and y in the high word. For example,
 				// 0x012C0050 gives (80, 300).
-				Point screenPoint = new Point((int)lParam & 0xFFFF, ((int)lParam >> 16) & 0xFFFF);
+				Point screenPoint = new Point(unchecked((short)(lParam.ToInt64() & 0xFFFF)), unchecked((short)((lParam.ToInt64() >> 16) & 0xFFFF)));
 				Point point = this.view.PointFromScreen(screenPoint);
 
 				// ドラッグ
-				if (this.view.CaptionRect.Contains(point))
+				if (this.view.CaptionRect.Contains(point) && Mouse.LeftButton == MouseButtonState.Pressed)
 				{
 					// The message goes to the parent's parent, so the outer host window is
 					// dragged.

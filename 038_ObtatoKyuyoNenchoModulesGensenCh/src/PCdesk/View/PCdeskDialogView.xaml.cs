@@ -243,6 +243,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View
                 animation.From = new GridLength(from);
                 animation.To = new GridLength(to);
                 animation.Duration = new Duration(TimeSpan.FromSeconds(0.3));
+                animation.FillBehavior = FillBehavior.Stop;
                 Storyboard.SetTargetProperty(animation, new PropertyPath("Width"));
 
                 var storyboard = new Storyboard();
@@ -262,6 +263,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View
                 };
                 storyboard.Children.Add(animation);
 
+                animationDoingColumn.Width = new GridLength(to);
                 animationDoingColumn.BeginStoryboard(storyboard);
             }
         }
@@ -328,9 +330,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View
             {
                 if (this.DialogViewModel.EmployeeGridDetailColumnVisible)
                 {
-                    // With the detail columns visible, the current maximum width is kept and only
-                    // capped below by the window width.
-                    selectionColumnMaxWidth = this.SelectionColumnDefinition.MaxWidth;
+                    // With the detail columns visible, the maximum width is the width left in the
+                    // window.
+                    selectionColumnMaxWidth = this.GetLimitedSelectionColumnWidth();
                 }
                 else
                 {
