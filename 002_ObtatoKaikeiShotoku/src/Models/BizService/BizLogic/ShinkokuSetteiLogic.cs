@@ -208,8 +208,9 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
             // The key follows the filing kind through GetKojoAmountID, 103 for a final return and
             // 106 otherwise.
-            this.commonOutputMgr.SetDouble(GetKojoAmountID(), main, 0);
-            this.commonOutputMgr.SetDouble(GetKojoAmountID(), sub, 1);
+            int kojoAmountID = GetKojoAmountID();
+            this.commonOutputMgr.SetDouble(kojoAmountID, main, 0);
+            this.commonOutputMgr.SetDouble(kojoAmountID, sub, 1);
         }
 
         /// <summary>
