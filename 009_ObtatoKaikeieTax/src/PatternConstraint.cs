@@ -55,7 +55,7 @@ namespace Obtato.Kaikei.eTax
 					//マッチの検査において開始位置を指定できない問題の回避策を適用する。
 					Match m = Regex.Match(value, @"\A(?:" + pattern + @")\z");
 					// The pattern is anchored to the whole input, as XML Schema patterns are.
-					return m.Success && (m.Value == value);
+					return m.Success;
 				});
 		}
 
