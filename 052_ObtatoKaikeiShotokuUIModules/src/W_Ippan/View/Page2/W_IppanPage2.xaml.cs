@@ -140,8 +140,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Ippan.View.Page2
         {
             inputView.ToggleMessage();
 
-            // Only Collapsed counts as closed here; closing below sets Hidden, so a second toggle
-            // after closing takes the else branch again rather than reopening.
+            // Only Collapsed counts as closed here; closing below sets Collapsed, so a second toggle
+            // after closing reopens the mask.
             if (sosGrid.Visibility == Visibility.Collapsed)
             {
                 OpenShosaiMask();
@@ -150,7 +150,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Ippan.View.Page2
             {
                 // While the overlay is up the lightbox may not be dismissed; closing the overlay
                 // gives that permission back.
-                sosGrid.Visibility = Visibility.Hidden;
+                sosGrid.Visibility = Visibility.Collapsed;
                 sosGrid.Focusable = false;
 
                 lightbox.Closable = true;
