@@ -919,10 +919,16 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                     ParentName = data.KanjoName
                 };
                 additionalHojoList.Add(item);
+                data.HojoId = item.Id;
 
                 Log.DebugFormat("Id[{0}]", item.Id);
                 Log.DebugFormat("Name[{0}]", item.Name);
                 Log.DebugFormat("ParentId[{0}]", item.ParentId);
+            }
+            else
+            {
+                HojoListItem item = additionalHojoList.Find(s => s.Name == data.HojoName && s.ParentId == data.KanjoId);
+                data.HojoId = item.Id;
             }
         }
 
@@ -978,7 +984,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
             // inconsistent data and stops the whole run with MSG999.
             foreach (var kamoku in latestList)
             {
-                if (HojoCollectionToHojoList(kamoku.Value.hojoCollection).Find(m => m.Value.dsGUID == hId) != null && kamoku.Value.dsGUID != kId)
+                if (kamoku.Value.hojoCollection != null && HojoCollectionToHojoList(kamoku.Value.hojoCollection).Find(m => m.Value.dsGUID == hId) != null && kamoku.Value.dsGUID != kId)
                 {
                     Log.Error(Message.Exception_GetHojoId);
                     throw new BizException(ErrMsgID.MSG999);
@@ -986,7 +992,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
             }
             foreach (var kamoku in currentList)
             {
-                if (HojoCollectionToHojoList(kamoku.Value.hojoCollection).Find(m => m.Value.dsGUID == hId) != null && kamoku.Value.dsGUID != kId)
+                if (kamoku.Value.hojoCollection != null && HojoCollectionToHojoList(kamoku.Value.hojoCollection).Find(m => m.Value.dsGUID == hId) != null && kamoku.Value.dsGUID != kId)
                 {
                     Log.Error(Message.Exception_GetHojoId);
                     throw new BizException(ErrMsgID.MSG999);
