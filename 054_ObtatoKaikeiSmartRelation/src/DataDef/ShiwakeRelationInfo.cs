@@ -77,9 +77,13 @@ namespace Obtato.Kaikei.SmartRelation.DataDef
                 {
                     shiwakeRelationData = tmpData;
                 }
-                else
+                else if (tmpData.Result != null)
                 {
-                    // Throws a NullReferenceException if the first file has no "result".
+                    // Starts a new result if the first file has no "result".
+                    if (shiwakeRelationData.Result == null)
+                    {
+                        shiwakeRelationData.Result = new TorihikiDataResult();
+                    }
                     shiwakeRelationData.Result.DealingArray.AddRange(tmpData.Result.DealingArray);
                 }
             }
