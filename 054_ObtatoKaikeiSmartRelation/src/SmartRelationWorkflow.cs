@@ -90,6 +90,11 @@ namespace Obtato.Kaikei.SmartRelation
             // no rerun request unless result.Rerun is reached.
             needRerun = false;
 
+            if (isFirstExecute)
+            {
+                _torikomiResultPool = null;
+            }
+
             List<string> temporaryFilePathList = new List<string>();
             ShiwakeRelationDataContract recieveData = null;
             BackupModel backupModel = null;
@@ -279,8 +284,9 @@ namespace Obtato.Kaikei.SmartRelation
                     }
                 }
                 // The pool is static, so its value carries across instances and calls. A first
-                // execution replaces it; later executions merge their results into it.
-                if (isFirstExecute)
+                // execution, or a later one with nothing pooled yet, replaces it; other executions
+                // merge their results into it.
+                if (isFirstExecute || _torikomiResultPool == null)
                 {
                     _torikomiResultPool = torikomiResult;
                 }
