@@ -200,8 +200,8 @@ namespace Obtato.Kyuyo.DataContract
         [DataMember]
         public PayItemValType 項目値区分 { set; get; }
         /// <summary>
-        /// These attributes may be null, because no constructor creates them. ToString dereferences
-        /// both, so they must be set before it is called.
+        /// These attributes may be null, because no constructor creates them. ToString shows an
+        /// empty value for a null one.
         /// </summary>
         [DataMember]
         public SysAttrType システム属性 { set; get; }
@@ -221,8 +221,8 @@ namespace Obtato.Kyuyo.DataContract
             sb.AppendLine(", 項目グループ=" + this.項目グループ);
             sb.AppendLine(", 項目値区分=" + this.項目値区分);
             sb.AppendLine(", 支給区分=" + this.支給区分.ToString());
-            sb.AppendLine(", システム属性=" + this.システム属性.RawData.ToString());
-            sb.AppendLine(", ユーザー属性=" + this.ユーザー属性.RawData.ToString());
+            sb.AppendLine(", システム属性=" + (this.システム属性 == null ? "" : this.システム属性.RawData.ToString()));
+            sb.AppendLine(", ユーザー属性=" + (this.ユーザー属性 == null ? "" : this.ユーザー属性.RawData.ToString()));
             return sb.ToString();
         }
 
