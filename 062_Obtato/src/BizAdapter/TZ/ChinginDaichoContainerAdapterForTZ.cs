@@ -53,9 +53,10 @@ namespace BizAdapter.TZ
 			}
 			catch (Exception)
 			{
-				// A failed load leaves the cache null, so later calls throw a
-				// NullReferenceException instead of reporting the original error.
+				// A failed load leaves the cache null and passes the original error on
+				// to the caller.
 				Strage = null;
+				throw;
 			}
 		}
 
