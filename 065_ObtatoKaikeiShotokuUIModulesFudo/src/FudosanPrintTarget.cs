@@ -116,7 +116,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku
         }
         public bool UpdateSetting(Obtato.Kaikei.Shotoku.Models.Fudosan.FudosanPrintSetting fps)
         {
-            bool result = false;
+            bool result = true;
             foreach (var l in this.ShoshikiList.Values)
             {
                 foreach (var p in l)
@@ -130,8 +130,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku
                                 var presenter = pg.DataContext as IPagePresenter;
                                 if (presenter != null)
                                 {
-                                    // result starts false and is combined with &=, so the method
-                                    // returns false whatever the presenters report.
+                                    // result starts true and is combined with &=, so any presenter
+                                    // reporting false makes the method return false.
                                     result &= presenter.UpdateParameter(fps);
                                 }
                             }
