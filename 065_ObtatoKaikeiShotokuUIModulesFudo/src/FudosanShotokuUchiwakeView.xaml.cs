@@ -502,7 +502,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku
             // first.
             if (this.xamDataGrid.SelectedItems.Records.Count >= 1)
             {
-                foreach (var record in this.xamDataGrid.SelectedItems.Records)
+                foreach (var record in this.xamDataGrid.SelectedItems.Records.Cast<Record>().ToList())
                 {
                     record.IsActive = false;
                     record.IsSelected = false;
