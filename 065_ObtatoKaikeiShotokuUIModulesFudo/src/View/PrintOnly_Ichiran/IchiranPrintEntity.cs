@@ -192,13 +192,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku.View.PrintOnly_Ichiran
             {
                 // Emits the previous group's subtotal before the first row of a new name. The null
                 // check skips the first record.
-                if (isGroupByName && lastBukkenName != null && lastBukkenName != record.bukkenName)
+                if (isGroupByName && lastBukkenName != null && lastBukkenName != (record.bukkenName ?? string.Empty))
                 {
                     yield return getsyokei();
                 }
 
                 //	不動産名称存在かつ前データの不動産名称が存在判定
-                lastBukkenName = record.bukkenName;
+                lastBukkenName = record.bukkenName ?? string.Empty;
 
                 var entity = new IchiranPrintEntity();
                 try
