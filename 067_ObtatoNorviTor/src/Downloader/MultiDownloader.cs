@@ -398,10 +398,10 @@ namespace Obtato.NorviTor.Downloader
                     status.Error = e.Error;
                     OnCompleted(status);
                 }
-                catch(Exception) // 全部のモジュールダウンロード完了したときにここにくる
+                catch(Exception startEx) // 全部のモジュールダウンロード完了したときにここにくる
                 {
                     status.Cancelled = e.Cancelled;
-                    status.Error = e.Error;
+                    status.Error = status.IsCompleted() ? e.Error : startEx;
                     OnCompleted(status);
                 }
             }
