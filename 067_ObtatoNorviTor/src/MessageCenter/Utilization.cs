@@ -127,9 +127,10 @@ namespace Obtato.NorviTor.MessageCenter
                 // Exceptions from loading or reading the config are not caught here. They reach
                 // the Utilization constructor.
                 var config = ConfigFile.Load();
-                IsStartByService = config.Service.ShowWindow;
-                IsStartByProduct = config.ProductStart.ShowWindow;
-                MinimumNotifyLevel = config.Notification.Level;
+                // A section missing from the file takes the same default as a missing file.
+                IsStartByService = (config.Service ?? new ConfigFile.ServiceConfig()).ShowWindow;
+                IsStartByProduct = (config.ProductStart ?? new ConfigFile.ProductStartConfig()).ShowWindow;
+                MinimumNotifyLevel = (config.Notification ?? new ConfigFile.NotificationConfig()).Level;
 
                 try
                 {
