@@ -157,8 +157,11 @@ namespace Obtato.NorviTor.UpdateFireworks
             {
                 // Disposal and nulling run even if a Completed handler throws, so the next
                 // AsyncExecute call is not blocked by IsBusy.
-                Worker.Dispose();
-                Worker = null;
+                ((BackgroundWorker)sender).Dispose();
+                if (Worker == sender)
+                {
+                    Worker = null;
+                }
             }
         }
 
