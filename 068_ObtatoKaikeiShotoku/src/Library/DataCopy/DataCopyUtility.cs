@@ -68,11 +68,11 @@ namespace Obtato.Kaikei.Shotoku.Library.DataCopy
                 foreach (PropertyInfo pi in props)
                 {
                     object value = pi.GetValue(src, null);
-                    // A null value that cannot be written falls through to the else branch, where
-                    // CloneInnerImpl dereferences it and throws.
-                    if (value == null && pi.CanWrite)
+                    // A null value is written only when the property is writable; otherwise it is skipped.
+                    if (value == null)
                     {
-                        pi.SetValue(dst, value, null);
+                        if (pi.CanWrite)
+                            pi.SetValue(dst, value, null);
                     }
                     else
                     {
@@ -137,9 +137,10 @@ namespace Obtato.Kaikei.Shotoku.Library.DataCopy
             object src = value;
             int srcCount = (src as ICollection).Count;
             int dstCount = (dpi as ICollection).Count;
-            // Assumes the runtime collection type is generic with the element type as its first
-            // argument.
-            Type t = (value as IList).GetType().GetGenericArguments()[0];
+            // The element type comes from the array element type or the first generic argument;
+            // otherwise object is used.
+            Type[] genericArgs = value.GetType().GetGenericArguments();
+            Type t = value.GetType().IsArray ? value.GetType().GetElementType() : (genericArgs.Length > 0 ? genericArgs[0] : typeof(object));
 
             for (int i = 0; i < srcCount; i++)
             {
@@ -153,9 +154,13 @@ namespace Obtato.Kaikei.Shotoku.Library.DataCopy
                     else
                     {
                         // item is a local copy, so when Clone has to create a new instance, for
-                        // example because the existing element is null, the new object is not
-                        // written back into dpi.
+                        // example because the existing element is null, the new object is
+                        // written back into dpi. An element filled in place is not replaced.
                         Clone(ref item, (src as IList)[i]);
+                        if (item != (dpi as IList)[i])
+                        {
+                            (dpi as IList)[i] = item;
+                        }
                     }
                 }
                 else
