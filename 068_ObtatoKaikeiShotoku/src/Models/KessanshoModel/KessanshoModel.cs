@@ -1186,8 +1186,11 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
             this.対応モジュールチェック.お知らせメッセージ一覧.Clear();
             // messageDic is shared, so each of these Clear calls empties the same dictionary. The
             // later Clear calls only matter when the instances differ.
-            this.MainModel.KessanshoDataCheck.お知らせメッセージ一覧.Clear();
-            this.MainModel.KessanshoDataCheck.前年度のデータが存在するか判定結果クリア();
+            if (this.MainModel != null)
+            {
+                this.MainModel.KessanshoDataCheck.お知らせメッセージ一覧.Clear();
+                this.MainModel.KessanshoDataCheck.前年度のデータが存在するか判定結果クリア();
+            }
             this.SubModel.KessanshoDataCheck.お知らせメッセージ一覧.Clear();
             this.SubModel.KessanshoDataCheck.前年度のデータが存在するか判定結果クリア();
         }
