@@ -335,8 +335,11 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
             対応モジュールチェック.お知らせメッセージ一覧.Clear();
 
             //データチェッククラスのお知らせ一覧をクリア
-            this.MainModel.KessanshoDataCheck.お知らせメッセージ一覧.Clear();
-            this.MainModel.KessanshoDataCheck.前年度のデータが存在するか判定結果クリア();
+            if (this.MainModel != null)
+            {
+                this.MainModel.KessanshoDataCheck.お知らせメッセージ一覧.Clear();
+                this.MainModel.KessanshoDataCheck.前年度のデータが存在するか判定結果クリア();
+            }
             this.SubModel.KessanshoDataCheck.お知らせメッセージ一覧.Clear();
             this.SubModel.KessanshoDataCheck.前年度のデータが存在するか判定結果クリア();
 
