@@ -342,9 +342,12 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
             // Line 20 always comes from the deduction setting, so any value loaded for it is
             // replaced.
             data.損益金額_20 = GetValueWithValidation(控除額設定.控除額);
-            // Carries the deduction check result onto the page; KessanshoDataCheck must not be
-            // null here, unlike in the summing methods.
-            data.損益金額_20_Bizチェック = KessanshoDataCheck.控除額チェック失敗か;
+            // Carries the deduction check result onto the page; KessanshoDataCheck is null in
+            // master aggregation, as in the summing methods.
+            if (KessanshoDataCheck != null)
+            {
+                data.損益金額_20_Bizチェック = KessanshoDataCheck.控除額チェック失敗か;
+            }
             data.損益金額_21 = GetValueWithValidation(data.損益金額_21);
         }
 
