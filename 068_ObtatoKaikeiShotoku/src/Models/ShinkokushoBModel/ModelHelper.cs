@@ -192,9 +192,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 // もしくは、ひとり親が該当、かつ婚姻無の場合は非該当としている。
                 else if (本人該当事項.本人該当事項.AsV90().寡婦ひとり親控除 == Data.寡婦ひとり親控除区分.ひとり親)
                 {
-                    // For 特定, the spouse deduction is switched off unless the reason is 婚姻無; with
-                    // 婚姻無 it stays on.
-                    if (本人該当事項.本人該当事項.AsV90().ひとり親控除要因 != Data.ひとり親控除要因区分.婚姻無)
+                    // For 特定, the spouse deduction is switched off when the reason is 婚姻無; with
+                    // any other reason it stays on.
+                    if (本人該当事項.本人該当事項.AsV90().ひとり親控除要因 == Data.ひとり親控除要因区分.婚姻無)
                     {
                         result = false;
                     }
