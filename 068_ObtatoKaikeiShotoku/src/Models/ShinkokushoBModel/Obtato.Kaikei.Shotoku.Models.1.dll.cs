@@ -151,9 +151,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
       this.分離課税の先物取引の所得等金額の計算.Get申告書B(shinkokushoB);
     }
 
-    // The boards tested above can be skipped, but this line dereferences the sliding board without
-    // a null check, so a return whose board is null throws here rather than returning.
-    if (shinkokushoB.申告書B_スライディングボード.AsV30() == null)
+    // The boards tested above can be skipped, and a return whose sliding board is null also stops
+    // here with success.
+    if (shinkokushoB.申告書B_スライディングボード == null || shinkokushoB.申告書B_スライディングボード.AsV30() == null)
       return true;
 
     // Returns without the V30 and V40 sliding-board views stop here with success, and the dummy
