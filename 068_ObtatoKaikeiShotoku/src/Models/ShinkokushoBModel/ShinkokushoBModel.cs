@@ -382,9 +382,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         public override SumupResult SumUp(Data.申告書B_V2_0 data, 外部データ_Model_Base kessanData)
         {
             var page = data.Shinkoku4Page2;
-            // The dialog object is cast through object to the V4_0 sliding-board type. If the
-            // stored dialog is some other type, this throws InvalidCastException.
-            var スライド4 = (申告書B_スライディングボード_V4_0)(object)data.申告書B_ダイアログ;
+            // The sliding board is cast through object to the V4_0 sliding-board type. If the
+            // stored sliding board is some other type, this throws InvalidCastException.
+            var スライド4 = (申告書B_スライディングボード_V4_0)(object)data.申告書B_スライディングボード;
 
             var src = スライド4.本年分の一般株式等及び上場株式等に係る譲渡所得等から差し引く繰越損失額;
 
