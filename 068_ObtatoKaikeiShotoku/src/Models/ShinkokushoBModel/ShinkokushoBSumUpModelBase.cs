@@ -58,7 +58,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // NoMinus a negative -1200 shows as 1,200.
             if (金額 >= 0 || 符号表示 == MinusSignType.None)
             {
-                return string.Format(Resources.括弧付き金額フォーマット, string.Empty, string.Format("{0:N0}", 金額.Value));
+                return string.Format(Resources.括弧付き金額フォーマット, string.Empty, string.Format("{0:N0}", Math.Abs(金額.Value)));
             }
             else
             {
