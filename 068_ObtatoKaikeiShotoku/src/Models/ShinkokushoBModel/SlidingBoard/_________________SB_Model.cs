@@ -19,17 +19,17 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel.SlidingBoard
 
             var filed = data.申告書B_スライディングボード.所得金額の合計額;
 
-            // The short-term separate transfer and the dividend and futures lines are copied as
-            // they are. The other lines go through ZeroIfMinus, so only those are floored at zero.
-            filed._55_の金額 = shinkoku4p1.B_譲渡_短期_分離_E損失額又は所得金額;
+            // The dividend and futures lines are copied as they are. The other lines go through
+            // ZeroIfMinus, so only those are floored at zero.
+            filed._55_の金額 = ZeroIfMinus(shinkoku4p1.B_譲渡_短期_分離_E損失額又は所得金額);
             filed._57_の金額 = ZeroIfMinus(shinkoku4p1.B_譲渡_長期_分離_E損失額又は所得金額_上段);
             filed._62_の金額 = ZeroIfMinus(shinkoku4p1.E_株式等の譲渡_未公開分_E損失額又は所得金額);
             filed._63_の金額 = ZeroIfMinus(shinkoku4p1.E_株式等の譲渡_上場分_E損失額又は所得金額);
             filed._64_の金額 = shinkoku4p1.E_上場株式等の配当_E損失額又は取得金額;
             filed._65_の金額 = shinkoku4p1.F_先物取引_E損失額又は所得金額;
             filed._66_の金額 = ZeroIfMinus(shinkoku4p1.損失額又は所得金額の合計額);
-            // The A-G total is floored again after summing, so a negative short-term amount cannot
-            // make it negative.
+            // The A-G total is floored again after summing, so a negative dividend or futures
+            // amount cannot make it negative.
             filed.AからG合計 = ZeroIfMinus(Sum(new decimal?[]
                 {
                     filed._55_の金額,
