@@ -372,6 +372,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         public void SumUpExternal(ref 所得税申告書 data,bool isEtax)
         {
 
+            _otherData.isEtax = isEtax;
             SumUpExternal(ref data);
 
         }
