@@ -261,17 +261,16 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         static char チェックOFF = '0';
 
         /// <summary>
-        /// These slide-board names go into checkName and into the per-page info lists. Because C#
-        /// initialises static fields in text order and checkName is declared above them, the
-        /// checkName rows hold null where these names are referenced. GetIndex then never matches
-        /// these entries.
+        /// These slide-board names go into checkName and into the per-page info lists. They are
+        /// constants, so the checkName rows hold these names even though checkName is declared
+        /// above them, and GetIndex matches these entries.
         /// </summary>
-        static string 不動産所得の金額SB = "不動産所得の金額スライディングボード";
-        static string 雑損控除SB = "雑損控除スライディングボード";
-        static string 分離課税の譲渡所得金額の計算SB = "分離課税の譲渡所得金額の計算スライディングボード";
-        static string 分離課税の上場株式等の配当所得金額の計算SB = "分離課税の上場株式等の配当所得金額の計算スライディングボード";
-        static string 事業専従者に関する事項SB = "事業専従者に関する事項スライディングボード";
-        static string 分離課税の先物取引の所得等金額の計算SB = "分離課税の先物取引の所得等金額の計算スライディングボード";
+        const string 不動産所得の金額SB = "不動産所得の金額スライディングボード";
+        const string 雑損控除SB = "雑損控除スライディングボード";
+        const string 分離課税の譲渡所得金額の計算SB = "分離課税の譲渡所得金額の計算スライディングボード";
+        const string 分離課税の上場株式等の配当所得金額の計算SB = "分離課税の上場株式等の配当所得金額の計算スライディングボード";
+        const string 事業専従者に関する事項SB = "事業専従者に関する事項スライディングボード";
+        const string 分離課税の先物取引の所得等金額の計算SB = "分離課税の先物取引の所得等金額の計算スライディングボード";
         /// <summary>
         /// 指定したページ名に対応するリンク情報を取得する
         /// </summary>
