@@ -74,7 +74,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         {
             // Each input is capped before the fixed 100,000 is subtracted, so the result can be
             // negative when the inputs are small; no lower clamp is applied here.
-            return (Amount)((System.Math.Min((decimal)kyuyoValue, 1000000.0m)
+            return (Amount)((System.Math.Min((decimal)kyuyoValue, 100000.0m)
                    + System.Math.Min((decimal)zatsuValue, 100000m) - 100000m));
         }
 
