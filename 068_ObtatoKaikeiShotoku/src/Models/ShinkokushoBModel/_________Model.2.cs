@@ -25,13 +25,11 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             for (int i = 0; i < p.分離課税の短期_長期譲渡所得に関する事項.Count; i++)
             {
                 a1 = Add(a1, p.分離課税の短期_長期譲渡所得に関する事項[i].分離課税の短期_長期譲渡所得に関する事項_差引金額);
-                // The running totals are written inside the loop, so an empty list leaves both
-                // total fields as they were.
-                p.分離課税の短期_長期譲渡所得に関する事項_合計 = a1;
-
                 a2 = Add(a2, p.分離課税の短期_長期譲渡所得に関する事項[i].分離課税の短期_長期譲渡所得に関する事項_特別控除額);
-                p.分離課税の短期_長期譲渡所得に関する事項_特別控除額の合計額 = a2;
             }
+            // The totals are written after the loop, so an empty list resets both total fields.
+            p.分離課税の短期_長期譲渡所得に関する事項_合計 = a1;
+            p.分離課税の短期_長期譲渡所得に関する事項_特別控除額の合計額 = a2;
 
             decimal? val = Sub(p.分離課税の上場株式等の配当所得に関する事項_収入金額, p.分離課税の上場株式等の配当所得に関する事項_負債の利子);
             // A negative or missing net dividend amount is stored as zero.
