@@ -552,7 +552,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 return;
             }
 
-            p3.税金の計算_税額_対応分_76 = RoundDown(A * 0.15m, 1m) + RoundDown(B * 0.15m, 1m);
+            p3.税金の計算_税額_対応分_76 = Sum(RoundDown(A * 0.15m, 1m), RoundDown(B * 0.15m, 1m));
         }
 
         /// <summary>
