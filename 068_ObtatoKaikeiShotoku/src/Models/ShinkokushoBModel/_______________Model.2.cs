@@ -196,12 +196,15 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // Nulling rather than zeroing leaves these columns blank, and the nulls then flow on
             // to the dialogs in the sliding-board transfer.
+            soneki.譲渡等.差引金額.長期_分離 = null;
             soneki.譲渡等.通算後.長期_分離 = null;
             soneki.譲渡等.譲渡等通算後.長期_分離 = null;
             soneki.損益通算.通算前.長期_分離 = null;
             soneki.損益通算.第1次.長期_分離 = null;
+            soneki.損益通算.第1次.山林 = null;
             soneki.損益通算.第2次.長期_分離 = null;
             soneki.損益通算.第2次.山林 = null;
+            soneki.損益通算.第2次.退職 = null;
             soneki.損益通算.第3次.長期_分離 = null;
             soneki.損益通算.第3次.山林 = null;
             soneki.損益通算.第3次.退職 = null;
