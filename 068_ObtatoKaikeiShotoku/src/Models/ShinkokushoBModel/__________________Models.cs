@@ -91,7 +91,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                         isOldDependent = false,
                         isDokyo = true,
                         isKokugai = false,
-                        isGaitouShougai = true,
+                        isGaitouShougai = false,
                         ageMax = 69,
                         ageMin = 30,
                         kojo = 380000m
