@@ -20,7 +20,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             var objD = data.FuhyoPage2.AsV20();
             // Fills every row and total with the widest values each field allows, so the print
             // layout can be checked at full width.
-            for (int i = 0; i < objD.明細_V2_0_totalDigits; i++)
+            for (int i = 0; i < objD.明細_V2_0.Count; i++)
             {
                 // The year field gets 2 digits and amounts get 12. Totals get 13 and the
                 // carry-forward gets 15, matching the wider printed columns.
