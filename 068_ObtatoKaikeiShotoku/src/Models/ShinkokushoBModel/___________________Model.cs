@@ -130,6 +130,11 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         public override List<申告書B_ダイアログ事業専従者専従者給与内訳> Get専従者給与内訳()
         {
             List<申告書B_ダイアログ事業専従者専従者給与内訳> result = new List<申告書B_ダイアログ事業専従者専従者給与内訳>();
+            if (_白色不動産 == null)
+            {
+                return result;
+            }
+
             // Rows where name, relationship, months worked and age are all blank are treated as
             // unused form slots and dropped. Age is used only for this blank check and is not
             // copied into the item.
