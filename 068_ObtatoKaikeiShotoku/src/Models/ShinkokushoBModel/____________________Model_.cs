@@ -242,6 +242,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         {
             var objs = new List<申告書B_ダイアログ事業専従者専従者給与内訳>();
 
+            if (_青色農業 != null)
             foreach (var t in _青色農業.Page2[0].専従者給与)
             {
                 // Rows blank in every field are skipped so empty grid lines are not carried over.
