@@ -134,7 +134,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                         src.分離課税の短期_長期譲渡所得に関する事項_特別控除額 = source.差し引く特別控除額;
 
                         // 合計用に集計
-                        amount差 = 差引金額の合計額の取得(amount差, source.ItemType, 差引金額, 特定損失額_翌期に繰り越す分);
+                        amount差 = Sum(amount差, src.分離課税の短期_長期譲渡所得に関する事項_差引金額);
                         特別控除の合計 = Sum(特別控除の合計, source.差し引く特別控除額);
                     }
                     else
@@ -247,26 +247,6 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             }
             return 特定損失額_翌期に繰り越す分;
         }
-
-        /// <summary>
-        /// The total follows the same rule as each row's printed amount, so the total matches the
-        /// rows. A negative short-term amount adds 0.
-        /// </summary>
-        private static Nullable<decimal> 差引金額の合計額の取得(
-            Nullable<decimal> amount差,
-            分離課税の譲渡所得金額の計算_明細種別 itemType,
-            Nullable<decimal> 差引金額,
-            Nullable<decimal> 特定損失額_翌期に繰り越す分)
-        {
-            if (差引金額 >= decimal.Zero)
-                return Sum(amount差, 差引金額);
-
-            if (Is短期譲渡(itemType))
-                return Sum(amount差, decimal.Zero);
-
-            return Sum(amount差, 特定損失額_翌期に繰り越す分);
-        }
-
 
         private static bool Is短期譲渡(分離課税の譲渡所得金額の計算_明細種別 itemType)
         {
