@@ -32,6 +32,7 @@ namespace Obtato.Kaikei.Shotoku.Models {
     /// </param>
     public 申告設定_Model(IShinkokuSetteiProxy_V5_0 proxy) {
       this.proxy = proxy;
+      this.addDispMgr = new AdditionalDispSettingManager();
     }
 
     /// <summary>
