@@ -82,12 +82,14 @@ namespace Obtato.Kaikei.Shotoku.Models
         {
             base.Set(noticeMessageDic, id);
             // Placeholders: {0} is January 1 of 年度, {1} is December 31 of the supported year, {2}
-            // is December 31 of 年度. 年度 must be non-null here, or .Value throws
-            // InvalidOperationException.
+            // is December 31 of 年度. When 年度 is null the message is left unformatted.
+            var nendo = 年度;
+            if (nendo == null)
+                return;
             noticeMessageDic[id].内容 = string.Format(noticeMessageDic[id].内容,
-                                                      Obtato.Kaikei.Shotoku.Library.Environment.ToWarekiNendoString(new DateTime((int)(年度.Value), 1, 1), false, true),
+                                                      Obtato.Kaikei.Shotoku.Library.Environment.ToWarekiNendoString(new DateTime((int)(nendo.Value), 1, 1), false, true),
                                                       Obtato.Kaikei.Shotoku.Library.Environment.ToWarekiNendoString(new DateTime((int)(該当年度), 12, 31), true, false),
-                                                      Obtato.Kaikei.Shotoku.Library.Environment.ToWarekiNendoString(new DateTime((int)(年度.Value), 12, 31), true, false));
+                                                      Obtato.Kaikei.Shotoku.Library.Environment.ToWarekiNendoString(new DateTime((int)(nendo.Value), 12, 31), true, false));
         }
         #endregion
     }
