@@ -293,12 +293,13 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                 {
                     _doShowAdjustmentCommand = value;
                     NotifyPropertyChanged(() => DoShowAdjustmentCommand);
+                    NotifyPropertyChanged(() => DoShowAdjustmentCommandLabel);
                 }
             }
         }
         /// <summary>
         /// Always the opposite of DoShowAdjustmentCommand, so the label shows where the command is
-        /// hidden. No notification is raised when the command flag changes.
+        /// hidden. It is notified whenever the command flag changes.
         /// </summary>
         public bool DoShowAdjustmentCommandLabel
         {
@@ -333,11 +334,12 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
                 {
                     _doShowCommandButton = value;
                     NotifyPropertyChanged(() => DoShowCommandButton);
+                    NotifyPropertyChanged(() => DoShowCommandLabel);
                 }
             }
         }
         /// <summary>
-        /// Always the opposite of DoShowCommandButton and likewise not notified on change.
+        /// Always the opposite of DoShowCommandButton and likewise notified on change.
         /// </summary>
         public bool DoShowCommandLabel
         {
