@@ -826,6 +826,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
             NotifyPropertyChanged(() => ZenshokuStatusMark);
 
             NotifyPropertyChanged(() => HasCalculated);
+            NotifyPropertyChanged(() => HasCalculatedMark);
             NotifyPropertyChanged(() => SeisanHouho);
             NotifyPropertyChanged(() => SeisanHouhoStatusMark);
         }
