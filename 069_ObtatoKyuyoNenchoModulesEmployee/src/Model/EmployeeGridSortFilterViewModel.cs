@@ -435,6 +435,16 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
             NotifyPropertyChanged("IsNameSortDesc");
             NotifyPropertyChanged("IsCodeSortAsc");
             NotifyPropertyChanged("IsCodeSortDesc");
+            NotifyPropertyChanged("IsDepartmentSortAsc");
+            NotifyPropertyChanged("IsDepartmentSortDesc");
+            NotifyPropertyChanged("IsWorkingStatusSortAsc");
+            NotifyPropertyChanged("IsWorkingStatusSortDesc");
+            NotifyPropertyChanged("IsPaymentTypeSortAsc");
+            NotifyPropertyChanged("IsPaymentTypeSortDesc");
+            NotifyPropertyChanged("IsShimeDateGroupSortAsc");
+            NotifyPropertyChanged("IsShimeDateGroupSortDesc");
+            NotifyPropertyChanged("IsReportDestinationSortAsc");
+            NotifyPropertyChanged("IsReportDestinationSortDesc");
             NotifyPropertyChanged("IsEntranceDateSortAsc");
             NotifyPropertyChanged("IsEntranceDateSortDesc");
             NotifyPropertyChanged("IsTaishokuDateSortAsc");
@@ -443,6 +453,14 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.Model
             NotifyPropertyChanged("DoShowAllNenchoTaishoStatus");
             NotifyPropertyChanged("DoShowNenchoTaisho");
             NotifyPropertyChanged("DoNotShowNenchoTaisho");
+
+            NotifyPropertyChanged("DoShowAllSubmitGensenChoshuhyoStatus");
+            NotifyPropertyChanged("DoShowSubmitGensenChoshuhyo");
+            NotifyPropertyChanged("DoNotShowSubmitGensenChoshuhyo");
+
+            NotifyPropertyChanged("DoShowAllHavingWithheldTaxStatus");
+            NotifyPropertyChanged("DoShowHavingWithheldTaxFilter");
+            NotifyPropertyChanged("DoNotShowHavingWithheldTaxFilter");
 
             NotifyPropertyChanged("DoShowAllFuyoShinkokuStatus");
             NotifyPropertyChanged("DoShowNotStartedFuyoShinkokuStatus");
