@@ -85,6 +85,7 @@ namespace Obtato.CommonApp.Print.Device
             {
                 this.outputFileName = Path.Combine(data.pathname,data.filename);
                 this.markchar = data.markchar;
+                this.useQuotation = data.useQuotation;
             }
         }
         //********************************************************************************
