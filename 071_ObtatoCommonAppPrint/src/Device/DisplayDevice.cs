@@ -276,7 +276,7 @@ namespace Obtato.CommonApp.Print.Device
         {
             if (useHypoPrinter && !hypoPrinterDC.IsInvalid)
             {
-                return GDIWrapper.GetDeviceCaps(hypoPrinterDC, GDIWrapper.DeviceCap.LOGPIXELSX);
+                return GDIWrapper.GetDeviceCaps(hypoPrinterDC, GDIWrapper.DeviceCap.LOGPIXELSY);
             }
             return base.Dpi();
         }
@@ -284,7 +284,7 @@ namespace Obtato.CommonApp.Print.Device
         {
             if (useHypoPrinter && !this.hypoPrinterDC.IsInvalid)
             {
-                return (GDIWrapper.GetDeviceCaps(this.hypoPrinterDC, GDIWrapper.DeviceCap.LOGPIXELSY));
+                return (GDIWrapper.GetDeviceCaps(this.hypoPrinterDC, GDIWrapper.DeviceCap.LOGPIXELSX));
             }
             return base.DpiH();
         }
