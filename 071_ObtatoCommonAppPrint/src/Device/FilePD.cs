@@ -65,8 +65,8 @@ namespace Obtato.CommonApp.Print.Device
             {
                 return;
             }
-            // Splitting on '\r' and '\n' turns a CRLF into an empty field between them.
-            string[] texts = text.Split(new char[] { '\r' , '\n' });
+            // CRLF, CR and LF are each treated as a single line break.
+            string[] texts = text.Split(new string[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
             for ( int i = 0 ; i < texts.Length ; i++ )
             {
                 string curText = texts[i];
