@@ -1802,7 +1802,7 @@ namespace Obtato.CommonApp.Print.Device {
     /// is subtracted in both cases.
     /// </summary>
     public override int MaxHeight() {
-      int height = printband.Height;
+      int height = printband != null ? printband.Height : 0;
       if(height == 0) {
         if(BScale != 0) {
           height = AntiConvertV(Vertres());
