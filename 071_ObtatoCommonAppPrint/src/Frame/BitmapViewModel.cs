@@ -38,7 +38,7 @@ namespace Obtato.CommonApp.Print.Frame
                 Image image = new Image();
 
                 // パスを与えてやる。
-                var bitMapImage = new BitmapImage(new Uri(path));
+                var bitMapImage = new BitmapImage(new Uri(Path.GetFullPath(path)));
                 image.Source = bitMapImage;
 
                 // The Image is not in a visual tree, so Arrange gives it its size without a layout
