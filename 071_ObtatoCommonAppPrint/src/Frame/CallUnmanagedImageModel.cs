@@ -109,6 +109,7 @@ namespace Obtato.CommonApp.Print.Frame
                 Stream stream = new MemoryStream();
                 // PNG keeps the alpha channel.
                 bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                stream.Position = 0;
 
                 System.Windows.Media.Imaging.BitmapImage image = new System.Windows.Media.Imaging.BitmapImage();
                 image.BeginInit();
