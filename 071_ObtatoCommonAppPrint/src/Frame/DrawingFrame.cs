@@ -196,6 +196,7 @@ namespace Obtato.CommonApp.Print.Frame
                     using (MemoryStream memoryStream = new MemoryStream())
                     {
                         graphicsImage.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Png);
+                        memoryStream.Position = 0;
                         // The bitmap is built from the stream inside the using block, so the
                         // stream is still open while it is decoded and drawn.
                         TargetDevice().DrawBitMap(rectangle, new System.Drawing.Bitmap(memoryStream), fitFrame);
