@@ -399,10 +399,9 @@ namespace Obtato.CommonApp.Print.Frame
             if (myParent != null)
             {
                 // Converts an absolute target into coordinates relative to the parent. A -1
-                // argument is also shifted, so it no longer means "keep" when the parent is not at
-                // the origin.
-                dx -= myParent.absX();
-                dy -= myParent.absY();
+                // argument is left as it is, so it still means "keep".
+                if (dx != -1) dx -= myParent.absX();
+                if (dy != -1) dy -= myParent.absY();
             }
             Move(dx, dy);
         }
