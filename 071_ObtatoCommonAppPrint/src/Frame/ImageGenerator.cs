@@ -48,7 +48,7 @@ namespace Obtato.CommonApp.Print.Frame
 		/// </summary>
 		internal Image Image
 		{
-			// Renders and encodes again on every read, always through the same encoder instance.
+			// Renders and encodes again on every read, using an encoder of the same type as ImageType.
 			get { return this.Create(); }
 		}
 
@@ -127,6 +127,7 @@ namespace Obtato.CommonApp.Print.Frame
 
 			// BitmapEncoderクラスにビットマップをエンコードするフレームを登録する
 			var encoder = this.ImageType;
+			if( encoder.Frames.Count > 0 ) encoder = (BitmapEncoder)System.Activator.CreateInstance( encoder.GetType() );
 			encoder.Frames.Add( System.Windows.Media.Imaging.BitmapFrame.Create( rtb ) );
 
 			// ビットマップ作成
