@@ -407,7 +407,7 @@ namespace Obtato.CommonApp.Print.Frame
                 selectedList = new List<Frame>();
 
                 Frame tmpframe;
-                foreach (int idtmp in selectid)
+                foreach (int idtmp in selectid.Take(num))
                 {
                     tmpframe = childList.FirstOrDefault(fr => fr.ID() == idtmp);
                     if (tmpframe != null)
