@@ -201,15 +201,19 @@ namespace Obtato.CommonApp.Print.Win32Wrapper
 							// yields null rather than being overwritten.
 							return null;
 						}
-						// The HRESULT is not checked; if the open fails, c.storage stays null and
-						// later calls on this wrapper fail or return false.
-						StgOpenStorage(name, null, c.openMode | STGM.SHARE_EXCLUSIVE, IntPtr.Zero, 0, out c.storage);
+						// A failing open yields null like a non-storage file, so callers fall back
+						// as they do for it and no wrapper with a null storage is returned.
+						if (StgOpenStorage(name, null, c.openMode | STGM.SHARE_EXCLUSIVE, IntPtr.Zero, 0, out c.storage) < 0) {
+							return null;
+						}
 					}
 					else {
 						// ファイルがない場合
 
 						// ファイルを作成し、その新規ファイルへのインスタンスを取得する
-						StgCreateDocfile(name, c.openMode | STGM.SHARE_EXCLUSIVE | STGM.CREATE, 0, out c.storage);
+						if (StgCreateDocfile(name, c.openMode | STGM.SHARE_EXCLUSIVE | STGM.CREATE, 0, out c.storage) < 0) {
+							return null;
+						}
 					}
 				}
 				else {
@@ -249,7 +253,7 @@ namespace Obtato.CommonApp.Print.Win32Wrapper
 			{
 				// 該当インスタンスのStorageが見つからなければ無条件でfalse
 				if (parent == null || parent.storage == null) {
-					// A wrapper whose open failed has a null storage, so every existence check on
+					// A disposed wrapper has a null storage, so every existence check on
 					// it reports false instead of throwing.
 					return false;
 				}
