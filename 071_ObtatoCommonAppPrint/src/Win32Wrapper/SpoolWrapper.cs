@@ -427,10 +427,10 @@ namespace Obtato.CommonApp.Print.Win32Wrapper
 			}
 
 			// 該当jobが該当ステータスだった場合、処理終了
-			const uint status_job_deleting = 0x00000080;
-			// Only a status exactly equal to the deleting bit counts; a job with that bit plus any
-			// other bit is still treated as running.
-			if (jobStatus == status_job_deleting) {
+			const uint status_job_deleting = 0x00000004;
+			const uint status_job_printed = 0x00000080;
+			// Any status with the deleting or the printed bit set counts, regardless of other bits.
+			if ((jobStatus & (status_job_deleting | status_job_printed)) != 0) {
 				return true;
 			}
 
