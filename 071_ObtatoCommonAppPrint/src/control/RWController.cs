@@ -315,7 +315,7 @@ namespace Obtato.CommonApp.Print.control
                 }
                 else
                 {
-                    dst += str;
+                    dst += str + fmt;
                 }
             }
             else
