@@ -256,11 +256,11 @@ namespace Obtato.CommonApp.Print.provider {
 			bool next = false;
 			if(!autoControl) {
 				next = notifyBodyHRepeatLayouting(frame.ID(), nestlevel, line, proc, count);
-				// A false answer ends the columns; count + 1 is recorded as the total only when it
+				// A false answer ends the columns; count is recorded as the total only when it
 				// is smaller than the total stored so far, so replay stops at the same column.
 				if(!next && dataRecording && record != null) {
 					int cnt = record.GetHRCount(line, nestlevel, proc, frame.ID());
-					if(!next && count + 1 < cnt) record.SetHRCount(line, nestlevel, proc, frame.ID(), count + 1);
+					if(!next && count < cnt) record.SetHRCount(line, nestlevel, proc, frame.ID(), count);
 				}
 			} else if(dataRecording && record != null) {
 				int cnt = record.GetHRCount(line, nestlevel, proc, frame.ID());
