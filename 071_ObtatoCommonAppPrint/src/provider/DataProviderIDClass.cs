@@ -67,7 +67,7 @@ namespace Obtato.CommonApp.Print.provider {
 		}
 		public bool GetSelect(int id, ref int[] select) {
 			SelectID seid = SelectIDItem(id);
-			if(seid != null) {
+			if(seid != null && seid.selectid != null) {
 				// Returns a copy so the caller cannot alter the recorded selection.
 				select = new int[seid.selectid.Length];
 				seid.selectid.CopyTo(select, 0);
