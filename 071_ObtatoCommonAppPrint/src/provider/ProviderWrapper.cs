@@ -133,9 +133,9 @@ namespace Obtato.CommonApp.Print.provider
             // 取得予定の動的テキスト
             string value = "";
 
-            if (_controller != null)
+            if (_controller != null && _controller.Provider() != null)
             {
-                // Provider() is not null-checked here, unlike in the free-paint path. If the host
+                // Provider() is null-checked here, as in the free-paint path. If the host
                 // leaves the value unchanged, the empty string is returned.
                 _controller.Provider().notifyRequestEntryData(dataId, ref value, nestLevel, line, proc);
             }
