@@ -66,21 +66,21 @@ namespace Obtato.CommonApp.Print.rfd
             split = (keyop) =>
             {
                 var stack = 0;
-                head = new string(
-                        str.TakeWhile(ch =>
-                        {
-                            stack += ch == '(' ? 1 : ch == ')' ? -1 : 0;
-
-                            return stack != 0 || !(keyop(ch));
-                        }
-                    ).ToArray());
-                if (head.Length < str.Length)
+                var pos = -1;
+                for (int i = 0; i < str.Length; ++i)
                 {
-                    op = op + str[head.Length];
+                    stack += str[i] == '(' ? 1 : str[i] == ')' ? -1 : 0;
+                    if (stack == 0 && keyop(str[i]) && (i == 0 || !"+-*/%".Contains(str[i - 1])))
+                        pos = i;
                 }
-                if (head.Length + 1 < str.Length)
+                head = pos < 0 ? str : str.Substring(0, pos);
+                if (pos >= 0)
                 {
-                    tail = str.Substring(head.Length + 1);
+                    op = op + str[pos];
+                }
+                if (pos >= 0 && pos + 1 < str.Length)
+                {
+                    tail = str.Substring(pos + 1);
                 }
             };
             split((ch) => ch == '+' || ch == '-');
@@ -139,7 +139,7 @@ namespace Obtato.CommonApp.Print.rfd
 		{
 			if(str != null)
 			{
-				StaticUtil.SpaceCut(str);
+				str = StaticUtil.SpaceCut(str);
                 this.node = putNode(str);
 			}
 		}
