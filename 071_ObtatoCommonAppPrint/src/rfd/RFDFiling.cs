@@ -942,6 +942,7 @@ namespace Obtato.CommonApp.Print.rfd
 
                 try
                 {
+                    strm.SetSize(0);
                     filing.PutData(strm, Path.Combine(da,dataName));
                 }
                 catch (Exception e)
