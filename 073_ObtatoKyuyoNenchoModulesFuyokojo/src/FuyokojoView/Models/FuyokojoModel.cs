@@ -578,6 +578,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.Fuyokojo.FuyokojoView.Models
                 this.BindData.扶養親族画面.扶養親族_16歳未満_月の三行目 = bindHelper.月;
                 this.BindData.扶養親族画面.扶養親族_16歳未満_日の三行目 = bindHelper.日;
             }
+
+            // 「控除対象外国外居住扶養親族との別」
+            this.BindData.扶養親族画面.扶養親族_16歳未満_控除対象外国外居住扶養親族の三行目 = info.IsNonResident;
         }
 
         /// <summary>
