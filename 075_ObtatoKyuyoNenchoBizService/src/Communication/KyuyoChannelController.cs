@@ -58,9 +58,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Communication
         {
             get
             {
-                // Channel always returns the wrapper, not a NullKyuyoService, so as shown this
-                // check never succeeds.
-                if (this.Channel is NullKyuyoService)
+                // Channel always returns the wrapper, not a NullKyuyoService, so the base
+                // channel is checked here.
+                if (base.Channel is NullKyuyoService)
                 {
                     //NullServiceは利用不可
                     return false;
