@@ -478,9 +478,9 @@ namespace Obtato.Kyuyo.Nencho.BizService.Communication
             DispatcherHelper.BeginInvoke(() =>
             {   
                 Logger.Instance.Info("給与本体データクローズ通知");
-                //サービス利用可のフラグを変更。
-                ServiceState.BeAvailable();
-                Logger.Instance.Info("サービス利用可に変更");
+                //サービス利用不可のフラグを変更。
+                ServiceState.BeUnavailable();
+                Logger.Instance.Info("サービス利用不可に変更");
                 
                 //チャネルを閉じます。
                 _serviceChanel.Terminate();
