@@ -368,9 +368,8 @@ namespace Obtato.Kyuyo.Nencho.BizService.Communication
 
         public bool SetWithholdingDataContainerData(WithholdingDataContainerData data)
         {
-            // Reports success although nothing is saved, unlike the other bool setters below,
-            // which report false.
-            return true;
+            // Nothing is saved, so this reports false, like the other bool setters below.
+            return false;
         }
 
         public LockStatusContainerData GetLockStatusContainerData(List<long> EmployeeIds)
