@@ -635,7 +635,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
 
             // 総所得金額
             // その他所得＋調整控除後
-            if (employee.KihaishoKojoShinkokushoContainerData.input.あなた_所得入力.その他所得 + NenchoMeisaiIchiranBizLogic.Get給与所得控除後の金額_調整控除後(employee, employee.NenchoSummaryData, ModuleInfo.対応年調年度) <= _500万)
+            if (employee.KihaishoKojoShinkokushoContainerData.input.あなた_所得入力.その他所得 + NenchoMeisaiIchiranBizLogic.Get給与所得控除後の金額_調整控除後(employee, employee.NenchoSummaryData, ModuleInfo.対応年調年度) > _500万)
             {
                 return false;
             }
