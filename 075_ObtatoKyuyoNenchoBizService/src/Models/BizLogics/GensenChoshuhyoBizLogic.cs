@@ -965,7 +965,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
                     }
                 }
 
-                if (Remark2nd.Any(x => x.Equals(fuyoName)))
+                if (Remark2nd.Any(x => string.Equals(x, fuyoName)))
                 {
                     return new string[] { };
                 }
