@@ -211,9 +211,10 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models
            _service.SetFilteringConditionAttachedItemData(item);
 
             // The item is read back from the service after saving, and that stored copy is the one
-            // added to the list. When an existing ItemID was reused, the old entry stays in
-            // FilteringItems and a second entry with the same ItemID is added.
+            // added to the list. When an existing ItemID was reused, the old entry is taken out of
+            // FilteringItems first, so the stored copy replaces it.
             item = _service.GetFilteringConditionAttachedItemData(item.ItemID);
+            _condition.FilteringItems.RemoveAll(c => c.ItemID == itemId);
 
             AddConditionDetail(item);
         }
