@@ -38,9 +38,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiKojin.Config
         public NenchoMeisaiKojinPrintConfig(NenchoMeisaiKojinHeaderViewModel model)
             : base(kojinConfigName)
         {
-            // Unlike the parameterless constructor, this one never creates a header view model, so
-            // SetModelProperty does nothing until HeaderViewModel is assigned. A null model leaves
+            // Unlike the parameterless constructor, this one keeps the given header view model, so
+            // SetModelProperty does nothing only when it is null. A null model leaves
             // Outputs事業所名 at false, not the default of true.
+            this.localViewModel = model;
             if (model != null)
             {
                 this.Outputs事業所名 = model.Outputs事業所名;
