@@ -326,7 +326,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Ippan.View.Page3
             else
             {
                 // 詳細情報非表示、Unloaded発生
-                shosai.Visibility = Visibility.Collapsed;
+                shosai.Visibility = Visibility.Hidden;
             }
         }
 
