@@ -103,8 +103,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Fudosan.View.Page2
         }
 
         /// <summary>
-        /// The overlay closes to Hidden, not Collapsed, so the next call leaves it closed;
-        /// OpenShosaiMask is the way to show it again.
+        /// The overlay closes to Collapsed, so the next call shows it again through
+        /// OpenShosaiMask.
         /// </summary>
         public void ToggleMessage()
         {
@@ -118,7 +118,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Fudosan.View.Page2
             {
                 // Closing the overlay makes the lightbox closable again and stops the overlay
                 // taking focus.
-                this.sosGrid.Visibility = Visibility.Hidden;
+                this.sosGrid.Visibility = Visibility.Collapsed;
                 this.sosGrid.Focusable = false;
                 this.lightbox.Closable = true;
             }
