@@ -233,8 +233,14 @@ namespace Obtato.CommonApp.Navi
                         // _contentMargin. This adds roughly one page of empty space at the end, so
                         // the last page can still be scrolled to the centre. NaviContentWidth
                         // relies on this and divides the extent by Count + 1. A page whose Width
-                        // is not set (NaN) yields a NaN margin here.
-                        thickness.Right = childControlItem.Width + (_contentMargin * 3);
+                        // is not set (NaN) is measured to obtain its desired width instead.
+                        double childWidth = childControlItem.Width;
+                        if (double.IsNaN(childWidth))
+                        {
+                            childControlItem.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+                            childWidth = childControlItem.DesiredSize.Width;
+                        }
+                        thickness.Right = childWidth + (_contentMargin * 3);
                     }
                     childControlItem.SetValue(MarginProperty, thickness);
                     //クリックイベント設定
@@ -369,7 +375,8 @@ namespace Obtato.CommonApp.Navi
             if (!_timer.IsEnabled)
             {
                 // The tick handler stops the timer, which makes each selection a one-shot
-                // animation. A handler is added every time the timer is found idle.
+                // animation. The handler is attached once, replacing any earlier subscription.
+                _timer.Tick -= AnimetionTimer_Tick;
                 _timer.Tick += AnimetionTimer_Tick;
                 _timer.Start();
             }
@@ -384,12 +391,12 @@ namespace Obtato.CommonApp.Navi
             if (_selectIndex >= 0 && _selectIndex < NaviGrid.Children.Count)
             {
                 // CurrentItemを設定する
-                SetValue(CurrentItemProperty, ((FrameworkElement)NaviGrid.Children[_selectIndex]).DataContext);
+                SetCurrentValue(CurrentItemProperty, ((FrameworkElement)NaviGrid.Children[_selectIndex]).DataContext);
             }
             else
             {
                 // 無効な場合はnull
-                SetValue(CurrentItemProperty, null);
+                SetCurrentValue(CurrentItemProperty, null);
             }
         }
 
@@ -1424,6 +1431,13 @@ namespace Obtato.CommonApp.Navi
             // no page leaves the selection unchanged.
             if (e.NewValue != null)
             {
+                // The page already selected owns this item, so there is nothing to select.
+                if (obj._selectIndex >= 0 && obj._selectIndex < obj.NaviGrid.Children.Count
+                    && ((FrameworkElement)obj.NaviGrid.Children[obj._selectIndex]).DataContext == e.NewValue)
+                {
+                    return;
+                }
+
                 for (int i = 0; i < obj.NaviGrid.Children.Count; i++)
                 {
                     if (((FrameworkElement)obj.NaviGrid.Children[i]).DataContext == e.NewValue)
