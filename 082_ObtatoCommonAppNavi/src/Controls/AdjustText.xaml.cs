@@ -628,7 +628,7 @@ namespace Obtato.CommonApp.Navi.Controls
             if (width <= 0 || height <= 0) return;
 
             //文字列を行配列に分解する
-            string[] lines = Regex.Replace(Text ?? string.Empty, @"\r\n|\n", "\r").Split('\r').Where(line => !string.IsNullOrEmpty(line)).Select(line => line.Trim(' ', '　')).ToArray();
+            string[] lines = Regex.Replace(Text ?? string.Empty, @"\r\n|\n", "\r").Split('\r').Select(line => line.Trim(' ', '　')).Where(line => !string.IsNullOrEmpty(line)).ToArray();
             //配列の長さがゼロなら表示しない
             int length = lines.Length;
             // Line breaks (CRLF or LF) are turned into CR before splitting. Empty lines are
@@ -714,7 +714,7 @@ namespace Obtato.CommonApp.Navi.Controls
             try
             {
                 //文字列を垂直余白を加えて描画
-                DrawGeometryText(dc, txtEX, new Point(0, y));
+                DrawGeometryText(dc, txtEX, new Point(TextMargin.Left / wd, y));
                 //下線を引く
                 if (IsUnderLine)
                 {
@@ -728,7 +728,7 @@ namespace Obtato.CommonApp.Navi.Controls
                         //カレント行の長さを計算
                         var l = lines[i].Length;
                         //カレント行に対応する矩形を求める
-                        var rect = txtEX.BuildHighlightGeometry(new Point(0, y), cp, l).Bounds;
+                        var rect = txtEX.BuildHighlightGeometry(new Point(TextMargin.Left / wd, y), cp, l).Bounds;
                         //線位置の計算（描画位置を文字列の下部に）
                         var bottom = rect.Bottom - lH;
                         //下線を引く
