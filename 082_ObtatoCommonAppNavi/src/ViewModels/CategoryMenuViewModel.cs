@@ -114,9 +114,9 @@ namespace Obtato.CommonApp.Navi.ViewModels
         /// <param name="color"></param>
         public void SetActiveColor(Brush color)
         {
-            // Writes the field directly, so no change notification is raised and bindings on
-            // ActiveColor keep showing the old brush.
-            _activeColor = color;
+            // Goes through the property, so a change notification is raised and bindings on
+            // ActiveColor show the new brush.
+            ActiveColor = color;
         }
     }
 }
