@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Reflection;
+using System.Windows.Navigation;
 
 namespace Obtato.UserRegistration.Common.Behavior
 {
@@ -63,11 +64,24 @@ namespace Obtato.UserRegistration.Common.Behavior
             if (null == wbAx)
                 return;
 
-            // The ActiveX object is null until the control has been created, so setting the value
-            // before then has no effect.
+            // The ActiveX object is null until the control has been created, so the value is
+            // applied again when the next navigation starts.
             var wb = wbAx.GetValue(obj, null);
             if (null == wb)
+            {
+                var browser = (WebBrowser)obj;
+                NavigatingCancelEventHandler handler = null;
+                handler = (s, args) =>
+                {
+                    browser.Navigating -= handler;
+                    OnScriptErrorsSuppressedChanged(browser,
+                        new DependencyPropertyChangedEventArgs(ScriptErrorsSuppressedProperty,
+                                                               e.NewValue,
+                                                               GetScriptErrorsSuppressed(browser)));
+                };
+                browser.Navigating += handler;
                 return;
+            }
 
             // Silent is set through late binding, so script error dialogs are suppressed when it
             // is true.
