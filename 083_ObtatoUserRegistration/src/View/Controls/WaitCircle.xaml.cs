@@ -18,7 +18,7 @@ namespace Obtato.UserRegistration.View.Controls
             // The storyboard is started here as well as by the Loaded trigger, so it is running
             // before the control is loaded.
             var sb = this.Resources["rotateStoryboard"] as Storyboard;
-            sb.Begin();
+            sb.Begin(this);
 
         }
 
