@@ -68,8 +68,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
                 if (item == null)
                 {
                     // Rows that have no container yet (for example when virtualized off screen)
-                    // end the loop, so later rows keep their old width.
-                    return;
+                    // are skipped, and the remaining rows are still resized.
+                    continue;
                 }
                 ContentPresenter myContentPresenter = FindVisualChild<ContentPresenter>(item);
                 FrameworkElement textBox = myContentPresenter.ContentTemplate.FindName("割り当て勘定科目エリア", myContentPresenter) as FrameworkElement;
