@@ -618,6 +618,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
             else if (sender == this.申告書選択三表)
             {//三表が選択された時
                 _presenter.BindData_帳票選択.第三表 = true;
+                _presenter.BindData_帳票選択.第四表 = false;
 
                 //その他の設定を変更する
                 this.申告書選択一二表.IsChecked = false;
@@ -625,6 +626,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
             }
             else if (sender == this.申告書選択四表)
             {//四表が選択された時
+                _presenter.BindData_帳票選択.第三表 = false;
                 _presenter.BindData_帳票選択.第四表 = true;
 
                 //その他の設定を変更する
@@ -690,12 +692,13 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
 
             if (!_presenter.Save())
             {
-                // A failed save only shows a message.
+                // A failed save shows a message and keeps the board open.
                 _messageBox.Show(Window.GetWindow(this), "保存に失敗しました。", "申告設定",
                     MessageBoxButton.OK, MessageBoxImage.Error);
+                return false;
             }
 
-            // Returns true both after a successful save and after a failed one; only a validation
+            // Returns true only after a successful save; a failed save, a validation
             // error or an open message box gives false.
             return true;
         }
