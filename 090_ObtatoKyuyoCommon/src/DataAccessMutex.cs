@@ -20,6 +20,7 @@ namespace Obtato.Kyuyo.Common {
     	
 		private static Mutex DataAvailableMutex;
 		private static Mutex AccessCheckMutex;
+		private static bool DataAvailableMutexOwned;
 
 		public static void StartMutex() {
 			if (DataAvailableMutex == null) {
@@ -28,6 +29,7 @@ namespace Obtato.Kyuyo.Common {
 				// The process that creates the mutex owns it from the start; other processes
 				// detect it by name in IsStarted.
 				DataAvailableMutex = new Mutex(true, DataAccessMutex.MutexName, out f);
+				DataAvailableMutexOwned = f;
 			}
 		}
 
@@ -36,7 +38,10 @@ namespace Obtato.Kyuyo.Common {
 				Logger.Instance.Debug("release mutex");
 				// The mutex must be released on the same thread that called StartMutex, or
 				// ReleaseMutex throws.
-				DataAvailableMutex.ReleaseMutex();
+				if (DataAvailableMutexOwned) {
+					DataAvailableMutex.ReleaseMutex();
+				}
+				DataAvailableMutexOwned = false;
 				DataAvailableMutex.Close();
 				DataAvailableMutex = null;
 			}
@@ -50,6 +55,7 @@ namespace Obtato.Kyuyo.Common {
 
 			if(!isCreateNewMutex) {
 				Logger.Instance.Debug("data avialable");
+				AccessCheckMutex.Close();
 				return true;
 			}
 
