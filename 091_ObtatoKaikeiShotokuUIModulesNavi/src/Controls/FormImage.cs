@@ -287,14 +287,18 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.Controls
         }
 
         /// <summary>
-        /// Only an unselected item needs work here; the selected look is the initial layout (Y = 0,
-        /// opacity 0).
+        /// Applies the current state without animation; the selected look is the initial layout
+        /// (Y = 0, opacity 0), restored here in case the control was reloaded.
         /// </summary>
         private void FormImageCore_Loaded(object sender, EventArgs e)
         {
             if (!this.IsSelected)
             {
                 Unselect(true);
+            }
+            else
+            {
+                Select(true);
             }
         }
 
