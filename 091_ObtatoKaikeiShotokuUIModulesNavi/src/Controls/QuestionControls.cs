@@ -236,7 +236,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.Controls
                     arrageRect.Width = element.DesiredSize.Width;
                     break;
                 case HorizontalAlignment.Right:
-                    arrageRect.X = (finalSize.Width - element.DesiredSize.Width);
+                    arrageRect.X = (finalSize.Width - element.DesiredSize.Width - LeftOffset);
                     arrageRect.Width = element.DesiredSize.Width;
                     break;
                 case HorizontalAlignment.Stretch:
@@ -326,19 +326,20 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.Controls
         {
             // If IsExpanded was false before the steps were added, the change callback had no
             // steps to hide, so they are collapsed here.
-            if (!this.IsExpanded)
+            foreach (UIElement child in InternalChildren)
             {
-                //ロード前にIsExpanded=falseとセットされていたら、ここで閉める 特にアニメは不要
-                foreach (UIElement child in InternalChildren)
+                if (!this.expectControls.Contains(child))
                 {
-                    if (!this.expectControls.Contains(child))
+                    var expander = child as StepExpander;
+                    if (expander != null)
                     {
-                        var expander = child as StepExpander;
-                        if (expander != null)
-                        {
-                            expander.StatusChanged += StepExpander_StatusChanged;
-                        }
+                        expander.StatusChanged -= StepExpander_StatusChanged;
+                        expander.StatusChanged += StepExpander_StatusChanged;
+                    }
 
+                    if (!this.IsExpanded)
+                    {
+                        //ロード前にIsExpanded=falseとセットされていたら、ここで閉める 特にアニメは不要
                         child.Visibility = Visibility.Collapsed;
                     }
                 }
