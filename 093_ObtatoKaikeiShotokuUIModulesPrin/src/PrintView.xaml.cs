@@ -381,13 +381,17 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print
                 var printTarget = loopList[page - 1];
                 // Only the first report of the item decides the log ID and the personal ID flag
                 // for a single-page print, whereas a full print checks every report.
-                int opeLogId = printTarget.Reports.First().OpeLogId;
-                bPrintedMyNumber = printTarget.Reports.First().IsMyNumberPrinted();
+                List<int> opeLogIds = new List<int>();
+                if (printTarget.Reports.Count != 0)
+                {
+                    opeLogIds.Add(printTarget.Reports.First().OpeLogId);
+                    bPrintedMyNumber = printTarget.Reports.First().IsMyNumberPrinted();
+                }
 
 
                 // 出力ログのため、プロパティで取得した個人番号出力チェックが出力された場合は出力対象となる個人番号を無条件にtrueで設定する
                 // 出力ログの情報は個人番号の実材の有る帳票のみとする
-                this._presenter.WriteOpeLogPrint(new List<int>() { opeLogId });
+                this._presenter.WriteOpeLogPrint(opeLogIds);
                 this.UserLogPrint(bPrintedMyNumber);
 
                 if (bPrintedMyNumber)
