@@ -282,6 +282,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print.View
       if (cmbMain != null)
       {
         cmbMain.Opacity = 0;
+        if (this._setting == null)
+          return;
 
         // 選んだリストを反映させる　処理日付と頁ナンバー
         if (cmbMain == DateFormatComboBox)
@@ -307,7 +309,8 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print.View
       // 処理日付の表示を更新する
       this.EnableShoribi();
       // This is raised on every focus loss, whether or not the selection changed.
-      this.SettingChanged();
+      if (this.SettingChanged != null)
+        this.SettingChanged();
     }
   }
 }
