@@ -108,6 +108,7 @@ namespace Obtato.Kaikei.Plugin
                         // Keeps the UI responsive while waiting; returns once the completed
                         // handler clears continueCond.
                         LocalMessageLoop.DoEvents(() => continueCond);
+                        RaiseEtaxOutputCompleted(err);
                         return err == null;
                     }
                 }
@@ -149,6 +150,11 @@ namespace Obtato.Kaikei.Plugin
             _lockedEtaxFuncByMe = !alreadyLock;
 
             var self = this._real.Value as IEtaxMemoryOutput;
+            if (self == null)
+            {
+                RaiseEtaxOutputCompleted(null);
+                return IntPtr.Zero;
+            }
             self.ErrorLogPath = _etaxErrorLogFile;
             var result = self.EtaxOutput2();
             RaiseEtaxOutputCompleted(null);
@@ -176,7 +182,13 @@ namespace Obtato.Kaikei.Plugin
             }
             _lockedEtaxFuncByMe = !alreadyLock;
 
-            var result = (this._real.Value as IEtaxMemoryOutput).ShowSoshinhyoSettei(hParent);
+            var self = this._real.Value as IEtaxMemoryOutput;
+            if (self == null)
+            {
+                RaiseEtaxOutputCompleted(null);
+                return false;
+            }
+            var result = self.ShowSoshinhyoSettei(hParent);
             RaiseEtaxOutputCompleted(null);
             return result;
         }
