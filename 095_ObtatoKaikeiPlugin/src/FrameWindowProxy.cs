@@ -79,9 +79,8 @@ namespace Obtato.Kaikei.Plugin
                         if (ForceCloseCompleted != null)
                         {
                             log.Debug("Execute:Async");
-                        // The flag keeps one handler per proxy; whichever branch subscribes first
-                        // decides what all later completions do, even after the window is
-                        // recreated.
+                        // The flag keeps one raising handler per proxy; every window forwards it to
+                        // the one shell, so it still fires after the window is recreated.
                         if (!isForceCloseCompletedSet)
                         {
                             log.Debug("Set event");
@@ -97,15 +96,11 @@ namespace Obtato.Kaikei.Plugin
                         {
                             log.Debug("Execute:local message loop");
                             var continueCond = true;
-                            if (!isForceCloseCompletedSet)
+                            log.Debug("Set event");
+                            real2.ForceCloseCompleted += (sender, e) =>
                             {
-                                log.Debug("Set event");
-                                real2.ForceCloseCompleted += (sender, e) =>
-                                {
-                                    continueCond = false;
-                                };
-                                isForceCloseCompletedSet = true;
-                            }
+                                continueCond = false;
+                            };
                              real2.ForceCloseAsync();
                              // Pumps messages until the completed handler fires.
                              LocalMessageLoop.DoEvents(() => continueCond);
