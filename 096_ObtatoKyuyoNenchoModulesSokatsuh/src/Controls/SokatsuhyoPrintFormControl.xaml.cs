@@ -111,13 +111,14 @@ namespace Obtato.Kyuyo.Nencho.Modules.Sokatsuhyo.Controls
             if (this._isLimited)
             {
                 // A GB861 check that arrives while limited is redirected to GB1155. That raises
-                // OnFormChecked again for GB1155, and then this call carries on with the GB861
-                // name.
+                // OnFormChecked again for GB1155, and then this call ends without handling the
+                // GB861 name.
                 if (currentFormName == Hisago_GB861FormName)
                 {
                     // ﾋｻｺﾞ GB861を選択させない
                     e.Handled = true;
                     Hisago_GB1155.IsChecked = true;
+                    return;
                 }
             }
 
