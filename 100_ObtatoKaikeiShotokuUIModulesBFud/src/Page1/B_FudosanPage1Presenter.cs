@@ -104,7 +104,10 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Fudosan.View.Page1
                 Action action = () =>
                 {
                     sender.IsEnabled = true;
-                    element.Focus();
+                    if (element != null)
+                    {
+                        element.Focus();
+                    }
                 };
 
                 Func<SurfaceDesign> getSetteiView = () =>
@@ -112,7 +115,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Fudosan.View.Page1
                     var viewPresenter = _container.Resolve<IKamokuSetteiPresenter>();
                     // element.Tag is read as the account key; InputLayer returns early when Tag is
                     // null.
-                    viewPresenter.LoadDataSub((string)element.Tag);
+                    viewPresenter.LoadDataSub(element == null ? null : (string)element.Tag);
 
                     var view = viewPresenter.View;
                     view.Initialize(viewPresenter);
