@@ -26,7 +26,12 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         }
         unsafe void Release()
         {
+            if (this.m_pDBTest == null)
+            {
+                return;
+            }
             NativeModule.DBTestRelease(this.m_pDBTest);
+            this.m_pDBTest = null;
         }
         /// <summary>
         /// Close calls DBTestDispose, which is separate from the DBTestRelease that Dispose calls.
@@ -36,7 +41,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
             NativeModule.DBTestDispose(this.m_pDBTest);
         }
         /// <summary>
-        /// Both paths release the native handle. m_pDBTest is not cleared afterwards.
+        /// Both paths release the native handle. m_pDBTest is cleared afterwards.
         /// </summary>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
