@@ -123,11 +123,13 @@ namespace Obtato.App.Atena
                         int beginIndex = 3;
                         int formatSize = 4;
                         // Turns hex character references of one or two digits into the real
-                        // character, so control characters written as references also pass through
+                        // character, except markup characters, which stay as references, so
+                        // control characters written as references also pass through
                         // the control-character step below. With "&#x1F;" (length 6), Substring(3,
                         // 6 - 4) takes the two hex digits between "&#x" and ";".
                         fileContent =  Regex.Replace(fileContent, "&#x[0-9a-fA-F]{1,2};", delegate (Match str) {
-                            return Char.ConvertFromUtf32(Convert.ToInt32(str.ToString().Substring(beginIndex, str.Length - formatSize), 16));
+                            string ch = Char.ConvertFromUtf32(Convert.ToInt32(str.ToString().Substring(beginIndex, str.Length - formatSize), 16));
+                            return "&<>\"'".Contains(ch) ? str.Value : ch;
                             });
                     }
                     
