@@ -42,9 +42,11 @@ namespace Obtato.App.Atena
                 return string.Empty;
             }
 
-            // Line breaks alone do not cause quoting.
+            // Line breaks also cause quoting.
             if (org.IndexOf(",") == -1 &&
-                org.IndexOf("\"") == -1)
+                org.IndexOf("\"") == -1 &&
+                org.IndexOf("\r") == -1 &&
+                org.IndexOf("\n") == -1)
             {
                 return org;
             }
