@@ -18,6 +18,10 @@ namespace Obtato.App.Atena.RegKey
         {
             // Opens the key read-only and reads the dictionary path value.
             RegistryKey rk = Registry.LocalMachine.OpenSubKey(APPLICATION_ROOT_KEY_PATH, RegistryKeyPermissionCheck.ReadSubTree);
+            if (rk == null)
+            {
+                return null;
+            }
             string retPath = (string)rk.GetValue(YAYOIZIP3DIC_PATHKEY);
             rk.Close();
             return retPath;
