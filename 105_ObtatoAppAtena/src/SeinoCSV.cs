@@ -91,6 +91,7 @@ namespace Obtato.App.Atena
                                 // is deleted so that a cancelled run leaves no partial output, and
                                 // the return leaves both the loop and the using block.
                                 e.Cancel = true;
+                                sw.Close();
                                 File.Delete(FilePath);
 
                                 return;
