@@ -9,10 +9,11 @@ namespace Obtato.App.Atena.Zip
     public class ZipSearchControllerClassWrapper : IZipSearchControllerClassWrapper
     {
         private ZipSearchController _zip;
+        private bool _noSearch;
 
         public int ResultsetCount
         {
-            get { return _zip.ResultsetCount; }
+            get { return _noSearch ? 0 : _zip.ResultsetCount; }
         }
 
         public string State
@@ -46,14 +47,16 @@ namespace Obtato.App.Atena.Zip
 
         public void Execute(string zipCode)
         {
-            // A null or empty code skips the search, so ResultsetCount and the address fields keep
-            // their previous values.
+            // A null or empty code skips the search, so ResultsetCount reports no results until the
+            // next search.
             if(string.IsNullOrEmpty(zipCode))
             {
+                _noSearch = true;
                 return;
             }
 
             _zip.Execute(zipCode);
+            _noSearch = false;
         }
 
         /// <summary>
