@@ -22,11 +22,10 @@ namespace Obtato.CommonApp.CCProxy.ModuleLoader.AppDomainWrapper
         private static Dictionary<DomainType, int> refConters;
 
         /// <summary>
-        /// Setup and TearDown take different locks, so the two can run at the same time on separate
+        /// Setup and TearDown both take lockSetup, so the two never run at the same time on separate
         /// threads.
         /// </summary>
         private static object lockSetup;
-        private static object lockTeardown;
         /// <summary>
         /// ドメイン種別
         /// </summary>
@@ -39,7 +38,6 @@ namespace Obtato.CommonApp.CCProxy.ModuleLoader.AppDomainWrapper
         static AppDomainWrapperSingleton()
         {
             AppDomainWrapperSingleton.lockSetup = new object();
-            AppDomainWrapperSingleton.lockTeardown = new object();
 
             AppDomainWrapperSingleton.instance = new Dictionary<DomainType, IAppDomainWrapper>();
             // Both keys are filled in up front so the indexer lookups in the properties and in
@@ -95,7 +93,7 @@ namespace Obtato.CommonApp.CCProxy.ModuleLoader.AppDomainWrapper
         /// <param name="type">対象ドメイン</param>
         private static void TearDown(DomainType type)
         {
-            lock (lockTeardown)
+            lock (lockSetup)
             {
                 // The count is clamped at zero, so an extra TearDown never drives it negative. An
                 // unbalanced TearDown at count 1 disposes the wrapper while other users still hold
