@@ -183,7 +183,7 @@ namespace Obtato.Kaikei.SmartRelation
 
                 // 受け取ったファイルが存在しても
                 // その中の件数が0件だった場合、何もせずに処理を終了してモジュールへ戻る。
-                if (recieveData.Result.DealingArray.Count == 0)
+                if (recieveData.Result == null || recieveData.Result.DealingArray.Count == 0)
                 {
                     return false;
                 }
