@@ -99,6 +99,18 @@ namespace Obtato.Tests
         }
 
         [Fact]
+        public void ReceivedFilesWithoutAResultAreJoinedAsEmpty()
+        {
+            var none = Write("{\"token\":\"t1\",\"last_import_date\":\"x\",\"company_id\":\"c1\"}");
+            var some = Write("{\"token\":\"t2\",\"last_import_date\":\"x\",\"company_id\":\"c2\",\"result\":{\"dealing_array\":[" + Dealing("C") + "]}}");
+
+            var data = ShiwakeRelationDataContract.FromFiles(new[] { none, some, none });
+
+            Assert.Equal("t1", data.Token);
+            Assert.Equal("C", Assert.Single(data.Result.DealingArray).DealinglId);
+        }
+
+        [Fact]
         public void CheckedEntryGetsTheLedgersOwnerAccountBack()
         {
             var kotei = new KoteiKanjoManager();
@@ -157,6 +169,19 @@ namespace Obtato.Tests
             Assert.True(engine.IsNeedToOutputLog());
             // The summary loses its control character and fits 64 bytes (2 per full-width letter).
             Assert.Equal("文具" + new string('あ', 30), card.DealingSummary);
+        }
+
+        [Fact]
+        public void ALineWithAnUnknownSubAccountIdPointsToTheSubAccountAddedForIt()
+        {
+            var entry = Entry("2024-05-01", Genkin.ToString(), "現金");
+            var line = entry.DealingDetailArray[0];
+            line.HojoName = "小口";
+            line.HojoId = Guid.NewGuid().ToString();
+
+            new KamkuMatchingEngine().Execute(ledger, Received(entry));
+
+            Assert.Equal(Assert.Single(ledger.Appended).dsGuid.ToString(), line.HojoId);
         }
 
         [Fact]
