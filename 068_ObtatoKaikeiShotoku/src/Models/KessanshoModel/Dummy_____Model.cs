@@ -70,8 +70,11 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
             控除額チェック.お知らせメッセージ一覧.Clear();
             対応モジュールチェック.お知らせメッセージ一覧.Clear();
 
-            MainModel.KessanshoDataCheck.お知らせメッセージ一覧.Clear();
-            MainModel.KessanshoDataCheck.前年度のデータが存在するか判定結果クリア();
+            if (MainModel != null)
+            {
+                MainModel.KessanshoDataCheck.お知らせメッセージ一覧.Clear();
+                MainModel.KessanshoDataCheck.前年度のデータが存在するか判定結果クリア();
+            }
 
             SubModel.KessanshoDataCheck.お知らせメッセージ一覧.Clear();
             SubModel.KessanshoDataCheck.前年度のデータが存在するか判定結果クリア();
