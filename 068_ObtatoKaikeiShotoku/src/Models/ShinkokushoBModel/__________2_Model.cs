@@ -398,10 +398,10 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // ●損失額の転記 第四表(二) (保険金などで補てんされる金額) 雑損控除・医療費控除及び寄附金控除の計算で使用する所得金額の計算
             var p41 = data.Shinkoku4Page1;
 
-            // The short-term separate amount, dividends and futures enter as they are, losses
-            // included. The other terms only add when positive.
+            // Dividends and futures enter as they are, losses included. The other terms only add
+            // when positive.
             var S = Sum(
-                    p41.B_譲渡_短期_分離_E損失額又は所得金額, //B 譲渡 短期 分離 E損失額又は所得金額
+                    ZeroIfMinus(p41.B_譲渡_短期_分離_E損失額又は所得金額), //ZERO ( B 譲渡 短期 分離 E損失額又は所得金額)
                     ZeroIfMinus(p41.B_譲渡_長期_分離_E損失額又は所得金額_上段), //ZERO ( B 譲渡 長期 分離 E損失額又は所得金額 上段)
                     ZeroIfMinus(p41.E_株式等の譲渡_未公開分_E損失額又は所得金額), // ZERO ( E株式等の譲渡 未公開分 E損失額又は所得金額)
                     ZeroIfMinus(p41.E_株式等の譲渡_上場分_E損失額又は所得金額), // ZERO ( E株式等の譲渡 上場分 E損失額又は所得金額)
