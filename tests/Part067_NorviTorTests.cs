@@ -111,6 +111,33 @@ namespace Obtato.Tests
             }
         }
 
+        // The listed module is downloaded, then the next one cannot start: its address is not a URL.
+        [Fact]
+        public void DownloadsEndWithTheErrorOfAModuleThatCannotStart()
+        {
+            var modules = FetchUpdateList().ToUpdateModuleCollection().UpdateModules.OrderByDescending(m => m.module_id).ToArray();
+            modules[1].url = "installed.bin";
+            try
+            {
+                var done = new ManualResetEvent(false);
+                MultiDownloader.Status status = null;
+                var downloader = new MultiDownloader(modules);
+                downloader.Completed += (s, e) => { status = e; done.Set(); };
+                downloader.DownloadAsync();
+
+                Assert.True(done.WaitOne(TimeSpan.FromSeconds(60)));
+                Assert.Equal(new long[] { 102 }, status.DownloadedModulesID);
+                Assert.IsType<UriFormatException>(status.Error);
+            }
+            finally
+            {
+                foreach (var dir in modules.Select(m => Path.GetDirectoryName(ModuleDownloader.GetDownloadedModulePath(m))).Where(Directory.Exists))
+                {
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
+
         [Fact]
         public void LicenceCheckIsRefusedAndLeavesTheProductUnactivated()
         {
