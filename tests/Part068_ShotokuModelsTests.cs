@@ -299,5 +299,22 @@ namespace Obtato.Tests
             Assert.Equal(new bool?[] { false, true }, page2.Take(2).Select(r => r.国外居住_年調));
             Assert.False(page2[0].国外居住);
         }
+
+        // A single parent who has never married, with the entered figures (under the income
+        // limit), on the return's board.
+        [Fact]
+        public void NeverMarriedSingleParentHasNoSpouseDeduction()
+        {
+            Office();
+            var model = Model();
+            var data = Load(model);
+            Enter(data);
+            var filer = data.申告書B.申告書B_スライディングボード.本人該当事項等_V2_0;
+            filer.本人該当事項.AsV90().寡婦ひとり親控除 = 寡婦ひとり親控除区分.ひとり親;
+            filer.本人該当事項.AsV90().ひとり親控除要因 = ひとり親控除要因区分.婚姻無;
+            model.SumUp(ref data);
+
+            Assert.False(filer.配偶者.控除対象);
+        }
     }
 }
