@@ -225,6 +225,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         public override List<申告書B_ダイアログ事業専従者専従者給与内訳> Get専従者給与内訳()
         {
             var objs = new List<申告書B_ダイアログ事業専従者専従者給与内訳>();
+            if (_青色不動産 == null)
+                return objs;
 
             // The rental statement has a single family-employee entry, not a list, so at most one
             // row is returned.
