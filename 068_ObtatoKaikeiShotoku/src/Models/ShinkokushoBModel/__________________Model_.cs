@@ -248,6 +248,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         {
             var objs = new List<申告書B_ダイアログ事業専従者専従者給与内訳>();
 
+            if (_青色一般 != null)
             foreach (var t in _青色一般.Page2[0].専従者給与)
             {
                 // A row counts as empty only when name and relation are blank after trimming and
