@@ -256,6 +256,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         {
             var objs = new List<申告書B_ダイアログ事業専従者専従者給与内訳>();
 
+            if (_白色一般 != null)
             foreach (var t in _白色一般.Page1[0].事業専従者)
             {
                 // Simplified rows have no total or withheld-tax fields, so emptiness is judged on
