@@ -316,5 +316,37 @@ namespace Obtato.Tests
 
             Assert.False(filer.配偶者.控除対象);
         }
+
+        // A son of 40 at the end of 2024 living with the filer.
+        [Fact]
+        public void DependantOf40LivingWithTheFilerGetsTheDeduction()
+        {
+            Office();
+            var model = Model();
+            var data = Load(model);
+            var son = data.申告書B.申告書B_スライディングボード.本人該当事項等_V2_0.扶養親族_V2_0[0];
+            son.氏名.Value = "山田 一郎";
+            son.生年月日 = new DateTime(1984, 6, 1);
+            son.AsV30().同居区分 = 同居区分.同居;
+            model.SumUp(ref data);
+
+            Assert.Equal(380000m, son.扶養控除);
+        }
+
+        // The salary of Enter and 1,500,000 of public pension: the pension adjustment is
+        // 100,000 + 100,000 - 100,000, each part capped at 100,000.
+        [Fact]
+        public void SalaryAndPensionAdjustmentCapsEachPartAt100000()
+        {
+            Office();
+            var model = Model();
+            var data = Load(model);
+            Enter(data);
+            data.申告書B.申告書B_ダイアログ.雑所得.AsV90().雑所得の金額の計算.収入金額 = 1500000m;
+            model.SumUp(ref data);
+
+            Assert.Equal(100000m, data.申告書B.申告書B_スライディングボード.AsV90().給与所得の金額.所得金額調整控除額_年金等);
+            Assert.Equal(1920000m, data.申告書B.Page1.所得金額.給与_06);
+        }
     }
 }
