@@ -189,9 +189,9 @@ namespace Obtato.CommonApp.Print.Device
                 return;
             }
 
-            // Splitting on '\r' and '\n' separately makes "a\r\nb" yield "a", "", "b". Each
-            // element is written as its own line.
-            string[] lines = text.Split(new char[]{'\r', '\n'});
+            // CRLF, CR and LF are each treated as a single line break. Each line is written as its
+            // own line.
+            string[] lines = text.Split(new string[]{"\r\n", "\r", "\n"}, StringSplitOptions.None);
             for(int i = 0; i< lines.Length; i++)
             {
                 //1行ずつに分解して出力する
