@@ -212,12 +212,12 @@ namespace Obtato.CommonApp.Print.Device
         //
         public override int MaxHeight()
         {
-            // A band height of 0 falls back to the full page height, in base units when BScale is
-            // set and otherwise as millimetres times MScale. A margin of CheckBaseUnit(MScale) is
-            // then subtracted.
+            // No band yet, or a band height of 0, falls back to the full page height, in base units
+            // when BScale is set and otherwise as millimetres times MScale. A margin of
+            // CheckBaseUnit(MScale) is then subtracted.
             if (!hypoPrinterDC.IsInvalid)
             {
-                int tmp = printband.Height;
+                int tmp = printband != null ? printband.Height : 0;
                 if (tmp == 0)
                 {
                     if (BScale != 0)
