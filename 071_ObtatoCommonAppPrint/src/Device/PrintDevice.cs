@@ -435,8 +435,7 @@ namespace Obtato.CommonApp.Print.Device {
       return dpi;
     }
     public override Int32 DpiH() {
-      // Returns dpi, the vertical LOGPIXELSY, not dpi_h.
-      return dpi; 
+      return dpi_h;
     }
     public override string DocumentTitle() {
       return title ?? "";
@@ -1990,8 +1989,8 @@ namespace Obtato.CommonApp.Print.Device {
         devW = DotToBaseUnit(Horzres(),DpiH(),MScale,BScale);
         devH = DotToBaseUnit(Vertres(),Dpi(),MScale,BScale);
         if(!papersize.IsNonSize()) {
-          psW = (Horzsize() * 10 > papersize.Width) ? (Int32)(papersize.Width * (Dpi() / (25.4 * MScale))) : Horzres();
-          psH = (Vertsize() * 10 > papersize.Height) ? (Int32)(papersize.Height * (DpiH() / (25.4 * MScale))) : Vertres();
+          psW = (Horzsize() * 10 > papersize.Width) ? (Int32)(papersize.Width * (DpiH() / (25.4 * MScale))) : Horzres();
+          psH = (Vertsize() * 10 > papersize.Height) ? (Int32)(papersize.Height * (Dpi() / (25.4 * MScale))) : Vertres();
           psW = DotToBaseUnit(psW, DpiH(), MScale, BScale);
           psH = DotToBaseUnit(psH, Dpi(), MScale, BScale);
         }
