@@ -133,6 +133,7 @@ namespace Obtato.CommonApp.Print.Frame
 			// ビットマップ作成
 			Stream outputStream = new MemoryStream();
 			encoder.Save( outputStream );
+			outputStream.Position = 0;
 			Bitmap bitmap = new Bitmap( outputStream );
 
 			return bitmap;
