@@ -207,6 +207,19 @@ namespace Obtato.Tests
             Assert.True(page.SearchFrameByID(4).IsAfterRelayout());
         }
 
+        private class A4Printer : PrintDevice
+        {
+            public A4Printer() : base(IntPtr.Zero, null) { }
+            public override int Vertsize() { return 297; }
+        }
+
+        [Fact]
+        public void APrinterWithNoLayoutBandYetTakesThePageHeight()
+        {
+            // 297 mm in tenths of a millimetre, less a margin of one millimetre.
+            Assert.Equal(2960, new A4Printer().MaxHeight());
+        }
+
         [Fact]
         public void AFormWithAnUnknownItemIsNotRead()
         {
