@@ -221,6 +221,17 @@ namespace Obtato.Tests
         }
 
         [Fact]
+        public void AWindowsLineBreakInTextIsOneLineBreakInTheFile()
+        {
+            string path = Path.Combine(dir, "out.txt");
+            var device = new FilePD(null, new FilePDData { filename = path, useComma = true }, null);
+            device.BeginDocument("out", 1);
+            device.DrawText(new FrameRectangle(), "a\r\nb", new frTextProperty());
+            device.EndDocument(true);
+            Assert.Equal("a,\r\nb,", File.ReadAllText(path));
+        }
+
+        [Fact]
         public void AFormWithAnUnknownItemIsNotRead()
         {
             string path = Path.Combine(dir, "broken.rfd");
