@@ -209,6 +209,11 @@ namespace Obtato.CommonApp.Print.rfd
             // The layout stream is overwritten in place, and the extension XML is written only
             // after the layout itself has been stored successfully.
             bool bRet = false;
+            // The data file could not be opened, so there is nowhere to store the layout.
+            if (filestrg == null)
+            {
+                return bRet;
+            }
             IStream strm = filestrg.GetStream(rfdname);
             // Truncates the existing stream so that a shorter layout leaves no trailing bytes from
             // an earlier, longer one.
