@@ -245,6 +245,15 @@ namespace Obtato.Tests
             }
         }
 
+        [Fact]
+        public void APageNumberKeepsTheTextAroundItsMark()
+        {
+            var controller = new Obtato.CommonApp.Print.control.RWController(new Obtato.CommonApp.Print.provider.ProviderClass());
+            controller.SetPageFormat(9, "- # -");
+
+            Assert.Equal("- 0 -", controller.RequestData(9));
+        }
+
         #endregion
 
         #region print settings
