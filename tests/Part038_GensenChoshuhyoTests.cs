@@ -274,6 +274,23 @@ namespace Obtato.Tests
         }
 
         [Fact]
+        public void SlipRemarksAreMadeWhileAChildUnder16HasNoNameYet()
+        {
+            // 見本 太郎 is paid 9,000,000 yen, and his child of 19 is the income amount adjustment
+            // person; the name of the child under 16 is not entered yet.
+            WriteYear("東京都千代田区丸の内1-1");
+            IUnityContainer container = Open();
+            EmployeeModel taro = container.Resolve<EmployeeModelManager>().GetEmployeeModelsAll().Single(e => e.Id == 1);
+            taro.PaymentSummaryData.Salary.課税支給額合計 = 7800000m;
+            taro.FuyoKojoShinkokushoContainerData.Dependants[0].IncomeAmountAdjustment = true;
+            taro.FuyoKojoShinkokushoContainerData.Dependants[2].Name = null;
+
+            // The child of 19 is already named on the slip, so no "(調整)" entry is added.
+            string[] remarks = Obtato.Kyuyo.Nencho.BizService.Models.BizLogics.GensenChoshuhyoBizLogic.Generate摘要(taro, Year, container.Resolve<IKyuyoService>()).摘要欄;
+            Assert.Equal(new[] { "", "", "", "" }, remarks);
+        }
+
+        [Fact]
         public void TheFilingFilesHoldTheSlipsInTheirRecordLayout()
         {
             WriteYear("東京都千代田区丸の内1-1");
