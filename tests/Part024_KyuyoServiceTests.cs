@@ -108,6 +108,9 @@ namespace Obtato.Tests
             Assert.Equal(Kind.SystemLabel, sl101.Kind);
             // The company's first item is numbered 0, the second 1; each is read back once saved.
             sl101.SetEmployeeIdToConditionDetails(1, Destination.計算結果画面);
+            // Set again for the same employee (a note moved and saved), the item replaces its entry.
+            sl101.SetEmployeeIdToConditionDetails(1, Destination.計算結果画面, 10, 20, 0);
+            Assert.Equal(10d, sl101.ConditionDetails.Single().PositionX);
             labels.GetSystemLabel(LabelFilterModelCollection.SL115).SetEmployeeIdToConditionDetails(2, Destination.申告入力);
 
             StopPayroll();
