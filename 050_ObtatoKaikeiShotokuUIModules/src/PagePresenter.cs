@@ -142,14 +142,14 @@ namespace Obtato.Kaikei.Shotoku.UIModules
             Action onClosed = () =>
             {
                 sender.IsEnabled = true;
-                element.Focus();
+                element?.Focus();
             };
 
             Func<SurfaceDesign> initialize = () =>
             {
                 var presenter = _container.Resolve<Settei.IKamokuSetteiPresenter>();
                 // Tag must be a string naming the data to load; other types throw at the cast.
-                presenter.LoadData((string)element.Tag);
+                presenter.LoadData((string)element?.Tag);
 
                 var view = presenter.View;
                 view.Initialize(presenter);
