@@ -89,16 +89,15 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Fudosan.View.Page1
 				{
 					sender.IsEnabled = true;
 					// ウィンドウが開かれた時もしくは閉じられた時にスポットライトを設置した FrameworkElement をFocusする
-					element.Focus();
+					element?.Focus();
 				};
 
 				// The board is built only when shown; element.Tag must hold the account key as a
-				// string, and element must not be null here, because closeAction and the factory
-				// use it.
+				// string, and a null element loads no key.
 				Func<SurfaceDesign> windowFactory = () =>
 				{
 					var presenter = _container.Resolve<IKamokuSetteiPresenter>();
-					presenter.LoadDataSub((string)element.Tag);
+					presenter.LoadDataSub((string)element?.Tag);
 
 					var view = presenter.View;
 					view.Initialize(presenter);
