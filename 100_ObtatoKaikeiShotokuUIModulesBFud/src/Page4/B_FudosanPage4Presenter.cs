@@ -70,12 +70,12 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Fudosan.View.Page4
 				// The sender stays disabled until the board is disposed, which blocks a second
 				// board.
 				sender.IsEnabled = false;
-				Action dispose = () => { sender.IsEnabled = true; element.Focus(); };
+				Action dispose = () => { sender.IsEnabled = true; element?.Focus(); };
 				Func<SurfaceDesign> initializer = () =>
 				{
 					IKamokuSetteiPresenter presenter = _container.Resolve<IKamokuSetteiPresenter>();
 					// The element's Tag must hold the settings key as a string.
-					presenter.LoadDataSub((string)element.Tag);
+					presenter.LoadDataSub((string)element?.Tag);
 
 					IKamokuSetteiView view = presenter.View;
 					view.Initialize(presenter);
