@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.ComponentModel.Composition;
 using System.IO;
 using System.Linq;
@@ -36,6 +37,15 @@ namespace Obtato.Tests
         public class Failed : EtaxOutputException { }
         public string ErrorLogPath { set; get; }
         public void EtaxOutput(string dstPath) { throw new Failed(); }
+    }
+
+    // A newer e-Tax module whose asynchronous output completes at once.
+    public class Part095_AsyncEtax : IEtaxOutput2
+    {
+        public string ErrorLogPath { set; get; }
+        public void EtaxOutput(string dstPath) { }
+        public void EtaxOutputAsync(string dstPath) { EtaxOutputCompleted(this, new AsyncCompletedEventArgs(null, false, null)); }
+        public event AsyncCompletedEventHandler EtaxOutputCompleted;
     }
 
     public class Part095_PluginTests
@@ -137,6 +147,19 @@ namespace Obtato.Tests
                 Assert.False(already);
                 dispatcher.UnlockShotokuModule();
             }
+        }
+
+        [Fact]
+        public void EtaxOutputWithoutListenerReleasesTheModuleLock()
+        {
+            var proxy = new EtaxOutputProxy(new Lazy<IEtaxOutput>(() => new Part095_AsyncEtax()), "err.log");
+            Assert.True(proxy.EtaxOutput("out.xtx"));
+
+            var dispatcher = new LoaderDispatcher();
+            bool already;
+            Assert.True(dispatcher.LockShotokuModule(out already));
+            dispatcher.UnlockShotokuModule();
+            Assert.False(already);
         }
     }
 }
