@@ -48,6 +48,21 @@ namespace Obtato.Tests
         public event AsyncCompletedEventHandler EtaxOutputCompleted;
     }
 
+    // A frame window that closes at once when forced to.
+    public class Part095_Window : IFrameWindow2, IFrameWindowFactory
+    {
+        public IFrameWindow Create(IntPtr hwndOwner) { return new Part095_Window(); }
+        public void Show() { }
+        public void Activate() { }
+        public bool CanClose(bool supressQuery) { return true; }
+        public void ForceClose() { }
+        public bool IsWindow { get { return true; } }
+        public event EventHandler Closed;
+        public void ForceCloseAsync() { Closed(this, EventArgs.Empty); ForceCloseCompleted?.Invoke(this, new AsyncCompletedEventArgs(null, false, null)); }
+        public event AsyncCompletedEventHandler ForceCloseCompleted;
+        public void SetShellEnabled(bool isEnabled) { }
+    }
+
     public class Part095_PluginTests
     {
         const string Catalog =
@@ -160,6 +175,17 @@ namespace Obtato.Tests
             Assert.True(dispatcher.LockShotokuModule(out already));
             dispatcher.UnlockShotokuModule();
             Assert.False(already);
+        }
+
+        [Fact]
+        public void ForceCloseWithoutListenerReturnsForARecreatedWindow()
+        {
+            var proxy = new FrameWindowProxy(new Lazy<IFrameWindowFactory>(() => new Part095_Window()));
+            proxy.Show(IntPtr.Zero);
+            proxy.ForceClose();
+            proxy.Show(IntPtr.Zero);
+            proxy.ForceClose();
+            Assert.False(proxy.IsWindow());
         }
     }
 }
