@@ -207,6 +207,30 @@ namespace Obtato.Tests
             Assert.True(page.SearchFrameByID(4).IsAfterRelayout());
         }
 
+        private class A4Printer : PrintDevice
+        {
+            public A4Printer() : base(IntPtr.Zero, null) { }
+            public override int Vertsize() { return 297; }
+        }
+
+        [Fact]
+        public void APrinterWithNoLayoutBandYetTakesThePageHeight()
+        {
+            // 297 mm in tenths of a millimetre, less a margin of one millimetre.
+            Assert.Equal(2960, new A4Printer().MaxHeight());
+        }
+
+        [Fact]
+        public void AWindowsLineBreakInTextIsOneLineBreakInTheFile()
+        {
+            string path = Path.Combine(dir, "out.txt");
+            var device = new FilePD(null, new FilePDData { filename = path, useComma = true }, null);
+            device.BeginDocument("out", 1);
+            device.DrawText(new FrameRectangle(), "a\r\nb", new frTextProperty());
+            device.EndDocument(true);
+            Assert.Equal("a,\r\nb,", File.ReadAllText(path));
+        }
+
         [Fact]
         public void AFormWithAnUnknownItemIsNotRead()
         {
@@ -219,6 +243,15 @@ namespace Obtato.Tests
                 Assert.False(reader.status);
                 Assert.Contains("Wobble", reader.errorMessage);
             }
+        }
+
+        [Fact]
+        public void APageNumberKeepsTheTextAroundItsMark()
+        {
+            var controller = new Obtato.CommonApp.Print.control.RWController(new Obtato.CommonApp.Print.provider.ProviderClass());
+            controller.SetPageFormat(9, "- # -");
+
+            Assert.Equal("- 0 -", controller.RequestData(9));
         }
 
         #endregion

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.ComponentModel.Composition;
 using System.IO;
 using System.Linq;
@@ -36,6 +37,30 @@ namespace Obtato.Tests
         public class Failed : EtaxOutputException { }
         public string ErrorLogPath { set; get; }
         public void EtaxOutput(string dstPath) { throw new Failed(); }
+    }
+
+    // A newer e-Tax module whose asynchronous output completes at once.
+    public class Part095_AsyncEtax : IEtaxOutput2
+    {
+        public string ErrorLogPath { set; get; }
+        public void EtaxOutput(string dstPath) { }
+        public void EtaxOutputAsync(string dstPath) { EtaxOutputCompleted(this, new AsyncCompletedEventArgs(null, false, null)); }
+        public event AsyncCompletedEventHandler EtaxOutputCompleted;
+    }
+
+    // A frame window that closes at once when forced to.
+    public class Part095_Window : IFrameWindow2, IFrameWindowFactory
+    {
+        public IFrameWindow Create(IntPtr hwndOwner) { return new Part095_Window(); }
+        public void Show() { }
+        public void Activate() { }
+        public bool CanClose(bool supressQuery) { return true; }
+        public void ForceClose() { }
+        public bool IsWindow { get { return true; } }
+        public event EventHandler Closed;
+        public void ForceCloseAsync() { Closed(this, EventArgs.Empty); ForceCloseCompleted?.Invoke(this, new AsyncCompletedEventArgs(null, false, null)); }
+        public event AsyncCompletedEventHandler ForceCloseCompleted;
+        public void SetShellEnabled(bool isEnabled) { }
     }
 
     public class Part095_PluginTests
@@ -137,6 +162,30 @@ namespace Obtato.Tests
                 Assert.False(already);
                 dispatcher.UnlockShotokuModule();
             }
+        }
+
+        [Fact]
+        public void EtaxOutputWithoutListenerReleasesTheModuleLock()
+        {
+            var proxy = new EtaxOutputProxy(new Lazy<IEtaxOutput>(() => new Part095_AsyncEtax()), "err.log");
+            Assert.True(proxy.EtaxOutput("out.xtx"));
+
+            var dispatcher = new LoaderDispatcher();
+            bool already;
+            Assert.True(dispatcher.LockShotokuModule(out already));
+            dispatcher.UnlockShotokuModule();
+            Assert.False(already);
+        }
+
+        [Fact]
+        public void ForceCloseWithoutListenerReturnsForARecreatedWindow()
+        {
+            var proxy = new FrameWindowProxy(new Lazy<IFrameWindowFactory>(() => new Part095_Window()));
+            proxy.Show(IntPtr.Zero);
+            proxy.ForceClose();
+            proxy.Show(IntPtr.Zero);
+            proxy.ForceClose();
+            Assert.False(proxy.IsWindow());
         }
     }
 }
