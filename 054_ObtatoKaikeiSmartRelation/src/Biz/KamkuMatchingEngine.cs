@@ -909,9 +909,10 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                 Log.DebugFormat("s.Name[{0}]", s.Name);
                 Log.DebugFormat("s.ParentId[{0}]", s.ParentId);
             });
-            if (!additionalHojoList.Any(s => s.Name == data.HojoName && s.ParentId == data.KanjoId))
+            HojoListItem item = additionalHojoList.Find(s => s.Name == data.HojoName && s.ParentId == data.KanjoId);
+            if (item == null)
             {
-                HojoListItem item = new HojoListItem()
+                item = new HojoListItem()
                 {
                     Id = GetHojoId(data),
                     Name = data.HojoName,
@@ -919,17 +920,12 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                     ParentName = data.KanjoName
                 };
                 additionalHojoList.Add(item);
-                data.HojoId = item.Id;
 
                 Log.DebugFormat("Id[{0}]", item.Id);
                 Log.DebugFormat("Name[{0}]", item.Name);
                 Log.DebugFormat("ParentId[{0}]", item.ParentId);
             }
-            else
-            {
-                HojoListItem item = additionalHojoList.Find(s => s.Name == data.HojoName && s.ParentId == data.KanjoId);
-                data.HojoId = item.Id;
-            }
+            data.HojoId = item.Id;
         }
 
         /// <summary>
