@@ -45,13 +45,13 @@ namespace Obtato.Tests
         public static string Last() { return "last"; }
     }
 
-    public class Part025_CLIAdapterTests
+    public class PartCLIAdapterTests
     {
         private const string Module = "Obtato.Tests.dll";
         private const string TypeName = "Obtato.Tests.Part025_Target";
 
         // The loader looks beside its own file; the test runner may shadow-copy each assembly apart.
-        public Part025_CLIAdapterTests()
+        public PartCLIAdapterTests()
         {
             var beside = Path.Combine(Path.GetDirectoryName(typeof(CAssemblyLoaderUtil).Assembly.Location), Module);
             if (!File.Exists(beside))
