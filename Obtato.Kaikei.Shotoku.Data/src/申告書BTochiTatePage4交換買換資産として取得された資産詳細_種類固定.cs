@@ -104,21 +104,21 @@ namespace Obtato.Kaikei.Shotoku.Data
         /// <remarks/>
         public virtual int 住所および氏名_totalDigits {
             get {
-                return ((int)(50));
+                return 50;
             }
         }
         
         /// <remarks/>
         public virtual int 支払金額_totalDigits {
             get {
-                return ((int)(9));
+                return 9;
             }
         }
         
         /// <remarks/>
         public virtual int 支払金額_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         

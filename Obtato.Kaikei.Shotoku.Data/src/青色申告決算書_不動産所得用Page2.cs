@@ -307,169 +307,169 @@ namespace Obtato.Kaikei.Shotoku.Data {
         
         public virtual int 不動産所得収入内訳_totalDigits {
             get {
-                return ((int)(15));
+                return 15;
             }
         }
         
         public virtual int 賃貸料差額_totalDigits {
             get {
-                return ((int)(12));
+                return 12;
             }
         }
         
         public virtual int 礼金権利金更新料差額_totalDigits {
             get {
-                return ((int)(12));
+                return 12;
             }
         }
         
         public virtual int 年額_計_totalDigits {
             get {
-                return ((int)(12));
+                return 12;
             }
         }
         
         public virtual int 礼金_計_totalDigits {
             get {
-                return ((int)(12));
+                return 12;
             }
         }
         
         public virtual int その他_計_totalDigits {
             get {
-                return ((int)(12));
+                return 12;
             }
         }
         
         public virtual int 保証金_計_totalDigits {
             get {
-                return ((int)(12));
+                return 12;
             }
         }
         
         public virtual int 給料賃金内訳_totalDigits {
             get {
-                return ((int)(2));
+                return 2;
             }
         }
         
         public virtual int 給料賃金_延べ従事月数_totalDigits {
             get {
-                return ((int)(4));
+                return 4;
             }
         }
         
         public virtual int 給料賃金_給料賃金_計_totalDigits {
             get {
-                return ((int)(12));
+                return 12;
             }
         }
         
         public virtual int 給料賃金_賞与_計_totalDigits {
             get {
-                return ((int)(12));
+                return 12;
             }
         }
         
         public virtual int 給料賃金_合計_計_totalDigits {
             get {
-                return ((int)(12));
+                return 12;
             }
         }
         
         public virtual int 給料賃金差額_totalDigits {
             get {
-                return ((int)(12));
+                return 12;
             }
         }
         
         public virtual int 給料賃金_源泉徴収税額_計_totalDigits {
             get {
-                return ((int)(12));
+                return 12;
             }
         }
         
         public virtual int 専従者給与差額_totalDigits {
             get {
-                return ((int)(12));
+                return 12;
             }
         }
         
         public virtual int 賃貸料差額_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 礼金権利金更新料差額_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 年額_計_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 礼金_計_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int その他_計_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 保証金_計_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 給料賃金_延べ従事月数_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 給料賃金_給料賃金_計_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 給料賃金_賞与_計_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 給料賃金_合計_計_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 給料賃金差額_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 給料賃金_源泉徴収税額_計_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 専従者給与差額_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         

@@ -230,55 +230,55 @@ namespace Obtato.Kaikei.Shotoku.Data {
         
         public virtual int 面積_totalDigits {
             get {
-                return ((int)(7));
+                return 7;
             }
         }
         
         public virtual int 月額_totalDigits {
             get {
-                return ((int)(11));
+                return 11;
             }
         }
         
         public virtual int 年額_totalDigits {
             get {
-                return ((int)(11));
+                return 11;
             }
         }
         
         public virtual int その他_totalDigits {
             get {
-                return ((int)(11));
+                return 11;
             }
         }
         
         public virtual int 保証金_totalDigits {
             get {
-                return ((int)(11));
+                return 11;
             }
         }
         
         public virtual int 月額_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 年額_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int その他_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
         public virtual int 保証金_fractionDigits {
             get {
-                return ((int)(0));
+                return 0;
             }
         }
         
