@@ -59,7 +59,7 @@ namespace Obtato.Kaikei.Shotoku.Data
         {
             // Fixed limit of 3: a list of 2 gets one more row, and longer lists are left as they
             // are.
-            for (var i = this.雑所得等.Count; i < 3; i++)
+            for (var i = this.雑所得等.Count; i < 譲渡一時所得_項目数; i++)
             {
                 this.雑所得等.Add(new 申告書BPage2譲渡一時所得_V11());
             }

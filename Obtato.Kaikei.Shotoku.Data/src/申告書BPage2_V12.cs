@@ -19,7 +19,7 @@ namespace Obtato.Kaikei.Shotoku.Data
         {
             // This tops up the list to four entries and never removes any, so a list that already
             // has four or more is left unchanged.
-            for (int i = 扶養控除_V2.Count; i < 4; i++)
+            for (int i = 扶養控除_V2.Count; i < 扶養控除_項目数; i++)
             {
                 // New entries are the V12 type, so the 国外居住区分 field exists on them when they are
                 // saved.

@@ -679,7 +679,7 @@ namespace Obtato.Kaikei.Shotoku.Data {
 
         protected override void 扶養控除リスト作成()
         {
-            for (int ii = this.扶養控除_V2.Count; ii < 4; ii++)
+            for (int ii = this.扶養控除_V2.Count; ii < 扶養控除_項目数; ii++)
             {
                 this.扶養控除_V2.Add( new 申告書BPage2扶養親族_V13() );
             }
