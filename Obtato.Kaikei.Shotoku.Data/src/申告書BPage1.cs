@@ -868,9 +868,9 @@ namespace Obtato.Kaikei.Shotoku.Data {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         public virtual void OnPropertyChanged(string propertyName) {
-            var __pc = PropertyChanged;
-            if (__pc != null) {
-                __pc(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            var handler = PropertyChanged;
+            if (handler != null) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
         public void ResetTemporary()
@@ -947,9 +947,9 @@ namespace Obtato.Kaikei.Shotoku.Data {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         public virtual void OnPropertyChanged(string propertyName) {
-            var __pc = PropertyChanged;
-            if (__pc != null) {
-                __pc(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            var handler = PropertyChanged;
+            if (handler != null) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
