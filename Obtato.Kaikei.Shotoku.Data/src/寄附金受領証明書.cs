@@ -73,11 +73,10 @@ namespace Obtato.Kaikei.Shotoku.Data
 			get { return this._寄附年月日; }
 			set
 			{
-				DateTime? wkValue = value;
 				// DateTime comparison looks only at ticks and ignores Kind. The same clock value
 				// with a different Kind counts as unchanged, so the old Kind is kept and nothing
 				// is raised.
-				if (this._寄附年月日 != wkValue)
+				if (this._寄附年月日 != value)
 				{
 					this._寄附年月日 = value;
 					this.OnPropertyChanged(nameof(寄附年月日));
@@ -131,10 +130,9 @@ namespace Obtato.Kaikei.Shotoku.Data
 			get { return this._金額; }
 			set
 			{
-				decimal? wkValue = value;
 				// Null equals only null, and equal amounts at another scale, e.g. 10000 and
 				// 10000.00, count as unchanged, so the stored scale stays.
-				if (this._金額 != wkValue)
+				if (this._金額 != value)
 				{
 					this._金額 = value;
 					this.OnPropertyChanged(nameof(金額));

@@ -54,11 +54,8 @@ namespace Obtato.Kaikei.Shotoku.Data
 			get { return this._支払掛金; }
 			set
 			{
-				// Copying both sides first compares the same as using the field directly. Null
-				// equals only null, and 5000 and 5000.00 count as equal, so the old scale is kept.
-				decimal? wkValue = this._支払掛金;
-				decimal? wkValue2 = value;
-				if (wkValue == wkValue2) return;
+				// Null equals only null, and 5000 and 5000.00 count as equal, so the old scale is kept.
+				if (this._支払掛金 == value) return;
 				this._支払掛金 = value;
 				this.OnPropertyChanged(nameof(支払掛金));
 			}

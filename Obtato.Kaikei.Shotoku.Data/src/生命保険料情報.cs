@@ -74,8 +74,7 @@ namespace Obtato.Kaikei.Shotoku.Data
 			get { return this._源泉徴収票の金額; }
 			set
 			{
-				decimal? wkValue = value;
-				if (this._源泉徴収票の金額 != wkValue)
+				if (this._源泉徴収票の金額 != value)
 				{
 					this._源泉徴収票の金額 = value;
 					this.OnPropertyChanged(nameof(源泉徴収票の金額));

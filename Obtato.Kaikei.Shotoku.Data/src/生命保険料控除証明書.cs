@@ -99,8 +99,7 @@ namespace Obtato.Kaikei.Shotoku.Data
 			{
 				// A value equal to the stored one at another scale, e.g. 12000 after 12000.0,
 				// leaves the stored value in place and raises nothing.
-				decimal? wkValue = value;
-				if (this._支払保険料 != wkValue)
+				if (this._支払保険料 != value)
 				{
 					this._支払保険料 = value;
 					this.OnPropertyChanged(nameof(支払保険料));

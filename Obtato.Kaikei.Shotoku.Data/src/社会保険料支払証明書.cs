@@ -58,8 +58,7 @@ namespace Obtato.Kaikei.Shotoku.Data
 			get { return this._支払保険料; }
 			set
 			{
-				decimal? wkValue = value;
-				if (this._支払保険料 != wkValue)
+				if (this._支払保険料 != value)
 				{
 					this._支払保険料 = value;
 					this.OnPropertyChanged(nameof(支払保険料));
