@@ -2,7 +2,7 @@
 // declared here, empty, so those directives resolve:
 //   CommonApp.Resources, Obtato.Kyuyo.Common.Resources: MessageString.cs, LandingPageDescriptionMajor.xaml.cs
 //   Obtato.Kyuyo.BizService, Obtato.Kyuyo.UI.Service, CommonApp.WPF.Control.Misc: Print/MynumberIchiran/Config/*.cs
-//   Obtato.Kyuyo.Util: Print/MynumberIchiran/Print/Controls/KyuyoPrintPrinterControl_revised.cs
+//   Obtato.Kyuyo.Util: Print/MynumberIchiran/Print/Controls/KyuyoPrintPrinterControl.cs
 //   Obtato.CommonApp.Extensions: Print/MynumberIchiran/Print/Controls/KyuyoPrintCopyControl.xaml.cs
 //   Obtato.Kyuyo.WPF.Controls.Help: Print/MynumberIchiran/PrintView.xaml.cs
 //   Obtato.Kyuyo.WPF.Controls.Properties: OfficeStationLandingPageView.xaml.cs
