@@ -386,8 +386,7 @@ internal partial class Module1
 
 	internal static unsafe std._Nonscalar_ptr_iterator_tag GetIteratorCategory(CLIProgressUnitKeyRec** first, CLIProgressUnitKeyRec** last)
 	{
-		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe void DestroyElementRangeTagged(CLIProgressUnitKeyRec* _First, CLIProgressUnitKeyRec* _Last, NativeValueType* _Al, std._Nonscalar_ptr_iterator_tag tag)
@@ -406,8 +405,7 @@ internal partial class Module1
 
 	internal static unsafe std._Undefined_move_tag GetUndefinedMoveTag(CLIProgressUnitKeyRec** iterator)
 	{
-		std._Undefined_move_tag result = default(std._Undefined_move_tag);
-		return result;
+		return default(std._Undefined_move_tag);
 	}
 
 	internal static unsafe void ReleaseSingleElement(NativeValueType* self, CLIProgressUnitKeyRec* _Ptr)

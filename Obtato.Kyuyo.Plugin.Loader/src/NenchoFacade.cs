@@ -180,9 +180,7 @@ namespace Obtato.Kyuyo.Plugin.Loader
 
             try
             {
-                var b_Result = _kyuyoHostController.IsRunnning();
-
-                return b_Result;
+                return _kyuyoHostController.IsRunnning();
             }
             finally
             {

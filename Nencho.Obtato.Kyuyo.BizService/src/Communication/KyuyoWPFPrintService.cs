@@ -24,8 +24,7 @@ namespace Nencho.Obtato.Kyuyo.BizService.Communication
             Logger.Instance.Debug("enter");
             try
             {
-                CommonMasterContainerData commonMasterContainerData = CommonMasterContainerAdapter.GetCommonMasterContainerData();
-                return commonMasterContainerData;
+                return CommonMasterContainerAdapter.GetCommonMasterContainerData();
             }
             catch (Exception e)
             {
@@ -62,8 +61,7 @@ namespace Nencho.Obtato.Kyuyo.BizService.Communication
             Logger.Instance.Debug("enter");
             try
             {
-                byte[] iv = MynumberAdapter.GetIV();
-                return iv;
+                return MynumberAdapter.GetIV();
             }
             catch (Exception e)
             {
@@ -103,8 +101,7 @@ namespace Nencho.Obtato.Kyuyo.BizService.Communication
             Logger.Instance.Debug("enter");
             try
             {
-                MynumberIchiranContainerData mynumberIchiranContainerData = MynumberAdapter.GetMynumberIchiranContainerData(EmployeeIds);
-                return mynumberIchiranContainerData;
+                return MynumberAdapter.GetMynumberIchiranContainerData(EmployeeIds);
             }
             catch (Exception e)
             {

@@ -1826,8 +1826,7 @@ namespace Obtato.CommonApp.Print.Device {
         int len2 = (len - rect.Width) / letter_metrics.tmMaxCharWidth + (((len - rect.Width) % letter_metrics.tmMaxCharWidth > 0) ? 1 : 0);
         str = str.Substring(0,str.Length - len2);
       }
-      bool ret = GDIWrapper.GetTextExtentPoint32(dc,enc.GetBytes(str),enc.GetByteCount(str),out size);
-      return ret;
+      return GDIWrapper.GetTextExtentPoint32(dc,enc.GetBytes(str),enc.GetByteCount(str),out size);
     }
     /// <summary>
     /// For BOTHENDS and UNIFORM only: removes half-width spaces and counts gaps in spacecnt.
@@ -2021,8 +2020,7 @@ namespace Obtato.CommonApp.Print.Device {
     }
     protected HDC getMetaDC(HDC dc) {
       if(useMetafile) {
-        HDC mdc = HDC.CreateMetaFileHDC(metaFileName);
-        return mdc;
+        return HDC.CreateMetaFileHDC(metaFileName);
       }
       return HDC.CreateDummyHDC();
     }

@@ -26,9 +26,7 @@ namespace Obtato.CommonApp.Print.Frame
 			}
 
 			// FrameID 15 gives <type name>_15_Model.
-			string name = type.ToString() + "_" + id.ToString() + "_Model";
-
-			return name;
+			return type.ToString() + "_" + id.ToString() + "_Model";
 		}
 
 		/// <summary>
@@ -50,9 +48,7 @@ namespace Obtato.CommonApp.Print.Frame
 				id = parts.Frame.GetHashCode();
 			}
 
-			string name = type.ToString() + "_" + id.ToString() + "_ViewModel";
-
-			return name;
+			return type.ToString() + "_" + id.ToString() + "_ViewModel";
 		}
 
 		/// <summary>

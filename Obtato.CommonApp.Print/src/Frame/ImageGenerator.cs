@@ -134,9 +134,7 @@ namespace Obtato.CommonApp.Print.Frame
 			Stream outputStream = new MemoryStream();
 			encoder.Save( outputStream );
 			outputStream.Position = 0;
-			Bitmap bitmap = new Bitmap( outputStream );
-
-			return bitmap;
+			return new Bitmap( outputStream );
 		}
 	}
 }

@@ -303,9 +303,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         {
             // The year is mapped to an era as of 31 December. So 2019, when the era changed in
             // May, resolves to 令和元年 rather than 平成31年.
-            String str = new JapaneseCalendarBindHelper(new DateTime((int)year, 12, 31)).Get和暦FullString("ggy");
-
-            return str;
+            return new JapaneseCalendarBindHelper(new DateTime((int)year, 12, 31)).Get和暦FullString("ggy");
         }
 
         /// <summary>
@@ -315,9 +313,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         /// <returns></returns>
         public static String ConvertJapaneseCalendarString(DateTime date)
         {
-            String str = new JapaneseCalendarBindHelper(date).Get和暦FullString("gg");
-
-            return str;
+            return new JapaneseCalendarBindHelper(date).Get和暦FullString("gg");
         }
 
         /// <summary>

@@ -1011,9 +1011,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         {
             bool result = CheckSL116(employeeModel);
 
-            var result2 = UpdateLabel(employeeModel.Id, "SL116", labelFilterModelCollection, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.申告入力, result);
-
-            return result2;
+            return UpdateLabel(employeeModel.Id, "SL116", labelFilterModelCollection, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.申告入力, result);
         }
         #endregion SL116 朱記 配偶者控除適用漏れ
 
@@ -1074,8 +1072,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         {
             bool result = CheckSL120(employeeModel);
 
-            var result2 = UpdateLabel(employeeModel.Id, "SL120", labelFilterModelCollection, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.計算結果画面, result);
-            return result2;
+            return UpdateLabel(employeeModel.Id, "SL120", labelFilterModelCollection, LabelFilterContainerData.FilteringConditionData.FilteringConditionAttachedItemData.AttachDestination.計算結果画面, result);
         }
         #endregion SL120 朱記 総所得500万以内対象者で適用漏れ可能性あり
 

@@ -175,9 +175,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
             var A = 個人年金保険料の計算H23以前(H23以前の保険料合計);
             var B = 個人年金保険料の計算H24以降(H24以降の保険料合計);
             var C = 最小値(A + B, 40000);
-            var n = 最大値(A, B, C);
-
-            return n;
+            return 最大値(A, B, C);
         }
 
         public static decimal 個人年金保険料の新区分と旧区分の控除額の合計額の計算(decimal 個人年金保険料の新区分の控除額, decimal 個人年金保険料の旧区分の控除額)

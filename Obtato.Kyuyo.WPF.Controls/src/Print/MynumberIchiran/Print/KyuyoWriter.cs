@@ -45,15 +45,13 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print {
 			var directory = Path.GetDirectoryName(fileName);
 			var outputDir = Path.Combine(directory, GetFileOutputDirectoryName(chohyoName));
 			var basename = Path.GetFileNameWithoutExtension(fileName);
-			var fileNameBase = Path.Combine(outputDir, basename);
-			return fileNameBase;
+			return Path.Combine(outputDir, basename);
 		}
 
 		private static string GetFileOutputDirectoryName(string chohyoName) {
 			// Trailing '#' characters are trimmed from the report name, and the date is today's
 			// local date, so runs on different days go to different folders.
-			var dirname = string.Format("{0}_{1}", chohyoName.TrimEnd(new[] { '#' }), DateTime.Now.ToString("yyyyMMdd"));
-			return dirname;
+			return string.Format("{0}_{1}", chohyoName.TrimEnd(new[] { '#' }), DateTime.Now.ToString("yyyyMMdd"));
 		}
 
 		public void ChangeFileNumber(int num, string code) {
@@ -65,8 +63,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print {
 		/// to the same file.
 		/// </summary>
 		private static string GetFileName(string fileNameBase, string fileNameExt, string code, int printNum) {
-			var fileName = string.Format("{0}_{1}{2}", fileNameBase, code, fileNameExt);
-			return fileName;
+			return string.Format("{0}_{1}{2}", fileNameBase, code, fileNameExt);
 		}
 
 		/// <summary>

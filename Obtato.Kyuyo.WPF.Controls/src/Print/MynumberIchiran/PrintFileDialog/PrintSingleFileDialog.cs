@@ -33,9 +33,7 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.PrintFileDialog
                 dialogFileName += testPrintFileNameSuffix;
             }
 
-            string interestingFilePath = Path.Combine(outputDirName, dialogFileName + ext);
-
-            return interestingFilePath;
+            return Path.Combine(outputDirName, dialogFileName + ext);
         }
 
         protected override string GenerateFilePath(string dialogSpecifiedName, string extension, int printCount, IPrintJobInfo jobInfo, OutputDocument document)
