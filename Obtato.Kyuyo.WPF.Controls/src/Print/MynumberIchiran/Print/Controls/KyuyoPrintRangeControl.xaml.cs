@@ -223,17 +223,17 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Print.Controls
 			InvalidateFactor returnValue = InvalidateFactor.None;
 
 			// エラー時は、エラーパターンを返却してExceptionは出さない
-			var hoge = checkingTextBox.Text;
+			var checkingText = checkingTextBox.Text;
 			int checkingNumber;
 			// Text that does not parse, including empty text, counts as out of range rather than
 			// throwing.
-			if (!int.TryParse(hoge, out checkingNumber))
+			if (!int.TryParse(checkingText, out checkingNumber))
 			{
 				returnValue = InvalidateFactor.OutOfRange;
 				return returnValue;
 			}
 
-			if (!this.CheckIsPageRange(hoge))
+			if (!this.CheckIsPageRange(checkingText))
 			{
 				returnValue = InvalidateFactor.OutOfRange;
 			}
