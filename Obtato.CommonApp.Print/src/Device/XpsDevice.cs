@@ -183,17 +183,17 @@ namespace Obtato.CommonApp.Print.Device
                         // Zeroing first leaves any unused tail null-terminated. A 32-character
                         // name fills all 64 bytes.
                         var deviceName = Marshal.PtrToStringAnsi(srcadd(0));
-                        var tmp1 = Encoding.Unicode.GetBytes(deviceName);
+                        var deviceNameBytes = Encoding.Unicode.GetBytes(deviceName);
                         Win32Wrapper.Kernel32Wrapper.ZeroMemory(dstadd(0), 64);
-                        Marshal.Copy(tmp1, 0, dstadd(0), tmp1.Length);
+                        Marshal.Copy(deviceNameBytes, 0, dstadd(0), deviceNameBytes.Length);
                     }
                     // dmSpecVersion through dmCollate, 38 bytes, keep the same layout.
                     Win32Wrapper.Kernel32Wrapper.CopyMemory(dstadd(64), srcadd(32), 38);
                     {
                         var formName = Marshal.PtrToStringAnsi(srcadd(70));
-                        var tmp2 = Encoding.Unicode.GetBytes(formName);
+                        var formNameBytes = Encoding.Unicode.GetBytes(formName);
                         Win32Wrapper.Kernel32Wrapper.ZeroMemory(dstadd(102), 64);
-                        Marshal.Copy(tmp2, 0, dstadd(102), tmp2.Length);
+                        Marshal.Copy(formNameBytes, 0, dstadd(102), formNameBytes.Length);
                     }
 
                     // Copies everything after the form name up to the end of the ANSI public part,
