@@ -25,7 +25,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         {
             // For NenchoYear 2020 this gives 2021-01-02. NenchoYear must fit in int and be a valid
             // DateTime year.
-            DateTime retDate = new DateTime((int)NenchoYear, (int)1, (int)1);
+            DateTime retDate = new DateTime((int)NenchoYear, 1, 1);
             retDate = retDate.AddYears(1);
             retDate = retDate.AddDays(1);
             return retDate;

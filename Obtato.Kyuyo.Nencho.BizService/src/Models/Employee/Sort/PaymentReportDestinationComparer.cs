@@ -43,11 +43,11 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.Employee.Sort
 
             if (_direction == ListSortDirection.Ascending)
             {
-                return (int) comparisonValue;
+                return comparisonValue;
             }
             else
             {
-                return (int) (-1 * comparisonValue);
+                return -1 * comparisonValue;
             }
         }
     }
