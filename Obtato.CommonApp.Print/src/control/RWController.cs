@@ -779,7 +779,7 @@ namespace Obtato.CommonApp.Print.control
                                         nowProcess, linecount.LineNum(nowNestLevel));
                     int newId = (-1);
 
-                    notifySwitchFrame((int)sframe.ID(),ref newId, sflrno);
+                    notifySwitchFrame(sframe.ID(),ref newId, sflrno);
 
                     if (newId > 0)
                     {
@@ -834,7 +834,7 @@ namespace Obtato.CommonApp.Print.control
                 if (!isSelected)
                 {
                     int[] list;
-                    notifySelectFrame((int)slframe.ID(), out list);
+                    notifySelectFrame(slframe.ID(), out list);
                     
                     if (list != null && list.Length > 0)
                     {

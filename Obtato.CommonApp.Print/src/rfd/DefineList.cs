@@ -16,7 +16,7 @@ namespace Obtato.CommonApp.Print.rfd
         /// <returns>見つかった場合はtrue</returns>
         public bool FindoutString(string kword)
         {
-            var val = (string)"";
+            var val = "";
             if (this.TryGetValue(kword, out val))
             {
                 this.findword = val;
