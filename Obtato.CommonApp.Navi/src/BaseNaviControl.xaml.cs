@@ -63,7 +63,6 @@ namespace Obtato.CommonApp.Navi
         /// </summary>
         private double _targetOffset;
 
-        ///**bug1587159 --start--**/
         private bool _trialMode;
         /// <summary>
         /// Lets the caller set the horizontal gap around each content page. This must run before
@@ -77,7 +76,6 @@ namespace Obtato.CommonApp.Navi
             // here because we are inside a constructor.
             this._contentMargin = childMargin;
         }
-        ///**bug1587159 --end--**/
 
         /// <summary>
         /// コンストラクタ
@@ -453,10 +451,9 @@ namespace Obtato.CommonApp.Navi
         {
             // Reuses the trial flag from the last call of the five-argument overload. It is false
             // until that overload has run.
-            InitGuideContents(parent, mode, supportUrl, adviserAction, this._trialMode); //bug1587159
+            InitGuideContents(parent, mode, supportUrl, adviserAction, this._trialMode);
         }
 
-        //bug1587159 --start--
         /// <summary>
         /// ガイドパネル初期化（互換性保守）
         /// </summary>
@@ -464,7 +461,7 @@ namespace Obtato.CommonApp.Navi
         /// <param name="mode"></param>
         /// <param name="supportUrl"></param>
         /// <param name="adviserAction"></param>
-        /// <param name="trialMode">bug1587159の対応で利用する。体験版起動中の場合の対応</param> 
+        /// <param name="trialMode">体験版起動中の場合の対応</param> 
         public void InitGuideContents(IntPtr parent, int mode, string supportUrl, string adviserAction, bool trialMode)
         {
             // Each call builds a new view model and panel and adds the panel to GuidContent
@@ -575,7 +572,6 @@ namespace Obtato.CommonApp.Navi
 
             GuidContent.Children.Add(_guidePanel);
         }
-        //bug1587159 --end--
         /// <summary>
         /// ヒント案内をセット
         /// </summary>
