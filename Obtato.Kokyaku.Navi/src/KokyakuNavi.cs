@@ -82,7 +82,7 @@ namespace Obtato.Kokyaku.Navi
             hwndParams.ParentWindow = parent;
             // 0x40000000 + 0x10000000 = 0x50000000. The two flags share no bits, so adding them
             // equals OR-ing them, and the window is created as a visible child of parent.
-            hwndParams.WindowStyle = (int)(WS_VISIBLE + WS_CHILD);
+            hwndParams.WindowStyle = WS_VISIBLE + WS_CHILD;
 
             _KokyakuNavi = new KokyakuNaviControl(parent, isOpenData, regkey);
 
