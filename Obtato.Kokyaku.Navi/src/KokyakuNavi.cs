@@ -74,7 +74,7 @@ namespace Obtato.Kokyaku.Navi
             // The timer is only created here; its tick does a single full repaint and then stops
             // itself.
             _refreshTimer = new System.Windows.Threading.DispatcherTimer();
-            _refreshTimer.Interval = TimeSpan.FromMilliseconds(100);
+            _refreshTimer.Interval = TimeSpan.FromMilliseconds(REFRESHTIME);
             _refreshTimer.Tick += new EventHandler(RefreshWindow);
 
             System.Windows.Interop.HwndSourceParameters hwndParams =
