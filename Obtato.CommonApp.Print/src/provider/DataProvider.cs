@@ -230,7 +230,7 @@ namespace Obtato.CommonApp.Print.provider {
 			else tmpOverPage.Decrement(frame.ID());
 		}
 		public bool headerHRepeatLayouting(HorizontalRepeatFrame frame, int nestlevel, int line, LayoutProcess proc) {
-			horizonCountStatus = -1;
+			horizonCountStatus = HorizonHeaderColm;
 			bool next = false;
 			if(!autoControl) {
 				next = notifyHeaderHRepeatLayouting(frame.ID(), nestlevel, line, proc);
@@ -242,7 +242,7 @@ namespace Obtato.CommonApp.Print.provider {
 		}
 		public bool footerHRepeatLayouting(HorizontalRepeatFrame frame, int nestlevel, int line, LayoutProcess proc) {
 			// Data requested from the footer is then keyed with status -2.
-			horizonCountStatus = -2;
+			horizonCountStatus = HorizonFooterColm;
 			bool next = false;
 			if(!autoControl) {
 				next = notifyFooterHRepeatLayouting(frame.ID(), nestlevel, line, proc);
