@@ -115,7 +115,7 @@ namespace Obtato.CommonApp.Print.Device
             // before any file is created.
             if (hdcExec.IsInvalid)
             {
-                dispErrorMessage(1);
+                dispErrorMessage(PD_NOTFOUND_DRIVER);
                 throw new System.SystemException("指定したプリンターのドライバーが見つかりませんでした。");
             }
             //解像度情報を書き込み

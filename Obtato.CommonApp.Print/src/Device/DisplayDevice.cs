@@ -84,7 +84,7 @@ namespace Obtato.CommonApp.Print.Device
             // The DC that is checked is the one the device caps are read from.
             if ((useMetafile && hdcHypo.IsInvalid) || (!useMetafile && hdcExec.IsInvalid))
             {
-                this.dispErrorMessage(1);
+                this.dispErrorMessage(PD_NOTFOUND_DRIVER);
                 throw new SystemException("指定したプリンターのドライバーが見つかりませんでした。");
             }
 

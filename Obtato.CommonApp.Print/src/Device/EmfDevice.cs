@@ -62,7 +62,7 @@ namespace Obtato.CommonApp.Print.Device
             // the exception so the user sees the reason.
             if (hdcHypo.IsInvalid)
             {
-                dispErrorMessage(1);
+                dispErrorMessage(PD_NOTFOUND_DRIVER);
                 throw new SystemException("指定したプリンターのドライバーが見つかりませんでした。");
             }
 

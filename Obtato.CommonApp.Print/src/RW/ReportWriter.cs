@@ -734,7 +734,7 @@ namespace Obtato.CommonApp.Print.RW
                             // error.
                             if ((counter - (startPageBack == 0 ? 1 : startPageBack)) >= 1000)
                             {
-                                targetDevice.dispErrorMessage2(2);
+                                targetDevice.dispErrorMessage2(PrintDevice.PD_OUTOF_RESOURCE);
                                 nowCount = counter;
                                 di = false;
                                 break;
