@@ -201,7 +201,7 @@ namespace Obtato.CommonApp.Print.Device
                     Win32Wrapper.Kernel32Wrapper.CopyMemory(
                         dstadd(64 + 38 + 64),
                         srcadd(32 + 38 + 32),
-                        (uint)(srcofOffsetdmDuplex - (32 + 38 + 32)));
+                        srcofOffsetdmDuplex - (32 + 38 + 32));
                     if (srcdmDriverExtra != 0)
                     {
                         Win32Wrapper.Kernel32Wrapper.CopyMemory(dstadd(dstOffsetOfdmSpecVersion), srcadd(srcofOffsetdmDuplex),
