@@ -809,13 +809,13 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
 
             // Items printed beyond the deductible list belong to the young list. For example, 7
             // items printed with 3 deductible gives the first 4 young numbers.
-            int temp = kojoIndex - kojoFuyoList.Count;
+            int youngPrintedCount = kojoIndex - kojoFuyoList.Count;
 
-            if (temp > 0)
+            if (youngPrintedCount > 0)
             {
                 result.備考欄16歳未満扶養親族個人番号List =
                     BikoRemark2ndList.GetRange(0,
-                        temp < BikoRemark2ndList.Count ? temp : BikoRemark2ndList.Count)
+                        youngPrintedCount < BikoRemark2ndList.Count ? youngPrintedCount : BikoRemark2ndList.Count)
                     .Where(l => l != null);
             }
             else
