@@ -358,30 +358,23 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
         to->鑑賞人GK = (int)from.俸給_給与_賞与等の総額_人員;
         to->鑑賞人G0 = (int)from.俸給_給与_賞与等の総額_源泉徴収税額のない者;
         
-        double cse0 = (double)from.俸給_給与_賞与等の総額_支払金額;
-        to->鑑賞GK = cse0;
+        to->鑑賞GK = (double)from.俸給_給与_賞与等の総額_支払金額;
         
-        double cse1 = (double)from.俸給_給与_賞与等の総額_源泉徴収税額;
-        to->鑑賞GS = cse1;
+        to->鑑賞GS = (double)from.俸給_給与_賞与等の総額_源泉徴収税額;
         
-        double cse2 = (double)from.丙欄適用の日雇労働者の賃金_支払金額;
-        to->日雇GK = cse2;
+        to->日雇GK = (double)from.丙欄適用の日雇労働者の賃金_支払金額;
         
-        double cse3 = (double)from.丙欄適用の日雇労働者の賃金_源泉徴収税額;
-        to->日雇GS = cse3;
+        to->日雇GS = (double)from.丙欄適用の日雇労働者の賃金_源泉徴収税額;
         
         to->支払い人GK = (int)from.源泉徴収票を提出するもの_人員;
         
-        double cse4 = (double)from.源泉徴収票を提出するもの_支払金額;
-        to->支払い金GK = cse4;
+        to->支払い金GK = (double)from.源泉徴収票を提出するもの_支払金額;
         
-        double cse5 = (double)from.源泉徴収票を提出するもの_源泉徴収税額;
-        to->支払い金GS = cse5;
+        to->支払い金GS = (double)from.源泉徴収票を提出するもの_源泉徴収税額;
         
         to->支払い人CG = (int)from.災害減免法により徴収猶予したもの_人員;
         
-        double cse6 = (double)from.災害減免法により徴収猶予したもの_猶予税額;
-        to->支払い金CG = cse6;
+        to->支払い金CG = (double)from.災害減免法により徴収猶予したもの_猶予税額;
         
         // The remarks are copied with a limit of 131. That limit must match the size of the native
         // 摘要 buffer, or the copy overruns it or cuts the text short.
@@ -396,19 +389,15 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
     {
         to->鑑賞人TK = (int)from.退職手当等の総額_人員;
         
-        double cse0 = (double)from.退職手当等の総額_支払金額;
-        to->鑑賞TK = cse0;
+        to->鑑賞TK = (double)from.退職手当等の総額_支払金額;
         
-        double cse1 = (double)from.退職手当等の総額_源泉徴収税額;
-        to->鑑賞TS = cse1;
+        to->鑑賞TS = (double)from.退職手当等の総額_源泉徴収税額;
         
         to->支払い人TK = (int)from.源泉徴収票を提出するもの_人員;
         
-        double cse2 = (double)from.源泉徴収票を提出するもの_支払金額;
-        to->支払い金TK = cse2;
+        to->支払い金TK = (double)from.源泉徴収票を提出するもの_支払金額;
         
-        double cse3 = (double)from.源泉徴収票を提出するもの_源泉徴収税額;
-        to->支払い金TS = cse3;
+        to->支払い金TS = (double)from.源泉徴収票を提出するもの_源泉徴収税額;
         
         BizAdapterUtil.CopyStringToChar(to->摘要, 131, from.摘要);
         return;
@@ -427,81 +416,65 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
         
         to->支払い人_HK = (int)from.原稿料_講演料等の報酬又は料金_１号該当_人員_個人以外;
         
-        double cse0 = (double)from.原稿料_講演料等の報酬又は料金_１号該当_支払金額;
-        to->支払い金HK0 = cse0;
+        to->支払い金HK0 = (double)from.原稿料_講演料等の報酬又は料金_１号該当_支払金額;
         
-        double cse1 = (double)from.原稿料_講演料等の報酬又は料金_１号該当_源泉徴収税額;
-        to->支払い金HK1 = cse1;
+        to->支払い金HK1 = (double)from.原稿料_講演料等の報酬又は料金_１号該当_源泉徴収税額;
         
         to->支払い人BG = (int)from.弁護士_税理士等の報酬又は料金_２号該当_人員_個人;
         
         to->支払い人_BG = (int)from.弁護士_税理士等の報酬又は料金_２号該当_人員_個人以外;
         
-        double cse2 = (double)from.弁護士_税理士等の報酬又は料金_２号該当_支払金額;
-        to->支払い金BG0 = cse2;
+        to->支払い金BG0 = (double)from.弁護士_税理士等の報酬又は料金_２号該当_支払金額;
         
-        double cse3 = (double)from.弁護士_税理士等の報酬又は料金_２号該当_源泉徴収税額;
-        to->支払い金BG1 = cse3;
+        to->支払い金BG1 = (double)from.弁護士_税理士等の報酬又は料金_２号該当_源泉徴収税額;
         
         to->支払い人SG = (int)from.診療報酬_３号該当_人員_個人;
         
         to->支払い人_SG = (int)from.診療報酬_３号該当_人員_個人以外;
         
-        double cse4 = (double)from.診療報酬_３号該当_支払金額;
-        to->支払い金SG0 = cse4;
+        to->支払い金SG0 = (double)from.診療報酬_３号該当_支払金額;
         
-        double cse5 = (double)from.診療報酬_３号該当_源泉徴収税額;
-        to->支払い金SG1 = cse5;
+        to->支払い金SG1 = (double)from.診療報酬_３号該当_源泉徴収税額;
         
         to->支払い人YG = (int)from.職業野球選手_騎手_外交員等の報酬又は料金_４号該当_人員_個人;
         
         to->支払い人_YG = (int)from.職業野球選手_騎手_外交員等の報酬又は料金_４号該当_人員_個人以外;
         
-        double cse6 = (double)from.職業野球選手_騎手_外交員等の報酬又は料金_４号該当_支払金額;
-        to->支払い金YG0 = cse6;
+        to->支払い金YG0 = (double)from.職業野球選手_騎手_外交員等の報酬又は料金_４号該当_支払金額;
         
-        double cse7 = (double)from.職業野球選手_騎手_外交員等の報酬又は料金_４号該当_源泉徴収税額;
-        to->支払い金YG1 = cse7;
+        to->支払い金YG1 = (double)from.職業野球選手_騎手_外交員等の報酬又は料金_４号該当_源泉徴収税額;
         
         to->支払い人HH = (int)from.芸能等に係る出演_演出等の報酬又は料金_５号該当_人員_個人;
         
         to->支払い人_HH = (int)from.芸能等に係る出演_演出等の報酬又は料金_５号該当_人員_個人以外;
         
-        double cse8 = (double)from.芸能等に係る出演_演出等の報酬又は料金_５号該当_支払金額;
-        to->支払い金HH0 = cse8;
+        to->支払い金HH0 = (double)from.芸能等に係る出演_演出等の報酬又は料金_５号該当_支払金額;
         
-        double cse9 = (double)from.芸能等に係る出演_演出等の報酬又は料金_５号該当_源泉徴収税額;
-        to->支払い金HH1 = cse9;
+        to->支払い金HH1 = (double)from.芸能等に係る出演_演出等の報酬又は料金_５号該当_源泉徴収税額;
         
         to->支払い人HT = (int)from.ホステス等の報酬又は料金_６号該当_人員_個人;
         
         to->支払い人_HT = (int)from.ホステス等の報酬又は料金_６号該当_人員_個人以外;
         
-        double cse10 = (double)from.ホステス等の報酬又は料金_６号該当_支払金額;
-        to->支払い金HT0 = cse10;
+        to->支払い金HT0 = (double)from.ホステス等の報酬又は料金_６号該当_支払金額;
         
-        double cse11 = (double)from.ホステス等の報酬又は料金_６号該当_源泉徴収税額;
-        to->支払い金HT1 = cse11;
+        to->支払い金HT1 = (double)from.ホステス等の報酬又は料金_６号該当_源泉徴収税額;
         
         to->支払い人KY = (int)from.契約金_７号該当_人員_個人;
         
         to->支払い人_KY = (int)from.契約金_７号該当_人員_個人以外;
         
-        double cse12 = (double)from.契約金_７号該当_支払金額;
-        to->支払い金KY0 = cse12;
+        to->支払い金KY0 = (double)from.契約金_７号該当_支払金額;
         
-        double cse13 = (double)from.契約金_７号該当_源泉徴収税額;
-        to->支払い金KY1 = cse13;
+        to->支払い金KY1 = (double)from.契約金_７号該当_源泉徴収税額;
         
         to->支払い人SY = (int)from.賞金_８号該当_人員_個人;
         
         to->支払い人_SY = (int)from.賞金_８号該当_人員_個人以外;
         
-        double cse14 = (double)from.賞金_８号該当_支払金額;
-        to->支払い金SY0 = cse14;
+        to->支払い金SY0 = (double)from.賞金_８号該当_支払金額;
         
-        double cse15 = (double)from.賞金_８号該当_源泉徴収税額;
-        to->支払い金SY1 = cse15;
+        to->支払い金SY1 = (double)from.賞金_８号該当_源泉徴収税額;
         
         to->支払い人KS = (int)from.計_人員_個人;
         
@@ -511,24 +484,19 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
         
         to->支払い人_TS = (int)from.支払調書を提出するもの_人員_個人以外;
         
-        double cse16 = (double)from.支払調書を提出するもの_支払金額;
-        to->支払い金TS0 = cse16;
+        to->支払い金TS0 = (double)from.支払調書を提出するもの_支払金額;
         
-        double cse17 = (double)from.支払調書を提出するもの_源泉徴収税額;
-        to->支払い金TS1 = cse17;
+        to->支払い金TS1 = (double)from.支払調書を提出するもの_源泉徴収税額;
         
         to->支払い人TR = (int)from.所得税法第174条第10号に規定する内国法人に対する賞金_件数;
         
-        double cse18 = (double)from.所得税法第174条第10号に規定する内国法人に対する賞金_支払金額;
-        to->支払い金TR0 = cse18;
+        to->支払い金TR0 = (double)from.所得税法第174条第10号に規定する内国法人に対する賞金_支払金額;
         
-        double cse19 = (double)from.所得税法第174条第10号に規定する内国法人に対する賞金_源泉徴収税額;
-        to->支払い金TR1 = cse19;
+        to->支払い金TR1 = (double)from.所得税法第174条第10号に規定する内国法人に対する賞金_源泉徴収税額;
         
         to->支払い人KG = (int)from.災害減免法により徴収猶予したもの_人員;
         
-        double cse20 = (double)from.災害減免法により徴収猶予したもの_猶予税額;
-        to->支払い金KG = cse20;
+        to->支払い金KG = (double)from.災害減免法により徴収猶予したもの_猶予税額;
         
         BizAdapterUtil.CopyStringToChar(to->摘要, 131, from.摘要);
         return;
@@ -541,13 +509,11 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
     {
         to->鑑賞人FK = (int)from.使用料等の総額_人員;
         
-        double cse0 = (double)from.使用料等の総額_支払金額;
-        to->鑑賞FK = cse0;
+        to->鑑賞FK = (double)from.使用料等の総額_支払金額;
         
         to->支払い人FK = (int)from.支払調書を提出するもの_人員;
         
-        double cse1 = (double)from.支払調書を提出するもの_支払金額;
-        to->支払い金FK = cse1;
+        to->支払い金FK = (double)from.支払調書を提出するもの_支払金額;
         
         BizAdapterUtil.CopyStringToChar(to->摘要, 131, from.摘要);
         return;
@@ -560,13 +526,11 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
     {
         to->鑑賞人WK = (int)from.譲受けの対価の総額_人員;
         
-        double cse0 = (double)from.譲受けの対価の総額_支払金額;
-        to->鑑賞WK = cse0;
+        to->鑑賞WK = (double)from.譲受けの対価の総額_支払金額;
         
         to->支払い人WK = (int)from.支払調書を提出するもの_人員;
         
-        double cse1 = (double)from.支払調書を提出するもの_支払金額;
-        to->支払い金WK = cse1;
+        to->支払い金WK = (double)from.支払調書を提出するもの_支払金額;
         
         BizAdapterUtil.CopyStringToChar(to->摘要, 131, from.摘要);
         return;
@@ -579,13 +543,11 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
     {
         to->鑑賞人TE = (int)from.あっせん手数料の総額_人員;
         
-        double cse0 = (double)from.あっせん手数料の総額_支払金額;
-        to->鑑賞TE = cse0;
+        to->鑑賞TE = (double)from.あっせん手数料の総額_支払金額;
         
         to->支払い人TE = (int)from.支払調書を提出するもの_人員;
         
-        double cse1 = (double)from.支払調書を提出するもの_支払金額;
-        to->支払い金TE = cse1;
+        to->支払い金TE = (double)from.支払調書を提出するもの_支払金額;
         
         BizAdapterUtil.CopyStringToChar(to->摘要, 131, from.摘要);
         return;
