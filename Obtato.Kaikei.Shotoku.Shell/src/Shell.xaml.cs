@@ -624,7 +624,7 @@ namespace Obtato.Kaikei.Shotoku.Main
             button.Visibility = ((loadModules & target) != 0) ?
                                 Visibility.Visible : Visibility.Collapsed;
 
-            this.FuhyoButton.Visibility = ((int)loadModules & 32) != 0 ?
+            this.FuhyoButton.Visibility = (loadModules & BOOT_MODULE.KAKUTEI_B) != 0 ?
                                 Visibility.Visible : Visibility.Collapsed;
         }
 
