@@ -111,7 +111,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print.View
         childE.SetAttributeValue("タイトル", this._setting.Title);
         childE.SetAttributeValue("事業所名印刷", this._setting.IsPrintJigyousho);
         childE.SetAttributeValue("ページ番号形式", (int)this._setting.PageNumberFormatType);
-        childE.SetAttributeValue("ソート条件", (bool)(this._setting.SortType == SortType.Yes));
+        childE.SetAttributeValue("ソート条件", this._setting.SortType == SortType.Yes);
         childE.SetAttributeValue("処理日付形式", (int)this._setting.ShoribiType);
         // A null value removes the 処理日付 attribute, and in the new-element branch the null entry is
         // skipped. The date is written in the current culture's short date format.
@@ -135,7 +135,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Print.View
               new XAttribute("事業所名印刷", this._setting.IsPrintJigyousho),
               new XAttribute("ページ番号形式", (int)this._setting.PageNumberFormatType),
               new XAttribute("処理日付形式", (int)this._setting.ShoribiType),
-              new XAttribute("ソート条件", (bool)(this._setting.SortType == SortType.Yes)),
+              new XAttribute("ソート条件", this._setting.SortType == SortType.Yes),
               this._setting.Shoribi.HasValue ? new XAttribute("処理日付", this._setting.Shoribi.Value.ToShortDateString()) : null
             )
           );
