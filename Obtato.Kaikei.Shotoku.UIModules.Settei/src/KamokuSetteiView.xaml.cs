@@ -88,14 +88,14 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Settei
         {
             // Space toggles the selected row's check box only if the row is editable; otherwise
             // the key is left for the list to handle.
-            if (ImeHelper.IsSpaceKey(e) && CanChangeChackBox())
+            if (ImeHelper.IsSpaceKey(e) && CanChangeCheckBox())
             {
                 ChangeCheckBox();
                 e.Handled = true;
             }
         }
 
-        private bool CanChangeChackBox()
+        private bool CanChangeCheckBox()
         {
             CheckBox ck = GetCurrentCheckBox();
             if (ck == null)
