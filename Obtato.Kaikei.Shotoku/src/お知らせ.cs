@@ -117,7 +117,7 @@ namespace Obtato.Kaikei.Shotoku
             ret.種別 = GetMessageLevel(id);
             // The error screen starts empty. Callers set its flags later when an error is raised
             // for a given screen.
-            ret.エラー画面 = (BOOT_MODULE)0;
+            ret.エラー画面 = BOOT_MODULE.NONE;
             ret.帳票毎の内訳金額エラー発生ページ = new Dictionary<BOOT_MODULE, ERR_PAGE>();
             ret.お知らせメッセージ追加文言ID一覧 = new List<お知らせメッセージ追加文言ID>();
             ret.確定B共通エラー項目 = 確定B共通エラー項目.エラーなし;
@@ -255,7 +255,7 @@ namespace Obtato.Kaikei.Shotoku
         public static bool IsErrMessageAvailable(IDictionary<お知らせメッセージID, お知らせ項目> noticeMessageDic, BOOT_MODULE target)
         {
             // お知らせ閲覧メッセージから対象画面が一致している画面を取得
-            var editMsgList = noticeMessageDic.Values.Where(msg => (msg.対象画面 & target) != (BOOT_MODULE)0 && お知らせメッセージ.IsErr(msg.メッセージID));
+            var editMsgList = noticeMessageDic.Values.Where(msg => (msg.対象画面 & target) != BOOT_MODULE.NONE && お知らせメッセージ.IsErr(msg.メッセージID));
 
             // リストの件数が0件の場合はFalse
             if (editMsgList.Count() == 0)
@@ -274,7 +274,7 @@ namespace Obtato.Kaikei.Shotoku
         public static bool IsWarnMessageAvailable(IDictionary<お知らせメッセージID, お知らせ項目> noticeMessageDic, BOOT_MODULE target)
         {
             // お知らせ閲覧メッセージから対象画面が一致している画面を取得
-            var editMsgList = noticeMessageDic.Values.Where(msg => (msg.対象画面 & target) != (BOOT_MODULE)0 && お知らせメッセージ.IsWarn(msg.メッセージID));
+            var editMsgList = noticeMessageDic.Values.Where(msg => (msg.対象画面 & target) != BOOT_MODULE.NONE && お知らせメッセージ.IsWarn(msg.メッセージID));
 
             // リストの件数が0件の場合はFalse
             if (editMsgList.Count() == 0)
@@ -296,7 +296,7 @@ namespace Obtato.Kaikei.Shotoku
         public static bool IsInfoMessageAvailable(IDictionary<お知らせメッセージID, お知らせ項目> noticeMessageDic, BOOT_MODULE target)
         {
             // お知らせ閲覧メッセージから対象画面が一致している画面を取得
-            var editMsgList = noticeMessageDic.Values.Where(msg => (msg.対象画面 & target) != (BOOT_MODULE)0 && お知らせメッセージ.IsInfo(msg.メッセージID));
+            var editMsgList = noticeMessageDic.Values.Where(msg => (msg.対象画面 & target) != BOOT_MODULE.NONE && お知らせメッセージ.IsInfo(msg.メッセージID));
 
             // リストの件数が0件の場合はFalse
             if (editMsgList.Count() == 0)
