@@ -327,7 +327,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurik
         {
             // The same topic id drives both the help page and the log-id lookup. A log id of 0
             // publishes nothing.
-            const HelpTopicID helpTopicID = (HelpTopicID)500026;
+            const HelpTopicID helpTopicID = HelpTopicID.確定申告書B_本年分で差し引く繰越損失額;
             HelpManager.Instance.ShowHelp(helpTopicID);
             int Id = new OpeLogHelp().GetOpeLogId(helpTopicID);
             if (Id != 0)

@@ -136,7 +136,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.Shakaihoken
         public void ShowHelp()
         {
             // 呼び出しと操作ログ登録
-            Obtato.Kaikei.Shotoku.Library.ToolKit.HelpTopicID helpTopicID = (HelpTopicID)500029;
+            Obtato.Kaikei.Shotoku.Library.ToolKit.HelpTopicID helpTopicID = HelpTopicID.確定申告書B_社会保険料小規模企業共済等掛金の控除額;
             HelpManager.Instance.ShowHelp(helpTopicID);
 
             // An id of 0 means the topic has no operation-log id, and nothing is published.

@@ -12,7 +12,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.TaishokuSho
 {
     public class TaishokuShotokuKingakuPresenter : ITaishokuShotokuKingakuPresenter
     {
-        private const HelpTopicID TaishokuShotokuKingakuHelpTopic = (HelpTopicID)500022;
+        private const HelpTopicID TaishokuShotokuKingakuHelpTopic = HelpTopicID.確定申告書B_退職所得金額の計算;
 
         private IUnityContainer _container;
 
