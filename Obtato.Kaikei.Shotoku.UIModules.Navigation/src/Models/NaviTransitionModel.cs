@@ -637,49 +637,49 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.Models
 					this.ContentComment = LauncherContentComment;
 					this.ContentNumber = 0;
 					this.ContentTitle = "申告書全体の流れ";
-					helpId = 100001;
+					helpId = (UInt64)ToolKit.HelpTopicID.所得税確定申告;
 					break;
 				case "B_Fudosan":
 					this.IsVisibleReturnLauncher = true;
 					this.ContentComment = NaviContentComment;
 					this.ContentNumber = BFudosanKouban;
 					this.ContentTitle = "青色申告決算書（不動産所得用）を作成しよう";
-					helpId = 700003;
+					helpId = (UInt64)ToolKit.HelpTopicID.操作ナビ_青色申告決算書_不動産所得用_を作成しよう;
 					break;
 				case "W_Fudosan":
 					this.IsVisibleReturnLauncher = true;
 					this.ContentComment = NaviContentComment;
 					this.ContentNumber = WFudosanKouban;
 					this.ContentTitle = "収支内訳書（不動産所得用）を作成しよう";
-					helpId = 700006;
+					helpId = (UInt64)ToolKit.HelpTopicID.操作ナビ_収支内訳書_不動産所得用_を作成しよう;
 					break;
 				case "B_Ippan":
 					this.IsVisibleReturnLauncher = true;
 					this.ContentComment = NaviContentComment;
 					this.ContentNumber = BIppanKouban;
 					this.ContentTitle = "青色申告決算書（一般用）を作成しよう";
-					helpId = 700002;
+					helpId = (UInt64)ToolKit.HelpTopicID.操作ナビ_青色申告決算書_一般用_を作成しよう;
 					break;
 				case "W_Ippan":
 					this.IsVisibleReturnLauncher = true;
 					this.ContentComment = NaviContentComment;
 					this.ContentNumber = WIppanKouban;
 					this.ContentTitle = "収支内訳書（一般用）を作成しよう";
-					helpId = 700005;
+					helpId = (UInt64)ToolKit.HelpTopicID.操作ナビ_収支内訳書_一般用_を作成しよう;
 					break;
 				case "B_Nogyo":	
 					this.IsVisibleReturnLauncher = true;
 					this.ContentComment = NaviContentComment;
 					this.ContentNumber = BNogyoKouban;
 					this.ContentTitle = "青色申告決算書（農業所得用）を作成しよう";
-					helpId = 700004;
+					helpId = (UInt64)ToolKit.HelpTopicID.操作ナビ_青色申告決算書_農業所得用_を作成しよう;
 					break;
 				case "KakuteiB":	//確定申告書（Ｂ）
 					this.IsVisibleReturnLauncher = true;
 					this.ContentComment = NaviContentComment;
 					this.ContentNumber = KakuteiBKouban;
 					this.ContentTitle = "所得税確定申告書を作成しよう";
-					helpId = 700007;
+					helpId = (UInt64)ToolKit.HelpTopicID.操作ナビ_確定申告書Bを作成しよう;
 					break;
 				case "ShinkokuJoto":
 					// All attachment contents share the single "Fuhyo" view; only the help id
@@ -689,7 +689,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.Models
 					this.ContentComment = FuhyoContentComment;
 					this.ContentNumber = 0;
 					this.ContentTitle = FuhyoContentTitle;
-					helpId = 700008;
+					helpId = (UInt64)ToolKit.HelpTopicID.操作ナビ_付表等を作成しよう_株式等に係る譲渡所得等の金額の計算明細書;
 					break;
 				case "ShinkokuFuhyo":
 					naviContentType = "Fuhyo";
@@ -697,7 +697,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.Models
 					this.ContentComment = FuhyoContentComment;
 					this.ContentNumber = 0;
 					this.ContentTitle = FuhyoContentTitle;
-					helpId = 700009;
+					helpId = (UInt64)ToolKit.HelpTopicID.操作ナビ_付表等を作成しよう_申告書付表;
 					break;
 				case "ShinkokuJotoShotoku":
 				case "ShinkokuJotoShotoku2":
@@ -707,7 +707,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.Models
 					this.ContentComment = FuhyoContentComment;
 					this.ContentNumber = 0;
 					this.ContentTitle = FuhyoContentTitle;
-					helpId = 700010;
+					helpId = (UInt64)ToolKit.HelpTopicID.操作ナビ_付表等を作成しよう_譲渡所得の内訳書;
 					break;
 
 				case "ShinkokuSakimonoMeisai":
@@ -716,7 +716,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.Models
 					this.ContentComment = FuhyoContentComment;
 					this.ContentNumber = 0;
 					this.ContentTitle = FuhyoContentTitle;
-					helpId = 700020;
+					helpId = (UInt64)ToolKit.HelpTopicID.操作ナビ_付表等を作成しよう_先物取引に係る雑所得等の金額の計算明細書;
 					break;
 				case "ShinkokuSakimonoFuhyo":
 					naviContentType = "Fuhyo";
@@ -724,7 +724,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.Navigation.Models
 					this.ContentComment = FuhyoContentComment;
 					this.ContentNumber = 0;
 					this.ContentTitle = FuhyoContentTitle;
-					helpId = 700021;
+					helpId = (UInt64)ToolKit.HelpTopicID.操作ナビ_付表等を作成しよう_申告書付表_先物取引;
 					break;
 			}
 			//現在のナビゲーションをアクティベートされない
