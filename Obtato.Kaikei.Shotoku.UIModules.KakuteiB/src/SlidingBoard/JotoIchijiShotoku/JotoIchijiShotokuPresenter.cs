@@ -20,7 +20,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.JotoIchijiS
 
         #region Construction
 
-        private const long HelpTopicIdJotoIchijiShotoku = 500030;
+        private const HelpTopicID HelpTopicIdJotoIchijiShotoku = HelpTopicID.確定申告書B_総合譲渡一時所得;
 
         IUnityContainer _container;
         WriteOperationLogEvent _writeOperationLogEvent;
@@ -96,7 +96,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.JotoIchijiS
         /// </summary>
         public void ShowHelp()
         {
-            HelpTopicID topicID = (HelpTopicID)HelpTopicIdJotoIchijiShotoku;
+            HelpTopicID topicID = HelpTopicIdJotoIchijiShotoku;
             HelpManager.Instance.ShowHelp(topicID);
 
             //操作ログ書き込み

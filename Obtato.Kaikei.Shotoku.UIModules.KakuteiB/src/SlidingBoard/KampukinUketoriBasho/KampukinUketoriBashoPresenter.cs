@@ -16,7 +16,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KampukinUke
     {
         #region Construction
 
-        private const long HelpTopicIdKampukinUketoriBasho = 500028;
+        private const HelpTopicID HelpTopicIdKampukinUketoriBasho = HelpTopicID.確定申告書B_還付される税金の受取場所;
 
         IUnityContainer _container;
         WriteOperationLogEvent _writeOperationLogEvent;
@@ -131,7 +131,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KampukinUke
         /// </summary>
         public void ShowHelp()
         {
-            HelpTopicID topicID = (HelpTopicID)HelpTopicIdKampukinUketoriBasho;
+            HelpTopicID topicID = HelpTopicIdKampukinUketoriBasho;
             HelpManager.Instance.ShowHelp(topicID);
 
             //操作ログ書き込み
