@@ -165,7 +165,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.Page3
             //オブジェクト未設定時中断
             if (DataContext == null) return;
 
-            // The defaults are row index 0 and _1___所法. Each case overrides them as needed.
+            // The defaults are row index 0 and 所法. Each case overrides them as needed.
             int selector = 0;
             申告書BShinkoku3特例適用条文特例適用条文_所措法区分 circleValue = 申告書BShinkoku3特例適用条文特例適用条文_所措法区分.所法;
 
