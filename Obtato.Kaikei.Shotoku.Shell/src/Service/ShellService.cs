@@ -181,7 +181,7 @@ namespace Obtato.Kaikei.Shotoku.Main.Service
         /// <summary>
         /// 拡張LPARAM情報
         /// </summary>
-        private const uint LPARAM_FROM_SHIKOKU = (uint)1;
+        private const uint LPARAM_FROM_SHIKOKU = 1;
 
         private void WriteOperationLog(
             object sender,

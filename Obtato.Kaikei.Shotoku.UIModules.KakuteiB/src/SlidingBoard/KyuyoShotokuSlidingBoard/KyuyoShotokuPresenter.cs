@@ -81,7 +81,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KyuyoShotok
 		public bool Save()
 		{
             Data.所得税申告書 s = this._container.Resolve<Data.所得税申告書_V2_0>();
-            ((Data.申告書B_スライディングボード)s.申告書B.申告書B_スライディングボード).AsV90().給与所得の金額 = this.BindData_給与所得;
+            s.申告書B.申告書B_スライディングボード.AsV90().給与所得の金額 = this.BindData_給与所得;
             // SumUp recalculates the live return's totals after the salary data is stored.
             this._model.SumUp(ref s);
 			return true;
@@ -96,7 +96,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KyuyoShotok
 		/// </summary>
 		public void Calculate()
 		{
-            ((Data.申告書B_スライディングボード)this._cloneData.申告書B.申告書B_スライディングボード).AsV90().給与所得の金額 = this.BindData_給与所得;
+            this._cloneData.申告書B.申告書B_スライディングボード.AsV90().給与所得の金額 = this.BindData_給与所得;
 			this._model.SumUp(ref this._cloneData);
 		}
 
@@ -114,7 +114,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.KyuyoShotok
             this._cloneData = this._model.CloneForDialog(s);
             // BindData_給与所得 is the clone's own instance, so Calculate writes the same object back
             // and recalculates the clone.
-            this.BindData_給与所得 = ((Data.申告書B_スライディングボード)this._cloneData.申告書B.申告書B_スライディングボード).AsV90().給与所得の金額;
+            this.BindData_給与所得 = this._cloneData.申告書B.申告書B_スライディングボード.AsV90().給与所得の金額;
         }
 
         #endregion

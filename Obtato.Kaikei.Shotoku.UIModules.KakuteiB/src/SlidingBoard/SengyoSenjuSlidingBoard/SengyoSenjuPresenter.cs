@@ -106,12 +106,12 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.SengyoSenju
 
                 var myNumbers = model.GetMyNumberJigyoSenjusha();
 
-                var data = BindData as 申告書B_ダイアログ事業専従者_V4_0;
+                var data = BindData;
                 int i = 0;
                 // Numbers are matched to rows by index. If more numbers are stored than there are
                 // rows, the indexer throws.
                 foreach (var myNum in myNumbers) {
-                    (((申告書B_ダイアログ事業専従者_V4_0)data).専従者給与内訳[i] as 申告書B_ダイアログ事業専従者専従者給与内訳_V4_0).個人番号.Value = myNum;
+                    (data.専従者給与内訳[i] as 申告書B_ダイアログ事業専従者専従者給与内訳_V4_0).個人番号.Value = myNum;
                     i++;
                 }
             }

@@ -352,7 +352,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB
 
             // The OCR option objects are taken from the return data resolved from the container. A
             // check change in the print dialog updates that data directly.
-            var optionOCRPage1 = ((Obtato.Kaikei.Shotoku.Data.所得税申告書_V2_0)_container.Resolve<Obtato.Kaikei.Shotoku.Data.所得税申告書_V2_0>()).申告書B.Page1.AsV60().OCR印刷オプション_V2.AsV120();
+            var optionOCRPage1 = _container.Resolve<Obtato.Kaikei.Shotoku.Data.所得税申告書_V2_0>().申告書B.Page1.AsV60().OCR印刷オプション_V2.AsV120();
 
             // For each field, the initial check state comes from the option value, and the handler
             // writes the new state back to the same property.
@@ -406,7 +406,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB
 
             // Page 2 uses its own option object, reached through AsV60 and then AsV110, which
             // differs from the path Page 1 uses.
-            var optionOCRPage2 = ((Obtato.Kaikei.Shotoku.Data.所得税申告書_V2_0)_container.Resolve<Obtato.Kaikei.Shotoku.Data.所得税申告書_V2_0>()).申告書B.Page2Main.AsV60().OCR印刷オプション_V2.AsV110();
+            var optionOCRPage2 = _container.Resolve<Obtato.Kaikei.Shotoku.Data.所得税申告書_V2_0>().申告書B.Page2Main.AsV60().OCR印刷オプション_V2.AsV110();
 
             yield return new Obtato.Kaikei.Shotoku.UIModules.Print.KaikeiPrintTaishoFieldItem("確定区分", optionOCRPage2.年度)
             {
@@ -451,7 +451,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB
                 yield return new Obtato.Kaikei.Shotoku.UIModules.Print.KaikeiPrintTaishoItem("第三表（分離課税用）",
                     _shinkoku3);
 
-                var optionOCRPage3 = ((Obtato.Kaikei.Shotoku.Data.所得税申告書_V2_0)_container.Resolve<Obtato.Kaikei.Shotoku.Data.所得税申告書_V2_0>()).申告書B.AsV20().Shinkoku3.OCR印刷オプション;
+                var optionOCRPage3 = _container.Resolve<Obtato.Kaikei.Shotoku.Data.所得税申告書_V2_0>().申告書B.AsV20().Shinkoku3.OCR印刷オプション;
 
                 yield return new Obtato.Kaikei.Shotoku.UIModules.Print.KaikeiPrintTaishoFieldItem("年度、確定区分", optionOCRPage3.年度確定区分)
                 {
@@ -485,7 +485,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB
                     _shinkoku4Page2
                 );
 
-                var optionOCRPage4 = ((Obtato.Kaikei.Shotoku.Data.所得税申告書_V2_0)_container.Resolve<Obtato.Kaikei.Shotoku.Data.所得税申告書_V2_0>()).申告書B.AsV20().Shinkoku4Page1.OCR印刷オプション;
+                var optionOCRPage4 = _container.Resolve<Obtato.Kaikei.Shotoku.Data.所得税申告書_V2_0>().申告書B.AsV20().Shinkoku4Page1.OCR印刷オプション;
 
                 yield return new Obtato.Kaikei.Shotoku.UIModules.Print.KaikeiPrintTaishoFieldItem("年度、確定区分", optionOCRPage4.年度確定区分)
                 {
