@@ -693,7 +693,7 @@ namespace Obtato.Kaikei.Shotoku
         {
             // Items are kept only when their 帳票 shares a bit with the given mask. An item whose 帳票
             // is 0 is always removed.
-            this._items.RemoveAll(m => (m.帳票 & 除外帳票) == (BOOT_MODULE)0x0);
+            this._items.RemoveAll(m => (m.帳票 & 除外帳票) == BOOT_MODULE.NONE);
         }
 
         public void RemoveAll(BOOT_MODULE 帳票)
