@@ -238,7 +238,6 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
         /// <param name="syncCall"></param>
         private void CallService(string methodName, Action<IShellService> syncCall)
         {
-            // #25383 対策
             // 呼び出し中の参照を持った状態でサービスのフラグメントを再生成することがあるので
             // 参照はローカル変数に確保しておく
             ShellService service = this._shellService;
@@ -589,9 +588,9 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
         {
             log.Debug("called");
             // プロセスが未起動または終了済みならそのまま処理終了
-            if (!this._initializer.IsProcessExist)    //233172
+            if (!this._initializer.IsProcessExist)
             {
-                log.Info("申告モジュールが起動していないか、すでに終了しています。");	// #22309
+                log.Info("申告モジュールが起動していないか、すでに終了しています。");
                 log.Debug("process not started");
                 return;
             }
@@ -612,7 +611,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
                     // module is shut down and relaunched later from the menu.
                     if (!this.CallService("IsPreLoadCompleted", svc => svc.IsPreLoadCompleted()))
                     {
-                        log.Info("プリロード中のため、一旦申告モジュールを終了します。");	// #22309
+                        log.Info("プリロード中のため、一旦申告モジュールを終了します。");
                         this._initializer.ShutdownShellWhenHidden();
                     }
                     else if (!this.CallService("IsReloading", svc => svc.IsReloading()))
@@ -623,7 +622,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
                     }
                     else
                     {
-                        log.Info("データアクセス中にリロードを実行しようとしたため申告モジュールを終了します。メニューから選択することで起動されます。");	// #22309
+                        log.Info("データアクセス中にリロードを実行しようとしたため申告モジュールを終了します。メニューから選択することで起動されます。");
                         this._initializer.ShutdownShellWhenHidden();
                     }
                 }
@@ -649,7 +648,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
             ThrowIfDisposed();
             if (AsyncInvoker.IsRunning("ForceClose"))
             {
-                log.Debug("ForceClose running"); // New201105:+297992 
+                log.Debug("ForceClose running");
                 return;
             }
             AsyncInvoker.Invoke("Show", () =>
@@ -696,7 +695,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
                 // 古い実装を確認する限りいまひとつ動作があやしいので当面は無条件にクローズ可とする
                 return true;
 
-                // #16589 対策: シェルがシャットダウン可能か問合せを行うと、所属税理士IDが変わった場合にシェルの画面が消えないため、このメソッドでのCanClose処理は不要
+                // シェルがシャットダウン可能か問合せを行うと、所属税理士IDが変わった場合にシェルの画面が消えないため、このメソッドでのCanClose処理は不要
             }
             finally
             {
@@ -828,7 +827,7 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
             // Returns silently while a close is running, so the enable request is dropped, not
             // queued.
             if (AsyncInvoker.IsRunning("ForceClose"))
-            { // New201105:+297992
+            {
                 log.Debug("ForceClose running");
                 return;
             }

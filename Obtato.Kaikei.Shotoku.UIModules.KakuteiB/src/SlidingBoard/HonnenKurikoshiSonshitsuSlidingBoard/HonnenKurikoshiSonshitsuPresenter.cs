@@ -128,14 +128,11 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonnenKurik
             // block 1 is hidden again when either stock-gains form is selected.
             if (!chouhyoSentaku.第三表 && !chouhyoSentaku.第四表)
             {
-                //1.9.8.1 仕様変更No.451対応 行260~263
                 vm.IsBlockVisible[1] = vm.IsBlockVisible[2] = vm.IsBlockVisible[3] = false;
             }
-            //20151209シリアルNo.41での要望対応：仕様変更No.485対応  行265~268
             if (chouhyoSentaku.確定申告書付表_上場株式等に係る譲渡損失の損益通算及び繰越控除用 ||
                 chouhyoSentaku.株式等に係る譲渡所得等の金額の計算明細書)
             {
-                //仕様変更No.485-1
                 vm.IsBlockVisible[1] = false;
             }
             vm.繰越年分 = new ObservableCollection<本年分で差し引く繰越年分ViewModel>();
