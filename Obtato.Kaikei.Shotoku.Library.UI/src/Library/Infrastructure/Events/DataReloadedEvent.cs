@@ -9,7 +9,7 @@ namespace Obtato.Kaikei.Shotoku.Library.Infrastructure.Events
     /// 画面でのF5押下時の動作を改善（再検索後のDataGridのフォーカスと列サイズを再検索前の状態にする）
     /// </remarks>
     /// <history>
-    /// 2020/05/30 11200873 申2020-02-a4-No.7 一覧画面でのF5押下時の動作を改善（再検索後のDataGridのフォーカスと列サイズを再検索前の状態にする） Ver.25.0.0(TGまで)
+    /// 2020/05/30 一覧画面でのF5押下時の動作を改善（再検索後のDataGridのフォーカスと列サイズを再検索前の状態にする） Ver.25.0.0(TGまで)
     /// </history>
     public class DataReloadedEvent : CompositePresentationEvent<string>
     {

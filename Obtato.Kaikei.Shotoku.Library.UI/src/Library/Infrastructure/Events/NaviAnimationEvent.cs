@@ -7,7 +7,7 @@ namespace Obtato.Kaikei.Shotoku.Library.Infrastructure.Events
     /// アニメーション実施・非実施を切り替える
     /// </summary>
     /// <history>
-    /// 2020/01/13 13616331 軽-2019-03-01-06_文律第566号（軽課税） 消費税軽減税率対応（令和元年１０月１日以降用） Ver.24.0.0
+    /// 2020/01/13 消費税軽減税率対応（令和元年１０月１日以降用） Ver.24.0.0
     /// </history>
     public class NaviAnimationEvent : CompositePresentationEvent<bool>
     {

@@ -8,7 +8,7 @@ namespace Obtato.Kaikei.Shotoku.Library.Infrastructure.Events
     /// ナビ表示モードが変わった時のイベント
     /// </summary>
     /// <history>
-    /// 2019/11/07 13404011 申2019-02-a1-No.4_消費税ナビ画面の開く動作について Ver.24.0.0
+    /// 2019/11/07 消費税ナビ画面の開く動作について Ver.24.0.0
     /// </history>
     public class NaviViewModeChangedEvent : CompositePresentationEvent<NaviViewModeChangedEventArg>
     {

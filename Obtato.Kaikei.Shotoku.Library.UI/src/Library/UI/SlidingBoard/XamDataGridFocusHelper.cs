@@ -459,7 +459,7 @@ namespace Obtato.Kaikei.Shotoku.Library.UI.SlidingBoard
         /// 「不正領域」と、「下部余白の領域」のマウスイベントを抑止する
         /// </summary>
         /// <history>
-        /// 2011/09/04 管理番号1107169 新規追加 
+        /// 2011/09/04 新規追加 
         /// </history>
         public void DisableMouseEventOnInvalidArea()
         {

@@ -147,7 +147,7 @@ namespace Obtato.Kaikei.Shotoku.Library.UI.SlidingBoard
         /// <param name="grid">データグリッド</param>
         /// <param name="onMoveFocusByTab">Tab を押してフォーカスを移動したときのイベント</param>
         /// <history>
-        /// 2018/12/24 8504067 申2019-01-b1-No.6_プレビュー時のEnter・Tabキー挙動変更対応（DEまで） Ver.24.0.0
+        /// 2018/12/24 プレビュー時のEnter・Tabキー挙動変更対応（DEまで） Ver.24.0.0
         /// </history>
         private void OnMoveField(object sender, KeyEventArgs e, XamDataGrid grid, Action<object, bool> onMoveFocusByTab)
         {
