@@ -101,14 +101,14 @@ namespace Obtato.Kaikei.Shotoku.UIModules.KakuteiB.View.SlidingBoard.HonninGaito
             model.SetMyNumberHaigusha(myNumberHaigusha);
 
             //扶養親族
-            var myNumbarFuyoShinzoku = new List<string>();
+            var myNumberFuyoShinzoku = new List<string>();
             // Each dependant adds one entry, so an empty dependant list stores an empty list.
             foreach (var fuyoShinzoku in BindData.扶養親族_V2_0)
             {
                 myNumberHaigusha = ((申告書B_ダイアログ本人該当事項等扶養親族)fuyoShinzoku).AsV30().個人番号.Value;
-                myNumbarFuyoShinzoku.Add(myNumberHaigusha);
+                myNumberFuyoShinzoku.Add(myNumberHaigusha);
             }
-            model.SetMyNumberFuyoShinzoku(myNumbarFuyoShinzoku);
+            model.SetMyNumberFuyoShinzoku(myNumberFuyoShinzoku);
         }
 
         private void Load()
