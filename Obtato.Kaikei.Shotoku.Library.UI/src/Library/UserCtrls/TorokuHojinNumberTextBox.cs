@@ -276,7 +276,7 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
 
         private string GetGuideString()
         {
-            return string.Format("Tから始まる{0}桁の登録番号または{0}桁の法人番号を入力してください。", 13);
+            return string.Format("Tから始まる{0}桁の登録番号または{0}桁の法人番号を入力してください。", TorokuHojinNumberCheckTool.NumberMaxLength);
         }
 
         // 半角号のみかどうかチェック
@@ -356,7 +356,7 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
                     break;
 
                 case TorokuHojinNumberCheckTool.Result.HojinLackOfDigits:
-                    _errMsg = string.Format("法人番号が{0}桁ではありません。", 13);
+                    _errMsg = string.Format("法人番号が{0}桁ではありません。", TorokuHojinNumberCheckTool.NumberMaxLength);
                     _toolTip.Content = _errMsg;
                     isValid = false;
                     break;
