@@ -47,7 +47,6 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Fudosan.View
             this.B_FudosanTab.SelectedValue = headerName;
         }
 
-        // 2018/11/30 不具合(#1822)対応 ADD START
         /// <summary>
         /// 詳細画面を開く
         /// </summary>
@@ -120,6 +119,5 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Fudosan.View
                     break;
             }
         }
-        // 2018/11/30 不具合(#1822)対応 ADD END
     }
 }
