@@ -276,10 +276,8 @@ namespace Obtato.Kaikei.Plugin
             // enumerating.
             Func<IEnumerable<EtaxOutputProxy>> body = () =>
             {
-                var results = from lp in SelectPlugins<IEtaxOutput>(xpath)
-                              select new EtaxOutputProxy(lp, _etaxErrorLogFile);
-
-                return results;
+                return from lp in SelectPlugins<IEtaxOutput>(xpath)
+                       select new EtaxOutputProxy(lp, _etaxErrorLogFile);
             };
             #endregion
 

@@ -40,9 +40,7 @@ namespace Obtato.Kaikei.eTax
 			// The AppDomain id plus a per-second timestamp keeps names apart, so two loggers
 			// created in the same domain within one second share a file name.
 			string logname = string.Format("{0}_{1}_{2}.txt", name, AppDomain.CurrentDomain.Id, date);
-			string filepath = Path.Combine(folderPath, logname);
-
-			return filepath;
+			return Path.Combine(folderPath, logname);
 		}
 
 		#region ILoggerFacade メンバ

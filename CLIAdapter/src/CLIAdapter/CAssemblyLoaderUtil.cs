@@ -144,14 +144,12 @@ namespace CLIAdapter
             {
                 // The stored MethodInfo is called directly, so the argument count must match that
                 // one overload.
-                var result = mi.Invoke(this.instance, @params);
-                return result;
+                return mi.Invoke(this.instance, @params);
             }
             else
             {
                 object[] exprParams = new object[0];
-                var result = mi.Invoke(this.instance, exprParams);
-                return result;
+                return mi.Invoke(this.instance, exprParams);
             }
         }
     }

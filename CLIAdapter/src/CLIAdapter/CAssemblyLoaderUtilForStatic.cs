@@ -112,16 +112,14 @@ namespace CLIAdapter
             {
                 // Binding goes by name and argument types, so the call may pick a different
                 // overload than the one stored in the table.
-                var result = this.m_TargetType.InvokeMember(mi.Name, BindingFlags.InvokeMethod, null, null, @params);
-                return result;
+                return this.m_TargetType.InvokeMember(mi.Name, BindingFlags.InvokeMethod, null, null, @params);
             }
             else
             {
                 // A null argument list is replaced by an empty array so methods with no parameters
                 // can be called either way.
                 object[] exprParams = new object[0];
-                var result = this.m_TargetType.InvokeMember(mi.Name, BindingFlags.InvokeMethod, null, null, exprParams);
-                return result;
+                return this.m_TargetType.InvokeMember(mi.Name, BindingFlags.InvokeMethod, null, null, exprParams);
             }
         }
     }
