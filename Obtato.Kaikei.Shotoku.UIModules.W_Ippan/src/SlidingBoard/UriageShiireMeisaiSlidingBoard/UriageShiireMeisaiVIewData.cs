@@ -293,7 +293,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.SlidingBoard.UriageShiireMeisaiSliding
             this.その他の金額計 =
                 this.合計金額 == null ?
                     (decimal?)null :
-                    this.合計金額.Value - (decimal)kingaku;
+                    this.合計金額.Value - kingaku;
         }
     }
 }
