@@ -184,8 +184,8 @@ namespace Obtato.App.Atena
                             csvline.AddColumn(StringFormat.CutStringLen(StringFormat.GetString(StringFormat.CharTypePattern.OnlyHankakuNumberHyphen, this.ContactAddressCode), MAX_SIZE_ADDRESS_CODE)); // 11
                             csvline.AddColumn(trimedBuilding[0]); // 12
                             csvline.AddColumn(trimedBuilding[1]); // 13
-                            csvline.AddColumn(StringFormat.CutStringByte(jyusyourokList[i].Oranization, 50)); // 14
-                            csvline.AddColumn(StringFormat.CutStringByte(jyusyourokList[i].Department, 50)); // 15
+                            csvline.AddColumn(StringFormat.CutStringByte(jyusyourokList[i].Oranization, MAX_SIZE_ORANIZATION)); // 14
+                            csvline.AddColumn(StringFormat.CutStringByte(jyusyourokList[i].Department, MAX_SIZE_DEPARTMENT)); // 15
                             csvline.AddColumn(StringFormat.CutStringByte(jyusyourokList[i].Name, MAX_SIZE_NAME)); // 16
                             csvline.AddColumn(StringFormat.CutStringLen(StringFormat.GetString(StringFormat.CharTypePattern.OnlyHankakuKana, jyusyourokList[i].NameHurigana), MAX_SIZE_HURIGANA)); // 17
                             csvline.AddColumn(StringFormat.CutStringByte(jyusyourokList[i].Suffix, MAX_SIZE_SUFFIX)); // 18

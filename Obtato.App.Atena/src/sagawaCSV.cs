@@ -121,8 +121,8 @@ namespace Obtato.App.Atena
                                 // Text is turned into full-width characters before the lengths are
                                 // measured. The contact address can spill into a third
                                 // 16-character field, while the company address has only two.
-                                conAddr = GetOptimizedStringSetList(StringFormat.GetString(StringFormat.CharTypePattern.ZenkakuAllChar, ContactAddress1), StringFormat.GetString(StringFormat.CharTypePattern.ZenkakuAllChar, ContactAddress2), 16, 16, 16  );
-                                cmpAddr = GetOptimizedStringSetList(StringFormat.GetString(StringFormat.CharTypePattern.ZenkakuAllChar, jyusyourokList[iRow].CompanyAdddress1), StringFormat.GetString(StringFormat.CharTypePattern.ZenkakuAllChar, jyusyourokList[iRow].CompanyAdddress2), 16, 16);
+                                conAddr = GetOptimizedStringSetList(StringFormat.GetString(StringFormat.CharTypePattern.ZenkakuAllChar, ContactAddress1), StringFormat.GetString(StringFormat.CharTypePattern.ZenkakuAllChar, ContactAddress2), MAX_SIZE_ADDRESS, MAX_SIZE_ADDRESS, MAX_SIZE_ADDRESS  );
+                                cmpAddr = GetOptimizedStringSetList(StringFormat.GetString(StringFormat.CharTypePattern.ZenkakuAllChar, jyusyourokList[iRow].CompanyAdddress1), StringFormat.GetString(StringFormat.CharTypePattern.ZenkakuAllChar, jyusyourokList[iRow].CompanyAdddress2), MAX_SIZE_ADDRESS, MAX_SIZE_ADDRESS);
 
                                 // CSVファイル作成
                                 CSVLine op = new CSVLine();
