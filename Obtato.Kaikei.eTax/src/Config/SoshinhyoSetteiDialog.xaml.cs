@@ -269,7 +269,7 @@ namespace Obtato.Kaikei.eTax.Config
         /// <summary>
         /// Starts empty, so Remarks is never null before the constructor assigns it.
         /// </summary>
-        private string _rearks = string.Empty;
+        private string _remarks = string.Empty;
 
         /// <summary>
         /// 送信票設定
@@ -412,13 +412,13 @@ namespace Obtato.Kaikei.eTax.Config
         {
             get
             {
-                return _rearks;
+                return _remarks;
             }
             set
             {
-                if (_rearks == (value ?? string.Empty)) return;
+                if (_remarks == (value ?? string.Empty)) return;
 
-                _rearks = value;
+                _remarks = value;
                 OnPropertyChanged("Remarks");
             }
         }
