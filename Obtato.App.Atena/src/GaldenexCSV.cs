@@ -64,7 +64,7 @@ namespace Obtato.App.Atena
             // emptied.
             switch (jyusyourokList[iRow].ContactType)
             {
-                case 1:
+                case (int)enumContactType.OFFICE:
                     this.ContactAddressCode = jyusyourokList[iRow].OfficeAddressCode;
                     this.ContactAddress1 = jyusyourokList[iRow].OfficeAddress1;
                     this.ContactAddress2 = jyusyourokList[iRow].OfficeAddress2;
@@ -75,7 +75,7 @@ namespace Obtato.App.Atena
                     this.ContactWeb = jyusyourokList[iRow].OfficeWeb;
                     this.ContactMomo = jyusyourokList[iRow].OfficeMemo;
                     break;
-                case 2:
+                case (int)enumContactType.OTHER:
                     this.ContactAddressCode = jyusyourokList[iRow].OtherAddressCode;
                     this.ContactAddress1 = jyusyourokList[iRow].OtherAddress1;
                     this.ContactAddress2 = jyusyourokList[iRow].OtherAddress2;
