@@ -9,8 +9,8 @@ namespace std
         [SpecialName]
         public unsafe static void CopyFrom(CppCopyable* self, CppCopyable* other)
         {
-            // Copy assignment for the native type, delegated to the native routine qn.
-            Module1.qn(self, other);
+            // Copy assignment for the native type, delegated to the native routine CopyAssign.
+            Module1.CopyAssign(self, other);
         }
     }
 }

@@ -9,8 +9,8 @@ namespace std
         [SpecialName]
         public unsafe static void MoveFrom(CppMovable* self, CppMovable* other)
         {
-            // Move assignment for the native type, delegated to the native routine rh.
-            Module1.rh(self, other);
+            // Move assignment for the native type, delegated to the native routine MoveAssign.
+            Module1.MoveAssign(self, other);
         }
     }
 

@@ -76,9 +76,9 @@ namespace msclr.interop
             sbyte* ptr = this._ptr;
             if (ptr != null)
             {
-                // The pointer is not reset after rk frees it, so calling Dispose twice calls rk
-                // twice on the same pointer.
-                Module1.rk((void*) ptr);
+                // The pointer is not reset after FreeNativeBuffer frees it, so calling Dispose
+                // twice calls FreeNativeBuffer twice on the same pointer.
+                Module1.FreeNativeBuffer((void*) ptr);
             }
         }
 
@@ -89,7 +89,7 @@ namespace msclr.interop
                 sbyte* ptr = this._ptr;
                 if (ptr != null)
                 {
-                    Module1.rk((void*) ptr);
+                    Module1.FreeNativeBuffer((void*) ptr);
                 }
             }
             else
