@@ -34,11 +34,10 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Fudosan.View
             // イベントハンドラの登録
             SideViewEvent sideViewEvent = _eventAggregator.GetEvent<SideViewEvent>();
             // Three subscriptions share one handler, each filtered on Parameter[0], so only
-            // side-menu events for this form's pages reach it; a Parameter[0] that is not a string
-            // makes the cast in the filter throw.
-            sideViewEvent.Subscribe(SideViewEventHandler, ThreadOption.UIThread, true, p => { return (string)p.Parameter[0] == "W_FudosanPage1"; });
-            sideViewEvent.Subscribe(SideViewEventHandler, ThreadOption.UIThread, true, p => { return (string)p.Parameter[0] == "W_FudosanPage2"; });
-            sideViewEvent.Subscribe(SideViewEventHandler, ThreadOption.UIThread, true, p => { return (string)p.Parameter[0] == "W_FudosanPageX"; });
+            // side-menu events for this form's pages reach it.
+            sideViewEvent.Subscribe(SideViewEventHandler, ThreadOption.UIThread, true, p => { return p.Parameter[0] == "W_FudosanPage1"; });
+            sideViewEvent.Subscribe(SideViewEventHandler, ThreadOption.UIThread, true, p => { return p.Parameter[0] == "W_FudosanPage2"; });
+            sideViewEvent.Subscribe(SideViewEventHandler, ThreadOption.UIThread, true, p => { return p.Parameter[0] == "W_FudosanPageX"; });
 
             // Close and open events carry no view filter here, so every publish of them reaches
             // this presenter; the handlers just mask or unmask the whole view.
@@ -126,9 +125,9 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Fudosan.View
 
             PageView page = null;
             // Only ToggleNavigation requests are acted on; others are ignored without error.
-            if ((string)e.Parameter[1] == "ToggleNavigation")
+            if (e.Parameter[1] == "ToggleNavigation")
             {
-                switch ((string)e.Parameter[0])
+                switch (e.Parameter[0])
                 {
                     case "W_FudosanPage1":
                         view.SelectTabItem("1ページ");
@@ -157,7 +156,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Fudosan.View
                 {
                     // Queued at Render priority so the highlight runs after the tab switch above
                     // has laid out the page; Parameter[2] names the field to light up.
-                    page.Dispatcher.BeginInvoke(new Action(() => page.LightBoxLayer.Lightup((string)e.Parameter[2])), System.Windows.Threading.DispatcherPriority.Render);
+                    page.Dispatcher.BeginInvoke(new Action(() => page.LightBoxLayer.Lightup(e.Parameter[2])), System.Windows.Threading.DispatcherPriority.Render);
                 }
             }
         }
