@@ -1779,7 +1779,7 @@ namespace Obtato.Kaikei.eTax
 				}
 
 				// 控除証明書の記載事項
-				var list_is_ok_nenzo_and_small = default(decimal);
+				var 年末調整等以外の支払保険料合計 = default(decimal);
 
 				// Only general life premiums not covered by year-end adjustment and above 9000
 				// count toward whether the certificate must be mailed.
@@ -1793,7 +1793,7 @@ namespace Obtato.Kaikei.eTax
 				{
 					if (list.Count() > 0)
 					{
-						list_is_ok_nenzo_and_small = list.Select(x => x.支払保険料).Sum().GetValueOrDefault();
+						年末調整等以外の支払保険料合計 = list.Select(x => x.支払保険料).Sum().GetValueOrDefault();
 					}
 				}
 
@@ -1807,7 +1807,7 @@ namespace Obtato.Kaikei.eTax
 						data.申告書B.Page2Main.AsV90().生命保険料控除_介護医療_うち年末調整等以外_新,
 					}.Sum();
 
-					if (控除額合計 > 0 || list_is_ok_nenzo_and_small > 0)
+					if (控除額合計 > 0 || 年末調整等以外の支払保険料合計 > 0)
 					{
 						if (page1hikiotoshi.小計_編集 == false)
 						{
