@@ -1970,9 +1970,9 @@ namespace Obtato.Kaikei.eTax
 			if (data.申告書B.申告書B_スライディングボード.雑所得.AsV90().業務の金額.AsV110().前々年分の収入金額 == Obtato.Kaikei.Shotoku.Data.前々年分の収入金額区分._4_1000万円超)
 			{
 				// 差引金額の記載有りのもの存在チェック
-				var IsExsitsItem = data.申告書B.申告書B_スライディングボード.雑所得.AsV90().業務の金額.AsV110().差引金額 != null;
+				var IsExistsItem = data.申告書B.申告書B_スライディングボード.雑所得.AsV90().業務の金額.AsV110().差引金額 != null;
 
-				if (IsExsitsItem)
+				if (IsExistsItem)
 				{
 					soshinDoc.Typed提出区分 = Obtato.Kaikei.Shotoku.Data.SoshinhyoTeishutsuKBN.書面送付;
 					soshinDoc.書類種別 = Obtato.Kaikei.Shotoku.Data.送信票書類種別.添付_原本;
