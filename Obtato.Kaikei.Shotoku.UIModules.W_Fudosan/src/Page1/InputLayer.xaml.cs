@@ -103,12 +103,12 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Fudosan.View.Page1
 
             if (e.Key == Key.Return || e.Key == Key.Enter)
             {
-                var focuse = e.Source as FrameworkElement;
-                if (focuse != null)
+                var focusedElement = e.Source as FrameworkElement;
+                if (focusedElement != null)
                 {
                     // Any Shift modifier, even with other modifiers held, reverses the direction.
                     FocusNavigationDirection direction = ((Keyboard.Modifiers & ModifierKeys.Shift) > 0) ? FocusNavigationDirection.Previous : FocusNavigationDirection.Next;
-                    focuse.MoveFocus(new TraversalRequest(direction));
+                    focusedElement.MoveFocus(new TraversalRequest(direction));
                     e.Handled = true;
                 }
             }
@@ -125,11 +125,11 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Fudosan.View.Page1
 
             if (e.Key == Key.Return || e.Key == Key.Enter)
             {
-                var focuse = e.Source as FrameworkElement;
-                if (focuse != null)
+                var focusedElement = e.Source as FrameworkElement;
+                if (focusedElement != null)
                 {
                     FocusNavigationDirection direction = ((Keyboard.Modifiers & ModifierKeys.Shift) > 0) ? FocusNavigationDirection.Previous : FocusNavigationDirection.Next;
-                    focuse.MoveFocus(new TraversalRequest(direction));
+                    focusedElement.MoveFocus(new TraversalRequest(direction));
                     e.Handled = true;
                 }
             }
@@ -146,11 +146,11 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Fudosan.View.Page1
 
             if (e.Key == Key.Return || e.Key == Key.Enter)
             {
-                var focuse = e.Source as FrameworkElement;
-                if (focuse != null)
+                var focusedElement = e.Source as FrameworkElement;
+                if (focusedElement != null)
                 {
                     FocusNavigationDirection direction = ((Keyboard.Modifiers & ModifierKeys.Shift) > 0) ? FocusNavigationDirection.Previous : FocusNavigationDirection.Next;
-                    focuse.MoveFocus(new TraversalRequest(direction));
+                    focusedElement.MoveFocus(new TraversalRequest(direction));
                     e.Handled = true;
                 }
             }

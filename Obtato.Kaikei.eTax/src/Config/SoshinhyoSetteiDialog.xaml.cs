@@ -56,12 +56,12 @@ namespace Obtato.Kaikei.eTax.Config
             this._hParent = hParent;
 
             // 自身のアイコンを指定する。
-            var iconDecorder = new IconBitmapDecoder(
+            var iconDecoder = new IconBitmapDecoder(
                 new Uri("pack://application:,,,/Obtato.Kaikei.eTax;component/Image/Shotoku.ico", UriKind.RelativeOrAbsolute),
                 BitmapCreateOptions.None,
                 BitmapCacheOption.Default);
             // The window icon uses only the first frame of the icon file.
-            this.Icon = iconDecorder.Frames[0];
+            this.Icon = iconDecoder.Frames[0];
 
             // IME が設定されているかどうか
             var version = EtaxChohyo.KaikeiVersionMgr.Major;
@@ -222,13 +222,13 @@ namespace Obtato.Kaikei.eTax.Config
         /// <param name="e"></param>
         private void Hyperlink_Click(object sender, RoutedEventArgs e)
         {
-            var currenUri = (sender as Hyperlink).NavigateUri.OriginalString;
+            var currentUri = (sender as Hyperlink).NavigateUri.OriginalString;
 
             // Any launch failure is ignored so the dialog stays usable.
             try
             {
                 // Opens the link with the shell's default handler.
-                Process.Start(new ProcessStartInfo(currenUri));
+                Process.Start(new ProcessStartInfo(currentUri));
             }
             catch
             {
