@@ -52,7 +52,7 @@ namespace Obtato.App.Atena
         public string ContactCellPhone { get; set; }
         public string ContactEmail { get; set; }
         public string ContactWeb { get; set; }
-        public string ContactMomo { get; set; }
+        public string ContactMemo { get; set; }
 
         /// <summary>
         /// メイン住所欄の選択（HOME,OFFICEなど）
@@ -60,7 +60,7 @@ namespace Obtato.App.Atena
         public void SelectContactType(List<JyusyourokData> jyusyourokList, int iRow)
         {
             // 1 selects the office block and 2 the other block. Any other value, including
-            // unexpected ones, falls back to home. The other block has no memo, so ContactMomo is
+            // unexpected ones, falls back to home. The other block has no memo, so ContactMemo is
             // emptied.
             switch (jyusyourokList[iRow].ContactType)
             {
@@ -73,7 +73,7 @@ namespace Obtato.App.Atena
                     this.ContactCellPhone = jyusyourokList[iRow].OfficeCellPhone;
                     this.ContactEmail = jyusyourokList[iRow].OfficeEmail;
                     this.ContactWeb = jyusyourokList[iRow].OfficeWeb;
-                    this.ContactMomo = jyusyourokList[iRow].OfficeMemo;
+                    this.ContactMemo = jyusyourokList[iRow].OfficeMemo;
                     break;
                 case (int)enumContactType.OTHER:
                     this.ContactAddressCode = jyusyourokList[iRow].OtherAddressCode;
@@ -84,7 +84,7 @@ namespace Obtato.App.Atena
                     this.ContactCellPhone = jyusyourokList[iRow].OtherCellPhone;
                     this.ContactEmail = jyusyourokList[iRow].OtherEmail;
                     this.ContactWeb = jyusyourokList[iRow].OtherWeb;
-                    this.ContactMomo = "";
+                    this.ContactMemo = "";
                     break;
                 default:
                     this.ContactAddressCode = jyusyourokList[iRow].HomeAddressCode;
@@ -95,7 +95,7 @@ namespace Obtato.App.Atena
                     this.ContactCellPhone = jyusyourokList[iRow].HomeCellPhone;
                     this.ContactEmail = jyusyourokList[iRow].HomeEmail;
                     this.ContactWeb = jyusyourokList[iRow].HomeWeb;
-                    this.ContactMomo = jyusyourokList[iRow].HomeMemo;
+                    this.ContactMemo = jyusyourokList[iRow].HomeMemo;
                     break;
             }
 

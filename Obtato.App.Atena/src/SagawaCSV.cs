@@ -36,7 +36,7 @@ namespace Obtato.App.Atena
         public string ContactCellPhone { get; set; }
         public string ContactEmail { get; set; }
         public string ContactWeb { get; set; }
-        public string ContactMomo { get; set; }
+        public string ContactMemo { get; set; }
 
 
 
@@ -57,7 +57,7 @@ namespace Obtato.App.Atena
                     ContactCellPhone = jyusyourokList[iRow].OfficeCellPhone;
                     ContactEmail = jyusyourokList[iRow].OfficeEmail;
                     ContactWeb = jyusyourokList[iRow].OfficeWeb;
-                    ContactMomo = jyusyourokList[iRow].OfficeMemo;
+                    ContactMemo = jyusyourokList[iRow].OfficeMemo;
                     break;
                 case (int)enumContactType.OTHER:
                     ContactAddressCode = jyusyourokList[iRow].OtherAddressCode;
@@ -68,7 +68,7 @@ namespace Obtato.App.Atena
                     ContactCellPhone = jyusyourokList[iRow].OtherCellPhone;
                     ContactEmail = jyusyourokList[iRow].OtherEmail;
                     ContactWeb = jyusyourokList[iRow].OtherWeb;
-                    ContactMomo = "";
+                    ContactMemo = "";
                     break;
                 // Home details are used both for home and for any unknown contact type.
                 default:
@@ -80,7 +80,7 @@ namespace Obtato.App.Atena
                     ContactCellPhone = jyusyourokList[iRow].HomeCellPhone;
                     ContactEmail = jyusyourokList[iRow].HomeEmail;
                     ContactWeb = jyusyourokList[iRow].HomeWeb;
-                    ContactMomo = jyusyourokList[iRow].HomeMemo;
+                    ContactMemo = jyusyourokList[iRow].HomeMemo;
                     break;
             }
         }
