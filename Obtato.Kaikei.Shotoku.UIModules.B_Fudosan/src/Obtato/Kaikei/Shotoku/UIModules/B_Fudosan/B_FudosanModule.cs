@@ -84,7 +84,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Fudosan
             Container.RegisterType<IB_FudosanPrintTarget, B_FudosanPrintTarget>(new TransientLifetimeManager());
             // Named registration; the name "B_Fudosan" is the key callers use to find this factory
             // among other IPrintTargetFactory entries.
-            Container.RegisterType<IPrintTargetFactory, B_FudosanPrintTargeFactoryt>("B_Fudosan", new TransientLifetimeManager());
+            Container.RegisterType<IPrintTargetFactory, B_FudosanPrintTargetFactory>("B_Fudosan", new TransientLifetimeManager());
         }
     }
 }

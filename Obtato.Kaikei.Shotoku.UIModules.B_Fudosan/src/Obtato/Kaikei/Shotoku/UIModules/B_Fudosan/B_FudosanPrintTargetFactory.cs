@@ -8,7 +8,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Fudosan
     /// <summary>
     /// 印刷対象作成クラス
     /// </summary>
-    public class B_FudosanPrintTargeFactoryt : IPrintTargetFactory
+    public class B_FudosanPrintTargetFactory : IPrintTargetFactory
     {
         /// <summary>
         /// Unityコンテナ
@@ -19,7 +19,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Fudosan
         /// コンストラクタ
         /// </summary>
         /// <param name="container">Unityコンテナ</param>
-        public B_FudosanPrintTargeFactoryt(IUnityContainer container)
+        public B_FudosanPrintTargetFactory(IUnityContainer container)
         {
             // コンテナ
             _unityContainer = container;
