@@ -288,7 +288,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku
 
         /// <summary>
         /// DataRown → DataContract にコピー
-        /// XamDataGridDataAdapater.Copy<T>()に処理を渡しているだけ
+        /// XamDataGridDataAdapter.Copy<T>()に処理を渡しているだけ
         /// </summary>
         /// <param name="from">コピー元</param>
         /// <param name="to">コピー先</param>
@@ -299,7 +299,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku
 
         /// <summary>
         /// DataContract → DataRown にコピー
-        /// XamDataGridDataAdapater.Copy<T>()に処理を渡しているだけ
+        /// XamDataGridDataAdapter.Copy<T>()に処理を渡しているだけ
         /// </summary>
         /// <param name="from">コピー元</param>
         /// <param name="to">コピー先</param>

@@ -968,7 +968,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku
         #region DataPresenterフォーカス
         #region グリッド制御
 
-        private bool IsLocatadInUpsideOfGrid(IInputElement elem)
+        private bool IsLocatedInUpsideOfGrid(IInputElement elem)
         {
             if (elem == this.buttonNew ||
                 elem == this.buttonFukusha)
@@ -1009,7 +1009,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.FudosanShotoku
                 }
                 // Entering from New or Fukusha by Tab or Enter activates the first record
                 // directly.
-                if (IsLocatadInUpsideOfGrid(e.OldFocus))
+                if (IsLocatedInUpsideOfGrid(e.OldFocus))
                 {
                     this.xamDataGrid.ExecuteCommand(DataPresenterCommands.RecordFirstOverall);
                 }

@@ -36,7 +36,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View.Page1
         }
 
         /// <summary>
-        /// Dammy
+        /// Dummy
         /// </summary>
         /// <param name="value">Convert元の値</param>
         /// <param name="targetType">ConvertBack先の型</param>

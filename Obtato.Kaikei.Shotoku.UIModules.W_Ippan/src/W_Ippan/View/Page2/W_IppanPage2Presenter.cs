@@ -106,7 +106,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.W_Ippan.View.Page2
         /// <summary>
         /// お知らせ表示イベントハンドラ
         /// </summary>
-        private void ShowInfoEventHandler(ShowInfoState stete)
+        private void ShowInfoEventHandler(ShowInfoState state)
         {
             //  お知らせ表示を作成依頼
             var Messages = お知らせ項目.FiletrMessage(this._container.Resolve<Dictionary<お知らせメッセージID, お知らせ項目>>(), お知らせ項目.GetFrontView("W_Ippan"));

@@ -45,7 +45,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_JotoSt
 		}
         #endregion
 
-        #region Conteainer
+        #region Container
         public IUnityContainer Container
         {
 			get;
