@@ -17,7 +17,7 @@ namespace Obtato.App.Atena
 {
     /// <summary>
     /// Base view model for the address book export. The constructor loads the address book.
-    /// Subclasses supply the save path (SetFulllPath), the address code check (AddressCodeCheck)
+    /// Subclasses supply the save path (SetFullPath), the address code check (AddressCodeCheck)
     /// and the CSV writing (Worker_DoWork).
     /// </summary>
     internal class AtenaViewModelBase : INotifyPropertyChanged, IDisposable
@@ -83,10 +83,10 @@ namespace Obtato.App.Atena
             // stored.
             FilePath = new YRegKey().ReadRegAtena();
 
-            this.SetFulllPath();
+            this.SetFullPath();
         }
 
-        public virtual void SetFulllPath()
+        public virtual void SetFullPath()
         {
 
         }

@@ -329,7 +329,7 @@ namespace Obtato.App.Atena
         /// <summary>
         /// Same path rule as the LastInvoiceType setter. The two must stay in step.
         /// </summary>
-        public override void SetFulllPath()
+        public override void SetFullPath()
         {
             FullPath = Path.Combine(FilePath, ProductType + "_" + ((enumLastInvoiceType)LastInvoiceType).ToString() + ".csv");
         }

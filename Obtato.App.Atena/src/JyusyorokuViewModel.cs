@@ -24,7 +24,7 @@ namespace Obtato.App.Atena
         {
         }
 
-        public override void SetFulllPath()
+        public override void SetFullPath()
         {
             // Unlike the CSV export, the file name here does not depend on a carrier, e.g.
             // ProductType "A" gives A_Contact.xml.

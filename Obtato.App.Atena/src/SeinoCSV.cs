@@ -395,14 +395,14 @@ namespace Obtato.App.Atena
                 // The counter runs from 1 to 999999. After 999999 the base time is re-read and the
                 // counter restarts at 1, so the timestamp part keeps numbers distinct as long as a
                 // second has passed since the previous base time.
-                return GetFormatedNumber();
+                return GetFormattedNumber();
             }
 
             /// <summary>
             /// ユニーク番号にフォーマットをかけて返す。
             /// </summary>
             /// <returns></returns>
-            private string GetFormatedNumber()
+            private string GetFormattedNumber()
             {
                 // Produces 20 characters: a 14-digit timestamp followed by a zero-padded 6-digit
                 // counter. For example, the third number of a run ends in 000003.
