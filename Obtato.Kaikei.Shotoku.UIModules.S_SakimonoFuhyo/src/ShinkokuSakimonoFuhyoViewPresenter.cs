@@ -62,19 +62,19 @@ namespace Obtato.Kaikei.Shotoku.UIModules.S_SakimonoFuhyo.View
             if (!(this._view is IShinkokuSakimonoFuhyoView)) return;
 
             PageView page = null;
-            if ((e.Parameter[1] as string) == "OshiraseNavigation")
+            if (e.Parameter[1] == "OshiraseNavigation")
             {
-                if ((e.Parameter[0] as string) == "ShinkokuSakimonoFuhyoPage1")
+                if (e.Parameter[0] == "ShinkokuSakimonoFuhyoPage1")
                 {
                     page = _container.Resolve<ISakimonoFuhyoPage1View>() as PageView;
-                    ((_container.Resolve<ISakimonoFuhyoPage1View>() as SakimonoFuhyoPage1View) as ISakimonoFuhyoPage1View).SetHensyuOshiraseItem(e.Parameter[4] as string);
+                    ((_container.Resolve<ISakimonoFuhyoPage1View>() as SakimonoFuhyoPage1View) as ISakimonoFuhyoPage1View).SetHensyuOshiraseItem(e.Parameter[4]);
                 }
 
                 if (page != null)
                 {
                     // Lightup is queued at Render priority, so pending Normal and DataBind work on
                     // the dispatcher runs before the field is highlighted.
-                    page.Dispatcher.BeginInvoke(new Action(() => { page.LightBoxLayer.Lightup(e.Parameter[2] as string); }),System.Windows.Threading.DispatcherPriority.Render);
+                    page.Dispatcher.BeginInvoke(new Action(() => { page.LightBoxLayer.Lightup(e.Parameter[2]); }),System.Windows.Threading.DispatcherPriority.Render);
                 }
             }
         }
