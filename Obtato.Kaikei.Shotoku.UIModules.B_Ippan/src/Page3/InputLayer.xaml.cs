@@ -280,7 +280,7 @@ namespace Obtato.Kaikei.Shotoku.UIModules.B_Ippan.View.Page3
             DependencyObject focusScope = FocusManager.GetFocusScope(this);
             // The focused element is captured before the panel opens and is passed on with the
             // open event.
-            _inputElement = (IInputElement)FocusManager.GetFocusedElement(focusScope);
+            _inputElement = FocusManager.GetFocusedElement(focusScope);
 
             ToggleMessage();
         }
