@@ -7,7 +7,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
 	/// <summary>
 	/// 業務用ロジッククラス
 	/// </summary>
-	public interface IAppModel /* YMCC-473 : 非同期通信化対応 */
+	public interface IAppModel
     {
 		/// <summary>
 		/// The login model shared by the application; Drive sign-in state is kept apart in
@@ -21,7 +21,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
 
 		void Logout();
 
-		/* YMCC-473 : 非同期通信化対応 */ void LoginAsync(Action completed, Action loginFailAct, Action noLoginInfo);
+		void LoginAsync(Action completed, Action loginFailAct, Action noLoginInfo);
 
         bool IsLoggedIn { get; }
 

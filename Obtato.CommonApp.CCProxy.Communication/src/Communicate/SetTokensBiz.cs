@@ -41,7 +41,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
       if (appModel.IsLoggedIn)
       {
         // ログインチェックがTrueのままだった場合、ログイン情報をクリアする
-        // [JIRA:378]のIRモード考慮
+        // IRモードを考慮
         if (result.UniIDAuthInfo.Status != StatusType.Loggedin)
         {
           // A result that is not logged in clears the local login, so the local flag and the
