@@ -73,8 +73,7 @@ namespace Obtato.Drive.Client.Presentation
         /// </summary>
         public static ObtatoMessages GetNewInstance(Window window)
         {
-            var result = new ObtatoMessages(window);
-            return result;
+            return new ObtatoMessages(window);
         }
 
         /// <summary>

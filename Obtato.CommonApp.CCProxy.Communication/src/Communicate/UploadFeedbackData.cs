@@ -35,8 +35,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
             {
                 // The URL is read from HKLM, and the built-in resource URL is the default when the
                 // value is absent.
-                string URL = registry.GetFromHKLM<string>(Resources.RegistryKey_DebugServiceURL, Resources.Registry_FeedbackData, Resources.FeedbackDataURL);
-                return URL;
+                return registry.GetFromHKLM<string>(Resources.RegistryKey_DebugServiceURL, Resources.Registry_FeedbackData, Resources.FeedbackDataURL);
             }
         }
 

@@ -28,8 +28,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
             {
                 // As in the feedback upload, a registry value under HKLM overrides the resource
                 // URL.
-                string URL = registry.GetFromHKLM<string>(Resources.RegistryKey_DebugServiceURL, Resources.Registry_RuleData, Resources.RuleDataURL);
-                return URL;
+                return registry.GetFromHKLM<string>(Resources.RegistryKey_DebugServiceURL, Resources.Registry_RuleData, Resources.RuleDataURL);
             }
         }
 

@@ -416,9 +416,8 @@ namespace Obtato.CommonApp.CCProxy.ModuleLoader.DTYD
             ObtatoDriveDownloadDataResultDC result = DTYDDataDefExt<DataContractJsonSerializer>.ToClassData<ObtatoDriveDownloadDataResultDC>(base.Invoke(new object[] { parent, rootId, fileId, dataPath, callbackProgress, isCancelAct }));
             // Only ResultType, ResultCode and ResultMessage are copied. If the conversion above
             // yields null, this line throws NullReferenceException.
-            ObtatoDriveDownloadDataResultCrossDomain ret = new ObtatoDriveDownloadDataResultCrossDomain() { ResultCode = result.ResultCode, ResultMessage = result.ResultMessage, ResultType = result.ResultType };
             // A fresh object is returned, so the contract type is never handed across the domain.
-            return ret;
+            return new ObtatoDriveDownloadDataResultCrossDomain() { ResultCode = result.ResultCode, ResultMessage = result.ResultMessage, ResultType = result.ResultType };
         }
     }
 }
@@ -516,9 +515,8 @@ namespace Obtato.CommonApp.CCProxy.ModuleLoader.DTYD
             ObtatoDriveIsAvailableResultDC result = DTYDDataDefExt<DataContractJsonSerializer>.ToClassData<ObtatoDriveIsAvailableResultDC>(base.Invoke((object[])null));
             // All four fields are copied. A null conversion result throws NullReferenceException
             // here.
-            ObtatoDriveIsAvailableResultCrossDomain ret = new ObtatoDriveIsAvailableResultCrossDomain() { IsAvailable = result.IsAvailable, ResultCode = result.ResultCode, ResultMessage = result.ResultMessage, ResultType = result.ResultType };
             // Returns a new cross-domain object built from the contract values.
-            return ret;
+            return new ObtatoDriveIsAvailableResultCrossDomain() { IsAvailable = result.IsAvailable, ResultCode = result.ResultCode, ResultMessage = result.ResultMessage, ResultType = result.ResultType };
         }
     }
 }
@@ -618,9 +616,8 @@ namespace Obtato.CommonApp.CCProxy.ModuleLoader.DTYD
             ObtatoDriveRefreshCacheFileResultDC result = DTYDDataDefExt<DataContractJsonSerializer>.ToClassData<ObtatoDriveRefreshCacheFileResultDC>(base.Invoke(new object[] { parent, dataPath }));
             // DataPath is copied along with the three common result fields. If conversion gives
             // null, this line throws.
-            ObtatoDriveRefreshCacheFileResultCrossDomain ret = new ObtatoDriveRefreshCacheFileResultCrossDomain() { ResultCode = result.ResultCode, ResultMessage = result.ResultMessage, ResultType = result.ResultType, DataPath = result.DataPath };
             // Returns a new cross-domain object, not the contract instance.
-            return ret;
+            return new ObtatoDriveRefreshCacheFileResultCrossDomain() { ResultCode = result.ResultCode, ResultMessage = result.ResultMessage, ResultType = result.ResultType, DataPath = result.DataPath };
         }
     }
 }
@@ -764,15 +761,14 @@ namespace Obtato.CommonApp.CCProxy.ModuleLoader.DTYD
             ObtatoDriveGetFileListResultDC result = DTYDDataDefExt<DataContractJsonSerializer>.ToClassData<ObtatoDriveGetFileListResultDC>(base.Invoke(new object[] { rootId, fileId, targetNameForward }));
 
             // 戻り値を生成
-            ObtatoDriveGetFileListResultCrossDomain ret = new ObtatoDriveGetFileListResultCrossDomain()
+            // Files is never null here: a null list in the reply becomes an empty array.
+            return new ObtatoDriveGetFileListResultCrossDomain()
             {
                 ResultCode = result.ResultCode,
                 ResultMessage = result.ResultMessage,
                 ResultType = result.ResultType,
                 Files = GetChildren(result).ToArray()
             };
-            // Files is never null here: a null list in the reply becomes an empty array.
-            return ret;
 
         }
 
@@ -919,9 +915,8 @@ namespace Obtato.CommonApp.CCProxy.ModuleLoader.DTYD
             ObtatoDriveRenameDataResultDC result = DTYDDataDefExt<DataContractJsonSerializer>.ToClassData<ObtatoDriveRenameDataResultDC>(base.Invoke(new object[] { parent, oldDataPath, newDataPath }));
             // Only the three common result fields are copied. A null conversion result throws
             // here.
-            ObtatoDriveRenameDataResultCrossDomain ret = new ObtatoDriveRenameDataResultCrossDomain() { ResultCode = result.ResultCode, ResultMessage = result.ResultMessage, ResultType = result.ResultType };
             // Returns a new cross-domain object.
-            return ret;
+            return new ObtatoDriveRenameDataResultCrossDomain() { ResultCode = result.ResultCode, ResultMessage = result.ResultMessage, ResultType = result.ResultType };
         }
     }
 }

@@ -481,8 +481,7 @@ namespace Obtato.Drive.Client.Model.Presentation
                 }
                 else if (this.Root is CommonRootModel)
                 {
-                    var result = FilePermissionType.ConvertPermissionCode(GetAuthorityType());
-                    return result;
+                    return FilePermissionType.ConvertPermissionCode(GetAuthorityType());
                 }
                 else
                     return FilePermissionType.PermissionCode.Basic;

@@ -1040,12 +1040,11 @@ namespace Obtato.Drive.Client.Presentation.Command
         /// <param name="targetFile">Model</param>
         private YDStruct.RootInfo GetYDStructRootInfoFromModel(FileInfoBaseModel targetFile)
         {
-            var info = new YDStruct.RootInfo()
+            return new YDStruct.RootInfo()
             {
                 Name = GetCasheFolderName(targetFile),
                 FileID = ((FileInfoBaseModel) targetFile.Root).FileId,
             };
-            return info;
         }
 
         /// <summary>
@@ -1054,12 +1053,11 @@ namespace Obtato.Drive.Client.Presentation.Command
         /// <param name="targetFile">Model</param>
         private YDStruct.FolderInfo GetYDStructFolderInfoFromModel(FileInfoBaseModel targetFile)
         {
-            var info = new YDStruct.FolderInfo()
+            return new YDStruct.FolderInfo()
             {
                 Name = targetFile.ParentId.ToString(),
                 FileID = targetFile.ParentId,
             };
-            return info;
         }
 
         /// <summary>
@@ -1068,14 +1066,13 @@ namespace Obtato.Drive.Client.Presentation.Command
         /// <param name="targetFile">Model</param>
         private YDStruct.FileInfo GetYDStructFileInfoFromModel(FileInfoBaseModel targetFile)
         {
-            var info = new YDStruct.FileInfo()
+            return new YDStruct.FileInfo()
             {
                 FileID = targetFile.FileId,
                 FileVersion = targetFile.FileVersion.ToString(),
                 FileName = targetFile.FileName,
                 LastTimeStamp = DateTime.Now
             };
-            return info;
         }
     }
 }

@@ -41,21 +41,19 @@ namespace Obtato.Drive.Client.Presentation.Entity.File
         public static ConvertSetting CreateSetting(FileInfoBaseModel fileInfo)
         {
             var product = GetProductSetting(fileInfo);
-            var setting = new ConvertSetting
+            return new ConvertSetting
             {
                 Product = product,
                 IsConvert = true,
                 ProductName = ""
             };
-            return setting;
         }
         public ConvertSetting GetSetting(FileInfoBaseModel fileInfo)
         {
             var product = GetProductSetting(fileInfo);
             // Returns null when no saved entry matches, comparing product names without regard to
             // case.
-            var setting = Settings.FirstOrDefault(n => string.Equals(n.Product, product, StringComparison.OrdinalIgnoreCase));
-            return setting;
+            return Settings.FirstOrDefault(n => string.Equals(n.Product, product, StringComparison.OrdinalIgnoreCase));
         }
 
         public void Initialize()

@@ -57,8 +57,7 @@ namespace Obtato.VoucherViewer.Common
         {
             var resourceValue = Resources.ResourceManager.GetString(valueName);
             // Reads HKLM, so the override applies machine-wide and needs admin rights to set.
-            string url = GetFromHKLM<string>(Properties.Resources.RegistryKey_DebugServiceURL, valueName, resourceValue);
-            return url;
+            return GetFromHKLM<string>(Properties.Resources.RegistryKey_DebugServiceURL, valueName, resourceValue);
         }
 
         private static T GetFromHKLM<T>(string key, string valueName, T defaultValue)

@@ -132,10 +132,9 @@ namespace Obtato.VoucherViewer.Common.WebHttp
                     {
                         // The whole body is buffered into one string, so very large responses are
                         // held entirely in memory.
-                        var result = sr.ReadToEnd();
                         // Returning inside the using blocks still disposes the reader, the stream
                         // and the response in reverse order.
-                        return result;
+                        return sr.ReadToEnd();
                     }
                 }
             }
