@@ -205,7 +205,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
                     }
                 }
                 //ここを抜けた場合は想定外の処理エラー
-                throw new SeldeNoException(73900, e);
+                throw new SeldeNoException(SeldeNoException.ExceptionCode.UnkownError, e);
             }
         }
 
@@ -271,7 +271,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
                     {
                         // 処理を中断
                         //異常
-                        throw new SeldeNoException(73900, ex);
+                        throw new SeldeNoException(SeldeNoException.ExceptionCode.UnkownError, ex);
                     }
                 }
             }
@@ -284,7 +284,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
             catch (Exception ex2)
             {
                 //異常
-                throw new SeldeNoException(73900, ex2);
+                throw new SeldeNoException(SeldeNoException.ExceptionCode.UnkownError, ex2);
             }
 
             // 再ログイン処理から実施
@@ -329,7 +329,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
             catch (Exception ex2)
             {
                 //異常
-                throw new SeldeNoException(73900, ex2);
+                throw new SeldeNoException(SeldeNoException.ExceptionCode.UnkownError, ex2);
             }
 
             // 再実行

@@ -223,12 +223,12 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
             {
                 // Any non-SeldeNo exception is logged as 73900 but reported as 999 with no result
                 // message.
-                base.ResultLog(73900, ex);
+                base.ResultLog(SeldeNoException.ExceptionCode.UnkownError, ex);
                 Result.ResultType = ResultType.Error;
                 Result.ResultCode = 999.ToString();
                 Result.ResultMessage = null;
                 DialogManager.SetErrorMessage(
-                    string.Format(Properties.Resources.MSG1032, 73900));
+                    string.Format(Properties.Resources.MSG1032, SeldeNoException.ExceptionCode.UnkownError));
             }
         }
 

@@ -132,7 +132,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
       catch (Exception ex)
       {
         // Any other exception gives code 999 with the full exception text as its message.
-        ResultLog(73900, ex);
+        ResultLog(SeldeNoException.ExceptionCode.UnkownError, ex);
         Result.ResultType = ResultType.Error;
         Result.ResultCode = "999";
         Result.ResultMessage = ex.ToString();
@@ -180,7 +180,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
         if (string.IsNullOrEmpty(OldDataPath) || string.IsNullOrEmpty(NewDataPath))
         {
           Logger.Error("パラメータチェックエラー");
-          throw new SeldeNoException(73900);
+          throw new SeldeNoException(SeldeNoException.ExceptionCode.UnkownError);
         }
 
         using (var ydInfo = new YDInfo())
@@ -199,14 +199,14 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
             if (createdFileInfo == null)
             {
               Logger.Error("YDInfoに元ファイル情報なし(1)");
-              throw new SeldeNoException(73900);
+              throw new SeldeNoException(SeldeNoException.ExceptionCode.UnkownError);
             }
 
             target = ydInfo.OpenFiles.SingleOrDefault(t => t.RecordID == createdFileInfo.OpenFileRecordID);
             if (target == null)
             {
               Logger.Error("YDInfoに元ファイル情報なし(2)");
-              throw new SeldeNoException(73900);
+              throw new SeldeNoException(SeldeNoException.ExceptionCode.UnkownError);
             }
           }
           var openedFileId = target.OpenedFileID;
@@ -385,7 +385,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
               throw new SeldeNoException(72000);
             if (ObtatoDriveServerApi.IsReloginException(ex))
               throw new SeldeNoException(72030);
-            throw new SeldeNoException(73900);
+            throw new SeldeNoException(SeldeNoException.ExceptionCode.UnkownError);
           }
           throw new SeldeNoException(994);
         }
@@ -447,7 +447,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
           if (openedFileInfo == null)
           {
             Logger.Error(string.Format("YDInfoアップデート時エラー：{0}", terminal.FileId));
-            throw new SeldeNoException(73900);
+            throw new SeldeNoException(SeldeNoException.ExceptionCode.UnkownError);
           }
           openedFileInfo.LockInfo = target.FileLockId;
           if (!IsNeedRestoreLockState)

@@ -78,7 +78,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
             }
             catch (Exception ex)
             {
-                base.ResultLog(73900, ex);
+                base.ResultLog(SeldeNoException.ExceptionCode.UnkownError, ex);
             }
         }
         
@@ -134,14 +134,14 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
                 if (File.Exists(newDataPath) == false)
                 {
                     // ユーザーエラーではなく、システムエラー
-                    throw new SeldeNoException(73900);
+                    throw new SeldeNoException(SeldeNoException.ExceptionCode.UnkownError);
                 }
                 foreach (String name in separationDataList)
                 {
                     if (File.Exists(name) == false)
                     {
                         // ユーザーエラーではなく、システムエラー
-                        throw new SeldeNoException(73900);
+                        throw new SeldeNoException(SeldeNoException.ExceptionCode.UnkownError);
                     }
                 }
 
@@ -159,7 +159,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
                     if (openedFileInfo == null)
                     {
                         // ユーザーエラーではなく、システムエラー
-                        throw new SeldeNoException(73900);
+                        throw new SeldeNoException(SeldeNoException.ExceptionCode.UnkownError);
                     }
 
                     // Saving over the opened file itself adds no create entry; only the upload
