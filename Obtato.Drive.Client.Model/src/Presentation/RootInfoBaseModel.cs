@@ -197,31 +197,31 @@ namespace Obtato.Drive.Client.Model.Presentation
 		{
 			// Works on a copy so later changes to the caller's entity do not reach the stored
 			// state.
-			var tmp = entity.Copy();
+			var entityCopy = entity.Copy();
 
 			FileInfoBaseModel model;
-			if (!_modelDictionary.ContainsKey(tmp.FileId))
+			if (!_modelDictionary.ContainsKey(entityCopy.FileId))
 			{
-				_entityDictionary[tmp.FileId] = tmp;
+				_entityDictionary[entityCopy.FileId] = entityCopy;
 
-				model = CreateModel(tmp);
-				_modelDictionary[tmp.FileId] = model;
+				model = CreateModel(entityCopy);
+				_modelDictionary[entityCopy.FileId] = model;
 
 				// A new entity's parent must already be in the tree, or the lookup throws
 				// KeyNotFoundException.
-				_modelDictionary[tmp.ParentId].Children.Add(model);
+				_modelDictionary[entityCopy.ParentId].Children.Add(model);
 			}
 			else
 			{
-				var oldEntity = _entityDictionary[tmp.FileId];
-				model = _modelDictionary[tmp.FileId];
+				var oldEntity = _entityDictionary[entityCopy.FileId];
+				model = _modelDictionary[entityCopy.FileId];
 
 				// 親ノードのIDが切り替わっていれば、階層も切り替える。
 				// 用途：ゴミ箱追加、回復指定
-				if (oldEntity.ParentId != tmp.ParentId && !(model is RootInfoBaseModel))
+				if (oldEntity.ParentId != entityCopy.ParentId && !(model is RootInfoBaseModel))
 				{
 					var oldParent = _modelDictionary[oldEntity.ParentId];
-					var newParent = _modelDictionary[tmp.ParentId];
+					var newParent = _modelDictionary[entityCopy.ParentId];
 
 					oldParent.Children.Remove(model);
 					newParent.Children.Add(model);
@@ -232,25 +232,25 @@ namespace Obtato.Drive.Client.Model.Presentation
 				// この「返却されない」事は、非常に重要な設計である。
 				// 削除などにより、再度同エンティティを取得した時、ロックが解除され、さらにロックIDがなくなっていると、
 				// 再度ロックし直すことが可能になるためだ。
-				if (oldEntity.LockState == LockStateType.Locked && tmp.LockState == LockStateType.Locked)
+				if (oldEntity.LockState == LockStateType.Locked && entityCopy.LockState == LockStateType.Locked)
 				{
 					// Keeps the known lock id and user while the item stays locked, since replies
 					// may omit them.
-					if (oldEntity.FileLockId != Guid.Empty && tmp.FileLockId == Guid.Empty)
+					if (oldEntity.FileLockId != Guid.Empty && entityCopy.FileLockId == Guid.Empty)
 					{
-						tmp.FileLockId = oldEntity.FileLockId;
+						entityCopy.FileLockId = oldEntity.FileLockId;
 					}
 
-					if (!String.IsNullOrEmpty(oldEntity.LockUser) && String.IsNullOrEmpty(tmp.LockUser))
+					if (!String.IsNullOrEmpty(oldEntity.LockUser) && String.IsNullOrEmpty(entityCopy.LockUser))
 					{
-						tmp.LockUser = oldEntity.LockUser;
-						tmp.LockTime = oldEntity.LockTime;
+						entityCopy.LockUser = oldEntity.LockUser;
+						entityCopy.LockTime = oldEntity.LockTime;
 					}
 				}
 
-				_entityDictionary[tmp.FileId] = tmp;
+				_entityDictionary[entityCopy.FileId] = entityCopy;
 
-                model.NotifyOnEntityChanged(oldEntity, tmp);
+                model.NotifyOnEntityChanged(oldEntity, entityCopy);
 			}
 
 			// 操作対象に対する配下エンティティの統一処理
@@ -380,18 +380,18 @@ namespace Obtato.Drive.Client.Model.Presentation
 		public FileInfoBase CreateParam(long entityId, ExecModeType mode = ExecModeType.Read)
 		{
 			// 大元を作って返却
-			var tmp = _entityDictionary[entityId].Copy();
-			tmp.ExecMode = mode;
+			var param = _entityDictionary[entityId].Copy();
+			param.ExecMode = mode;
 			// Wraps the copy in copies of each ancestor up to the root, each holding only the one
 			// child on the path.
-			while (_entityDictionary.ContainsKey(tmp.ParentId))
+			while (_entityDictionary.ContainsKey(param.ParentId))
 			{
-				var parent = _entityDictionary[tmp.ParentId].Copy();
-				parent.ChildInfo.Add(tmp);
-				tmp = parent;
+				var parent = _entityDictionary[param.ParentId].Copy();
+				parent.ChildInfo.Add(param);
+				param = parent;
 			}
 
-			return tmp;
+			return param;
 		}
 
 		public FileInfoBaseModel FindModel(long fileId)
