@@ -424,7 +424,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
                 // The query result is only fetched and discarded; the point is to make WMI throw
                 // now, as WMIError, instead of failing later while checking processes.
                 using (var searcher = new ManagementObjectSearcher(new WqlObjectQuery(WMI_GET_PROCESS_LIST_QUERY)))
-                using (var results = (ManagementObjectCollection)searcher.Get()) { }
+                using (var results = searcher.Get()) { }
             }
             catch (Exception ex)
             {

@@ -95,7 +95,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
             {
                 // The first switch maps internal codes to the external result code and message;
                 // the second decides how the dialog ends.
-                base.ResultLog((int)ex.ResultCode, ex);
+                base.ResultLog(ex.ResultCode, ex);
                 switch (ex.ResultCode)
                 {
                     // ファイル更新中にキャンセルされた

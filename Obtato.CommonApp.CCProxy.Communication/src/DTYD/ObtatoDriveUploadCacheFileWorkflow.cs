@@ -74,7 +74,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTYD
             catch (SeldeNoException ex)
             {
                 // Failures are only logged; this workflow exposes no error result to the caller.
-                base.ResultLog((int)ex.ResultCode, ex);
+                base.ResultLog(ex.ResultCode, ex);
             }
             catch (Exception ex)
             {

@@ -18,7 +18,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Util
 		public string GetAttribute(string localeName, string attributeName)
 		{
 			return XDocument.Load(path).Descendants(localeName)
-				.Where(val => (string)val.Attribute(attributeName).Value != string.Empty)
+				.Where(val => val.Attribute(attributeName).Value != string.Empty)
 				.First().Attribute(attributeName).Value;
 		}
 		public string GetTagValue(string localeName)

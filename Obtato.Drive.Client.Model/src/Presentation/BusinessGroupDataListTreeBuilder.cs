@@ -109,8 +109,8 @@ namespace Obtato.Drive.Client.Model.Presentation {
             e.FileSize = dto.FileSize;
             e.FileVersion = dto.FileVersion;
             e.FullPath = dto.FullPath ?? string.Empty;
-            e.LockState = (LockStateType)(int)dto.LockState;
-            e.CommonStatus = (ShareStateType)(int)dto.CommonStatus;
+            e.LockState = (LockStateType)dto.LockState;
+            e.CommonStatus = (ShareStateType)dto.CommonStatus;
             e.Comment = dto.Comment ?? string.Empty;
             e.DeleteId = dto.DeleteId;
             e.FileDateTime = dto.FileDateTime;

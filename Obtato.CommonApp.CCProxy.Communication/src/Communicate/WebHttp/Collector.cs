@@ -27,7 +27,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.WebHttp
             using (var connector = new CallJBoss())
             {
                 return JsonUtility.ToClassData<CollectorResponseDto>(connector.Execute(
-                        (string)ServiceURL,    // Web　API の URL パス
+                        ServiceURL,    // Web　API の URL パス
                         Resources.ContentType_Json,     // HTTP 送信用メディアタイプ
                         Resources.Method_Post,      // HTTP メソッド
                         postByte            // HTTP 本体に含める送信データ
