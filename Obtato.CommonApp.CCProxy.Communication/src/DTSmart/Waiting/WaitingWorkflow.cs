@@ -358,10 +358,10 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Waiting
                 }
 
                 //エラーサマリ表示
-                this.waitingManager.SetErrorMessage(999.ToString(), StaticString.MSG999);
+                this.waitingManager.SetErrorMessage(ErrorCode.ERROR_UNDEFINED.ToString(), StaticString.MSG999);
 
                 this.smartOperationResult.ResultType = ResultType.Error;
-                this.smartOperationResult.ResultCode = 999.ToString();
+                this.smartOperationResult.ResultCode = ErrorCode.ERROR_UNDEFINED.ToString();
                 this.smartOperationResult.ResultMessage = StaticString.MSG999;
                 this.smartOperationResult.DSGuidError = false;
                 this.smartOperationResult.Rerun = false;
@@ -818,11 +818,11 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Waiting
             catch (Exception ex)
             {
                 //エラーサマリ表示
-                this.waitingManager.SetErrorMessage(999.ToString(), StaticString.MSG999);
+                this.waitingManager.SetErrorMessage(ErrorCode.ERROR_UNDEFINED.ToString(), StaticString.MSG999);
 
                 // Only these three fields are set. The others keep whatever values they had.
                 this.smartOperationResult.ResultType = ResultType.Error;
-                this.smartOperationResult.ResultCode = 999.ToString();
+                this.smartOperationResult.ResultCode = ErrorCode.ERROR_UNDEFINED.ToString();
                 this.smartOperationResult.ResultMessage = StaticString.MSG999;
 
                 Logger.Error("SMART連携で想定外のエラーが発生しました", ex);
@@ -1000,10 +1000,10 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Waiting
                                 if (dispatch.HasError)
                                 {
                                     Logger.Error("取引データの作成に失敗しました。",
-                                        new Exception($"{996} : {dispatch.ErrorMessage}"));
+                                        new Exception($"{PollingDownloadFileDto.ErrorCode} : {dispatch.ErrorMessage}"));
                                     throw new RelationException
                                     {
-                                        error_code = 996.ToString(),
+                                        error_code = PollingDownloadFileDto.ErrorCode.ToString(),
                                         error_message = dispatch.ErrorMessage
                                     };
                                 }
