@@ -163,8 +163,8 @@ namespace Obtato.Drive.Client.Presentation.ViewModel.Managements
         {
             // A missing user entry or a null entry both read as the zero value of the enum.
             return AccessRights is not null && AccessRights.ContainsKey(userKey)
-                ? AccessRights[userKey]?.ChangedCode ?? (ObtatoDriveAccessRight)0
-                : (ObtatoDriveAccessRight)0;
+                ? AccessRights[userKey]?.ChangedCode ?? ObtatoDriveAccessRight.None
+                : ObtatoDriveAccessRight.None;
         }
 
         // 親が権限を持つかどうかで変更可否を判定
@@ -241,7 +241,7 @@ namespace Obtato.Drive.Client.Presentation.ViewModel.Managements
             {
                 if (cache.ContainsKey(child.BaseModel.FileId))
                 {
-                    var ar = cache[child.BaseModel.FileId]?.ChangedCode ?? (ObtatoDriveAccessRight)0;
+                    var ar = cache[child.BaseModel.FileId]?.ChangedCode ?? ObtatoDriveAccessRight.None;
                     if (ar == ObtatoDriveAccessRight.NoDelete || ar == ObtatoDriveAccessRight.Full)
                     {
                         return true;
