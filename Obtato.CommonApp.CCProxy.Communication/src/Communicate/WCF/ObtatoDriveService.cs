@@ -81,7 +81,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.WCF
 		/// </summary>
 		private const int RECEIVED_TIMEOUT = 60 * 60 * 2;
 		private const int OPEN_TIMEOUT = 60 * 60 * 2;
-		private const int COLSE_TIMEOUT = 60 * 60 * 2;
+		private const int CLOSE_TIMEOUT = 60 * 60 * 2;
 
 		#endregion
 
@@ -201,7 +201,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.WCF
 			binding.SendTimeout = new TimeSpan(0, 0, SEND_TIMEOUT);
 			binding.ReceiveTimeout = new TimeSpan(0, 0, RECEIVED_TIMEOUT);
 			binding.OpenTimeout = new TimeSpan(0, 0, OPEN_TIMEOUT);
-			binding.CloseTimeout = new TimeSpan(0, 0, COLSE_TIMEOUT);
+			binding.CloseTimeout = new TimeSpan(0, 0, CLOSE_TIMEOUT);
 
 			factory = new ChannelFactory<IServiceBase>(binding, endpoint);
 
