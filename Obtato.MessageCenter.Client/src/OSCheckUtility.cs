@@ -295,10 +295,10 @@ namespace Obtato.MessageCenter.Client
     {
       // GetNativeSystemInfo reports the machine's architecture even when this process runs as
       // 32-bit on 64-bit Windows.
-      SYSTEM_INFO tmpsi = new SYSTEM_INFO();
-      api.CallGetNativeSystemInfo(ref tmpsi);
+      SYSTEM_INFO systemInfo = new SYSTEM_INFO();
+      api.CallGetNativeSystemInfo(ref systemInfo);
 
-      ushort piType = tmpsi.wProcessorArchitecture;
+      ushort piType = systemInfo.wProcessorArchitecture;
       // Only these two architecture values count as 64-bit; every other value returns false.
       if(piType == 6 || piType == 9)
       {

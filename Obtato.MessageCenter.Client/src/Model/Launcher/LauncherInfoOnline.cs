@@ -40,9 +40,9 @@ namespace Obtato.MessageCenter.Client.Model.Launcher
 
             foreach (var info in osinfolist)
             {
-                LauncherInfoOnline tmp = new LauncherInfoOnline(info.InfoItem);
-                tmp.ProductUrl = info.ServiceUrl;
-                items.Add(tmp);
+                LauncherInfoOnline item = new LauncherInfoOnline(info.InfoItem);
+                item.ProductUrl = info.ServiceUrl;
+                items.Add(item);
             }
 
             if (0 < items.Count)
