@@ -59,13 +59,11 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate
                 ErrorInfo = errorInfo
             };
 
-            var result = new GetTokensBizResult
+            return new GetTokensBizResult
             {
                 TokenInfo = tokenInfo,
                 UniIDAuthInfo = auth
             };
-
-            return result;
         }
 
         /// <summary>

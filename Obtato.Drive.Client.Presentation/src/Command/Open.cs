@@ -932,7 +932,7 @@ namespace Obtato.Drive.Client.Presentation.Command
         private YDInfo.OpenFileInfo CreateOpenFileInfoFromModel(FileInfoBaseModel targetFile, string openedCashFilePath,
             byte[] md5, string processName)
         {
-            var info = new YDInfo.OpenFileInfo()
+            return new YDInfo.OpenFileInfo()
             {
                 RecordID = Guid.NewGuid(),
                 LockInfo = targetFile.FileLockId,
@@ -944,8 +944,6 @@ namespace Obtato.Drive.Client.Presentation.Command
                 ProcessName = processName,
                 MD5 = BitConverter.ToString(md5)
             };
-
-            return info;
         }
 
         private void UpdateYDStruct(FileInfoBaseModel targetFile)

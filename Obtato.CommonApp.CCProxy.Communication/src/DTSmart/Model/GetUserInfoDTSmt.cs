@@ -22,9 +22,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Model
                 GetUserInfoAccessRight userInfo = new GetUserInfoAccessRight();
 
                 // ユーザー情報（アクセス権）を取得
-                CCPCmdDef.UserInfoAccessRight itemUserInfoAright = userInfo.Execute(accessToken);
-
-                return itemUserInfoAright;
+                return userInfo.Execute(accessToken);
             }
             catch (Exception ex)
             {

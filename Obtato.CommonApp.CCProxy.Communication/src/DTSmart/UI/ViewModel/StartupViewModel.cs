@@ -217,12 +217,10 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.UI.ViewModel
                 manager = new RegistryManager();
                 // Read from HKLM on every access. The resource default is used when the key or
                 // value is absent.
-                string myPageURL = manager.GetFromHKLM<String>(
+                return manager.GetFromHKLM<String>(
                     key: Properties.Resources.RegistryKey_DebugServiceURL,
                     valueName: Properties.Resources.Registry_MyPageURL,
                     defaultValue: Properties.Resources.MyPageURL);
-
-                return myPageURL;
             }
         }
 

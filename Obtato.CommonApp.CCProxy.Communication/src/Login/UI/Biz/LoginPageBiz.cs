@@ -183,13 +183,11 @@ namespace Obtato.CommonApp.CCProxy.Communication.Login.UI.Biz
 
         private RedirectParamInfo GetParamInfoByURL(string query)
         {
-            var paramInfo = new RedirectParamInfo
+            return new RedirectParamInfo
             {
                 Code = HttpUtility.ParseQueryString(query).Get(TEXT_CONFIRM_CODE),
                 State = HttpUtility.ParseQueryString(query).Get("state")
             };
-
-            return paramInfo;
         }
 
         /// <summary>
