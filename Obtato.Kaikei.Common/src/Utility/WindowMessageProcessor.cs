@@ -32,8 +32,7 @@ namespace Obtato.Kaikei.Common.Utility
                 var data   = (User32.COPYDATASTRUCT)System.Runtime.InteropServices.Marshal.PtrToStructure(lParam, typeof(User32.COPYDATASTRUCT));
                 var param  = (User32.OPENDATA_PARAM)System.Runtime.InteropServices.Marshal.PtrToStructure(data.lpData, typeof(User32.OPENDATA_PARAM));
                 // Filename holds Shift-JIS bytes up to a zero terminator.
-                var result = ShiftJisToUtf8(TrimTerminator(param.Filename));
-                return result;
+                return ShiftJisToUtf8(TrimTerminator(param.Filename));
             }
             catch (System.Exception e)
             {

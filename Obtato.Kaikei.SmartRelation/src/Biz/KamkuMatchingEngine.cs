@@ -288,8 +288,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                     src.name = newRec.Value.name;
                 }
             }
-            var result = src;
-            return result;
+            return src;
         }
         /// <summary>
         /// テキストから取れたguidからKamokuIdを特定する
@@ -313,13 +312,12 @@ namespace Obtato.Kaikei.SmartRelation.Biz
             {
                 return default(CodeSet);
             }
-            CodeSet result = new CodeSet()
+            return new CodeSet()
             {
                 string1 = item.Value.code1,
                 string2 = item.Value.code2,
                 string3 = item.Value.code3
             };
-            return result;
         }
         private KamokuGroup GetRealKamokuGroup(Guid kanjoId)
         {
@@ -328,7 +326,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
             {
                 return default(KamokuGroup);
             }
-            KamokuGroup result = new KamokuGroup()
+            return new KamokuGroup()
             {
                 type = (KamokuType)item.Value.type,
                 daiKBN = (DaiKBNType)item.Value.daiKBN,
@@ -336,7 +334,6 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                 shoKBN = item.Value.shoKBN,
                 tokubetsuKBN = item.Value.tokubetsuKBN
             };
-            return result;
         }
         /// <summary>
         /// Only type-1 records yield a real id. Other types, or unknown GUIDs, give an empty
@@ -356,12 +353,11 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                 return new KamokuId();
             }
             Log.DebugFormat("KanjoId:[{0}],HojoId[{1}]", item.Value.kanjoId, item.Value.hojoId);
-            KamokuId result = new KamokuId()
+            return new KamokuId()
             {
                 kanjoId = item.Value.kanjoId,
                 hojoId = item.Value.hojoId
             };
-            return result;
         }
         /// <summary>
         /// 補助科目をSmartManagerに追加する
@@ -443,8 +439,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                     // cleaning.
                     src.name = ItemTrimmer.Trim(hojo.Name, 24);
                     src.roundMethod = NUMROUND.RoundNothing;
-                    var result = src;
-                    return result;
+                    return src;
                 }
             }
             if (rec.HasValue)
@@ -463,8 +458,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                 src.statusFlg = StatusFlg.Active;
                 src.name = ItemTrimmer.Trim(hojo.Name, 24);
                 src.roundMethod = NUMROUND.RoundNothing;
-                var result = src;
-                return result;
+                return src;
             }
             return null;
         }
@@ -481,12 +475,11 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                 rateKBN = (RateKBN)item.Value.rateKBN,
                 jigyoKBN = (JigyoKBN)item.Value.jigyoKBN
             };
-            ZeiId result = new ZeiId()
+            return new ZeiId()
             {
                 zeiKBN = kbn,
                 zeiKeisanKBN = (ZeiKeisanKBN)item.Value.zeiKeisanKBN
             };
-            return result;
         }
         private ZeiId GetRealZeiId(string parentId, string hojoId)
         {
@@ -501,12 +494,11 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                 rateKBN = (RateKBN)item.Value.rateKBN,
                 jigyoKBN = (JigyoKBN)item.Value.jigyoKBN
             };
-            ZeiId result = new ZeiId()
+            return new ZeiId()
             {
                 zeiKBN = kbn,
                 zeiKeisanKBN = (ZeiKeisanKBN)item.Value.zeiKeisanKBN
             };
-            return result;
         }
         /// <summary>
         /// Searches the current ledger first and falls back to the latest list. Either list may be
@@ -538,13 +530,12 @@ namespace Obtato.Kaikei.SmartRelation.Biz
             {
                 return default(CodeSet);
             }
-            CodeSet result = new CodeSet()
+            return new CodeSet()
             {
                 string1 = item.Value.code1,
                 string2 = item.Value.code2,
                 string3 = item.Value.code3
             };
-            return result;
         }
         private KamokuId GetRealHojoId(string parentId, string hojoId)
         {
@@ -555,12 +546,11 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                 return new KamokuId();
             }
             Log.DebugFormat("KanjoId:[{0}],HojoId[{1}]", item.Value.kanjoId, item.Value.hojoId);
-            KamokuId result = new KamokuId()
+            return new KamokuId()
             {
                 kanjoId = item.Value.kanjoId,
                 hojoId = item.Value.hojoId
             };
-            return result;
         }
         /// <summary>
         /// Returns true only when the id is non-empty, the parent record exists with a sub-account
@@ -872,8 +862,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                 Log.DebugFormat("[{0}] is alive.", data.KanjoName);
                 return Guid.NewGuid().ToString();
             }
-            var result = raw.Value.dsGUID.ToString();
-            return result;
+            return raw.Value.dsGUID.ToString();
         }
 
         /// <summary>
@@ -1018,8 +1007,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
                 return Guid.NewGuid().ToString();
             }
             Log.DebugFormat("hojo.dSGuid[{0}]", hojo.Value.dsGUID.ToString());
-            var result = hojo.Value.dsGUID.ToString();
-            return result;
+            return hojo.Value.dsGUID.ToString();
         }
 
         /// <summary>
@@ -1058,8 +1046,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
         {
             //勘定科目IDで比較
             var query = _currentKamokuList.Where(k => k.Value.dsGUID == new Guid(data.KanjoId) && k.Value.type == 1);
-            SmartKanjoRecord? result = GetQueryResult(query);
-            return result;
+            return GetQueryResult(query);
         }
 
         /// <summary>
@@ -1136,13 +1123,11 @@ namespace Obtato.Kaikei.SmartRelation.Biz
         {
             Func<IEnumerable<SmartKanjoRecord?>> raw1 = () =>
             {
-                var raw = rawKamoku.Where(k => k.Value.kanjoId == current.Value.kanjoId);
-                return raw;
+                return rawKamoku.Where(k => k.Value.kanjoId == current.Value.kanjoId);
             };
             Func<IEnumerable<SmartKanjoRecord?>> raw2 = () =>
             {
-                var raw = rawKamoku.Where(k => k.Value.dsGUID == new Guid(kanjoId));
-                return raw;
+                return rawKamoku.Where(k => k.Value.dsGUID == new Guid(kanjoId));
             };
             // The branch keys only on whether kanjoId is empty. A non-empty value must parse as a
             // Guid, or the Guid constructor in raw2 throws.

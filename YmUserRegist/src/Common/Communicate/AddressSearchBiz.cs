@@ -67,13 +67,12 @@ namespace Obtato.UserRegistration.Common.Communicate
                                     string.Format("郵便番号検索エラー({0})", wen.ToString()), e);
                 // No message is set on error, so the caller must pick its own text from
                 // StatusType.
-                var rts = new AddressSearchResultInfo
+                return new AddressSearchResultInfo
                 {
                     Status = Status.Error,
                     StatusType = wen,
                     ErrorMessage = null
                 };
-                return rts;
             }
             catch (Exception e)
             {
@@ -82,13 +81,12 @@ namespace Obtato.UserRegistration.Common.Communicate
 
                 // Any other failure, including a null response dto, is reported as an unknown
                 // error and never thrown to the caller.
-                var ret = new AddressSearchResultInfo
+                return new AddressSearchResultInfo
                 {
                     Status = Status.Error,
                     StatusType = StatusType.UnKnown,
                     ErrorMessage = null
                 };
-                return ret;
             }
         }
     }
