@@ -565,7 +565,7 @@ namespace Obtato.Kaikei.KantanTorihiki
             try
             {
                 Logger.Instance.Debug("SetUseWareki() enter");
-                this._viewModel.DateFormat = useWareki ? (CommonApp.WPF.Control.Misc.DEF)14 : (CommonApp.WPF.Control.Misc.DEF)6;
+                this._viewModel.DateFormat = useWareki ? CommonApp.WPF.Control.Misc.DEF.和暦 : CommonApp.WPF.Control.Misc.DEF.西暦;
             }
             catch (Exception e)
             {
