@@ -223,11 +223,10 @@ namespace Obtato.UserRegistration.View
         {
             Action act = () =>
             {
-                var wkName = name;
                 // FindResource throws if no resource has this key, so each name passed in must
                 // match a Storyboard in the window's resources. A resource of another type gives
                 // null, and Begin then fails.
-                Storyboard sb = FindResource(wkName) as Storyboard;
+                Storyboard sb = FindResource(name) as Storyboard;
                 sb.Begin();
             };
             // The storyboard is started through the dispatcher from a new thread, so it begins
