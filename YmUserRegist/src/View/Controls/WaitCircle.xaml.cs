@@ -37,16 +37,16 @@ namespace Obtato.UserRegistration.View.Controls
             var g = new Grid();
             this.Content = g;
 
-            var obj0 = new Path();
-            RegisterName("path", obj0);
-            g.Children.Add(obj0);
-            obj0.Data = Geometry.Parse("M -1e-3,0 A 1,1 0 1 0 +1e-3,0 Z M -1e-3,0.4 A 0.6,0.6 0 1 0 +1e-3,0.4 Z");
-            obj0.Stroke = Brushes.Transparent;
+            var path = new Path();
+            RegisterName("path", path);
+            g.Children.Add(path);
+            path.Data = Geometry.Parse("M -1e-3,0 A 1,1 0 1 0 +1e-3,0 Z M -1e-3,0.4 A 0.6,0.6 0 1 0 +1e-3,0.4 Z");
+            path.Stroke = Brushes.Transparent;
 
             // RedererTransformにラップされたTransformGroupを対象にアニメーションさせる
-            obj0.RenderTransformOrigin = new Point(0.5, 0.5);
+            path.RenderTransformOrigin = new Point(0.5, 0.5);
             var tg = new TransformGroup();
-            obj0.RenderTransform = tg;
+            path.RenderTransform = tg;
             tg.Children.Add(new ScaleTransform());
             tg.Children.Add(new SkewTransform());
             tg.Children.Add(new RotateTransform());
@@ -54,8 +54,8 @@ namespace Obtato.UserRegistration.View.Controls
 
             //円をぬるブラシを、青から白に縦に変化する白枠なしに設定
             var brush = new LinearGradientBrush();
-            obj0.Fill = brush;
-            obj0.Stretch = Stretch.Uniform;
+            path.Fill = brush;
+            path.Stretch = Stretch.Uniform;
             brush.StartPoint = new Point(0.5, 0);
             brush.EndPoint = new Point(0.5, 1);
             brush.GradientStops.Add(new GradientStop(Color.FromRgb(73, 125, 187), 0));
