@@ -284,9 +284,9 @@ namespace Obtato.Kaikei.KantanTorihiki
 
         #region Pinvoke
 
-        private const int WS_CHILD = unchecked((int)0x40000000);
-        private const int WS_VISIBLE = unchecked((int)0x10000000);
-        private const int WS_TABSTOP = unchecked((int)0x10000);
+        private const int WS_CHILD = 0x40000000;
+        private const int WS_VISIBLE = 0x10000000;
+        private const int WS_TABSTOP = 0x10000;
         /// <summary>
         /// Private window messages above WM_USER (1024) sent to _parentPlate: +2 asks to register
         /// and +3 asks to confirm.

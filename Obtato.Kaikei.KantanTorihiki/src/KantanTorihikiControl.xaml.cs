@@ -51,7 +51,7 @@ namespace Obtato.Kaikei.KantanTorihiki
                                     var selectedItem = ViewModel.取引辞書リスト.Where(x => x.Id == torihikiBinder.SelectedValue).FirstOrDefault();
                                     if (ViewModel.ShiwakeEntry.取引 == selectedTorihiki.Id
                                         && ViewModel.ShiwakeEntry.取引 == selectedItem.Id
-                                        && (selectedItem as TorihikiBinderEntity).TorihikiType
+                                        && selectedItem.TorihikiType
                                             != ViewModel.ShiwakeEntry.取引タイプ)
                                     {
                                         // The selection is cleared before the entry fields are

@@ -629,7 +629,7 @@ namespace Obtato.Kaikei.KantanTorihiki {
             get { return _取引手段勘定科目リスト; }
             set {
                 if (_取引手段勘定科目リスト == value) { return; }
-                _取引手段勘定科目リスト = (value as IEnumerable<KamokuEntity>);
+                _取引手段勘定科目リスト = value;
                 OnPropertyChanged("取引手段勘定科目リスト");
 
                 // Replacing the account list always rebuilds the sub-account list, because the
@@ -658,7 +658,7 @@ namespace Obtato.Kaikei.KantanTorihiki {
             get { return _取引手段補助科目リスト; }
             set {
                 if (_取引手段補助科目リスト == value) { return; }
-                _取引手段補助科目リスト = (value as IEnumerable<KamokuEntity>);
+                _取引手段補助科目リスト = value;
                 OnPropertyChanged("取引手段補助科目リスト");
                 // An empty or null sub-account list hides the picker and clears the selection. A
                 // non-empty list shows the picker and selects its first entry, but only when
@@ -725,7 +725,7 @@ namespace Obtato.Kaikei.KantanTorihiki {
             get { return _相手勘定科目リスト; }
             set {
                 if (_相手勘定科目リスト == value) { return; }
-                _相手勘定科目リスト = (value as IEnumerable<KamokuEntity>);
+                _相手勘定科目リスト = value;
                 OnPropertyChanged("相手勘定科目リスト");
 
                 相手補助科目リスト更新();
@@ -748,7 +748,7 @@ namespace Obtato.Kaikei.KantanTorihiki {
             get { return _相手補助科目リスト; }
             set {
                 if (_相手補助科目リスト == value) { return; }
-                _相手補助科目リスト = (value as IEnumerable<KamokuEntity>);
+                _相手補助科目リスト = value;
                 OnPropertyChanged("相手補助科目リスト");
 
                 // An empty or null list hides the picker and clears the counter sub-account.

@@ -157,7 +157,7 @@ namespace Obtato.Kaikei.KantanTorihiki
         {
             // The hash uses only Id, so it stays the same for items that Equals treats as equal;
             // items that differ only in type just share a bucket.
-            return ((int)Id).GetHashCode();
+            return Id.GetHashCode();
         }
     }
 

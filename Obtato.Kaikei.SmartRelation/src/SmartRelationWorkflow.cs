@@ -570,7 +570,7 @@ namespace Obtato.Kaikei.SmartRelation
                     // Polls every 10 ms until the dialog exists and is active. This keeps the
                     // dialog on top before the long work starts.
                     while (dlg == null ||
-                           (bool)dlg.Dispatcher.Invoke((Func<bool>)(() => dlg.IsActive == false)))
+                           dlg.Dispatcher.Invoke((Func<bool>)(() => dlg.IsActive == false)))
                     {
                         if (dlg != null)
                         {
@@ -663,7 +663,7 @@ namespace Obtato.Kaikei.SmartRelation
                                         });
                     thread.SetApartmentState(ApartmentState.STA);
                     thread.Start();
-                    while (dlg == null || (bool)dlg.Dispatcher.Invoke((Func<bool>)(() => dlg.IsActive == false)))
+                    while (dlg == null || dlg.Dispatcher.Invoke((Func<bool>)(() => dlg.IsActive == false)))
                     {
                         if (dlg != null)
                         {
@@ -696,7 +696,7 @@ namespace Obtato.Kaikei.SmartRelation
                             }
 
                             // その他のエラーはバックアップだけを諦めて続行するか中断するか確認
-                            if (!(bool)dlg.Dispatcher.Invoke((Func<bool>)(() =>
+                            if (!dlg.Dispatcher.Invoke((Func<bool>)(() =>
                                 MessageBox.Show("バックアップ処理に失敗しました。"
                                               + "\nバックアップせずに仕訳の取り込みを行いますか？"
                                               + "\n\nバックアップせずに取り込みを行う場合は［はい］を、"

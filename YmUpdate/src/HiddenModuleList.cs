@@ -65,7 +65,7 @@ namespace Obtato.YmUpdate
                     writer.WriteStartElement("HiddenModule");
                     // Every module passed in must be an UpdateModuleInfo_V2_0, or the id cannot be
                     // read. The id is written as decimal text.
-                    writer.WriteElementString("ModuleId", (module as UpdateModuleInfo_V2_0).module_id.ToString());
+                    writer.WriteElementString("ModuleId", module.module_id.ToString());
                     writer.WriteEndElement();
                 }
                 writer.WriteEndElement();
@@ -165,7 +165,7 @@ namespace Obtato.YmUpdate
                         // so such ids are skipped. If several modules share the id, only the first
                         // one is hidden. Because Serialize rebuilds the file from the modules
                         // passed to it, ids not among them are not kept.
-                        var module = modules.First(m => (m as UpdateModuleInfo_V2_0).module_id == moduleId);
+                        var module = modules.First(m => m.module_id == moduleId);
                         module.IsVisible = false;
                     }
                     catch

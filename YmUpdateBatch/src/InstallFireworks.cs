@@ -122,7 +122,7 @@ namespace Obtato.YmUpdateBatch
 
 				if (installer.Install())
 				{
-					moduleIDList.Add(((Obtato.NorviTor.UpdateListServiceRef.UpdateListRes_V2_0.UpdateModuleInfo_V2_0)installer.Module).module_id);
+					moduleIDList.Add(installer.Module.module_id);
 					mythis.ReportProgress(100, installer.Module);
 				}
 				else

@@ -54,7 +54,7 @@ namespace Obtato.YmUpdateBatch
 		/// <summary>
 		/// MSKB モジュールのインストール時にマシン再起動が必須であることを実際のには再起動しないよう促されることを表すリターンコードの値を表す定数。
 		/// </summary>
-		private const int MSKBRebootSelectedByUserCode = unchecked((int)0x40010004);
+		private const int MSKBRebootSelectedByUserCode = 0x40010004;
 
 		#endregion
 
@@ -112,7 +112,7 @@ namespace Obtato.YmUpdateBatch
 
 			if (!isSuccess)
 			{
-				log.Warn(new MaintenanceCode(20323), string.Format("{0} のインストールが中断されました。", ((UpdateModuleInfo_V2_0)Module).module_name));
+				log.Warn(new MaintenanceCode(20323), string.Format("{0} のインストールが中断されました。", Module.module_name));
 			}
 
 			return isSuccess;
@@ -136,10 +136,10 @@ namespace Obtato.YmUpdateBatch
 				product.ProductID = (int)info.GetCurrentGradeDefInfo().ProductID;
 				product.ProductRegistry = info.ModuleDefInfo.ApplicationRegkey;
 
-				product.ModuleID = ((UpdateModuleInfo_V2_0)Module).module_id;
-				product.RequiredValue = ((UpdateModuleInfo_V2_0)Module).required;
-				product.SourceValue = (int)IxroTo.BizLogic.OnlineUpdate.UpdateSource.OnlineUpdate;
-				product.Segment = ((UpdateModuleInfo_V2_0)Module).segment;
+				product.ModuleID = Module.module_id;
+				product.RequiredValue = Module.required;
+				product.SourceValue = IxroTo.BizLogic.OnlineUpdate.UpdateSource.OnlineUpdate;
+				product.Segment = Module.segment;
 				product.OUCompletedUrl = Context.UrlList.COUIF04020;
 
 				product.ProductVersion = info.GetProductFileVersion();
@@ -239,7 +239,7 @@ namespace Obtato.YmUpdateBatch
 		{
 			try
 			{
-				log.Info(new MaintenanceCode(20320), string.Format("{0} のインストールを開始します。", ((UpdateModuleInfo_V2_0)Module).module_name));
+				log.Info(new MaintenanceCode(20320), string.Format("{0} のインストールを開始します。", Module.module_name));
 
 				int result = FireInstall();
 
@@ -247,7 +247,7 @@ namespace Obtato.YmUpdateBatch
 				string[] gatheringCategory = Context.Product.ModuleDefInfo.GatheringCategory.ToArray();
 				Module.WriteRegistry(gatheringCategory);
 
-				log.Info(new MaintenanceCode(20321), string.Format("{0} のインストールが完了しました。（戻り値：{1}）", ((UpdateModuleInfo_V2_0)Module).module_name, result));
+				log.Info(new MaintenanceCode(20321), string.Format("{0} のインストールが完了しました。（戻り値：{1}）", Module.module_name, result));
 
 				return true;
 			}
@@ -275,9 +275,9 @@ namespace Obtato.YmUpdateBatch
 				optionList.Add("/clone_wait");
 			}
 
-			if (!string.IsNullOrEmpty(((UpdateModuleInfo_V2_0)Module).cmd_line_info) && settings.IsAutoInstallUpdater && forFirework)
+			if (!string.IsNullOrEmpty(Module.cmd_line_info) && settings.IsAutoInstallUpdater && forFirework)
 			{
-				optionList.Add(((UpdateModuleInfo_V2_0)Module).cmd_line_info);
+				optionList.Add(Module.cmd_line_info);
 			}
 
 			if (optionList.Count > 0)
@@ -329,7 +329,7 @@ namespace Obtato.YmUpdateBatch
 		private static System.Collections.Generic.List<string> GetRegistryKeys(this Obtato.NorviTor.UpdateFireworks.UpdateModuleInfo module, string[] gatheringCategory)
 		{
 			InstalledModule[] modules = InstalledModule.LoadFromRegistry(m =>
-				m.ModuleID == ((UpdateModuleInfo_V2_0)module).module_id && !string.IsNullOrEmpty(m.Category) && !string.IsNullOrEmpty(m.Name) && !string.IsNullOrEmpty(m.Version));
+				m.ModuleID == module.module_id && !string.IsNullOrEmpty(m.Category) && !string.IsNullOrEmpty(m.Name) && !string.IsNullOrEmpty(m.Version));
 
 			if (modules == null || modules.Length == 0)
 			{
@@ -355,8 +355,8 @@ namespace Obtato.YmUpdateBatch
 			{
 				reg = Registry.LocalMachine.OpenSubKey(registryKey, true);
 				reg.SetValue("Segment", module.Segment.ToString(), RegistryValueKind.String);
-				reg.SetValue("Required", ((UpdateModuleInfo_V2_0)module).required, RegistryValueKind.DWord);
-				reg.SetValue("Source", (int)IxroTo.BizLogic.OnlineUpdate.UpdateSource.OnlineUpdate, RegistryValueKind.DWord);
+				reg.SetValue("Required", module.required, RegistryValueKind.DWord);
+				reg.SetValue("Source", IxroTo.BizLogic.OnlineUpdate.UpdateSource.OnlineUpdate, RegistryValueKind.DWord);
 			}
 			catch
 			{

@@ -274,7 +274,7 @@ namespace Obtato.Kaikei.SmartRelation.Biz
             src.roundMethod = (NUMROUND)realKamokuGuidRecord.roundMethod;
             src.showFlg = realKamokuGuidRecord.showFlg;
             src.shuyakuFlg = realKamokuGuidRecord.shuyakuFlg;
-            src.statusFlg = (StatusFlg)realKamokuGuidRecord.statusFlg;
+            src.statusFlg = realKamokuGuidRecord.statusFlg;
             src.userId = realKamokuGuidRecord.userId;
             src.useType = realKamokuGuidRecord.useType;
             src.yoyakuFlg = realKamokuGuidRecord.yoyakuFlg;

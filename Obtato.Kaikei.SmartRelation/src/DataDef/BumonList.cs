@@ -46,7 +46,7 @@ namespace Obtato.Kaikei.SmartRelation.DataDef
             var json = new DataContractJsonSerializer(this.GetType());
             using (var stream = File.Open(fileName, FileMode.Open))
             {
-                json.WriteObject(stream, (object)this);
+                json.WriteObject(stream, this);
             }
             return fileName;
         }
@@ -70,7 +70,7 @@ namespace Obtato.Kaikei.SmartRelation.DataDef
             var json = new DataContractJsonSerializer(this.GetType());
             using (var stream = File.Open(fileName, FileMode.Open))
             {
-                json.WriteObject(stream, (object)this);
+                json.WriteObject(stream, this);
             }
             return fileName;
         }

@@ -43,7 +43,7 @@ namespace Obtato.Kaikei.SmartRelation.DataDef
             var json = new DataContractJsonSerializer(typeof(SmartOperationOption));
             using (var stream = new System.IO.MemoryStream())
             {
-                json.WriteObject(stream, (object)this);
+                json.WriteObject(stream, this);
                 serializedText = System.Text.Encoding.UTF8.GetString(stream.ToArray());
             }
 

@@ -1110,7 +1110,7 @@ namespace Obtato.UserRegistration.Model
                 // Enquete33 is listed here rather than in OptionalEnqueteList, so its error state
                 // counts toward IsValiField but its caption never reaches the confirmation list
                 // for the second question.
-                if (Enquete33 != null) list.Add((InputDetail)Enquete33);
+                if (Enquete33 != null) list.Add(Enquete33);
                 // The combo boxes are wrapped in new InputDetail objects so that they can take
                 // part in the error summary. Writing to these wrappers does not change the combo
                 // box, so the real error state must be set on the combo box itself.
@@ -1459,7 +1459,7 @@ namespace Obtato.UserRegistration.Model
                     // Enquete33 goes through the InputDetail-based merge via a cast. Its result is
                     // copied back explicitly, so the outcome lands on Enquete33 whether or not the
                     // cast yields the same instance.
-                    InputDetail enquete33 = function((InputDetail)Enquete33, result.ErrorFieldList, progress);
+                    InputDetail enquete33 = function(Enquete33, result.ErrorFieldList, progress);
                     Enquete33.IsValid = enquete33.IsValid;
                     Enquete33.Message = enquete33.Message;
                     // The combo boxes repeat the merge rule inline because they are not
@@ -1649,7 +1649,7 @@ namespace Obtato.UserRegistration.Model
             Fax2 = functionA(Fax2);
             Fax3 = functionA(Fax3);
             // The result is copied back onto Enquete33, as in SetValiInfo.
-            InputDetail enquete33 = functionA((InputDetail)Enquete33);
+            InputDetail enquete33 = functionA(Enquete33);
             Enquete33.IsValid = enquete33.IsValid;
             Enquete33.Message = enquete33.Message;
             PrefectureCd = functionB(PrefectureCd);
