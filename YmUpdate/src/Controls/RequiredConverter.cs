@@ -37,7 +37,7 @@ namespace Obtato.YmUpdate.Controls
     /// DownloadFlag → 必須
     /// </summary>
     [ValueConversion(typeof(DownloadFlag), typeof(string))]
-    public class RequiredConverter2 : IValueConverter
+    public class DownloadFlagRequiredConverter : IValueConverter
     {
         /// <summary>
         /// DownloadFlag → 必須

@@ -81,7 +81,7 @@ namespace Obtato.YmUpdate.Controls
     /// バージョンアップ用 セグメント → 画像
     /// </summary>
     [ValueConversion(typeof(Obtato.IxroTo.Def.UserSegment), typeof(BitmapImage))]
-    public class SegmentImageConverter2 : IValueConverter
+    public class UserSegmentImageConverter : IValueConverter
     {
         /// <summary>
         /// セグメントの画像リスト
@@ -91,10 +91,10 @@ namespace Obtato.YmUpdate.Controls
         /// <summary>
         /// 初期化
         /// </summary>
-        static SegmentImageConverter2()
+        static UserSegmentImageConverter()
         {
             // セグメントごとの画像
-            SegmentImageConverter2.images = new Dictionary<Obtato.IxroTo.Def.UserSegment, BitmapImage>();
+            UserSegmentImageConverter.images = new Dictionary<Obtato.IxroTo.Def.UserSegment, BitmapImage>();
             // Same image files as SegmentImageConverter, keyed by UserSegment for the version-up
             // screens.
             images.Add(Obtato.IxroTo.Def.UserSegment.PayAmountSegmentA, new BitmapImage(new Uri("pack://application:,,,/Images/seg_yusho.png", UriKind.Absolute)));
