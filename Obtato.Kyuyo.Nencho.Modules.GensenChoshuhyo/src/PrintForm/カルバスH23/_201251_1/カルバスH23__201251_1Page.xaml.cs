@@ -1,11 +1,11 @@
 namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.カルバスH23._201251_1 {
     /// <summary>
-    /// KalvasH23__201251_1Page.xaml の相互作用ロジック
+    /// カルバスH23__201251_1Page.xaml の相互作用ロジック
     /// </summary>
     public partial class カルバスH23__201251_1Page : System.Windows.Controls.Page {
         
         /// <summary>
-        /// KalvasH23__201251_1Page コンストラクタ
+        /// カルバスH23__201251_1Page コンストラクタ
         /// </summary>
         public カルバスH23__201251_1Page() {
             // Creates FormLayer and KalvasH23_201251_1, which the form class uses directly.
