@@ -158,8 +158,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Kinsyuhyo.Models
             var 源泉徴収税額 = TaxCalculator.源泉徴収税額の計算(emp.PaymentSummaryData);
             var 確定年税額 = TaxCalculator.確定年税額の計算(emp.NenchoSummaryData);
             // Example: 52,000 withheld minus a final tax of 48,500 gives 3,500.
-            var 過納税額 = 源泉徴収税額 - 確定年税額;
-            return 過納税額;
+            return 源泉徴収税額 - 確定年税額;
         }
 
         protected virtual void Do金種内訳の計算()

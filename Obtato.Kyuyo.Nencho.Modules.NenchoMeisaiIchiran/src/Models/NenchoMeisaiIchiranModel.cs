@@ -3397,8 +3397,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.NenchoMeisaiIchiran.Models
                 // amount.
                 if (_jutakuLoanViewModel.住宅借入金特別控除適用数 <= 0)
                 {
-                    decimal result = new decimal();
-                    return result;
+                    return new decimal();
                 }
 
                 return _jutakuLoanViewModel.住宅借入金等特別控除額_合計;

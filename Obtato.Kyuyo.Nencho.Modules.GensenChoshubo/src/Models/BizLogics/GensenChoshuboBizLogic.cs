@@ -144,8 +144,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Models.BizLogics {
         public virtual string Get支給月日String_ヒサゴ(DateTime src) {
             // Month and day are padded to width 2 with spaces, not zeros, so 3 March gives " 3月
             // 3日" and the columns line up on the fixed form.
-            string dateString = string.Format("{0,2}", src.Month) + "月" + string.Format("{0,2}", src.Day) + "日";
-            return dateString;
+            return string.Format("{0,2}", src.Month) + "月" + string.Format("{0,2}", src.Day) + "日";
         }
 
         /// <summary>
@@ -166,8 +165,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Models.BizLogics {
             if (src == null) { 
                 return "";
             }
-            String dayString = src.Value.ToString("F2");
-            return dayString;
+            return src.Value.ToString("F2");
         }
 
         /// <summary>

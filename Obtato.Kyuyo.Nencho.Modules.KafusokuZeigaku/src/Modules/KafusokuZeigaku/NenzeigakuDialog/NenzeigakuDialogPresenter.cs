@@ -93,8 +93,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.NenzeigakuDialog
         /// </summary>
         private NenchoCommands InitializeMisc()
         {
-            var nenchoCommands = _localContainer.Resolve<NenchoCommands>();
-            return nenchoCommands;
+            return _localContainer.Resolve<NenchoCommands>();
         }
 
         /// <summary>
