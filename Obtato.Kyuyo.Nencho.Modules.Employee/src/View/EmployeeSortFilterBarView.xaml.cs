@@ -26,7 +26,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Employee.View
 		// Using a DependencyProperty as the backing store for DoShowReload.  This enables animation, styling, binding, etc...
 		public static readonly DependencyProperty DoShowReloadProperty =
 				DependencyProperty.Register("DoShowReload", typeof(bool), typeof(EmployeeSortFilterBarView),
-						new FrameworkPropertyMetadata((bool)true,
+						new FrameworkPropertyMetadata(true,
 								new PropertyChangedCallback(OnShowReloadChanged)));
 
 		/// <summary>
