@@ -39,7 +39,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.EDataFile
 				// At most the first 91 values are kept; a shorter list yields fewer columns.
 				// ToArray gives a fresh array, so ProcessValues may overwrite entries without
 				// touching the record's list.
-				var outputValues = row.InputData.Values.Take(91).ToArray();
+				var outputValues = row.InputData.Values.Take(EDataFile.源泉徴収票FieldCount).ToArray();
 				ProcessValues(outputValues, args);	// 光ディスク用とe-Tax用で異なる処理を行う
 				row.OutputData = outputValues;
 			}

@@ -60,7 +60,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Models {
             // The capacity only sizes the list at the start; it does not cap it. What matters is
             // the number and order of the Add calls, because the filing tool reads columns by
             // position. Adding, removing or moving one entry shifts every column after it.
-            List<string> returnList = new List<string>( 144 );                                                                                       //  最終的に1CSVの中に1項目数144に収まること
+            List<string> returnList = new List<string>( PCdeskConstant.CsvColumnCount );                                                                                       //  最終的に1CSVの中に1項目数144に収まること
 
             // This is a fixed leading value that starts every row, and it is not taken from any
             // model.
