@@ -118,7 +118,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Sokatsuhyo
 
             // Registered under ReportName, so this report keeps its own setting model in the
             // container it shares with other reports.
-            _container.RegisterInstance(ReportName, (PrintSettingModel)printSettingModel);
+            _container.RegisterInstance(ReportName, printSettingModel);
 
             // 地方選択ビュープレゼンターを登録
             _container.RegisterType<SelectionViewPresenterBase,

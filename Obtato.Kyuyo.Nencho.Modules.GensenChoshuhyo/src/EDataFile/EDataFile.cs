@@ -247,11 +247,11 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.EDataFile
             values.Add(field14.Generate(string.Format("{0}　{1}", record.EmployeeModel.EmployeeBasicInfoData.氏, record.EmployeeModel.EmployeeBasicInfoData.名), logger, empCode, empName));
             values.Add(field15.Generate(record.GensenChoshuhyoModel.PostName, logger, empCode, empName));
             values.Add(field16.Generate(record.GensenChoshuhyoModel.PaymentKind, logger, empCode, empName));
-            values.Add(field17.Generate((decimal?)record.GensenChoshuhyoModel.支払金額, logger, empCode, empName));
+            values.Add(field17.Generate(record.GensenChoshuhyoModel.支払金額, logger, empCode, empName));
             values.Add(field18.Generate("", logger, empCode, empName));
             values.Add(field19.Generate(record.GensenChoshuhyoModel.給与所得控除後の金額, logger, empCode, empName));
             values.Add(field20.Generate(record.GensenChoshuhyoModel.所得控除の額の合計, logger, empCode, empName));
-            values.Add(field21.Generate((decimal?)record.GensenChoshuhyoModel.源泉徴収税額, logger, empCode, empName));
+            values.Add(field21.Generate(record.GensenChoshuhyoModel.源泉徴収税額, logger, empCode, empName));
             values.Add(field22.Generate("", logger, empCode, empName));
             // Flag encodings differ from field to field: here 1 means yes and 2 means no, while
             // field24 uses 1 for yes and 0 for no. Keep each field's own pair when editing.

@@ -39,9 +39,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiTsukibetsu.Models {
 
         internal void DoTotalize(HouteiChoshoGokeiHyoUchiwakeContainerData containerData) {
 
-            _tsukibetsuContainer = (HouteiChoshoGokeiHyoUchiwakeContainerData)containerData;
+            _tsukibetsuContainer = containerData;
 
-            CreateModelcollecitonSource(_tsukibetsuContainer.法定調書合計表内訳_月別 as 法定調書合計表内訳_月別Type);
+            CreateModelcollecitonSource(_tsukibetsuContainer.法定調書合計表内訳_月別);
         }
 
         private void CreateModelcollecitonSource(法定調書合計表内訳_月別Type tsukibetsuContainer) {

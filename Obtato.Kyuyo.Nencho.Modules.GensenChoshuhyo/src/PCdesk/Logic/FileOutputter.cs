@@ -126,7 +126,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Logic
                         // decide whether the ID-number export needs a log entry.
                         sw.WriteLine(employee.Value);
 
-                        IPCdeskEmployeeModel iempModel = (IPCdeskEmployeeModel)employee.Key;
+                        IPCdeskEmployeeModel iempModel = employee.Key;
                         List<string> listItems = iempModel.GetCSVData();
 
                         // GetCSVData must return at least 138 items, because index 137 is read

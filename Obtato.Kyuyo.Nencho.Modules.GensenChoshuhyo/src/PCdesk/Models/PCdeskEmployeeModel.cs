@@ -659,7 +659,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Models {
                 // tool expects.
                 if ( formType != PCDeskOutputFormType.NotSet ) {
                     PCDeskRenekiModel.TypeOfDocument
-                        = ( byte )( formType == PCDeskOutputFormType.None
+                        = ( formType == PCDeskOutputFormType.None
                         ? ( byte )2
                         : ( byte )( value ) );
                 } else {

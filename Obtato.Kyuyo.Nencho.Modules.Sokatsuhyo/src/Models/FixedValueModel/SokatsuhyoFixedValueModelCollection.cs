@@ -69,7 +69,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.Sokatsuhyo.Models.FixedValueModel
 
             // The printer registered under this name must be a MultiMappingKyuyoPrinter. Otherwise
             // the as-cast yields null and reading MappingNum throws.
-            var multiNum = ((KyuyoPrinterBase)container.Resolve<KyuyoPrinterBase>("給与支払報告書総括表#") as MultiMappingKyuyoPrinter).MappingNum;
+            var multiNum = (container.Resolve<KyuyoPrinterBase>("給与支払報告書総括表#") as MultiMappingKyuyoPrinter).MappingNum;
             // The same model instance is added MappingNum times, so all slots share one object. A
             // MappingNum of 0 leaves the collection empty.
             for (var i = 0; i < multiNum; i++)
