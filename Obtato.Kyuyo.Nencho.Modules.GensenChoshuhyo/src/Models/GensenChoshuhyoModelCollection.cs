@@ -311,9 +311,9 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.Models
             _ruby = FamilyNameRuby + " " + PersonalNameRuby;
 
 
-            this._currentWorkingStatus = (EmployeeBasicInfoData.就業状況区分)0;
+            this._currentWorkingStatus = EmployeeBasicInfoData.就業状況区分.在職;
 
-            this._支給形態 = (EmployeeBasicInfoData.支給形態区分)0;
+            this._支給形態 = EmployeeBasicInfoData.支給形態区分.月給制;
 
             this._締切日グループ名 = "あああああ";
 
