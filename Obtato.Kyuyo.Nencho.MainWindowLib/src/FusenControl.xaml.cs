@@ -168,11 +168,9 @@ namespace Obtato.Kyuyo.Nencho.MainWindowLib.UserControls
         protected virtual Int32 GetAllFusenCount()
         {
             // Counts distinct Ids over FusenItem.AllFusenItems, not only this model's items.
-            var allFusen = FusenItem.AllFusenItems
+            return FusenItem.AllFusenItems
                 .GroupBy(l => l.Id)
                 .Count();
-
-            return allFusen;
         }
 
         /// <summary>

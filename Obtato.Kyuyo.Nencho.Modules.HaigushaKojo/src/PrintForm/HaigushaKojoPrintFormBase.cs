@@ -70,9 +70,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HaigushaKojo.PrintForm
         /// </summary>
         private HaigushaKojoPrintPage CreatePrintPage(bool isPreview)
         {
-            var page = new HaigushaKojoPrintPage(this.FormName, isPreview);
-
-            return page;
+            return new HaigushaKojoPrintPage(this.FormName, isPreview);
         }
 
         /// <summary>

@@ -61,9 +61,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.HouteiTsukibetsu.PrintForm {
 
             // FindResource throws if the key is not in the container's resource scope. So all five
             // style keys must be defined where the grid cells live.
-            var style = (Style)((FrameworkElement)container).FindResource(styleKey);
-
-            return style;
+            return (Style)((FrameworkElement)container).FindResource(styleKey);
         }
     }
 }

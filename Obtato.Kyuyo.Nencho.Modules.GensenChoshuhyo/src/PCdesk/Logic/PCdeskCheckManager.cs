@@ -269,7 +269,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Logic
             // A missing birthday gives a null age, and the age rules below then pass.
             int? age = CalcurateAge(d.Birthday, container);
 
-            DepDeductDivisionValidationData validationData = new DepDeductDivisionValidationData()
+            return new DepDeductDivisionValidationData()
             {
                 Name = d.Name,
                 ItemNo = csvContentsNumber,
@@ -277,7 +277,6 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.Logic
                 DisabilityType = d.DisabilityType,
                 NonResidentKubun = csvData
             };
-            return validationData;
         }
 
         /// <summary>

@@ -34,13 +34,12 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.Models
         {
             // Total rows are excluded; an employee with both amounts above zero would be counted
             // in both numbers.
-            var model = new KafusokuZeigakuAnnotationModel
+            return new KafusokuZeigakuAnnotationModel
             {
                 _精算方法 = string.Format("過納税額者数：{0}名　不足税額者数：{1}名", 
                     modelCollection.Count(m => !m.IsTotalModel && m.過納税額 > 0),
                     modelCollection.Count(m => !m.IsTotalModel && m.不足税額 > 0))
             };
-            return model;
         }
 
         /// <summary>
@@ -52,11 +51,10 @@ namespace Obtato.Kyuyo.Nencho.Modules.KafusokuZeigaku.Models
             var viewModel = container.Resolve<KafusokuZeigakuIchiranPresenter>();
 
             //ビューは絞込みされているため、対象者数は(●●名/全体対象者数中)の形となる
-            var model = new KafusokuZeigakuAnnotationModel
+            return new KafusokuZeigakuAnnotationModel
             {
                 _精算方法 = string.Format("{0}名/{1}名中", viewModel.ViewModel.表示人数, employeeModel.GetEmployeeModelsCountAll())
             };
-            return model;
         }
         #endregion
         

@@ -87,7 +87,7 @@ namespace Obtato.Kyuyo.Nencho.Modules
         /// </summary>
         protected override FrameworkElement GetVisualImage(FrameworkElement element)
         {
-            var rect = new Rectangle()
+            return new Rectangle()
             {
                 // 複数ページ＋横向き＋用紙幅を超える項目が該当(見えないレコードの1レコード目を表示するために、Widthにマージンを足している)
                 Width = element.ActualWidth + RecordMarginLeft,
@@ -99,7 +99,6 @@ namespace Obtato.Kyuyo.Nencho.Modules
                 VerticalAlignment = VerticalAlignment.Top,
                 HorizontalAlignment = HorizontalAlignment.Left,
             };
-            return rect;
         }
 
         /// <summary>
