@@ -107,8 +107,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                     {
                         num = 1;
                     }
-                    bool result = (uint)num != 0U;
-                    return result;
+                    return (uint)num != 0U;
                 }
                 [param: MarshalAs(UnmanagedType.U1)]
                 set

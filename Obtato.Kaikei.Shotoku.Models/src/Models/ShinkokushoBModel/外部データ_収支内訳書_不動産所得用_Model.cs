@@ -89,8 +89,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // Revenue is taken from the statement's 損益金額_05 row, while income comes from the
             // 損益金額_15 row below.
-            decimal? result = _白色不動産.Page1[0].損益金額_05;
-            return result;
+            return _白色不動産.Page1[0].損益金額_05;
         }
 
         public override decimal? Get所得金額_営業等() { return null; }
@@ -104,8 +103,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 return null;
             }
 
-            decimal? result = _白色不動産.Page1[0].損益金額_15;
-            return result;
+            return _白色不動産.Page1[0].損益金額_15;
         }
 
         public override decimal? Get土地等を取得するために要した負債の利子の額()
@@ -123,8 +121,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 return null;
             }
 
-            decimal? result = _白色不動産.Page1[0].損益金額_16;
-            return result;
+            return _白色不動産.Page1[0].損益金額_16;
         }
 
         public override List<申告書B_ダイアログ事業専従者専従者給与内訳> Get専従者給与内訳()

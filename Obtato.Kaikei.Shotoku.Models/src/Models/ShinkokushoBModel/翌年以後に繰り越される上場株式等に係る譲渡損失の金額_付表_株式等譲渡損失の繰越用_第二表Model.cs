@@ -136,8 +136,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         /// </summary>
         private decimal? Get本年度で差し引くことのできなかった上場株式等に係る譲渡損失の金額(decimal? 前年から繰り越された上場株式等に係る譲渡損失の金額, decimal? 株式等に係る譲渡所得等の金額から差し引く部分, decimal? 分離課税所得金額から差し引く部分)
         {
-            decimal? kurikoshiteate = Sub(Sub(前年から繰り越された上場株式等に係る譲渡損失の金額, 株式等に係る譲渡所得等の金額から差し引く部分), 分離課税所得金額から差し引く部分);
-            return kurikoshiteate;
+            return Sub(Sub(前年から繰り越された上場株式等に係る譲渡損失の金額, 株式等に係る譲渡所得等の金額から差し引く部分), 分離課税所得金額から差し引く部分);
         }
 
         /// <summary>

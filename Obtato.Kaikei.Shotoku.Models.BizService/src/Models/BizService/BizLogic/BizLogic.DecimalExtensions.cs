@@ -22,8 +22,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 return null;
             }
             // The input is enumerated a second time here; for example, {1.5, null, 2} gives 3.5.
-            var decimalValue = values.Where(v => v.HasValue == true).Sum();
-            return decimalValue;
+            return values.Where(v => v.HasValue == true).Sum();
         }
     }
 }

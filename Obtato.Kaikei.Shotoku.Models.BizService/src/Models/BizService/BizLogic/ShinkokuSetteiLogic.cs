@@ -964,8 +964,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             Func<bool> action = () =>
             {
-                var result = this.表示設定データ保存(表示設定);
-                return result;
+                return this.表示設定データ保存(表示設定);
             };
             return SaveAllCommon(事業主, 依頼税理士, 事業所情報, 表示設定, 控除額設定, action);
         }

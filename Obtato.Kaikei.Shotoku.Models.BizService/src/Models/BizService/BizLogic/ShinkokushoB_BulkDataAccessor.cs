@@ -81,8 +81,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             Func<MemoryStream, XmlDictionaryReader, Type> func =
                 (m, xr) =>
                 {
-                    var data_ = (Type)binaryFormatter.Deserialize(m);
-                    return data_;
+                    return (Type)binaryFormatter.Deserialize(m);
                 };
 
             return ReadData(id, out data, func);

@@ -90,9 +90,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.ServiceUtil
             var res                 = DispatchResourceNameMain(bIppan, wIppan, bNogyo, bFudosan, wfudosan);
             // TInterface must already be registered under this name by the matching Regist...Main
             // call. Dispatching only picks the name.
-            TInterface retAdapter   = this.container.Resolve<TInterface>(res);
-
-            return retAdapter;
+            return this.container.Resolve<TInterface>(res);
         }
 
         /// <summary>
@@ -128,9 +126,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.ServiceUtil
         {
             // インスタンスコンテナから取得対象のインスタンスを該当するデータソース区分から取得
             var res                 = DispatchResourceNameSub(bSub, wSub);
-            TInterface retAdapter   = this.container.Resolve<TInterface>(res);
-
-            return retAdapter;
+            return this.container.Resolve<TInterface>(res);
         }
     }
 }
