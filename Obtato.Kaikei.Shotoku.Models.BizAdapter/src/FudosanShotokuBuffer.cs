@@ -23,7 +23,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 {
                     // The pointer stored in pContent is whatever InitFudosanUchiwakeRecord
                     // returns, not pHeapPointer directly.
-                    result2 = NativeModule.InitFudosanUchiwakeRecord((Ps_Fudosan_ShotokuUchiwakeRecord*)pHeapPointer);
+                    result2 = NativeModule.InitFudosanUchiwakeRecord(pHeapPointer);
                     result = true;
                     return result2;
                 }

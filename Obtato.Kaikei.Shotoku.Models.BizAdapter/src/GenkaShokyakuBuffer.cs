@@ -23,8 +23,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 // Content stays null if HeapAlloc fails, and properties then dereference null.
                 if (pHeapPointer != null)
                 {
-                    NativeModule.InitGenkaShokyakuRecord((PsGenkaShokyakuRecord*)pHeapPointer);
-                    result2 = (PsGenkaShokyakuRecord*)pHeapPointer;
+                    NativeModule.InitGenkaShokyakuRecord(pHeapPointer);
+                    result2 = pHeapPointer;
                     result = true;
                     return result2;
                 }

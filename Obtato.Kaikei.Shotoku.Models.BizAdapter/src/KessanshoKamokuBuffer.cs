@@ -29,7 +29,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                     *(int*)((byte*)pHeapPointer + 4) = 0;
                     *(sbyte*)((byte*)pHeapPointer + 8) = 1;
                     *(int*)((byte*)pHeapPointer + 9) = 0;
-                    result2 = (PsKessanShoKamokuRecord*)pHeapPointer;
+                    result2 = pHeapPointer;
                     result = true;
                     return result2;
                 }

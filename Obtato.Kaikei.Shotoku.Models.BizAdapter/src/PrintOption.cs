@@ -17,7 +17,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         {
             // The flags value 8 is HEAP_ZERO_MEMORY, so the block starts out zeroed before the
             // native initialiser runs.
-            void* pVoid = (void*)Module1.HeapAlloc(Module1.GetProcessHeap(), 8u, 68u);
+            void* pVoid = Module1.HeapAlloc(Module1.GetProcessHeap(), 8u, 68u);
             KAKUTEISHINKOKUB_OPTION* pObject = (KAKUTEISHINKOKUB_OPTION*)pVoid;
             try
             {

@@ -123,7 +123,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
     public class PsKessanShoKamokuAdapter_Ippan : PsKessanShoKamokuAdapter
     {
         public unsafe PsKessanShoKamokuAdapter_Ippan(CommonDef.ShinkokuKind kind)
-            : base(kind, (CPsKessanShoKamokuAdapter*)Module1.dwt())
+            : base(kind, Module1.dwt())
         {
         }
     }
@@ -131,14 +131,14 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
     public class PsKessanShoKamokuAdapter_Nogyo : PsKessanShoKamokuAdapter
     {
         public unsafe PsKessanShoKamokuAdapter_Nogyo(CommonDef.ShinkokuKind kind)
-            : base(kind, (CPsKessanShoKamokuAdapter*)Module1.dwu())
+            : base(kind, Module1.dwu())
         {
         }
     }
     public class PsKessanShoKamokuAdapter_Fudosan : PsKessanShoKamokuAdapter
     {
         public unsafe PsKessanShoKamokuAdapter_Fudosan(CommonDef.ShinkokuKind kind)
-            : base(kind, (CPsKessanShoKamokuAdapter*)Module1.dws())
+            : base(kind, Module1.dws())
         {
         }
     }

@@ -214,21 +214,21 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
     public class PsKessanShoOutputManager_Ippan : PsKessanShoOutputManager
     {
         public unsafe PsKessanShoOutputManager_Ippan(CommonDef.ShinkokuKind kind)
-            : base(kind, (CPsKessanShoOutputManager*)Module1.dxr())
+            : base(kind, Module1.dxr())
         { }
     }
 
     public class PsKessanShoOutputManager_Fudosan : PsKessanShoOutputManager
     {
         public unsafe PsKessanShoOutputManager_Fudosan(CommonDef.ShinkokuKind kind)
-            : base(kind, (CPsKessanShoOutputManager*)Module1.dxq())
+            : base(kind, Module1.dxq())
         { }
     }
 
     public class PsKessanShoOutputManager_Nogyo : PsKessanShoOutputManager
     {
         public unsafe PsKessanShoOutputManager_Nogyo(CommonDef.ShinkokuKind kind)
-            : base(kind, (CPsKessanShoOutputManager*)Module1.dwv())
+            : base(kind, Module1.dwv())
         { }
     }
 }

@@ -26,7 +26,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                     *(int*)(pHeapPointer) = 0;
                     *(sbyte*)((byte*)pHeapPointer + 4) = 0;
                     *(int*)((byte*)pHeapPointer + 45) = 0;
-                    result2 = (PsTsukibetsuRecord*)pHeapPointer;
+                    result2 = pHeapPointer;
                     result = true;
                     return result2;
                 }

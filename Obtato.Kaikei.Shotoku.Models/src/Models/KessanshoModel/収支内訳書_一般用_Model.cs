@@ -136,7 +136,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
 
             foreach (var item in page2.利子割引料)
             {
-                sum = (Amount)(sum + (Amount)item.必要経費算入額);
+                sum = sum + (Amount)item.必要経費算入額;
             }
 
             page2.利子割引料_計 = (decimal?)sum;

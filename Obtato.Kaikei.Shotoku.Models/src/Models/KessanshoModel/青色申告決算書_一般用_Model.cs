@@ -132,7 +132,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
             Amount dif3 = (Amount)P1.損益金額_18;
             if (P4.製造原価科目使用可否)
             {
-                dif3 = (Amount)(dif3 + (Amount)P4.製造金額_11);
+                dif3 = dif3 + (Amount)P4.製造金額_11;
             }
 
             #region Page3_計費計算・差額処理追加 Page2 v8.0
@@ -142,7 +142,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
             Amount totalP3rishi = (Amount)(decimal?)null;
             foreach (var r in P3.利子割引料)
             {
-                totalP3rishi = (Amount)(totalP3rishi + (Amount)r.必要経費算入額);
+                totalP3rishi = totalP3rishi + (Amount)r.必要経費算入額;
             }
 
             // Each pair holds the settled amount (First) and its difference from the schedule

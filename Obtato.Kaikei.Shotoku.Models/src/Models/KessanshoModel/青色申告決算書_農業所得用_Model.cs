@@ -145,7 +145,7 @@ namespace Obtato.Kaikei.Shotoku.Models.KessanshoModel
             // conversions, which are not shown here.
             foreach (var c in p3.利子割引料)
             {
-                カウント_決算書の合計値 = (Amount)カウント_決算書の合計値 + (Amount)c.必要経費算入額;
+                カウント_決算書の合計値 = カウント_決算書の合計値 + (Amount)c.必要経費算入額;
             }
             // The total is written back before line 135 uses it, so the Page1 line 23 comparison
             // always sees the sum from this call rather than a stale stored value.

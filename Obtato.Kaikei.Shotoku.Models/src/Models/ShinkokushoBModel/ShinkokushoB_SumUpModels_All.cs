@@ -29,7 +29,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (dialog.収入金額.HasValue || dialog.負債利子.HasValue)
             {
                 Amount neut_divi_base =
-                (Amount)((Amount)dialog.収入金額 - (Amount)dialog.負債利子);
+                (Amount)dialog.収入金額 - (Amount)dialog.負債利子;
                 neut_divi_base.SetZeroIfMinus();
                 dialog_dividend_base = (decimal)neut_divi_base;
             }
@@ -179,7 +179,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 Amount p1 = (Amount)dialog.短期.収入金額;
                 Amount p2 = (Amount)dialog.短期.取得費等;
-                短期_合計_通算前 = (Amount)p1 - p2;
+                短期_合計_通算前 = p1 - p2;
             }
             dialog.短期.差引金額_通算前 = 短期_合計_通算前;
         }
@@ -198,7 +198,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 Amount p1 = (Amount)dialog.長期.収入金額;
                 Amount p2 = (Amount)dialog.長期.取得費等;
-                長期_合計_通算前 = (Amount)p1 - p2;
+                長期_合計_通算前 = p1 - p2;
             }
             dialog.長期.差引金額_通算前 = 長期_合計_通算前;
         }

@@ -60,7 +60,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                      // The special deduction is capped at the income after losses, floored at
                      // zero. With income 500 and a deduction of 800, 500 is deducted and the
                      // income becomes 0.
-                     var amount特別控除 = 特別控除 > amountLimt ? (Nullable<decimal>)amountLimt : 特別控除;
+                     var amount特別控除 = 特別控除 > amountLimt ? amountLimt : 特別控除;
                      Set差し引く金額(明細種別, 本年分で所得から差し引く損失額, 特別控除.HasValue && amount特別控除 == null ? decimal.Zero : amount特別控除);
                      return Sub(amount, amount特別控除);
                  });

@@ -277,7 +277,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 }
                 else
                 {
-                    myAmount = (Amount)(sa - IRYOHI_SELF_CONTROL);
+                    myAmount = sa - IRYOHI_SELF_CONTROL;
                     myAmount.SetZeroIfMinus();
                     myAmount = myAmount.LimitUpper(88000);
                     医療費の明細書.G_医療費控除額 = myAmount;

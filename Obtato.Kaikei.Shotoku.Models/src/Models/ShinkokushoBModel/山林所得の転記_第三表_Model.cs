@@ -19,7 +19,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             山林所得金額の計算 ssd = data.申告書B_スライディングボード.山林所得金額の計算;
 
             // ナ 収入金額
-            shinkoku3.ナ収入金額_山林 = (decimal?)ssd.収入金額;
+            shinkoku3.ナ収入金額_山林 = ssd.収入金額;
 
             // 所得金額
             LossAmountCalculator lac = LossAmountCalculator.Instance;

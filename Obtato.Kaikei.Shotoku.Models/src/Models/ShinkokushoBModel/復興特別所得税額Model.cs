@@ -218,7 +218,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 			if (calcDialog.税額.HasValue)
 			{
 				// 計算式
-				Amount resultAmount = (Amount)((Amount)calcDialog.税額 / (Amount)(decimal?)2m);
+				Amount resultAmount = (Amount)calcDialog.税額 / (Amount)(decimal?)2m;
 
 				// 端数処理(1000未満切り捨て)
 				resultAmount.RoundDown1000();
@@ -249,7 +249,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 					Amount resultAmount1 = (Amount)calcDialog.税額;
 					Amount resultAmount2 = (Amount)calcDialog.延納届出額;
 
-					Amount resultAmount = (Amount)(resultAmount1 - resultAmount2);
+					Amount resultAmount = resultAmount1 - resultAmount2;
 
 					// A deferral amount larger than the tax gives 0, never a negative payment.
 					resultAmount.SetZeroIfMinus();
@@ -320,8 +320,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 				延納届出額_53 = data.申告書B_ダイアログ.延納届出.延納届出額;
 			}
 
-			data.Page1.延納の届出.期限内納付金額_52 = (decimal?)期限内納付金額_52;
-			data.Page1.延納の届出.延納届出額_53 = (decimal?)延納届出額_53;
+			data.Page1.延納の届出.期限内納付金額_52 = 期限内納付金額_52;
+			data.Page1.延納の届出.延納届出額_53 = 延納届出額_53;
 			return SumupResult.NoError;
 		}
 		#endregion
@@ -365,7 +365,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 				Amount resultAmount2 = (Amount)calcDialog.少額配当等;
 
 				// The result is dividend income plus small dividends, as entered in the dialog.
-				result = (decimal?)(Amount)(resultAmount1 + resultAmount2);
+				result = (decimal?)(resultAmount1 + resultAmount2);
 			}
 
 			calcDialog.特例 = result;

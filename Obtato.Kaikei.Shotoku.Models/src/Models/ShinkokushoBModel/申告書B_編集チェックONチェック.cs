@@ -1166,7 +1166,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 // A display or control flag that is false hides its field, so the matching edit
                 // flag goes into outList and is ignored. The cast assumes the filter only passed
                 // bool properties.
-                if ((bool)((PropertyInfo)pi).GetValue(obj, null) == false)
+                if ((bool)pi.GetValue(obj, null) == false)
                 {
                     if (pi.Name.EndsWith("_表示"))
                     {
@@ -1205,7 +1205,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 // so far, including entries added by the caller before reflection ran.
                 if (!outList.Contains(pi.Name))
                 {
-                    if ((bool)((PropertyInfo)pi).GetValue(obj, null) == true)
+                    if ((bool)pi.GetValue(obj, null) == true)
                     {
 	                    //制御可能(outリストにのってないとき)の編集がONの時はTrue
 	                    if (checkOnName != null)

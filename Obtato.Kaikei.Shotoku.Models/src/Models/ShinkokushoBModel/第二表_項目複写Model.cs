@@ -789,7 +789,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         /// <returns>転記する場合はtrue, それ以外はfalse.</returns>
         internal static bool 配偶者が転記対象か(申告書B_V2_0 data)
         {
-            var 配偶者 = ((申告書B_ダイアログ本人該当事項等_V2_0)data.申告書B_スライディングボード.本人該当事項等_V2_0).配偶者.AsV130();
+            var 配偶者 = data.申告書B_スライディングボード.本人該当事項等_V2_0.配偶者.AsV130();
             if (!申告書B_扶養_Model.IsValidPerson(((申告書B_ダイアログ本人該当事項等配偶者)配偶者).氏名.Value, ((申告書B_ダイアログ本人該当事項等配偶者)配偶者).生年月日))
             {
                 return false;

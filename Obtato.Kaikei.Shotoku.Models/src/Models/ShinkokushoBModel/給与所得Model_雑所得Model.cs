@@ -278,7 +278,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 			{
 				var tmp1 = (Amount)雑所得.業務の金額.収入金額;
 				var tmp2 = (Amount)雑所得.業務の金額.必要経費;
-				var tmp3 = (Amount)(tmp1 - tmp2);
+				var tmp3 = tmp1 - tmp2;
 				res = (Nullable<decimal>)tmp3;
 			}
 
@@ -294,7 +294,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 			{
 				var tmp1 = (Amount)雑所得.その他の雑所得の金額.収入金額;
 				var tmp2 = (Amount)雑所得.その他の雑所得の金額.必要経費;
-				var tmp3 = (Amount)(tmp1 - tmp2);
+				var tmp3 = tmp1 - tmp2;
 				res = (Nullable<decimal>)tmp3;
 			}
 
@@ -313,8 +313,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 				var tmp1 = (Amount)雑所得.雑所得の金額の計算.雑所得;
 				var tmp2 = (Amount)雑所得.AsV90().業務の金額.差引金額;
 				var tmp3 = (Amount)雑所得.その他の雑所得の金額.差引金額;
-				var tmp4 = (Amount)(tmp1 + tmp2);
-				var tmp5 = (Amount)(tmp4 + tmp3);
+				var tmp4 = tmp1 + tmp2;
+				var tmp5 = tmp4 + tmp3;
 				res = (Nullable<decimal>)tmp5;
 				// Only the combined total is clamped to 0; the individual differences copied to
 				// the summary page can stay negative.

@@ -17,7 +17,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (value < (Amount)551000.0m)
                 result = (Amount)0.0m;
             else if (value < (Amount)1619000.0m)
-                result = (Amount)(value - (Amount)550000.0m);
+                result = value - (Amount)550000.0m;
             else if (value < (Amount)1620000.0m)
                 result = (Amount)1069000.0m;
             else if (value < (Amount)1622000.0m)
@@ -27,18 +27,18 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             else if (value < (Amount)1628000.0m)
                 result = (Amount)1074000.0m;
             else if (value < (Amount)1800000.0m)
-                result = (Amount)(計算ツール_Model.calcKyoyoShotoku_B(value) * (Amount)2.4m + 100000m);
+                result = 計算ツール_Model.calcKyoyoShotoku_B(value) * (Amount)2.4m + 100000m;
             else if (value < (Amount)3600000.0m)
-                result = (Amount)(計算ツール_Model.calcKyoyoShotoku_B(value) * (Amount)2.8m - 80000.0m);
+                result = 計算ツール_Model.calcKyoyoShotoku_B(value) * (Amount)2.8m - 80000.0m;
             else if (value < (Amount)6600000.0m)
-                result = (Amount)(計算ツール_Model.calcKyoyoShotoku_B(value) * (Amount)3.2m - 440000.0m);
+                result = 計算ツール_Model.calcKyoyoShotoku_B(value) * (Amount)3.2m - 440000.0m;
             else if (value < (Amount)8500000.0m)
-                result = (Amount)(value * (Amount)0.9m - 1100000.0m);
+                result = value * (Amount)0.9m - 1100000.0m;
             else
-                result = (Amount)(value - (Amount)1950000.0m);
+                result = value - (Amount)1950000.0m;
 
             // Fractions from the rate steps are truncated toward the lower yen.
-            return (Amount)result.RoundDown();
+            return result.RoundDown();
         }
 
         /// <summary>給与所得計算用に収入金額を 4 で割り、千円未満を切り捨てる。</summary>
@@ -47,7 +47,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         private static Amount calcKyoyoShotoku_B(Amount value)
         {
             // Example: 1,629,999 / 4 = 407,499.75, which becomes 407,000.
-            return (Amount)((Amount)(value / (Amount)4.0m)).RoundDown1000();
+            return (value / (Amount)4.0m).RoundDown1000();
         }
 
         /// <summary>所得金額調整控除（子ども等）テーブル。</summary>
@@ -61,7 +61,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (value > (Amount)8500000.0m)
                 amount = (Amount)((System.Math.Min(10000000.0m, (decimal)value) - 8500000.0m) * 0.1m);
 
-            return (Amount)amount.RoundUp();
+            return amount.RoundUp();
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                     continue;
                 // Result is income × rate − deduction, truncated. For example, 1,500,000 against
                 // the row with 0.75 and 275,000 gives 1,125,000 − 275,000 = 850,000.
-                return (Amount)((Amount)((Amount)(収入金額 * 一覧表[i, 2]) - 一覧表[i, 3])).RoundDown();
+                return ((収入金額 * 一覧表[i, 2]) - 一覧表[i, 3]).RoundDown();
             }
 
             // Only reached when no row matches; the shown tables always end in an all-null row, so
@@ -167,50 +167,50 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (A < (Amount)25001.0m)
                 C = A;
             else if (A < (Amount)50001.0m)
-                C = (Amount)((A * (Amount)0.5m) + 12500.0m);
+                C = (A * (Amount)0.5m) + 12500.0m;
             else
             {
-                C = (Amount)((A * (Amount)0.25m) + 25000.0m);
+                C = (A * (Amount)0.25m) + 25000.0m;
                 C.LimitUpper(50000.0m);
             }
 
             if (B < (Amount)25001.0m)
                 D = B;
             else if (B < (Amount)50001.0m)
-                D = (Amount)((B * (Amount)0.5m) + 12500.0m);
+                D = (B * (Amount)0.5m) + 12500.0m;
             else
             {
-                D = (Amount)((B * (Amount)0.25m) + 25000.0m);
+                D = (B * (Amount)0.25m) + 25000.0m;
                 D.LimitUpper(50000.0m);
             }
 
             if (E < (Amount)20001.0m)
                 H = E;
             else if (E < (Amount)40001.0m)
-                H = (Amount)((E * (Amount)0.5m) + 10000.0m);
+                H = (E * (Amount)0.5m) + 10000.0m;
             else
             {
-                H = (Amount)((E * (Amount)0.25m) + 20000.0m);
+                H = (E * (Amount)0.25m) + 20000.0m;
                 H.LimitUpper(40000.0m);
             }
 
             if (F < (Amount)20001.0m)
                 I = F;
             else if (F < (Amount)40001.0m)
-                I = (Amount)((F * (Amount)0.5m) + 10000.0m);
+                I = (F * (Amount)0.5m) + 10000.0m;
             else
             {
-                I = (Amount)((F * (Amount)0.25m) + 20000.0m);
+                I = (F * (Amount)0.25m) + 20000.0m;
                 I.LimitUpper(40000.0m);
             }
 
             if (G < (Amount)20001.0m)
                 J = G;
             else if (G < (Amount)40001.0m)
-                J = (Amount)((G * (Amount)0.5m) + 10000.0m);
+                J = (G * (Amount)0.5m) + 10000.0m;
             else
             {
-                J = (Amount)((G * (Amount)0.25m) + 20000.0m);
+                J = (G * (Amount)0.25m) + 20000.0m;
                 J.LimitUpper(40000.0m);
             }
 
@@ -224,7 +224,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // above it, C stands alone and H is not added.
             if (C < (Amount)40000.0m)
             {
-                K = (Amount)(C + H);
+                K = C + H;
                 K.LimitUpper(40000.0m);
             }
             else
@@ -232,7 +232,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             if (D < (Amount)40000.0m)
             {
-                L = (Amount)(D + I);
+                L = D + I;
                 L.LimitUpper(40000.0m);
             }
             else
@@ -241,7 +241,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             // Only J feeds M, and it is never summed with another amount, unlike K and L.
             M = J;
 
-            amount = (Amount)((Amount)(K + L) + M);
+            amount = (K + L) + M;
             // The total over all three categories is capped at 120,000 regardless of the
             // individual caps.
             amount.LimitUpper(120000.0m);
@@ -266,8 +266,8 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         {
             Amount amount = (Amount)0.0m;
 
-            Amount a1 = (Amount)(A + B);
-            Amount a2 = (Amount)(C + D);
+            Amount a1 = A + B;
+            Amount a2 = C + D;
 
             Amount m1 = (Amount)0.0m;
 
@@ -284,7 +284,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 m1 = D;
             else
             {
-                m1 = (Amount)((D * (Amount)0.5m) + 5000.0m);
+                m1 = (D * (Amount)0.5m) + 5000.0m;
                 m1.LimitUpper(15000.0m);
             }
 
@@ -293,7 +293,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
             // The first candidate adds the full A + B to the stepped D figure and caps the sum at
             // 50,000.
-            j1 = (Amount)(a1 + m1);
+            j1 = a1 + m1;
             j1.LimitUpper(50000.0m);
 
             // The second candidate runs C + D through the same step formula and then adds A alone.
@@ -301,13 +301,13 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 j1m = a2;
             else
             {
-                j1m = (Amount)((a2 * (Amount)0.5m) + 5000.0m);
+                j1m = (a2 * (Amount)0.5m) + 5000.0m;
                 j1m.LimitUpper(15000.0m);
             }
 
             A.RoundUp();
             j1m.RoundUp();
-            j2 = (Amount)(A + j1m);
+            j2 = A + j1m;
             j2.LimitUpper(50000.0m);
 
             // The larger candidate is returned; on a tie the first one wins and isJishin is set to
@@ -423,21 +423,21 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (C < (Amount)1000.0m)
                 result = (Amount)0.0m;
             else if (C < (Amount)1950000.0m)
-                result = (Amount)(C * (Amount)0.05m);
+                result = C * (Amount)0.05m;
             else if (C < (Amount)3300000.0m)
-                result = (Amount)(C * (Amount)0.1m - 97500.0m);
+                result = C * (Amount)0.1m - 97500.0m;
             else if (C < (Amount)6950000.0m)
-                result = (Amount)(C * (Amount)0.2m - 427500.0m);
+                result = C * (Amount)0.2m - 427500.0m;
             else if (C < (Amount)9000000.0m)
-                result = (Amount)(C * (Amount)0.23m - 636000.0m);
+                result = C * (Amount)0.23m - 636000.0m;
             else if (C < (Amount)18000000.0m)
-                result = (Amount)(C * (Amount)0.33m - 1536000.0m);
+                result = C * (Amount)0.33m - 1536000.0m;
             else if (C < (Amount)40000000.0m)
-                result = (Amount)(C * (Amount)0.4m - 2796000.0m);
+                result = C * (Amount)0.4m - 2796000.0m;
             else
-                result = (Amount)(C * (Amount)0.45m - 4796000.0m);
+                result = C * (Amount)0.45m - 4796000.0m;
 
-            return (Amount)result.RoundDown();
+            return result.RoundDown();
         }
 
         /// <summary>
@@ -450,17 +450,17 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
         {
             // This is the part of taxable income above 10,000,000. Dividends up to that part get
             // 5%, and any dividends beyond it get 10%.
-            Amount amount = (Amount)(B - (Amount)10000000.0m);
+            Amount amount = B - (Amount)10000000.0m;
             Amount result = (Amount)0.0m;
 
             if (B <= (Amount)10000000.0m)
-                result = (Amount)(A * (Amount)0.1m);
+                result = A * (Amount)0.1m;
             else if (B > (Amount)10000000.0m && A <= amount)
-                result = (Amount)(A * (Amount)0.05m);
+                result = A * (Amount)0.05m;
             else if (A > amount)
-                result = (Amount)((A - amount) * 0.1m + amount * (Amount)0.05m);
+                result = (A - amount) * 0.1m + amount * (Amount)0.05m;
 
-            return (Amount)result.RoundUp();
+            return result.RoundUp();
         }
 
         /// <summary>
@@ -478,9 +478,9 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             if (合計所得金額 < (Amount)5000001.0m)
                 amount = 差引所得税額;
             else if (合計所得金額 < (Amount)7500001.0m)
-                amount = (Amount)(差引所得税額 * (Amount)0.5m);
+                amount = 差引所得税額 * (Amount)0.5m;
             else if (合計所得金額 < (Amount)10000001.0m)
-                amount = (Amount)(差引所得税額 * (Amount)0.25m);
+                amount = 差引所得税額 * (Amount)0.25m;
             else
                 amount = (Amount)0.0m;
             amount.RoundUp();

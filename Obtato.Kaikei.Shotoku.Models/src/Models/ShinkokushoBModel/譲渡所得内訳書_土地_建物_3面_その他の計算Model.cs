@@ -47,7 +47,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 if (!page3.償却費相当額の計算_ハ償却費相当額_編集チェック)
                 {
                     Amount upperLimit = (Amount)(page3.償却費相当額の計算_建物の購入建築価額 * 0.95m);
-                    amount = (Amount)amount.LimitUpper((decimal)upperLimit);
+                    amount = amount.LimitUpper((decimal)upperLimit);
                 }
 
                 // The displayed depreciation is the computed amount rounded up.

@@ -37,7 +37,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
 
                 // Clamped at zero, so a reimbursement larger than the loss gives 0, not a negative
                 // loss.
-                Amount _Cal = (Amount)(損害金額 - 補てん額);
+                Amount _Cal = 損害金額 - 補てん額;
                 _Cal.SetZeroIfMinus();
 
                 差引損失額 = (decimal?)_Cal;
@@ -74,7 +74,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 Amount DとEの合計額 = (Amount)news4_V20.雑損控除額.所得金額合計;
                 // Ten percent of the income total, rounded down and kept at zero or above. For
                 // example, 3,456,789 gives 345,678.
-                Amount _calc = (Amount)(DとEの合計額 * (Amount)0.1m);
+                Amount _calc = DとEの合計額 * (Amount)0.1m;
                 _calc.RoundDown();
                 _calc.SetZeroIfMinus();
                 キャッシュ = (decimal?)_calc;
@@ -91,7 +91,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 Amount Cの金額 = (Amount)news4_V20.雑損控除額.差引損失額;
                 Amount Eの金額 = (Amount)news4_V20.雑損控除額.計算処理_01;
-                Amount _calc = (Amount)(Cの金額 - Eの金額);
+                Amount _calc = Cの金額 - Eの金額;
                 _calc.SetZeroIfMinus();
                 キャッシュ = (decimal?)_calc;
             }
@@ -110,7 +110,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 // For example, a disaster-related expense of 80,000 gives 30,000, and 40,000 gives
                 // 0.
                 Amount _50000 = (Amount)(decimal?)50000m;
-                Amount _calc = (Amount)(Gの金額 - _50000);
+                Amount _calc = Gの金額 - _50000;
                 _calc.SetZeroIfMinus();
                 キャッシュ = (decimal?)_calc;
             }

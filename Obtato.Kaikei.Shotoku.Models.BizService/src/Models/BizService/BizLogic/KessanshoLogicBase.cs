@@ -295,7 +295,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         /// </summary>
         public static Pair<decimal?, decimal?> 差額計算_一致(Amount 決算書の金額, Amount 内訳の合計額)
         {
-            var result = (Amount)(決算書の金額 - 内訳の合計額);
+            var result = 決算書の金額 - 内訳の合計額;
             // A zero difference is reported as no difference (null). The statement amount is
             // always returned unchanged as the first element.
             if (result == (Amount)(decimal?)0)
@@ -310,7 +310,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         /// </summary>
         public static Pair<decimal?, decimal?> 差額計算_超過(Amount 決算書の金額, Amount 内訳の合計額)
         {
-            var result = (Amount)(決算書の金額 - 内訳の合計額);
+            var result = 決算書の金額 - 内訳の合計額;
             // Only a negative result (breakdown larger than the statement) is reported. Zero or a
             // statement amount still larger yields null.
             if ((Amount)(decimal?)0 <= result)

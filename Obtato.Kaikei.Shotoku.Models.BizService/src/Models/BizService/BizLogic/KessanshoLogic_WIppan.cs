@@ -405,9 +405,9 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
                 // also filled only for businesses that are neither tax-exempt nor using simplified
                 // taxation. In every other case, the visibility flag is false and both amounts are
                 // null.
-                if(26 < (int)jigyoshoAdapter.KaikeiMajorVersion || 
-                    ( 26 == (int)jigyoshoAdapter.KaikeiMajorVersion &&
-                    1 <= (int)jigyoshoAdapter.KaikeiMinorVersion) ){
+                if(26 < jigyoshoAdapter.KaikeiMajorVersion || 
+                    ( 26 == jigyoshoAdapter.KaikeiMajorVersion &&
+                    1 <= jigyoshoAdapter.KaikeiMinorVersion) ){
                     if (!jigyoshoAdapter.IsMenzei && !jigyoshoAdapter.IsKaniKazei) {
                         chk = true;
                         salee = (decimal?)outputMgr.GetDouble(5185);

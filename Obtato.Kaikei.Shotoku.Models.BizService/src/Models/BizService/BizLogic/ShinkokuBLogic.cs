@@ -411,7 +411,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 // 平成30年度 being the adjacent enum value. If the previous year is not registered in
                 // shinkokuBDataAccessCollection, nothing is carried over and false is returned
                 // with the default form left in data.
-                JNendo previuseNendo = (JNendo) paramCurrentNendo - 1;
+                JNendo previuseNendo = paramCurrentNendo - 1;
                 if(shinkokuBDataAccessCollection.TryGetValue(previuseNendo, out previuseShinkokuBDataAccess))
                 {
                     // The previous year's LoadDataAction runs recursively, so if that year is
