@@ -80,7 +80,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             // KBN 100 values 1 and 3 select the special-deduction option by default. All other
             // values clear it.
-            int taxClass = commonOutputMgr.GetKBN(100);
+            int taxClass = commonOutputMgr.GetKBN(PsDataIdDef.Common_TokubetsuKojyoFlg);
             bool defaultChooseFlag = 1 == taxClass || 3 == taxClass;
             outputMgr.SetBoolean(id, defaultChooseFlag);
         }

@@ -126,7 +126,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             }
 
             // 控除額(雑6)
-            double? krKojoAmount = commonOutputMgr.GetDouble( 103, 1 );
+            double? krKojoAmount = commonOutputMgr.GetDouble( PsDataIdDef.Common_TokubetsuKojyo_KojyoAmount, 1 );
             // The deduction from common item 103 goes in as the first amount, and the second
             // amount is always 0.0 in this branch.
             outputMgr.SetKojoAmount( krKojoAmount, 0.0 );
@@ -198,7 +198,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             data.青色申告決算書_不動産所得用.年分 = 年分();
 
             //y37 事業主番号
-            data.青色申告決算書_不動産所得用.事業主番号 = commonOutputMgr.GetString(114);
+            data.青色申告決算書_不動産所得用.事業主番号 = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Bango);
 
             // Returns the same instance it was given, changed in place.
             return data;
@@ -228,46 +228,46 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             ThrowIfDisposed();
 
             //y5 住所_上段
-            data.住所_01.Value = commonOutputMgr.GetString(109);
+            data.住所_01.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Address1);
 
             //y6 住所_下段
-            data.住所_02.Value = commonOutputMgr.GetString(110);
+            data.住所_02.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Address2);
 
             //y9 職業
-            data.職業.Value = commonOutputMgr.GetString(125);
+            data.職業.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_GyoshuName);
 
             //y12 フリガナ
-            data.フリガナ.Value = commonOutputMgr.GetString(107);
+            data.フリガナ.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Furigana);
 
             //y13 氏名
-            data.氏名.Value = commonOutputMgr.GetString(108);
+            data.氏名.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Name);
 
             //y14 電話番号_市外局番
-            data.電話番号_市外局番.Value = commonOutputMgr.GetString(111);
+            data.電話番号_市外局番.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel1);
 
             //y15 電話番号_市内局番
-            data.電話番号_市内局番.Value = commonOutputMgr.GetString(112);
+            data.電話番号_市内局番.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel2);
 
             //y16 電話番号_加入者番号
-            data.電話番号_加入者番号.Value = commonOutputMgr.GetString(113);
+            data.電話番号_加入者番号.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel3);
 
             //y25 依頼税理士等_事務所所在地_上段
-            data.依頼税理士等_事務所所在地_01.Value = commonOutputMgr.GetString(116);
+            data.依頼税理士等_事務所所在地_01.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Address1);
 
             //y26 依頼税理士等_事務所所在地_下段
-            data.依頼税理士等_事務所所在地_02.Value = commonOutputMgr.GetString(117);
+            data.依頼税理士等_事務所所在地_02.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Address2);
 
             //y27 依頼税理士等_名称
-            data.依頼税理士等_名称.Value = commonOutputMgr.GetString(118);
+            data.依頼税理士等_名称.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Name);
 
             //y28 依頼税理士等_電話番号_市外局番
-            data.依頼税理士等_電話番号_市外局番.Value = commonOutputMgr.GetString(119);
+            data.依頼税理士等_電話番号_市外局番.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel1);
 
             //y29 依頼税理士等_電話番号_市内局番
-            data.依頼税理士等_電話番号_市内局番.Value = commonOutputMgr.GetString(120);
+            data.依頼税理士等_電話番号_市内局番.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel2);
 
             //y30 依頼税理士等_電話番号_加入者番号
-            data.依頼税理士等_電話番号_加入者番号.Value = commonOutputMgr.GetString(121);
+            data.依頼税理士等_電話番号_加入者番号.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel3);
 
             // y35 損益名称_3
             data.損益名称_03.Value = outputMgr.GetString(11003);
@@ -429,10 +429,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             if (page == 0)
             {
                 //y27 フリガナ
-                data.フリガナ.Value = commonOutputMgr.GetString(107);
+                data.フリガナ.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Furigana);
 
                 //y28 氏名
-                data.氏名.Value = commonOutputMgr.GetString(108);
+                data.氏名.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Name);
 
                 // The totals come from the rental adapter for all pages combined, not from the
                 // rows on this page.

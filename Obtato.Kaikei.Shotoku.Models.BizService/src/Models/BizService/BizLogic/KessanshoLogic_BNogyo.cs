@@ -169,7 +169,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             data.青色申告決算書_農業所得用.事業期間_至 = data.表示設定.会計期間_至;
             data.青色申告決算書_農業所得用.提出年月日 = data.表示設定.提出日;
             data.青色申告決算書_農業所得用.年分 = 年分();
-            data.青色申告決算書_農業所得用.事業主番号 = commonOutputMgr.GetString(114);
+            data.青色申告決算書_農業所得用.事業主番号 = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Bango);
             return data;
         }
 
@@ -201,22 +201,22 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
             // 事業者情報
 
-            data.住所_01.Value = commonOutputMgr.GetString(109);
-            data.住所_02.Value = commonOutputMgr.GetString(110);
-            data.フリガナ.Value = commonOutputMgr.GetString(107);
-            data.氏名.Value = commonOutputMgr.GetString(108);
-            data.業種名.Value = commonOutputMgr.GetString(125);
-            data.農園名.Value = commonOutputMgr.GetString(122);
-            data.電話番号_自宅_市外局番.Value = commonOutputMgr.GetString(111);
-            data.電話番号_自宅_市内局番.Value = commonOutputMgr.GetString(112);
-            data.電話番号_自宅_加入者番号.Value = commonOutputMgr.GetString(113);
+            data.住所_01.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Address1);
+            data.住所_02.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Address2);
+            data.フリガナ.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Furigana);
+            data.氏名.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Name);
+            data.業種名.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_GyoshuName);
+            data.農園名.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Yago);
+            data.電話番号_自宅_市外局番.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel1);
+            data.電話番号_自宅_市内局番.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel2);
+            data.電話番号_自宅_加入者番号.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel3);
 
-            data.依頼税理士等_事務所所在地_01.Value = commonOutputMgr.GetString(116);
-            data.依頼税理士等_事務所所在地_02.Value = commonOutputMgr.GetString(117);
-            data.依頼税理士等_名称.Value = commonOutputMgr.GetString(118);
-            data.依頼税理士等_電話番号_市外局番.Value = commonOutputMgr.GetString(119);
-            data.依頼税理士等_電話番号_市内局番.Value = commonOutputMgr.GetString(120);
-            data.依頼税理士等_電話番号_加入者番号.Value = commonOutputMgr.GetString(121);
+            data.依頼税理士等_事務所所在地_01.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Address1);
+            data.依頼税理士等_事務所所在地_02.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Address2);
+            data.依頼税理士等_名称.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Name);
+            data.依頼税理士等_電話番号_市外局番.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel1);
+            data.依頼税理士等_電話番号_市内局番.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel2);
+            data.依頼税理士等_電話番号_加入者番号.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel3);
 
             return LoadP1損益計算書(data, koujoData);
         }
@@ -317,8 +317,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             ThrowIfDisposed();
 
-            data.フリガナ.Value = commonOutputMgr.GetString(107);
-            data.氏名.Value = commonOutputMgr.GetString(108);
+            data.フリガナ.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Furigana);
+            data.氏名.Value = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Name);
             LoadP2収入金額の内訳(data);
             LoadP2農産物以外の棚卸高の内訳(data);
 

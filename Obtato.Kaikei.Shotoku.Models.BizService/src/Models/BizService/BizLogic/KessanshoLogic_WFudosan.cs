@@ -214,21 +214,21 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             // 先頭ページのみに書き込むデータ
             if (page == 0)
             {
-                data.住所_01.Value = this.commonOutputMgr.GetString(109);
-                data.住所_02.Value = this.commonOutputMgr.GetString(110);
-                data.職業.Value = this.commonOutputMgr.GetString(125);
-                data.フリガナ.Value = this.commonOutputMgr.GetString(107);
-                data.氏名.Value = this.commonOutputMgr.GetString(108);
-                data.電話番号_自宅_市外局番.Value = this.commonOutputMgr.GetString(111);
-                data.電話番号_自宅_市内局番.Value = this.commonOutputMgr.GetString(112);
-                data.電話番号_自宅_加入者番号.Value = this.commonOutputMgr.GetString(113);
-                data.依頼税理士等_事務所所在地_01.Value = this.commonOutputMgr.GetString(116);
-                data.依頼税理士等_事務所所在地_02.Value = this.commonOutputMgr.GetString(117);
-                data.依頼税理士等_名称.Value = this.commonOutputMgr.GetString(118);
-                data.依頼税理士等_電話番号_市外局番.Value = this.commonOutputMgr.GetString(119);
-                data.依頼税理士等_電話番号_市内局番.Value = this.commonOutputMgr.GetString(120);
-                data.依頼税理士等_電話番号_加入者番号.Value = this.commonOutputMgr.GetString(121);
-                data.事業主番号 = this.commonOutputMgr.GetString(114);
+                data.住所_01.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Address1);
+                data.住所_02.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Address2);
+                data.職業.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_GyoshuName);
+                data.フリガナ.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Furigana);
+                data.氏名.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Name);
+                data.電話番号_自宅_市外局番.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel1);
+                data.電話番号_自宅_市内局番.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel2);
+                data.電話番号_自宅_加入者番号.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel3);
+                data.依頼税理士等_事務所所在地_01.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Address1);
+                data.依頼税理士等_事務所所在地_02.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Address2);
+                data.依頼税理士等_名称.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Name);
+                data.依頼税理士等_電話番号_市外局番.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel1);
+                data.依頼税理士等_電話番号_市内局番.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel2);
+                data.依頼税理士等_電話番号_加入者番号.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel3);
+                data.事業主番号 = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Bango);
                 data.損益名称_ニ.Value = this.outputMgr.GetString(15000);
                 data.損益金額_01 = ToDecimal(this.outputMgr.GetDouble(15050));
                 data.損益金額_02 = ToDecimal(this.outputMgr.GetDouble(15051));

@@ -173,7 +173,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
                 data = 収支内訳書_一般用.CreatePage1();
             }
 						Loadヘッダ情報(data);
-						data.事業主番号 = commonOutputMgr.GetString(114);
+						data.事業主番号 = commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Bango);
 
             Load損益計算書データ(data, 控除額設定);
             Load給与賃金の内訳(data);
@@ -184,29 +184,29 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
         }
 
         private void Loadヘッダ情報(収支内訳書_一般用Page1 data) {
-            data.住所_01.Value =commonOutputMgr.GetString(109);
-            data.住所_02.Value =commonOutputMgr.GetString(110);
-            data.フリガナ.Value =commonOutputMgr.GetString(107);
-            data.氏名.Value =commonOutputMgr.GetString(108);
-            data.事業所所在地_01.Value =commonOutputMgr.GetString(123);
-            data.事業所所在地_02.Value =commonOutputMgr.GetString(124);
-            data.電話番号_自宅_市外局番.Value =commonOutputMgr.GetString(111);
-            data.電話番号_自宅_市内局番.Value =commonOutputMgr.GetString(112);
-            data.電話番号_自宅_加入者番号.Value =commonOutputMgr.GetString(113);
-            data.電話番号_事業所_市外局番.Value =commonOutputMgr.GetString(126);
-            data.電話番号_事業所_市内局番.Value =commonOutputMgr.GetString(127);
-            data.電話番号_事業所_加入者番号.Value =commonOutputMgr.GetString(128);
-            data.業種名.Value =commonOutputMgr.GetString(125);
-            data.屋号.Value =commonOutputMgr.GetString(122);
+            data.住所_01.Value =commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Address1);
+            data.住所_02.Value =commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Address2);
+            data.フリガナ.Value =commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Furigana);
+            data.氏名.Value =commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Name);
+            data.事業所所在地_01.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Address1);
+            data.事業所所在地_02.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Address2);
+            data.電話番号_自宅_市外局番.Value =commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel1);
+            data.電話番号_自宅_市内局番.Value =commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel2);
+            data.電話番号_自宅_加入者番号.Value =commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel3);
+            data.電話番号_事業所_市外局番.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Tel1);
+            data.電話番号_事業所_市内局番.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Tel2);
+            data.電話番号_事業所_加入者番号.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Tel3);
+            data.業種名.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_GyoshuName);
+            data.屋号.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Yago);
             // The member-organisation name comes from its own logic class, not from the common
             // output manager like the other header fields.
             data.加入団体名.Value =kanyuDantaiNameLogic.LoadKanyuDantaiName();
-            data.依頼税理士等_事務所所在地_01.Value =commonOutputMgr.GetString(116);
-            data.依頼税理士等_事務所所在地_02.Value =commonOutputMgr.GetString(117);
-            data.依頼税理士等_名称.Value =commonOutputMgr.GetString(118);
-            data.依頼税理士等_電話番号_市外局番.Value =commonOutputMgr.GetString(119);
-            data.依頼税理士等_電話番号_市内局番.Value =commonOutputMgr.GetString(120);
-            data.依頼税理士等_電話番号_加入者番号.Value =commonOutputMgr.GetString(121);
+            data.依頼税理士等_事務所所在地_01.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Address1);
+            data.依頼税理士等_事務所所在地_02.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Address2);
+            data.依頼税理士等_名称.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Name);
+            data.依頼税理士等_電話番号_市外局番.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel1);
+            data.依頼税理士等_電話番号_市内局番.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel2);
+            data.依頼税理士等_電話番号_加入者番号.Value =commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel3);
         }
 
 

@@ -231,7 +231,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             // Key 100 stores the special deduction setting as an int, written back by 控除額データ保存詳細.
             // A stored value outside the enum is rejected rather than cast.
-            var value = this.commonOutputMgr.GetKBN(100);
+            var value = this.commonOutputMgr.GetKBN(PsDataIdDef.Common_TokubetsuKojyoFlg);
             if (!Enum.IsDefined(typeof(青色申告特別控除), value))
             {
                 throw new ArgumentOutOfRangeException(Resources.特別控除区分矛盾);
@@ -346,12 +346,12 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
             this.区分設定(data);
 
-            data.事務所所在地1 = this.commonOutputMgr.GetString(116);
-            data.事務所所在地2 = this.commonOutputMgr.GetString(117);
-            data.氏名 = this.commonOutputMgr.GetString(118);
-            data.電話番号1 = this.commonOutputMgr.GetString(119);
-            data.電話番号2 = this.commonOutputMgr.GetString(120);
-            data.電話番号3 = this.commonOutputMgr.GetString(121);
+            data.事務所所在地1 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Address1);
+            data.事務所所在地2 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Address2);
+            data.氏名 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Name);
+            data.電話番号1 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel1);
+            data.電話番号2 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel2);
+            data.電話番号3 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel3);
 
             return data;
         }
@@ -390,12 +390,12 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             this.ThrowIfDisposed();
 
-            this.commonOutputMgr.SetString(116, data.事務所所在地1);
-            this.commonOutputMgr.SetString(117, data.事務所所在地2);
-            this.commonOutputMgr.SetString(118, data.氏名);
-            this.commonOutputMgr.SetString(119, data.電話番号1);
-            this.commonOutputMgr.SetString(120, data.電話番号2);
-            this.commonOutputMgr.SetString(121, data.電話番号3);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_Zeirishi_Address1, data.事務所所在地1);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_Zeirishi_Address2, data.事務所所在地2);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_Zeirishi_Name, data.氏名);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_Zeirishi_Tel1, data.電話番号1);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_Zeirishi_Tel2, data.電話番号2);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_Zeirishi_Tel3, data.電話番号3);
         }
         #region プロパティ
 
@@ -593,7 +593,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
             // The setting is written last, after the amounts, using the same key 100 that Get控除設定
             // reads.
-            this.commonOutputMgr.SetKBN(100,
+            this.commonOutputMgr.SetKBN(PsDataIdDef.Common_TokubetsuKojyoFlg,
                                         (int)控除額設定.青色申告特別控除_65万円の);
         }
 
@@ -677,22 +677,22 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
             this.区分設定(data);
 
-            data.フリガナ = this.commonOutputMgr.GetString(107);
-            data.氏名 = this.commonOutputMgr.GetString(108);
-            data.住所1 = this.commonOutputMgr.GetString(109);
-            data.住所2 = this.commonOutputMgr.GetString(110);
+            data.フリガナ = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Furigana);
+            data.氏名 = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Name);
+            data.住所1 = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Address1);
+            data.住所2 = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Address2);
             if (this.jigyoshoAdapter.IsFudosan)
             {
-                data.職業 = this.commonOutputMgr.GetString(125);
+                data.職業 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_GyoshuName);
             }
             else
             {
                 data.職業 = string.Empty;
             }
-            data.電話番号1 = this.commonOutputMgr.GetString(111);
-            data.電話番号2 = this.commonOutputMgr.GetString(112);
-            data.電話番号3 = this.commonOutputMgr.GetString(113);
-            data.番号 = this.commonOutputMgr.GetString(114);
+            data.電話番号1 = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel1);
+            data.電話番号2 = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel2);
+            data.電話番号3 = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Tel3);
+            data.番号 = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Bango);
 
             var display = this.LoadDisplaySetting();
             // Mobile numbers come from the display settings rather than the output manager, and
@@ -778,17 +778,17 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             this.ThrowIfDisposed();
 
-            this.commonOutputMgr.SetString(107, data.フリガナ);
-            this.commonOutputMgr.SetString(108, data.氏名);
-            this.commonOutputMgr.SetString(109, data.住所1);
-            this.commonOutputMgr.SetString(110, data.住所2);
-            this.commonOutputMgr.SetString(111, data.電話番号1);
-            this.commonOutputMgr.SetString(112, data.電話番号2);
-            this.commonOutputMgr.SetString(113, data.電話番号3);
-            this.commonOutputMgr.SetString(114, data.番号);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_JigyoNushi_Furigana, data.フリガナ);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_JigyoNushi_Name, data.氏名);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_JigyoNushi_Address1, data.住所1);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_JigyoNushi_Address2, data.住所2);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_JigyoNushi_Tel1, data.電話番号1);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_JigyoNushi_Tel2, data.電話番号2);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_JigyoNushi_Tel3, data.電話番号3);
+            this.commonOutputMgr.SetString(PsDataIdDef.Common_JigyoNushi_Bango, data.番号);
             if (this.jigyoshoAdapter.IsFudosan)
             {
-                this.commonOutputMgr.SetString(125, data.職業);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_GyoshuName, data.職業);
             }
         }
 
@@ -810,31 +810,31 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
             if (this.jigyoshoAdapter.IsFudosan)
             {
-                data.屋号 = this.commonOutputMgr.GetString(122);
-                data.住所1 = this.commonOutputMgr.GetString(123);
-                data.住所2 = this.commonOutputMgr.GetString(124);
+                data.屋号 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Yago);
+                data.住所1 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Address1);
+                data.住所2 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Address2);
 
                 return data;
             }
             if (this.jigyoshoAdapter.IsNogyo)
             {
-                data.農園名 = this.commonOutputMgr.GetString(122);
-                data.業種 = this.commonOutputMgr.GetString(125);
-                data.住所1 = this.commonOutputMgr.GetString(123);
-                data.住所2 = this.commonOutputMgr.GetString(124);
+                data.農園名 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Yago);
+                data.業種 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_GyoshuName);
+                data.住所1 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Address1);
+                data.住所2 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Address2);
 
                 return data;
             }
             if (this.jigyoshoAdapter.IsIppan)
             {
-                data.屋号 = this.commonOutputMgr.GetString(122);
+                data.屋号 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Yago);
                 data.加入団体名 = kanyuDantaiNameLogic.LoadKanyuDantaiName();
-                data.住所1 = this.commonOutputMgr.GetString(123);
-                data.住所2 = this.commonOutputMgr.GetString(124);
-                data.電話番号1 = this.commonOutputMgr.GetString(126);
-                data.電話番号2 = this.commonOutputMgr.GetString(127);
-                data.電話番号3 = this.commonOutputMgr.GetString(128);
-                data.業種 = this.commonOutputMgr.GetString(125);
+                data.住所1 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Address1);
+                data.住所2 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Address2);
+                data.電話番号1 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Tel1);
+                data.電話番号2 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Tel2);
+                data.電話番号3 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_Tel3);
+                data.業種 = this.commonOutputMgr.GetString(PsDataIdDef.Common_Jigyosho_GyoshuName);
 
                 return data;
             }
@@ -904,27 +904,27 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             // LoadJigyoshoData. Saving writes nothing for any other type.
             if (this.jigyoshoAdapter.IsNogyo)
             {
-                this.commonOutputMgr.SetString(122, data.農園名);
-                this.commonOutputMgr.SetString(125, data.業種);
-                this.commonOutputMgr.SetString(123, data.住所1);
-                this.commonOutputMgr.SetString(124, data.住所2);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_Yago, data.農園名);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_GyoshuName, data.業種);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_Address1, data.住所1);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_Address2, data.住所2);
             }
             else if (this.jigyoshoAdapter.IsIppan)
             {
-                this.commonOutputMgr.SetString(122, data.屋号);
-                this.commonOutputMgr.SetString(125, data.業種);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_Yago, data.屋号);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_GyoshuName, data.業種);
                 this.kanyuDantaiNameLogic.SaveKanyuDantaiName(data.加入団体名);
-                this.commonOutputMgr.SetString(123, data.住所1);
-                this.commonOutputMgr.SetString(124, data.住所2);
-                this.commonOutputMgr.SetString(126, data.電話番号1);
-                this.commonOutputMgr.SetString(127, data.電話番号2);
-                this.commonOutputMgr.SetString(128, data.電話番号3);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_Address1, data.住所1);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_Address2, data.住所2);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_Tel1, data.電話番号1);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_Tel2, data.電話番号2);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_Tel3, data.電話番号3);
             }
             else if (this.jigyoshoAdapter.IsFudosan)
             {
-                this.commonOutputMgr.SetString(122, data.屋号);
-                this.commonOutputMgr.SetString(123, data.住所1);
-                this.commonOutputMgr.SetString(124, data.住所2);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_Yago, data.屋号);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_Address1, data.住所1);
+                this.commonOutputMgr.SetString(PsDataIdDef.Common_Jigyosho_Address2, data.住所2);
             }
         }
 
@@ -1226,7 +1226,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             // Only whether a value is present is stored, as 1 or 0. This method skips the
             // ThrowIfDisposed check.
-            this.commonOutputMgr.SetKBN(202, (value.HasValue) ? 1 : 0);
+            this.commonOutputMgr.SetKBN(PsDataIdDef.Common_NozeichiShubetsu, (value.HasValue) ? 1 : 0);
         }
 
         public string GetKojinBango(string category, int index)
