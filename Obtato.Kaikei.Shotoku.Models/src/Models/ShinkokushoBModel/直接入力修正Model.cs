@@ -40,7 +40,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             {
                 // The taxable income is truncated to units of 1000 only when edited. For example,
                 // 1234567 becomes 1234000.
-                p1.税金の計算.課税対象所得金額_26 = RoundDown(p1.税金の計算.課税対象所得金額_26, 1000);
+                p1.税金の計算.課税対象所得金額_26 = RoundDown(p1.税金の計算.課税対象所得金額_26, Constants.最小単位1000円);
             }
             // 住宅借入金等特別控除
             p1.税金の計算.住宅借入金等特別控除_30 = RoundDown(p1.税金の計算.住宅借入金等特別控除_30, 100);

@@ -46,7 +46,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
             this.対応分 = a消費順 >= 0m ? this.A : 0m;
             // Truncated to a multiple of 1000, e.g. 1,234,567 becomes 1,234,000. The tax table
             // therefore only sees whole thousands.
-            this.対応分 = NullableDecimalExtension.RoundDown(this.対応分, 1000m);
+            this.対応分 = NullableDecimalExtension.RoundDown(this.対応分, Constants.最小単位1000円);
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace Obtato.Kaikei.Shotoku.Models.ShinkokushoBModel
                 this.対応分 = 0m;
             }
 
-            this.対応分 = NullableDecimalExtension.RoundDown(this.対応分, 1000m);
+            this.対応分 = NullableDecimalExtension.RoundDown(this.対応分, Constants.最小単位1000円);
         }
 
 
