@@ -18,7 +18,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
             m_pAdapter = pAdapter;
             // If the native open fails the pointer is freed here and the constructor throws, so a
             // caller never receives an adapter whose data is not open.
-            if (0 == Module1.dwl(m_pAdapter, (byte)kind))
+            if (0 == Module1.KessanShoKamoku_Open(m_pAdapter, (byte)kind))
             {
                 this.ReleaseAdapter();
                 throw new InvalidOperationException("data is not opened.");
@@ -50,7 +50,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 // the finalizer can both call this without freeing twice.
                 if (null != pAdapter)
                 {
-                    Module1.dwk(pAdapter);
+                    Module1.DeleteKessanShoKamokuAdapter(pAdapter);
                     m_pAdapter = null;
                 }
             }
@@ -71,20 +71,20 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         public unsafe virtual IDictionary<int, PsKessanShoKamokuRecord> Query()
         {
             Dictionary<int, PsKessanShoKamokuRecord> ret = new Dictionary<int, PsKessanShoKamokuRecord>();
-            if (0 == Module1.dwm(m_pAdapter))
+            if (0 == Module1.KessanShoKamoku_Query(m_pAdapter))
             {
                 return ret;
             }
 
             int idx;
-            int num = Module1.dwn(m_pAdapter);
+            int num = Module1.KessanShoKamoku_GetCount(m_pAdapter);
             for (idx = 0; idx < num; ++idx)
             {
                 // Records are keyed by the id the native side reports for each index, not by the
                 // index; a repeated id would make Add throw.
-                int id = Module1.dwo(m_pAdapter, idx);
+                int id = Module1.KessanShoKamoku_GetId(m_pAdapter, idx);
                 PsKessanShoKamokuRecord rec = new PsKessanShoKamokuRecord();
-                Module1.dwp(m_pAdapter, id, rec.Content);
+                Module1.KessanShoKamoku_GetRecord(m_pAdapter, id, rec.Content);
 
                 ret.Add(id, rec);
 
@@ -98,13 +98,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         /// </summary>
         public unsafe virtual bool Append(PsKessanShoKamokuRecord rec)
         {
-            return 0 != Module1.dwr(m_pAdapter, rec.Content);
+            return 0 != Module1.KessanShoKamoku_Append(m_pAdapter, rec.Content);
         }
 
 
         public unsafe virtual bool Modify(PsKessanShoKamokuRecord rec)
         {
-            return 0 != Module1.dwq(m_pAdapter, rec.Content);
+            return 0 != Module1.KessanShoKamoku_Modify(m_pAdapter, rec.Content);
         }
         #region IDispose Members
 
@@ -123,7 +123,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
     public class PsKessanShoKamokuAdapter_Ippan : PsKessanShoKamokuAdapter
     {
         public unsafe PsKessanShoKamokuAdapter_Ippan(CommonDef.ShinkokuKind kind)
-            : base(kind, Module1.dwt())
+            : base(kind, Module1.CreateKessanShoKamokuAdapter_Ippan())
         {
         }
     }
@@ -131,14 +131,14 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
     public class PsKessanShoKamokuAdapter_Nogyo : PsKessanShoKamokuAdapter
     {
         public unsafe PsKessanShoKamokuAdapter_Nogyo(CommonDef.ShinkokuKind kind)
-            : base(kind, Module1.dwu())
+            : base(kind, Module1.CreateKessanShoKamokuAdapter_Nogyo())
         {
         }
     }
     public class PsKessanShoKamokuAdapter_Fudosan : PsKessanShoKamokuAdapter
     {
         public unsafe PsKessanShoKamokuAdapter_Fudosan(CommonDef.ShinkokuKind kind)
-            : base(kind, Module1.dws())
+            : base(kind, Module1.CreateKessanShoKamokuAdapter_Fudosan())
         {
         }
     }

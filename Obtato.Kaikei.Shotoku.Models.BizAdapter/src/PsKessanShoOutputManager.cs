@@ -16,7 +16,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         protected unsafe PsKessanShoOutputManager(CommonDef.ShinkokuKind kind, CPsKessanShoOutputManager* pAdapter)
 		{
 			m_pAdapter = pAdapter;
-			if (0 == Module1.dwx(m_pAdapter, (byte)kind))
+			if (0 == Module1.KessanShoOutput_Open(m_pAdapter, (byte)kind))
 			{
 				this.ReleaseAdapter();
 				throw new InvalidOperationException("data is not opened.");
@@ -44,7 +44,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 				pAdapter = m_pAdapter;
 				if (null != pAdapter)
 				{
-					Module1.dww(pAdapter);
+					Module1.DeleteKessanShoOutputManager(pAdapter);
 					m_pAdapter = null;
 				}
 			}
@@ -60,7 +60,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 		#endregion
 		public virtual unsafe bool SumUp()
 		{
-			return 0 != Module1.dwz(m_pAdapter);
+			return 0 != Module1.KessanShoOutput_SumUp(m_pAdapter);
 		}
 
 		/// <summary>
@@ -68,7 +68,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 		/// </summary>
 		public virtual unsafe string GetString(int id,int row)
 		{
-			sbyte* pStr = Module1.dxa(m_pAdapter, id, row);
+			sbyte* pStr = Module1.KessanShoOutput_GetString(m_pAdapter, id, row);
 			if (pStr == null)
 			{
 				return null;
@@ -88,7 +88,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 
 		public virtual unsafe Nullable<DateTime> GetDate(int id,int row)
 		{
-			return TypeConverter.Managed(Module1.dxb(m_pAdapter, id, row));
+			return TypeConverter.Managed(Module1.KessanShoOutput_GetDate(m_pAdapter, id, row));
 		}
 
 		public virtual Nullable<DateTime> GetDate(int id)
@@ -98,7 +98,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 
 		public virtual unsafe bool GetBoolean(int id,int row)
 		{
-			return 0 != Module1.dxc(m_pAdapter, id, row);
+			return 0 != Module1.KessanShoOutput_GetBoolean(m_pAdapter, id, row);
 		}
 
 		public virtual bool GetBoolean(int id)
@@ -118,7 +118,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 		
 		public virtual unsafe int GetKBN(int id,int row)
 		{
-			return Module1.dxf(m_pAdapter, id, row);
+			return Module1.KessanShoOutput_GetKBN(m_pAdapter, id, row);
 		}
 
 		public virtual int GetKBN(int id)
@@ -128,7 +128,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 
 		public virtual unsafe int GetRowCount(int id)
 		{
-			return Module1.dxg(m_pAdapter, id);
+			return Module1.KessanShoOutput_GetRowCount(m_pAdapter, id);
 		}
 
 		public virtual void SetString(int id, string value)
@@ -138,7 +138,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 
 		public virtual unsafe void SetDate(int id, Nullable<DateTime> value, int row)
 		{
-			Module1.dxj(m_pAdapter, id, TypeConverter.Native(value), row);
+			Module1.KessanShoOutput_SetDate(m_pAdapter, id, TypeConverter.Native(value), row);
 		}
 
 		public virtual void SetDate(int id, Nullable<DateTime> value)
@@ -149,7 +149,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 		public virtual unsafe void SetBoolean(int id, bool value,int row)
 		{
 			int v = value ? 1 : 0;
-			Module1.dxk(m_pAdapter, id, v, row);
+			Module1.KessanShoOutput_SetBoolean(m_pAdapter, id, v, row);
 		}
 
 		public virtual void SetBoolean(int id, bool value)
@@ -171,7 +171,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 		{
 			// The value is cast to byte, so only its low 8 bits reach the native side; 300, for
 			// example, arrives as 44.
-			Module1.dxn(m_pAdapter, id, (byte)value, row);
+			Module1.KessanShoOutput_SetKBN(m_pAdapter, id, (byte)value, row);
 		}
 
 		public virtual void SetKBN(int id, int value)
@@ -184,12 +184,12 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 		/// </summary>
 		public virtual unsafe bool Update()
 		{
-			return 0 != Module1.dxo(m_pAdapter);
+			return 0 != Module1.KessanShoOutput_Update(m_pAdapter);
 		}
 
 		public virtual unsafe double GetKojoMaeAmount()
 		{
-			return Module1.dxh(m_pAdapter);
+			return Module1.KessanShoOutput_GetKojoMaeAmount(m_pAdapter);
 		}
 
 		/// <summary>
@@ -197,7 +197,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
 		/// </summary>
 		public virtual unsafe void ReloadCache()
 		{
-			Module1.dxp(m_pAdapter);
+			Module1.KessanShoOutput_ReloadCache(m_pAdapter);
 		}
 		#region IDispose Members
 
@@ -214,21 +214,21 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
     public class PsKessanShoOutputManager_Ippan : PsKessanShoOutputManager
     {
         public unsafe PsKessanShoOutputManager_Ippan(CommonDef.ShinkokuKind kind)
-            : base(kind, Module1.dxr())
+            : base(kind, Module1.CreateKessanShoOutputManager_Ippan())
         { }
     }
 
     public class PsKessanShoOutputManager_Fudosan : PsKessanShoOutputManager
     {
         public unsafe PsKessanShoOutputManager_Fudosan(CommonDef.ShinkokuKind kind)
-            : base(kind, Module1.dxq())
+            : base(kind, Module1.CreateKessanShoOutputManager_Fudosan())
         { }
     }
 
     public class PsKessanShoOutputManager_Nogyo : PsKessanShoOutputManager
     {
         public unsafe PsKessanShoOutputManager_Nogyo(CommonDef.ShinkokuKind kind)
-            : base(kind, Module1.dwv())
+            : base(kind, Module1.CreateKessanShoOutputManager_Nogyo())
         { }
     }
 }

@@ -32,9 +32,9 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         {
             // Unlike the statement adapters, this class creates its own native object and needs no
             // statement kind.
-            CPsKessanShoTsukibetsuAdapter* pAdapter = Module1.dxs();
+            CPsKessanShoTsukibetsuAdapter* pAdapter = Module1.CreateTsukibetsuAdapter();
             m_pAdapter = pAdapter;
-            if (0 == Module1.dxu(pAdapter))
+            if (0 == Module1.IsTsukibetsuAdapterOpened(pAdapter))
             {
                 this.ReleaseAdapter();
                 throw new InvalidOperationException("data is not opened.");
@@ -62,7 +62,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 pAdapter = m_pAdapter;
                 if (null != pAdapter)
                 {
-                    Module1.dxt(pAdapter);
+                    Module1.DeleteTsukibetsuAdapter(pAdapter);
                     m_pAdapter = null;
                 }
             }
@@ -110,10 +110,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         {
             int idx;
             List<int> ret = new List<int>();
-            int num = Module1.dyd(pKamokuIdList);
+            int num = Module1.KamokuIdList_GetCount(pKamokuIdList);
             for (idx = 0; idx < num; ++idx)
             {
-                ret.Add(Module1.dyb(pKamokuIdList, idx));
+                ret.Add(Module1.KamokuIdList_GetId(pKamokuIdList, idx));
             }
             return ret;
         }
@@ -122,10 +122,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         {
             // The native list is cleared first, so it ends up with exactly the ids in the managed
             // list, in the same order.
-            Module1.dye(pKamokuIdList);
+            Module1.KamokuIdList_Clear(pKamokuIdList);
             foreach (int id in list)
             {
-                Module1.dyc(pKamokuIdList, id);
+                Module1.KamokuIdList_Add(pKamokuIdList, id);
             }
         }
 

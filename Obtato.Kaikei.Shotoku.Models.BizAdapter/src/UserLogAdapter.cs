@@ -25,8 +25,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         {
             // A failed open frees the native object before throwing, so no half-open adapter
             // escapes.
-            m_pAdapter = Module1.dyi();
-            if (0 == Module1.dyk(m_pAdapter))
+            m_pAdapter = Module1.CreateUserLogAdapter();
+            if (0 == Module1.IsUserLogAdapterOpened(m_pAdapter))
             {
                 this.ReleaseAdapter();
                 throw new InvalidOperationException("data is not opened.");
@@ -89,7 +89,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 // free it only once.
                 if (null != pAdapter)
                 {
-                    Module1.dyj(pAdapter);
+                    Module1.DeleteUserLogAdapter(pAdapter);
                     m_pAdapter = null;
                 }
             }

@@ -26,7 +26,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 pAdapter = m_pAdapter;
                 if (null != pAdapter)
                 {
-                    Module1.dyj(pAdapter);
+                    Module1.DeleteUserLogAdapter(pAdapter);
                     m_pAdapter = null;
                 }
             }

@@ -15,11 +15,11 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         public unsafe ZandakaShukeiAdapter()
         {
 
-            CZandakaShukeiAdapter* pAdapter = Module1.dyp();
+            CZandakaShukeiAdapter* pAdapter = Module1.CreateZandakaShukeiAdapter();
             m_pAdapter = pAdapter;
             // The native object is freed before throwing, so a failed constructor leaves nothing
             // to dispose.
-            if (0 == Module1.dyr(pAdapter))
+            if (0 == Module1.IsZandakaShukeiAdapterOpened(pAdapter))
             {
                 this.ReleaseAdapter();
                 throw new InvalidOperationException("data is not opened.");
@@ -48,7 +48,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 // Clearing the pointer under the lock means the native free runs only once.
                 if (null != pAdapter)
                 {
-                    Module1.dyq(pAdapter);
+                    Module1.DeleteZandakaShukeiAdapter(pAdapter);
                     m_pAdapter = null;
                 }
             }
@@ -68,7 +68,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         /// </summary>
         public virtual unsafe bool SumUp()
         {
-            return 0 != Module1.dys(m_pAdapter);
+            return 0 != Module1.ZandakaShukei_SumUp(m_pAdapter);
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         /// </summary>
         public virtual unsafe double GetBalanceBF(int month, int kanjoId, DC_Side side)
         {
-            return Module1.dyt(m_pAdapter, month, kanjoId, (byte)side);
+            return Module1.ZandakaShukei_GetBalanceBF(m_pAdapter, month, kanjoId, (byte)side);
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         /// </summary>
         public virtual unsafe double GetBalanceCF(int month, int kanjoId, DC_Side side)
         {
-            return Module1.dyu(m_pAdapter, month, kanjoId, (byte)side);
+            return Module1.ZandakaShukei_GetBalanceCF(m_pAdapter, month, kanjoId, (byte)side);
         }
 
         /// <summary>
@@ -93,17 +93,17 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
         /// </summary>
         public virtual unsafe double GetTermTotal(int from, int to, int kanjoId, DC_Side side)
         {
-            return Module1.dyv(m_pAdapter, from, to, kanjoId, (byte)side);
+            return Module1.ZandakaShukei_GetTermTotal(m_pAdapter, from, to, kanjoId, (byte)side);
         }
 
         public virtual unsafe double GetBeginBalance(int kanjoId, DC_Side side)
         {
-            return Module1.dyw(m_pAdapter, kanjoId, (byte)side);
+            return Module1.ZandakaShukei_GetBeginBalance(m_pAdapter, kanjoId, (byte)side);
         }
 
         public virtual unsafe double GetYearBalance(int kanjoId, DC_Side side)
         {
-            return Module1.dyx(m_pAdapter, kanjoId, (byte)side);
+            return Module1.ZandakaShukei_GetYearBalance(m_pAdapter, kanjoId, (byte)side);
         }
 
         #region IDispose Members

@@ -82,39 +82,39 @@ internal static unsafe partial class Module1
         return EngineStore.Key("Zandaka", kanjoId, (int)side, what);
     }
 
-    internal static CZandakaShukeiAdapter* dyp()
+    internal static CZandakaShukeiAdapter* CreateZandakaShukeiAdapter()
     {
         return NativeObjects.New<CZandakaShukeiAdapter>(new object());
     }
 
-    internal static void dyq(CZandakaShukeiAdapter* adapter)
+    internal static void DeleteZandakaShukeiAdapter(CZandakaShukeiAdapter* adapter)
     {
         NativeObjects.Delete(adapter);
     }
 
-    internal static int dyr(CZandakaShukeiAdapter* adapter)
+    internal static int IsZandakaShukeiAdapterOpened(CZandakaShukeiAdapter* adapter)
     {
         return EngineStore.IsOpen ? 1 : 0;
     }
 
     /// <summary>SumUp: the balances stay as stored.</summary>
-    internal static int dys(CZandakaShukeiAdapter* adapter)
+    internal static int ZandakaShukei_SumUp(CZandakaShukeiAdapter* adapter)
     {
         return 1;
     }
 
-    internal static double dyt(CZandakaShukeiAdapter* adapter, int month, int kanjoId, byte side)
+    internal static double ZandakaShukei_GetBalanceBF(CZandakaShukeiAdapter* adapter, int month, int kanjoId, byte side)
     {
         return EngineStore.GetDouble(Zandaka(kanjoId, side, "BF") + "/" + month);
     }
 
-    internal static double dyu(CZandakaShukeiAdapter* adapter, int month, int kanjoId, byte side)
+    internal static double ZandakaShukei_GetBalanceCF(CZandakaShukeiAdapter* adapter, int month, int kanjoId, byte side)
     {
         return EngineStore.GetDouble(Zandaka(kanjoId, side, "CF") + "/" + month);
     }
 
     /// <summary>The month totals from one month to another, added up.</summary>
-    internal static double dyv(CZandakaShukeiAdapter* adapter, int from, int to, int kanjoId, byte side)
+    internal static double ZandakaShukei_GetTermTotal(CZandakaShukeiAdapter* adapter, int from, int to, int kanjoId, byte side)
     {
         double total = 0;
         for (int month = from; month <= to; month++)
@@ -124,12 +124,12 @@ internal static unsafe partial class Module1
         return total;
     }
 
-    internal static double dyw(CZandakaShukeiAdapter* adapter, int kanjoId, byte side)
+    internal static double ZandakaShukei_GetBeginBalance(CZandakaShukeiAdapter* adapter, int kanjoId, byte side)
     {
         return EngineStore.GetDouble(Zandaka(kanjoId, side, "Begin"));
     }
 
-    internal static double dyx(CZandakaShukeiAdapter* adapter, int kanjoId, byte side)
+    internal static double ZandakaShukei_GetYearBalance(CZandakaShukeiAdapter* adapter, int kanjoId, byte side)
     {
         return EngineStore.GetDouble(Zandaka(kanjoId, side, "Year"));
     }
@@ -286,17 +286,17 @@ internal static unsafe partial class Module1
 
     // User operation log.
 
-    internal static CUserLogAdapter* dyi()
+    internal static CUserLogAdapter* CreateUserLogAdapter()
     {
         return NativeObjects.New<CUserLogAdapter>(new object());
     }
 
-    internal static void dyj(CUserLogAdapter* adapter)
+    internal static void DeleteUserLogAdapter(CUserLogAdapter* adapter)
     {
         NativeObjects.Delete(adapter);
     }
 
-    internal static int dyk(CUserLogAdapter* adapter)
+    internal static int IsUserLogAdapterOpened(CUserLogAdapter* adapter)
     {
         return EngineStore.IsOpen ? 1 : 0;
     }

@@ -403,27 +403,27 @@ internal static unsafe partial class Module1
 {
     // Statement accounts, keyed by their kanjo id (the int at 0 of the record).
 
-    internal static CPsKessanShoKamokuAdapter* dws()
+    internal static CPsKessanShoKamokuAdapter* CreateKessanShoKamokuAdapter_Fudosan()
     {
         return NativeObjects.New<CPsKessanShoKamokuAdapter>(new RecordList("Fudosan"));
     }
 
-    internal static CPsKessanShoKamokuAdapter* dwt()
+    internal static CPsKessanShoKamokuAdapter* CreateKessanShoKamokuAdapter_Ippan()
     {
         return NativeObjects.New<CPsKessanShoKamokuAdapter>(new RecordList("Ippan"));
     }
 
-    internal static CPsKessanShoKamokuAdapter* dwu()
+    internal static CPsKessanShoKamokuAdapter* CreateKessanShoKamokuAdapter_Nogyo()
     {
         return NativeObjects.New<CPsKessanShoKamokuAdapter>(new RecordList("Nogyo"));
     }
 
-    internal static void dwk(CPsKessanShoKamokuAdapter* adapter)
+    internal static void DeleteKessanShoKamokuAdapter(CPsKessanShoKamokuAdapter* adapter)
     {
         NativeObjects.Delete(adapter);
     }
 
-    internal static int dwl(CPsKessanShoKamokuAdapter* adapter, byte kind)
+    internal static int KessanShoKamoku_Open(CPsKessanShoKamokuAdapter* adapter, byte kind)
     {
         if (!EngineStore.IsOpen)
         {
@@ -434,29 +434,29 @@ internal static unsafe partial class Module1
         return 1;
     }
 
-    internal static int dwm(CPsKessanShoKamokuAdapter* adapter)
+    internal static int KessanShoKamoku_Query(CPsKessanShoKamokuAdapter* adapter)
     {
         NativeObjects.State<RecordList>(adapter).Refresh();
         return 1;
     }
 
-    internal static int dwn(CPsKessanShoKamokuAdapter* adapter)
+    internal static int KessanShoKamoku_GetCount(CPsKessanShoKamokuAdapter* adapter)
     {
         return NativeObjects.State<RecordList>(adapter).Ids.Count;
     }
 
-    internal static int dwo(CPsKessanShoKamokuAdapter* adapter, int index)
+    internal static int KessanShoKamoku_GetId(CPsKessanShoKamokuAdapter* adapter, int index)
     {
         return NativeObjects.State<RecordList>(adapter).Ids[index];
     }
 
-    internal static void dwp(CPsKessanShoKamokuAdapter* adapter, int id, PsKessanShoKamokuRecord* record)
+    internal static void KessanShoKamoku_GetRecord(CPsKessanShoKamokuAdapter* adapter, int id, PsKessanShoKamokuRecord* record)
     {
         NativeObjects.State<RecordList>(adapter).Read(id, record, 13);
     }
 
     /// <summary>Modify: rewrites an account the statement holds.</summary>
-    internal static int dwq(CPsKessanShoKamokuAdapter* adapter, PsKessanShoKamokuRecord* record)
+    internal static int KessanShoKamoku_Modify(CPsKessanShoKamokuAdapter* adapter, PsKessanShoKamokuRecord* record)
     {
         RecordList list = NativeObjects.State<RecordList>(adapter);
         if (!list.Exists(*(int*)record))
@@ -468,7 +468,7 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>Append: adds an account the statement does not hold yet.</summary>
-    internal static int dwr(CPsKessanShoKamokuAdapter* adapter, PsKessanShoKamokuRecord* record)
+    internal static int KessanShoKamoku_Append(CPsKessanShoKamokuAdapter* adapter, PsKessanShoKamokuRecord* record)
     {
         RecordList list = NativeObjects.State<RecordList>(adapter);
         if (list.Exists(*(int*)record))
@@ -486,27 +486,27 @@ internal static unsafe partial class Module1
         return NativeObjects.State<OutputValues>(manager);
     }
 
-    internal static CPsKessanShoOutputManager* dwv()
+    internal static CPsKessanShoOutputManager* CreateKessanShoOutputManager_Nogyo()
     {
         return NativeObjects.New<CPsKessanShoOutputManager>(new OutputValues("Nogyo"));
     }
 
-    internal static CPsKessanShoOutputManager* dxq()
+    internal static CPsKessanShoOutputManager* CreateKessanShoOutputManager_Fudosan()
     {
         return NativeObjects.New<CPsKessanShoOutputManager>(new OutputValues("Fudosan"));
     }
 
-    internal static CPsKessanShoOutputManager* dxr()
+    internal static CPsKessanShoOutputManager* CreateKessanShoOutputManager_Ippan()
     {
         return NativeObjects.New<CPsKessanShoOutputManager>(new OutputValues("Ippan"));
     }
 
-    internal static void dww(CPsKessanShoOutputManager* manager)
+    internal static void DeleteKessanShoOutputManager(CPsKessanShoOutputManager* manager)
     {
         NativeObjects.Delete(manager);
     }
 
-    internal static int dwx(CPsKessanShoOutputManager* manager, byte kind)
+    internal static int KessanShoOutput_Open(CPsKessanShoOutputManager* manager, byte kind)
     {
         if (!EngineStore.IsOpen)
         {
@@ -517,33 +517,33 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>SumUp: the statements' totals (see OutputValues.SumUp); the rest stays as stored.</summary>
-    internal static int dwz(CPsKessanShoOutputManager* manager)
+    internal static int KessanShoOutput_SumUp(CPsKessanShoOutputManager* manager)
     {
         Values(manager).SumUp();
         return 1;
     }
 
-    internal static sbyte* dxa(CPsKessanShoOutputManager* manager, int id, int row)
+    internal static sbyte* KessanShoOutput_GetString(CPsKessanShoOutputManager* manager, int id, int row)
     {
         return Values(manager).GetString(id, row);
     }
 
-    internal static int dxb(CPsKessanShoOutputManager* manager, int id, int row)
+    internal static int KessanShoOutput_GetDate(CPsKessanShoOutputManager* manager, int id, int row)
     {
         return Values(manager).GetInt(id, row);
     }
 
-    internal static int dxc(CPsKessanShoOutputManager* manager, int id, int row)
+    internal static int KessanShoOutput_GetBoolean(CPsKessanShoOutputManager* manager, int id, int row)
     {
         return Values(manager).GetInt(id, row);
     }
 
-    internal static int dxf(CPsKessanShoOutputManager* manager, int id, int row)
+    internal static int KessanShoOutput_GetKBN(CPsKessanShoOutputManager* manager, int id, int row)
     {
         return Values(manager).GetInt(id, row);
     }
 
-    internal static int dxg(CPsKessanShoOutputManager* manager, int id)
+    internal static int KessanShoOutput_GetRowCount(CPsKessanShoOutputManager* manager, int id)
     {
         return Values(manager).GetRowCount(id);
     }
@@ -551,32 +551,32 @@ internal static unsafe partial class Module1
     /// <summary>
     /// The income before the deduction, as the data holds it ("…/KojoMaeAmount").
     /// </summary>
-    internal static double dxh(CPsKessanShoOutputManager* manager)
+    internal static double KessanShoOutput_GetKojoMaeAmount(CPsKessanShoOutputManager* manager)
     {
         return EngineStore.GetDouble(Values(manager).Prefix + "/KojoMaeAmount");
     }
 
-    internal static void dxj(CPsKessanShoOutputManager* manager, int id, int date, int row)
+    internal static void KessanShoOutput_SetDate(CPsKessanShoOutputManager* manager, int id, int date, int row)
     {
         Values(manager).SetInt(id, row, date);
     }
 
-    internal static void dxk(CPsKessanShoOutputManager* manager, int id, int value, int row)
+    internal static void KessanShoOutput_SetBoolean(CPsKessanShoOutputManager* manager, int id, int value, int row)
     {
         Values(manager).SetInt(id, row, value);
     }
 
-    internal static void dxn(CPsKessanShoOutputManager* manager, int id, byte value, int row)
+    internal static void KessanShoOutput_SetKBN(CPsKessanShoOutputManager* manager, int id, byte value, int row)
     {
         Values(manager).SetInt(id, row, value);
     }
 
-    internal static int dxo(CPsKessanShoOutputManager* manager)
+    internal static int KessanShoOutput_Update(CPsKessanShoOutputManager* manager)
     {
         return Values(manager).Update();
     }
 
-    internal static void dxp(CPsKessanShoOutputManager* manager)
+    internal static void KessanShoOutput_ReloadCache(CPsKessanShoOutputManager* manager)
     {
         Values(manager).Reload();
     }
@@ -618,17 +618,17 @@ internal static unsafe partial class Module1
 
     // Monthly breakdowns and their account id lists.
 
-    internal static CPsKessanShoTsukibetsuAdapter* dxs()
+    internal static CPsKessanShoTsukibetsuAdapter* CreateTsukibetsuAdapter()
     {
         return NativeObjects.New<CPsKessanShoTsukibetsuAdapter>(new object());
     }
 
-    internal static void dxt(CPsKessanShoTsukibetsuAdapter* adapter)
+    internal static void DeleteTsukibetsuAdapter(CPsKessanShoTsukibetsuAdapter* adapter)
     {
         NativeObjects.Delete(adapter);
     }
 
-    internal static int dxu(CPsKessanShoTsukibetsuAdapter* adapter)
+    internal static int IsTsukibetsuAdapterOpened(CPsKessanShoTsukibetsuAdapter* adapter)
     {
         return EngineStore.IsOpen ? 1 : 0;
     }
@@ -673,22 +673,22 @@ internal static unsafe partial class Module1
         NativeObjects.Delete(list);
     }
 
-    internal static int dyb(CKamokuIdListAdapter* list, int index)
+    internal static int KamokuIdList_GetId(CKamokuIdListAdapter* list, int index)
     {
         return NativeObjects.State<List<int>>(list)[index];
     }
 
-    internal static void dyc(CKamokuIdListAdapter* list, int id)
+    internal static void KamokuIdList_Add(CKamokuIdListAdapter* list, int id)
     {
         NativeObjects.State<List<int>>(list).Add(id);
     }
 
-    internal static int dyd(CKamokuIdListAdapter* list)
+    internal static int KamokuIdList_GetCount(CKamokuIdListAdapter* list)
     {
         return NativeObjects.State<List<int>>(list).Count;
     }
 
-    internal static void dye(CKamokuIdListAdapter* list)
+    internal static void KamokuIdList_Clear(CKamokuIdListAdapter* list)
     {
         NativeObjects.State<List<int>>(list).Clear();
     }
