@@ -153,20 +153,20 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 var item = data.青色申告決算書_不動産所得用.Page2[0].給料賃金内訳[i];
 
                 // An engine value with nothing in it becomes a null field, not zero.
-                item.合計 = outputMgr.GetDouble(11235, i).ToNullOrValue();
+                item.合計 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Kyuryo_06, i).ToNullOrValue();
             }
 
-            data.青色申告決算書_不動産所得用.Page2[0].給料賃金_延べ従事月数 = outputMgr.GetLong(11237).ToNullOrValue();
-            data.青色申告決算書_不動産所得用.Page2[0].給料賃金_給料賃金_計 = outputMgr.GetDouble(11238).ToNullOrValue();
-            data.青色申告決算書_不動産所得用.Page2[0].給料賃金_賞与_計 = outputMgr.GetDouble(11239).ToNullOrValue();
-            data.青色申告決算書_不動産所得用.Page2[0].給料賃金_合計_計 = outputMgr.GetDouble(11240).ToNullOrValue();
-            data.青色申告決算書_不動産所得用.Page2[0].給料賃金_源泉徴収税額_計 = outputMgr.GetDouble(11241).ToNullOrValue();
+            data.青色申告決算書_不動産所得用.Page2[0].給料賃金_延べ従事月数 = outputMgr.GetLong(PsDataIdDef.B_Fudosan_Kyuryo_03_Total).ToNullOrValue();
+            data.青色申告決算書_不動産所得用.Page2[0].給料賃金_給料賃金_計 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Kyuryo_04_Total).ToNullOrValue();
+            data.青色申告決算書_不動産所得用.Page2[0].給料賃金_賞与_計 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Kyuryo_05_Total).ToNullOrValue();
+            data.青色申告決算書_不動産所得用.Page2[0].給料賃金_合計_計 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Kyuryo_06_Total).ToNullOrValue();
+            data.青色申告決算書_不動産所得用.Page2[0].給料賃金_源泉徴収税額_計 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Kyuryo_07_Total).ToNullOrValue();
 
-            data.青色申告決算書_不動産所得用.Page2[0].専従者給与.合計 = outputMgr.GetDouble(11266).ToNullOrValue();
+            data.青色申告決算書_不動産所得用.Page2[0].専従者給与.合計 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_SenjuSha_07).ToNullOrValue();
 
             // The rent total is stored on the first Page3 only. Continuation pages carry no
             // totals.
-            data.青色申告決算書_不動産所得用.Page3[0].地代家賃_計 = outputMgr.GetDouble(11357).ToNullOrValue();   
+            data.青色申告決算書_不動産所得用.Page3[0].地代家賃_計 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Chidai_04_Total).ToNullOrValue();   
 
             return data;
         }
@@ -270,85 +270,85 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             data.依頼税理士等_電話番号_加入者番号.Value = commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel3);
 
             // y35 損益名称_3
-            data.損益名称_03.Value = outputMgr.GetString(11003);
+            data.損益名称_03.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Soneki_KamokuName_03);
 
             // y44 損益名称_12
-            data.損益名称_12.Value = outputMgr.GetString(11012);
+            data.損益名称_12.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Soneki_KamokuName_12);
 
             // y45 損益名称_13
-            data.損益名称_13.Value = outputMgr.GetString(11013);
+            data.損益名称_13.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Soneki_KamokuName_13);
 
             // y46 損益名称_14
-            data.損益名称_14.Value = outputMgr.GetString(11014);
+            data.損益名称_14.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Soneki_KamokuName_14);
 
             // y47 損益名称_15
-            data.損益名称_15.Value = outputMgr.GetString(11015);
+            data.損益名称_15.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Soneki_KamokuName_15);
 
             // y48 損益名称_16
-            data.損益名称_16.Value = outputMgr.GetString(11016);
+            data.損益名称_16.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Soneki_KamokuName_16);
 
             //y56 損益金額_01
-            data.損益金額_01 = outputMgr.GetDouble(11050).ToNullOrValue();
+            data.損益金額_01 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_01).ToNullOrValue();
 
             //y57 損益金額_02
-            data.損益金額_02 = outputMgr.GetDouble(11051).ToNullOrValue();
+            data.損益金額_02 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_02).ToNullOrValue();
 
             //y58 損益金額_03
-            data.損益金額_03 = outputMgr.GetDouble(11052).ToNullOrValue();
+            data.損益金額_03 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_03).ToNullOrValue();
 
             //y59 損益金額_04
-            data.損益金額_04 = outputMgr.GetDouble(11053).ToNullOrValue();
+            data.損益金額_04 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_04).ToNullOrValue();
 
             //y60 損益金額_05
-            data.損益金額_05 = outputMgr.GetDouble(11054).ToNullOrValue();
+            data.損益金額_05 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_05).ToNullOrValue();
 
             //y61 損益金額_06
-            data.損益金額_06 = outputMgr.GetDouble(11055).ToNullOrValue();
+            data.損益金額_06 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_06).ToNullOrValue();
 
             //y62 損益金額_07
-            data.損益金額_07 = outputMgr.GetDouble(11056).ToNullOrValue();
+            data.損益金額_07 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_07).ToNullOrValue();
 
             //y63 損益金額_08
-            data.損益金額_08 = outputMgr.GetDouble(11057).ToNullOrValue();
+            data.損益金額_08 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_08).ToNullOrValue();
 
             //y64 損益金額_09
-            data.損益金額_09 = outputMgr.GetDouble(11058).ToNullOrValue();
+            data.損益金額_09 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_09).ToNullOrValue();
 
             //y65 損益金額_10
-            data.損益金額_10 = outputMgr.GetDouble(11059).ToNullOrValue();
+            data.損益金額_10 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_10).ToNullOrValue();
 
             //y66 損益金額_11
-            data.損益金額_11 = outputMgr.GetDouble(11060).ToNullOrValue();
+            data.損益金額_11 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_11).ToNullOrValue();
 
             //y67 損益金額_12
-            data.損益金額_12 = outputMgr.GetDouble(11061).ToNullOrValue();
+            data.損益金額_12 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_12).ToNullOrValue();
 
             //y68 損益金額_13
-            data.損益金額_13 = outputMgr.GetDouble(11062).ToNullOrValue();
+            data.損益金額_13 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_13).ToNullOrValue();
 
             //y69 損益金額_14
-            data.損益金額_14 = outputMgr.GetDouble(11063).ToNullOrValue();
+            data.損益金額_14 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_14).ToNullOrValue();
 
             //y70 損益金額_15
-            data.損益金額_15 = outputMgr.GetDouble(11064).ToNullOrValue();
+            data.損益金額_15 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_15).ToNullOrValue();
 
             //y71 損益金額_16
-            data.損益金額_16 = outputMgr.GetDouble(11065).ToNullOrValue();
+            data.損益金額_16 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_16).ToNullOrValue();
 
             //y72 損益金額_17
-            data.損益金額_17 = outputMgr.GetDouble(11066).ToNullOrValue();
+            data.損益金額_17 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_17).ToNullOrValue();
 
             //y73 損益金額_18
-            data.損益金額_18 = outputMgr.GetDouble(11067).ToNullOrValue();
+            data.損益金額_18 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_18).ToNullOrValue();
 
             //y74 損益金額_19
-            data.損益金額_19 = outputMgr.GetDouble(11068).ToNullOrValue();
+            data.損益金額_19 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_19).ToNullOrValue();
 
             //y75 損益金額_20
-            data.損益金額_20 = outputMgr.GetDouble(11069).ToNullOrValue();
+            data.損益金額_20 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_20).ToNullOrValue();
 
             //y76 損益金額_21
-            data.損益金額_21 = outputMgr.GetDouble(11070).ToNullOrValue();
+            data.損益金額_21 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_21).ToNullOrValue();
 
             //y77 損益金額_22
             if (jigyoshoAdapter.IsFudosanKengyo)
@@ -366,10 +366,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             
 
             //y78 損益金額_23
-            data.損益金額_23 = outputMgr.GetDouble(11072).ToNullOrValue();
+            data.損益金額_23 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_23).ToNullOrValue();
 
             //y345 損益金額_24
-            data.損益金額_24 = outputMgr.GetDouble(11340).ToNullOrValue();
+            data.損益金額_24 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Chidai_FusaiRishiAmount).ToNullOrValue();
 
             // The same Page1 instance is returned after being filled in place.
             return data;
@@ -454,44 +454,44 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 for (int i = 0; i < data.給料賃金内訳.Count; i++)
                 {
                     //y70 給料賃金内訳_氏名
-                    data.給料賃金内訳[i].氏名.Value = outputMgr.GetString(11230, i);
+                    data.給料賃金内訳[i].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Kyuryo_01, i);
 
                     //y71 給料賃金内訳_年齢
-                    data.給料賃金内訳[i].年齢 = outputMgr.GetLong(11231, i).ToNullOrValue();
+                    data.給料賃金内訳[i].年齢 = outputMgr.GetLong(PsDataIdDef.B_Fudosan_Kyuryo_02, i).ToNullOrValue();
 
                     //y72 給料賃金内訳_従事月数
-                    data.給料賃金内訳[i].従事月数 = outputMgr.GetLong(11232, i).ToNullOrValue();
+                    data.給料賃金内訳[i].従事月数 = outputMgr.GetLong(PsDataIdDef.B_Fudosan_Kyuryo_03, i).ToNullOrValue();
 
                     //y73 給料賃金内訳_給料賃金
-                    data.給料賃金内訳[i].給料賃金 = outputMgr.GetDouble(11233, i).ToNullOrValue();
+                    data.給料賃金内訳[i].給料賃金 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Kyuryo_04, i).ToNullOrValue();
 
                     //y74 給料賃金内訳_賞与
-                    data.給料賃金内訳[i].賞与 = outputMgr.GetDouble(11234, i).ToNullOrValue();
+                    data.給料賃金内訳[i].賞与 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Kyuryo_05, i).ToNullOrValue();
 
                     //y76 給料賃金内訳_源泉徴収税額
-                    data.給料賃金内訳[i].源泉徴収税額 = outputMgr.GetDouble(11236, i).ToNullOrValue();
+                    data.給料賃金内訳[i].源泉徴収税額 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Kyuryo_07, i).ToNullOrValue();
                 }
 
                 //y89 専従者給与_氏名
-                data.専従者給与.氏名.Value = outputMgr.GetString(11260);
+                data.専従者給与.氏名.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_SenjuSha_01);
 
                 //y90 専従者給与_続柄
-                data.専従者給与.続柄.Value = outputMgr.GetString(11261);
+                data.専従者給与.続柄.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_SenjuSha_02);
 
                 //y91 専従者給与_年齢
-                data.専従者給与.年齢 = outputMgr.GetLong(11262).ToNullOrValue();
+                data.専従者給与.年齢 = outputMgr.GetLong(PsDataIdDef.B_Fudosan_SenjuSha_03).ToNullOrValue();
 
                 //y92 専従者給与_従事月数
-                data.専従者給与.従事月数 = outputMgr.GetLong(11263).ToNullOrValue();
+                data.専従者給与.従事月数 = outputMgr.GetLong(PsDataIdDef.B_Fudosan_SenjuSha_04).ToNullOrValue();
 
                 //y93 専従者給与_専従者給与
-                data.専従者給与.専従者給与 = outputMgr.GetDouble(11264).ToNullOrValue();
+                data.専従者給与.専従者給与 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_SenjuSha_05).ToNullOrValue();
 
                 //y94 専従者給与_賞与
-                data.専従者給与.賞与 = outputMgr.GetDouble(11265).ToNullOrValue();
+                data.専従者給与.賞与 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_SenjuSha_06).ToNullOrValue();
 
                 //y96 専従者給与_源泉徴収税額
-                data.専従者給与.源泉徴収税額 = outputMgr.GetDouble(11267).ToNullOrValue();
+                data.専従者給与.源泉徴収税額 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_SenjuSha_08).ToNullOrValue();
             }
 
             // 不動産所得収支内訳はページングが発生する場合がある
@@ -645,63 +645,63 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 for (int i = 0; i < data.地代家賃.Count; i++)
                 {
                     // y232 (2頁目)地代家賃_住所
-                    data.地代家賃[i].住所.Value = outputMgr.GetString(11350, i);
+                    data.地代家賃[i].住所.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Chidai_01_Address, i);
 
                     // y233 (2頁目)地代家賃_氏名
-                    data.地代家賃[i].氏名.Value = outputMgr.GetString(11351, i);
+                    data.地代家賃[i].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Chidai_01_Name, i);
 
                     // y234 (2頁目)地代家賃_賃借物件及び家賃の内容
-                    data.地代家賃[i].賃借物件.Value = outputMgr.GetString(11352, i);
+                    data.地代家賃[i].賃借物件.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Chidai_02, i);
 
                     // y235 (2頁目)地代家賃_右／左
-                    data.地代家賃[i].権利金または更新料.種別 = YachinKBNToType<青色申告決算書_不動産所得用Page3地代家賃権利金または更新料種別>((YachinKBN)outputMgr.GetKBN(11353, i));
+                    data.地代家賃[i].権利金または更新料.種別 = YachinKBNToType<青色申告決算書_不動産所得用Page3地代家賃権利金または更新料種別>((YachinKBN)outputMgr.GetKBN(PsDataIdDef.B_Fudosan_Chidai_03_KBN, i));
 
                     // y236 (2頁目)地代家賃_金額
-                    data.地代家賃[i].権利金または更新料.金額 = outputMgr.GetDouble(11354, i).ToNullOrValue();
+                    data.地代家賃[i].権利金または更新料.金額 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Chidai_03_Amount, i).ToNullOrValue();
 
                     // y237 (2頁目)地代家賃_賃借料
-                    data.地代家賃[i].賃借料 = outputMgr.GetDouble(11355, i).ToNullOrValue();
+                    data.地代家賃[i].賃借料 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Chidai_03_ChinshakuAmount, i).ToNullOrValue();
 
                     // y238 (2頁目)地代家賃_必要経費算入額
-                    data.地代家賃[i].必要経費算入額 = outputMgr.GetDouble(11356, i).ToNullOrValue();
+                    data.地代家賃[i].必要経費算入額 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Chidai_04, i).ToNullOrValue();
                 }
 
                 // Interest rows use engine items 11370 to 11374 at the same row index.
                 for (int i = 0; i < data.借入金利子.Count; i++)
                 {
                     // y244 (2頁目)借入金利子_住所
-                    data.借入金利子[i].住所.Value = outputMgr.GetString(11370, i);
+                    data.借入金利子[i].住所.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Rishi_01_Address, i);
 
                     // y245 (2頁目)借入金利子_氏名
-                    data.借入金利子[i].氏名.Value = outputMgr.GetString(11371, i);
+                    data.借入金利子[i].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Rishi_01_Name, i);
 
                     // y246 (2頁目)借入金利子_借入金の金額
-                    data.借入金利子[i].借入金等の金額 = outputMgr.GetDouble(11372, i).ToNullOrValue();
+                    data.借入金利子[i].借入金等の金額 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Rishi_02, i).ToNullOrValue();
 
                     // y247 (2頁目)借入金利子_借入金利子
-                    data.借入金利子[i].借入金利子 = outputMgr.GetDouble(11373, i).ToNullOrValue();
+                    data.借入金利子[i].借入金利子 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Rishi_03, i).ToNullOrValue();
 
                     // y248 (2頁目)借入金利子_必要経費算入額
-                    data.借入金利子[i].必要経費算入額 = outputMgr.GetDouble(11374, i).ToNullOrValue();
+                    data.借入金利子[i].必要経費算入額 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Rishi_04, i).ToNullOrValue();
                 }
 
                 // Adviser fee rows use engine items 11390 to 11394 at the same row index.
                 for (int i = 0; i < data.税理士等の報酬.Count; i++)
                 {
                     // y256 (2頁目)税理士等の報酬_住所
-                    data.税理士等の報酬[i].住所.Value = outputMgr.GetString(11390, i);
+                    data.税理士等の報酬[i].住所.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Zeirishi_01_Address, i);
 
                     // y257 (2頁目)税理士等の報酬_氏名
-                    data.税理士等の報酬[i].氏名.Value = outputMgr.GetString(11391, i);
+                    data.税理士等の報酬[i].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Zeirishi_01_Name, i);
 
                     // y258 (2頁目)税理士等の報酬_報酬等の金額
-                    data.税理士等の報酬[i].報酬等の金額 = outputMgr.GetDouble(11392, i).ToNullOrValue();
+                    data.税理士等の報酬[i].報酬等の金額 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Zeirishi_02, i).ToNullOrValue();
 
                     // y259 (2頁目)税理士等の報酬_必要経費算入額
-                    data.税理士等の報酬[i].必要経費算入額 = outputMgr.GetDouble(11393, i).ToNullOrValue();
+                    data.税理士等の報酬[i].必要経費算入額 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Zeirishi_03, i).ToNullOrValue();
 
                     // y260 (2頁目)税理士等の報酬_源泉徴収税額
-                    data.税理士等の報酬[i].源泉徴収税額 = outputMgr.GetDouble(11394, i).ToNullOrValue();
+                    data.税理士等の報酬[i].源泉徴収税額 = outputMgr.GetDouble(PsDataIdDef.B_Fudosan_Zeirishi_04, i).ToNullOrValue();
                 }
             }
 
@@ -1544,7 +1544,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             // back with the same id and index.
             for (int i = 0; i < data.特殊事情.Count; i++)
             {
-                data.特殊事情[i].特殊事情.Value = outputMgr.GetString(11780, i);
+                data.特殊事情[i].特殊事情.Value = outputMgr.GetString(PsDataIdDef.B_Fudosan_Note, i);
             }
         }
         #endregion パーツデータ更新
@@ -1581,7 +1581,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void Save_Page1(青色申告決算書_不動産所得用Page1 data)
         {
             //反映したいデータを元データへセット
-            outputMgr.SetDouble(11340,
+            outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Chidai_FusaiRishiAmount,
                 data.損益金額_24.ToNullOrValueDouble());
         }
 
@@ -1596,47 +1596,47 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             for (int i = 0; i < data.給料賃金内訳.Count; i++)
             {
                 // y70 Page2_給料賃金内訳_氏名
-                outputMgr.SetString(11230, data.給料賃金内訳[i].氏名.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Fudosan_Kyuryo_01, data.給料賃金内訳[i].氏名.Value, i);
 
                 // y71 Page2_給料賃金内訳_年齢
-                outputMgr.SetLong(11231, data.給料賃金内訳[i].年齢.ToNullOrValueInt(), i);
+                outputMgr.SetLong(PsDataIdDef.B_Fudosan_Kyuryo_02, data.給料賃金内訳[i].年齢.ToNullOrValueInt(), i);
 
                 // y72 Page2_給料賃金内訳_従事月数
-                outputMgr.SetLong(11232, data.給料賃金内訳[i].従事月数.ToNullOrValueInt(), i);
+                outputMgr.SetLong(PsDataIdDef.B_Fudosan_Kyuryo_03, data.給料賃金内訳[i].従事月数.ToNullOrValueInt(), i);
 
                 // y73 Page2_給料賃金内訳_給料賃金
-                outputMgr.SetDouble(11233,
+                outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Kyuryo_04,
                     data.給料賃金内訳[i].給料賃金.ToNullOrValueDouble(), i);
 
                 // y74 Page2_給料賃金内訳_賞与
-                outputMgr.SetDouble(11234, data.給料賃金内訳[i].賞与.ToNullOrValueDouble(), i);
+                outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Kyuryo_05, data.給料賃金内訳[i].賞与.ToNullOrValueDouble(), i);
 
                 // y76 Page2_給料賃金内訳_源泉徴収税額
-                outputMgr.SetDouble(11236,
+                outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Kyuryo_07,
                     data.給料賃金内訳[i].源泉徴収税額.ToNullOrValueDouble(), i);
             }
 
             // y89 Page2_専従者給与_氏名
-            outputMgr.SetString(11260, data.専従者給与.氏名.Value);
+            outputMgr.SetString(PsDataIdDef.B_Fudosan_SenjuSha_01, data.専従者給与.氏名.Value);
 
             // y90 Page2_専従者給与_続柄
-            outputMgr.SetString(11261, data.専従者給与.続柄.Value);
+            outputMgr.SetString(PsDataIdDef.B_Fudosan_SenjuSha_02, data.専従者給与.続柄.Value);
 
             // y91 Page2_専従者給与_年齢
-            outputMgr.SetLong(11262, data.専従者給与.年齢.ToNullOrValueInt());
+            outputMgr.SetLong(PsDataIdDef.B_Fudosan_SenjuSha_03, data.専従者給与.年齢.ToNullOrValueInt());
 
             // y92 Page2_専従者給与_従事月数
-            outputMgr.SetLong(11263, data.専従者給与.従事月数.ToNullOrValueInt());
+            outputMgr.SetLong(PsDataIdDef.B_Fudosan_SenjuSha_04, data.専従者給与.従事月数.ToNullOrValueInt());
 
             // y93 Page2_専従者給与_専従者給与
-            outputMgr.SetDouble(11264,
+            outputMgr.SetDouble(PsDataIdDef.B_Fudosan_SenjuSha_05,
                 data.専従者給与.専従者給与.ToNullOrValueDouble());
 
             // y94 Page2_専従者給与_賞与
-            outputMgr.SetDouble(11265, data.専従者給与.賞与.ToNullOrValueDouble());
+            outputMgr.SetDouble(PsDataIdDef.B_Fudosan_SenjuSha_06, data.専従者給与.賞与.ToNullOrValueDouble());
 
             // y96 Page2_専従者給与_源泉徴収税額
-            outputMgr.SetDouble(11267,
+            outputMgr.SetDouble(PsDataIdDef.B_Fudosan_SenjuSha_08,
                 data.専従者給与.源泉徴収税額.ToNullOrValueDouble());
         }
 
@@ -1651,20 +1651,20 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             for (int i = 0; i < data.地代家賃.Count; i++)
             {
                 // y232 (2頁目)地代家賃_住所
-                outputMgr.SetString(11350, data.地代家賃[i].住所.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Fudosan_Chidai_01_Address, data.地代家賃[i].住所.Value, i);
 
                 // y233 (2頁目)地代家賃_氏名
-                outputMgr.SetString(11351, data.地代家賃[i].氏名.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Fudosan_Chidai_01_Name, data.地代家賃[i].氏名.Value, i);
                 // y234 (2頁目)地代家賃_賃借物件及び家賃の内容
-                outputMgr.SetString(11352, data.地代家賃[i].賃借物件.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Fudosan_Chidai_02, data.地代家賃[i].賃借物件.Value, i);
                 // y235 (2頁目)地代家賃_右／左
-                outputMgr.SetKBN(11353, YachinKBNFromType<青色申告決算書_不動産所得用Page3地代家賃権利金または更新料種別>(data.地代家賃[i].権利金または更新料.種別), i);
+                outputMgr.SetKBN(PsDataIdDef.B_Fudosan_Chidai_03_KBN, YachinKBNFromType<青色申告決算書_不動産所得用Page3地代家賃権利金または更新料種別>(data.地代家賃[i].権利金または更新料.種別), i);
                 // y236 (2頁目)地代家賃_金額
-                outputMgr.SetDouble(11354, data.地代家賃[i].権利金または更新料.金額.ToNullOrValueDouble(), i);
+                outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Chidai_03_Amount, data.地代家賃[i].権利金または更新料.金額.ToNullOrValueDouble(), i);
                 // y237 (2頁目)地代家賃_賃借料
-                outputMgr.SetDouble(11355, data.地代家賃[i].賃借料.ToNullOrValueDouble(), i);
+                outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Chidai_03_ChinshakuAmount, data.地代家賃[i].賃借料.ToNullOrValueDouble(), i);
                 // y238 (2頁目)地代家賃_必要経費算入額
-                outputMgr.SetDouble(11356, data.地代家賃[i].必要経費算入額.ToNullOrValueDouble(), i);
+                outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Chidai_04, data.地代家賃[i].必要経費算入額.ToNullOrValueDouble(), i);
             }
 
             // Interest rows are written back to items 11370 to 11374, the same ids LoadPage3
@@ -1672,19 +1672,19 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             for (int i = 0; i < data.借入金利子.Count; i++)
             {
                 // y244 (2頁目)借入金利子_住所
-                outputMgr.SetString(11370, data.借入金利子[i].住所.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Fudosan_Rishi_01_Address, data.借入金利子[i].住所.Value, i);
 
                 // y245 (2頁目)借入金利子_氏名
-                outputMgr.SetString(11371, data.借入金利子[i].氏名.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Fudosan_Rishi_01_Name, data.借入金利子[i].氏名.Value, i);
 
                 // y246 (2頁目)借入金利子_借入金の金額
-                outputMgr.SetDouble(11372, data.借入金利子[i].借入金等の金額.ToNullOrValueDouble(), i);
+                outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Rishi_02, data.借入金利子[i].借入金等の金額.ToNullOrValueDouble(), i);
 
                 // y247 (2頁目)借入金利子_借入金利子
-                outputMgr.SetDouble(11373, data.借入金利子[i].借入金利子.ToNullOrValueDouble(), i);
+                outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Rishi_03, data.借入金利子[i].借入金利子.ToNullOrValueDouble(), i);
 
                 // y248 (2頁目)借入金利子_必要経費算入額
-                outputMgr.SetDouble(11374, data.借入金利子[i].必要経費算入額.ToNullOrValueDouble(), i);
+                outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Rishi_04, data.借入金利子[i].必要経費算入額.ToNullOrValueDouble(), i);
             }
 
             // Adviser fee rows are written back to items 11390 to 11394, the same ids LoadPage3
@@ -1692,19 +1692,19 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             for (int i = 0; i < data.税理士等の報酬.Count; i++)
             {
                 // y256 (2頁目)税理士等の報酬_住所
-                outputMgr.SetString(11390, data.税理士等の報酬[i].住所.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Fudosan_Zeirishi_01_Address, data.税理士等の報酬[i].住所.Value, i);
 
                 // y257 (2頁目)税理士等の報酬_氏名
-                outputMgr.SetString(11391, data.税理士等の報酬[i].氏名.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Fudosan_Zeirishi_01_Name, data.税理士等の報酬[i].氏名.Value, i);
 
                 // y258 (2頁目)税理士等の報酬_報酬等の金額
-                outputMgr.SetDouble(11392, data.税理士等の報酬[i].報酬等の金額.ToNullOrValueDouble(), i);
+                outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Zeirishi_02, data.税理士等の報酬[i].報酬等の金額.ToNullOrValueDouble(), i);
 
                 // y259 (2頁目)税理士等の報酬_必要経費算入額
-                outputMgr.SetDouble(11393, data.税理士等の報酬[i].必要経費算入額.ToNullOrValueDouble(), i);
+                outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Zeirishi_03, data.税理士等の報酬[i].必要経費算入額.ToNullOrValueDouble(), i);
 
                 // y260 (2頁目)税理士等の報酬_源泉徴収税額
-                outputMgr.SetDouble(11394, data.税理士等の報酬[i].源泉徴収税額.ToNullOrValueDouble(), i);
+                outputMgr.SetDouble(PsDataIdDef.B_Fudosan_Zeirishi_04, data.税理士等の報酬[i].源泉徴収税額.ToNullOrValueDouble(), i);
             }
         }
 
@@ -1719,7 +1719,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             {
                 // Each special-circumstance line is written to item 11780 at its row index, the
                 // same slot LoadP4_特殊事情 reads.
-                outputMgr.SetString(11780, data.特殊事情[i].特殊事情.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Fudosan_Note, data.特殊事情[i].特殊事情.Value, i);
             }
         }
         #endregion 出力時の設定の更新

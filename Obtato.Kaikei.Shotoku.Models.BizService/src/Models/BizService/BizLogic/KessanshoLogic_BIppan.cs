@@ -82,7 +82,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             // The wage total for the "other" row (column index 5) is taken from the output manager
             // rather than computed here, and it seeds the running total before the per-row totals
             // are added.
-            page2Sum.給料賃金_合計_その他 = (decimal?)outputMgr.GetDouble(1216, 5);
+            page2Sum.給料賃金_合計_その他 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kyuryo_06, 5);
             System.Nullable<decimal> kyuyo_itsugen_goukei = page2.給料賃金_合計_その他;
 
             System.Nullable<decimal> kyuyo_genentsu_goukei = page2.給料賃金_源泉徴収税額_その他;
@@ -101,7 +101,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 Data.青色申告決算書_一般用Page2給料賃金 rec = page2.給料賃金[index];
                 // Each row's total is likewise read back from the output manager at the row index,
                 // overwriting whatever the row held, and only then added to the page total.
-                rec.合計 = (decimal?)outputMgr.GetDouble(1216, index);
+                rec.合計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kyuryo_06, index);
                 kyuyo_itsugen_goukei = Sum(kyuyo_itsugen_goukei, page2.給料賃金[index].合計);
                 kyuyo_genentsu_goukei = Sum(kyuyo_genentsu_goukei, page2.給料賃金[index].源泉徴収税額);
             }
@@ -128,7 +128,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 Data.青色申告決算書_一般用Page2専従者給与 rec = page2.専従者給与[index];
                 // As with wages, the per-row total comes from the output manager, here at 1236
                 // with the row index.
-                rec.合計 = (decimal?)outputMgr.GetDouble(1236, index);
+                rec.合計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_SenjuSha_07, index);
                 qualified_itsugen_goukei = Sum(qualified_itsugen_goukei, page2.専従者給与[index].合計);
 
                 qualified_genentsu_goukei = Sum(qualified_genentsu_goukei, page2.専従者給与[index].源泉徴収税額);
@@ -142,7 +142,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             Data.青色申告決算書_一般用Page2 page2b = page2;
             // Item 5 of the bad-debt reserve calculation is not derived from items 1 to 4 here; it
             // is re-read from the output manager after those may have been written back.
-            page2b.貸倒引当金繰入額の計算_5 = (decimal?)outputMgr.GetDouble(1254);//20210217 Bizへのタスク連携 12+11 :No27
+            page2b.貸倒引当金繰入額の計算_5 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kashidaore_05);//20210217 Bizへのタスク連携 12+11 :No27
 
             #endregion
 
@@ -152,7 +152,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             Data.青色申告決算書_一般用Page3 page3b = page3;
             // The rent total is refreshed from the output manager instead of summing the rent rows
             // on page 3.
-            page3b.地代家賃_計 = (decimal?)outputMgr.GetDouble(1387);//20210217 Bizへのタスク連携 12+11 :No27
+            page3b.地代家賃_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Chidai_04_Total);//20210217 Bizへのタスク連携 12+11 :No27
 
             //20210217 Bizへのタスク連携 12+11 :No27
             if (page3 is 青色申告決算書_一般用Page3_V12)
@@ -180,7 +180,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                     {
                         // Index 4 is the fifth slot of item 1423, after the four named rows 0 to
                         // 3, and holds the remainder.
-                        outputMgr.SetDouble(1423, (double?)page3.AsV12().売上金額_上記以外, 4);
+                        outputMgr.SetDouble(PsDataIdDef.B_Ippan_Uriage_04, (double?)page3.AsV12().売上金額_上記以外, 4);
                     }
                 }
                 else
@@ -201,7 +201,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                     {
                         // The purchase remainder is written to slot 4 of item 1433, again only
                         // when it changed.
-                        outputMgr.SetDouble(1433, (double?)page3.AsV12().仕入金額_上記以外, 4);
+                        outputMgr.SetDouble(PsDataIdDef.B_Ippan_Shiire_04, (double?)page3.AsV12().仕入金額_上記以外, 4);
                     }
                 }
                 else
@@ -308,16 +308,16 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void LoadP1損益計算書項目名(Data.青色申告決算書_一般用Page1 data)
         {
             // データをデータクラスに保存する
-            data.損益名称_25.Value = outputMgr.GetString(1000);
-            data.損益名称_26.Value = outputMgr.GetString(1001);
-            data.損益名称_27.Value = outputMgr.GetString(1002);
-            data.損益名称_28.Value = outputMgr.GetString(1003);
-            data.損益名称_29.Value = outputMgr.GetString(1004);
-            data.損益名称_30.Value = outputMgr.GetString(1005);
-            data.損益名称_35.Value = outputMgr.GetString(1006);
-            data.損益名称_36.Value = outputMgr.GetString(1007);
-            data.損益名称_40.Value = outputMgr.GetString(1008);
-            data.損益名称_41.Value = outputMgr.GetString(1009);
+            data.損益名称_25.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Soneki_KamokuName_25);
+            data.損益名称_26.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Soneki_KamokuName_26);
+            data.損益名称_27.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Soneki_KamokuName_27);
+            data.損益名称_28.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Soneki_KamokuName_28);
+            data.損益名称_29.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Soneki_KamokuName_29);
+            data.損益名称_30.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Soneki_KamokuName_30);
+            data.損益名称_35.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Soneki_KamokuName_35);
+            data.損益名称_36.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Soneki_KamokuName_36);
+            data.損益名称_40.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Soneki_KamokuName_40);
+            data.損益名称_41.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Soneki_KamokuName_41);
         }
 
         /// <summary>
@@ -328,53 +328,53 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void LoadP1損益計算書金額(Data.青色申告決算書_一般用Page1 data, 控除額設定 koujoData)
         {
             // データをデータクラスに保存する
-            data.損益金額_01 = (decimal?)outputMgr.GetDouble(1050);
-            data.損益金額_02 = (decimal?)outputMgr.GetDouble(1051);
-            data.損益金額_03 = (decimal?)outputMgr.GetDouble(1052);
-            data.損益金額_04 = (decimal?)outputMgr.GetDouble(1053);
-            data.損益金額_05 = (decimal?)outputMgr.GetDouble(1054);
-            data.損益金額_06 = (decimal?)outputMgr.GetDouble(1055);
-            data.損益金額_07 = (decimal?)outputMgr.GetDouble(1056);
-            data.損益金額_08 = (decimal?)outputMgr.GetDouble(1057);
-            data.損益金額_09 = (decimal?)outputMgr.GetDouble(1058);
-            data.損益金額_10 = (decimal?)outputMgr.GetDouble(1059);
-            data.損益金額_11 = (decimal?)outputMgr.GetDouble(1060);
-            data.損益金額_12 = (decimal?)outputMgr.GetDouble(1061);
-            data.損益金額_13 = (decimal?)outputMgr.GetDouble(1062);
-            data.損益金額_14 = (decimal?)outputMgr.GetDouble(1063);
-            data.損益金額_15 = (decimal?)outputMgr.GetDouble(1064);
-            data.損益金額_16 = (decimal?)outputMgr.GetDouble(1065);
-            data.損益金額_17 = (decimal?)outputMgr.GetDouble(1066);
-            data.損益金額_18 = (decimal?)outputMgr.GetDouble(1067);
-            data.損益金額_19 = (decimal?)outputMgr.GetDouble(1068);
-            data.損益金額_20 = (decimal?)outputMgr.GetDouble(1069);
-            data.損益金額_21 = (decimal?)outputMgr.GetDouble(1070);
-            data.損益金額_22 = (decimal?)outputMgr.GetDouble(1071);
-            data.損益金額_23 = (decimal?)outputMgr.GetDouble(1072);
-            data.損益金額_24 = (decimal?)outputMgr.GetDouble(1073);
-            data.損益金額_25 = (decimal?)outputMgr.GetDouble(1074);
-            data.損益金額_26 = (decimal?)outputMgr.GetDouble(1075);
-            data.損益金額_27 = (decimal?)outputMgr.GetDouble(1076);
-            data.損益金額_28 = (decimal?)outputMgr.GetDouble(1077);
-            data.損益金額_29 = (decimal?)outputMgr.GetDouble(1078);
-            data.損益金額_30 = (decimal?)outputMgr.GetDouble(1079);
-            data.損益金額_31 = (decimal?)outputMgr.GetDouble(1080);
-            data.損益金額_32 = (decimal?)outputMgr.GetDouble(1081);
-            data.損益金額_33 = (decimal?)outputMgr.GetDouble(1082);
-            data.損益金額_34 = (decimal?)outputMgr.GetDouble(1083);
-            data.損益金額_35 = (decimal?)outputMgr.GetDouble(1084);
-            data.損益金額_36 = (decimal?)outputMgr.GetDouble(1085);
-            data.損益金額_37 = (decimal?)outputMgr.GetDouble(1086);
-            data.損益金額_38 = (decimal?)outputMgr.GetDouble(1087);
-            data.損益金額_39 = (decimal?)outputMgr.GetDouble(1088);
-            data.損益金額_40 = (decimal?)outputMgr.GetDouble(1089);
-            data.損益金額_41 = (decimal?)outputMgr.GetDouble(1090);
-            data.損益金額_42 = (decimal?)outputMgr.GetDouble(1091);
-            data.損益金額_43 = (decimal?)outputMgr.GetDouble(1092);
+            data.損益金額_01 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_01);
+            data.損益金額_02 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_02);
+            data.損益金額_03 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_03);
+            data.損益金額_04 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_04);
+            data.損益金額_05 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_05);
+            data.損益金額_06 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_06);
+            data.損益金額_07 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_07);
+            data.損益金額_08 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_08);
+            data.損益金額_09 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_09);
+            data.損益金額_10 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_10);
+            data.損益金額_11 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_11);
+            data.損益金額_12 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_12);
+            data.損益金額_13 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_13);
+            data.損益金額_14 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_14);
+            data.損益金額_15 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_15);
+            data.損益金額_16 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_16);
+            data.損益金額_17 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_17);
+            data.損益金額_18 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_18);
+            data.損益金額_19 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_19);
+            data.損益金額_20 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_20);
+            data.損益金額_21 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_21);
+            data.損益金額_22 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_22);
+            data.損益金額_23 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_23);
+            data.損益金額_24 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_24);
+            data.損益金額_25 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_25);
+            data.損益金額_26 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_26);
+            data.損益金額_27 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_27);
+            data.損益金額_28 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_28);
+            data.損益金額_29 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_29);
+            data.損益金額_30 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_30);
+            data.損益金額_31 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_31);
+            data.損益金額_32 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_32);
+            data.損益金額_33 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_33);
+            data.損益金額_34 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_34);
+            data.損益金額_35 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_35);
+            data.損益金額_36 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_36);
+            data.損益金額_37 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_37);
+            data.損益金額_38 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_38);
+            data.損益金額_39 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_39);
+            data.損益金額_40 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_40);
+            data.損益金額_41 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_41);
+            data.損益金額_42 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_42);
+            data.損益金額_43 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_43);
             // The blue-return special deduction comes from the deduction settings, not from the
             // output manager; item 1093 is therefore not read.
             data.損益金額_44 = koujoData.控除額; // 青色申告特別控除額
-            data.損益金額_45 = (decimal?)outputMgr.GetDouble(1094); // 差引金額
+            data.損益金額_45 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Soneki_Amount_45); // 差引金額
         }
 
         /// <summary>
@@ -427,15 +427,15 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             // データをデータクラスに保存する
             for (var index = 0; index < data.月別売上仕入.Count; index++)
             {
-                data.月別売上仕入[index].売上金額 = (decimal?)outputMgr.GetDouble(1200, index);
-                data.月別売上仕入[index].仕入金額 = (decimal?)outputMgr.GetDouble(1201, index);
+                data.月別売上仕入[index].売上金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Tsukibetsu_01, index);
+                data.月別売上仕入[index].仕入金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Tsukibetsu_02, index);
             }
             // Indexes 12 and 13 of item 1200 follow the monthly rows and hold household
             // consumption and miscellaneous income.
-            data.月別売上仕入_家事消費等 = (decimal?)outputMgr.GetDouble(1200, 12);
-            data.月別売上仕入_雑収入 = (decimal?)outputMgr.GetDouble(1200, 13);
-            data.月別売上仕入_売上金額_計 = (decimal?)outputMgr.GetDouble(1202);
-            data.月別売上仕入_仕入金額_計 = (decimal?)outputMgr.GetDouble(1203);
+            data.月別売上仕入_家事消費等 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Tsukibetsu_01, 12);
+            data.月別売上仕入_雑収入 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Tsukibetsu_01, 13);
+            data.月別売上仕入_売上金額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Tsukibetsu_01_Total);
+            data.月別売上仕入_仕入金額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Tsukibetsu_02_Total);
 
             //20210216 消費税軽減税率対応 Bizへのタスク連携
             if (data is Data.青色申告決算書_一般用Page2_V8_0)
@@ -455,8 +455,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                                 && !jigyoshoAdapter.IsKaniKazei
                                 && !jigyoshoAdapter.IsExistKazeiKikanKaishibi) //3603への対応
                     {
-                        uriage_sum = (decimal?)outputMgr.GetDouble(1204);//売上金額（計）のうち軽減税率の対象分
-                        shiire_sum = (decimal?)outputMgr.GetDouble(1205);//仕入金額（計）のうち軽減税率の対象分
+                        uriage_sum = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Tsukibetsu_01_Keigen);//売上金額（計）のうち軽減税率の対象分
+                        shiire_sum = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Tsukibetsu_02_Keigen);//仕入金額（計）のうち軽減税率の対象分
                     }
                 }
                 else if (jigyoshoAdapter.KaikeiMajorVersion > 26 || (jigyoshoAdapter.KaikeiMajorVersion == 26 && jigyoshoAdapter.KaikeiMinorVersion >= 1))
@@ -466,8 +466,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                     if (!jigyoshoAdapter.IsMenzei
                                 && !jigyoshoAdapter.IsKaniKazei) //3603への対応
                     {
-                        uriage_sum = (decimal?)outputMgr.GetDouble(1204);//売上金額（計）のうち軽減税率の対象分
-                        shiire_sum = (decimal?)outputMgr.GetDouble(1205);//仕入金額（計）のうち軽減税率の対象分
+                        uriage_sum = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Tsukibetsu_01_Keigen);//売上金額（計）のうち軽減税率の対象分
+                        shiire_sum = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Tsukibetsu_02_Keigen);//仕入金額（計）のうち軽減税率の対象分
                     }
                 }
 
@@ -492,23 +492,23 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 {
                     if (data.給料賃金.Count > i)
                     {
-                        data.給料賃金[i].氏名.Value = outputMgr.GetString(1210, i);
-                        data.給料賃金[i].年齢 = outputMgr.GetLong(1212, i);
-                        data.給料賃金[i].従事月数 = outputMgr.GetLong(1213, i);
-                        data.給料賃金[i].給料賃金 = (decimal?)outputMgr.GetDouble(1214, i);
-                        data.給料賃金[i].賞与 = (decimal?)outputMgr.GetDouble(1215, i);
-                        data.給料賃金[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(1217, i);
+                        data.給料賃金[i].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Kyuryo_01_Name, i);
+                        data.給料賃金[i].年齢 = outputMgr.GetLong(PsDataIdDef.B_Ippan_Kyuryo_02, i);
+                        data.給料賃金[i].従事月数 = outputMgr.GetLong(PsDataIdDef.B_Ippan_Kyuryo_03, i);
+                        data.給料賃金[i].給料賃金 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kyuryo_04, i);
+                        data.給料賃金[i].賞与 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kyuryo_05, i);
+                        data.給料賃金[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kyuryo_07, i);
                     }
                 }
                 else
                 {
                     // The headcount of the "other" row has no row index, unlike the other fields
                     // read with index 5.
-                    data.給料賃金_その他人数 = outputMgr.GetLong(1211);
-                    data.給料賃金_従事月数_その他 = outputMgr.GetLong(1213, i);
-                    data.給料賃金_給料賃金_その他 = (decimal?)outputMgr.GetDouble(1214, i);
-                    data.給料賃金_賞与_その他 = (decimal?)outputMgr.GetDouble(1215, i);
-                    data.給料賃金_源泉徴収税額_その他 = (decimal?)outputMgr.GetDouble(1217, i);
+                    data.給料賃金_その他人数 = outputMgr.GetLong(PsDataIdDef.B_Ippan_Kyuryo_01_Other);
+                    data.給料賃金_従事月数_その他 = outputMgr.GetLong(PsDataIdDef.B_Ippan_Kyuryo_03, i);
+                    data.給料賃金_給料賃金_その他 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kyuryo_04, i);
+                    data.給料賃金_賞与_その他 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kyuryo_05, i);
+                    data.給料賃金_源泉徴収税額_その他 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kyuryo_07, i);
                 }
             }
 
@@ -524,13 +524,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             for (int i = 0; i < data.専従者給与.Count; i++)
             {
                 // データをデータクラスに保存する
-                data.専従者給与[i].氏名.Value = outputMgr.GetString(1230, i);
-                data.専従者給与[i].続柄.Value = outputMgr.GetString(1231, i);
-                data.専従者給与[i].年齢 = outputMgr.GetLong(1232, i);
-                data.専従者給与[i].従事月数 = outputMgr.GetLong(1233, i);
-                data.専従者給与[i].専従者給与 = (decimal?)outputMgr.GetDouble(1234, i);
-                data.専従者給与[i].賞与 = (decimal?)outputMgr.GetDouble(1235, i);
-                data.専従者給与[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(1237, i);
+                data.専従者給与[i].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_SenjuSha_01, i);
+                data.専従者給与[i].続柄.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_SenjuSha_02, i);
+                data.専従者給与[i].年齢 = outputMgr.GetLong(PsDataIdDef.B_Ippan_SenjuSha_03, i);
+                data.専従者給与[i].従事月数 = outputMgr.GetLong(PsDataIdDef.B_Ippan_SenjuSha_04, i);
+                data.専従者給与[i].専従者給与 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_SenjuSha_05, i);
+                data.専従者給与[i].賞与 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_SenjuSha_06, i);
+                data.専従者給与[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_SenjuSha_08, i);
             }
         }
 
@@ -541,10 +541,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void Load貸倒引当金(Data.青色申告決算書_一般用Page2 data)
         {
             // データをデータクラスに保存する
-            data.貸倒引当金繰入額の計算_1 = (decimal?)outputMgr.GetDouble(1250);
-            data.貸倒引当金繰入額の計算_2 = (decimal?)outputMgr.GetDouble(1251);
-            data.貸倒引当金繰入額の計算_3 = (decimal?)outputMgr.GetDouble(1252);
-            data.貸倒引当金繰入額の計算_4 = (decimal?)outputMgr.GetDouble(1253);
+            data.貸倒引当金繰入額の計算_1 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kashidaore_01);
+            data.貸倒引当金繰入額の計算_2 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kashidaore_02);
+            data.貸倒引当金繰入額の計算_3 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kashidaore_03);
+            data.貸倒引当金繰入額の計算_4 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kashidaore_04);
 
         }
 
@@ -555,14 +555,14 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void Load青色申告特別控除額(Data.青色申告決算書_一般用Page2 data)
         {
             // データをデータクラスに保存する
-            data.青色申告特別控除額の計算_6 = (decimal?)outputMgr.GetDouble(1260);
-            data.青色申告特別控除額の計算_7 = (decimal?)outputMgr.GetDouble(1261);
+            data.青色申告特別控除額の計算_6 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kojo_01);
+            data.青色申告特別控除額の計算_7 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kojo_02);
 
             //20210217 Bizへのタスク連携 12+11 :No27
-            data.青色申告特別控除額の計算_8_1 = (decimal?)outputMgr.GetDouble(1262);
-            data.青色申告特別控除額の計算_9_1 = (decimal?)outputMgr.GetDouble(1263);
-            data.青色申告特別控除額の計算_8_2 = (decimal?)outputMgr.GetDouble(1264);
-            data.青色申告特別控除額の計算_9_2 = (decimal?)outputMgr.GetDouble(1265);
+            data.青色申告特別控除額の計算_8_1 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kojo_03);
+            data.青色申告特別控除額の計算_9_1 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kojo_04);
+            data.青色申告特別控除額の計算_8_2 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kojo_05);
+            data.青色申告特別控除額の計算_9_2 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Kojo_06);
         }
 
         /// <summary>
@@ -716,10 +716,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
             for (var index = 0; index < 4; index++)
             {
-                data.AsV12().売上金額[index].売上先名.Value = outputMgr.GetString(1420, index);
-                data.AsV12().売上金額[index].所在地.Value = outputMgr.GetString(1421, index);
-                data.AsV12().売上金額[index].登録番号または法人番号 = outputMgr.GetString(1422, index);
-                data.AsV12().売上金額[index].売上金額 = (decimal?)outputMgr.GetDouble(1423, index);
+                data.AsV12().売上金額[index].売上先名.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Uriage_01, index);
+                data.AsV12().売上金額[index].所在地.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Uriage_02, index);
+                data.AsV12().売上金額[index].登録番号または法人番号 = outputMgr.GetString(PsDataIdDef.B_Ippan_Uriage_03, index);
+                data.AsV12().売上金額[index].売上金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Uriage_04, index);
             }
         }
         /// <summary>
@@ -741,10 +741,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
             for (var index = 0; index < 4; index++)
             {
-                data.AsV12().仕入金額[index].仕入先名.Value = outputMgr.GetString(1430, index);
-                data.AsV12().仕入金額[index].所在地.Value = outputMgr.GetString(1431, index);
-                data.AsV12().仕入金額[index].登録番号または法人番号 = outputMgr.GetString(1432, index);
-                data.AsV12().仕入金額[index].仕入金額 = (decimal?)outputMgr.GetDouble(1433, index);
+                data.AsV12().仕入金額[index].仕入先名.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Shiire_01, index);
+                data.AsV12().仕入金額[index].所在地.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Shiire_02, index);
+                data.AsV12().仕入金額[index].登録番号または法人番号 = outputMgr.GetString(PsDataIdDef.B_Ippan_Shiire_03, index);
+                data.AsV12().仕入金額[index].仕入金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shiire_04, index);
             }
         }
 
@@ -756,11 +756,11 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             for (var index = 0; index < data.利子割引料.Count; index++)
             {
-                data.利子割引料[index].住所.Value = outputMgr.GetString(1360, index);
-                data.利子割引料[index].氏名.Value = outputMgr.GetString(1361, index);
-                data.利子割引料[index].借入金等の金額 = (decimal?)outputMgr.GetDouble(1362, index);
-                data.利子割引料[index].利子割引料 = (decimal?)outputMgr.GetDouble(1363, index);
-                data.利子割引料[index].必要経費算入額 = (decimal?)outputMgr.GetDouble(1364, index);
+                data.利子割引料[index].住所.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Rishi_01_Address, index);
+                data.利子割引料[index].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Rishi_01_Name, index);
+                data.利子割引料[index].借入金等の金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Rishi_02, index);
+                data.利子割引料[index].利子割引料 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Rishi_03, index);
+                data.利子割引料[index].必要経費算入額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Rishi_04, index);
             }
         }
 
@@ -772,13 +772,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             for (var index = 0; index < data.地代家賃.Count; index++)
             {
-                data.地代家賃[index].住所.Value = outputMgr.GetString(1380, index);
-                data.地代家賃[index].氏名.Value = outputMgr.GetString(1381, index);
-                data.地代家賃[index].賃借物件.Value = outputMgr.GetString(1382, index);
-                data.地代家賃[index].権利金または更新料.種別 = KessanshoLogicBase.KbnToType((YachinKBN)outputMgr.GetKBN(1383, index));
-                data.地代家賃[index].権利金または更新料.金額 = (decimal?)outputMgr.GetDouble(1384, index);
-                data.地代家賃[index].賃借料 = (decimal?)outputMgr.GetDouble(1385, index);
-                data.地代家賃[index].必要経費算入額 = (decimal?)outputMgr.GetDouble(1386, index);
+                data.地代家賃[index].住所.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Chidai_01_Address, index);
+                data.地代家賃[index].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Chidai_01_Name, index);
+                data.地代家賃[index].賃借物件.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Chidai_02, index);
+                data.地代家賃[index].権利金または更新料.種別 = KessanshoLogicBase.KbnToType((YachinKBN)outputMgr.GetKBN(PsDataIdDef.B_Ippan_Chidai_03_KBN, index));
+                data.地代家賃[index].権利金または更新料.金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Chidai_03_Amount, index);
+                data.地代家賃[index].賃借料 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Chidai_03_ChinshakuAmount, index);
+                data.地代家賃[index].必要経費算入額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Chidai_04, index);
             }
         }
 
@@ -790,11 +790,11 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             for (var index = 0; index < data.税理士等の報酬.Count; index++)
             {
-                data.税理士等の報酬[index].住所.Value = outputMgr.GetString(1400, index);
-                data.税理士等の報酬[index].氏名.Value = outputMgr.GetString(1401, index);
-                data.税理士等の報酬[index].報酬等の金額 = (decimal?)outputMgr.GetDouble(1402, index);
-                data.税理士等の報酬[index].必要経費算入額 = (decimal?)outputMgr.GetDouble(1403, index);
-                data.税理士等の報酬[index].源泉徴収税額 = (decimal?)outputMgr.GetDouble(1404, index);
+                data.税理士等の報酬[index].住所.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Zeirishi_01_Address, index);
+                data.税理士等の報酬[index].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Zeirishi_01_Name, index);
+                data.税理士等の報酬[index].報酬等の金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Zeirishi_02, index);
+                data.税理士等の報酬[index].必要経費算入額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Zeirishi_03, index);
+                data.税理士等の報酬[index].源泉徴収税額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Zeirishi_04, index);
             }
         }
 
@@ -815,14 +815,14 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 }
                 for (var index = 0; index < 16; index++)
                 {
-                    data.特殊事情[index].特殊事情.Value = outputMgr.GetString(1411, index);
+                    data.特殊事情[index].特殊事情.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_NoteFromR5, index);
                 }
 
                 return;
             }
             for (var index = 0; index < data.特殊事情.Count; index++)
             {
-                data.特殊事情[index].特殊事情.Value = outputMgr.GetString(1410, index);
+                data.特殊事情[index].特殊事情.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Note, index);
             }
         }
 
@@ -861,13 +861,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void LoadP4資産項目名(Data.青色申告決算書_一般用Page4 data)
         {
             // データをデータクラスに保存する
-            data.貸借名称_資産_17.Value = outputMgr.GetString(1520);
-            data.貸借名称_資産_18.Value = outputMgr.GetString(1521);
-            data.貸借名称_資産_19.Value = outputMgr.GetString(1522);
-            data.貸借名称_資産_20.Value = outputMgr.GetString(1523);
-            data.貸借名称_資産_21.Value = outputMgr.GetString(1524);
-            data.貸借名称_資産_22.Value = outputMgr.GetString(1525);
-            data.貸借名称_資産_23.Value = outputMgr.GetString(1526);
+            data.貸借名称_資産_17.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Shisan_KamokuName_17);
+            data.貸借名称_資産_18.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Shisan_KamokuName_18);
+            data.貸借名称_資産_19.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Shisan_KamokuName_19);
+            data.貸借名称_資産_20.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Shisan_KamokuName_20);
+            data.貸借名称_資産_21.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Shisan_KamokuName_21);
+            data.貸借名称_資産_22.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Shisan_KamokuName_22);
+            data.貸借名称_資産_23.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Shisan_KamokuName_23);
         }
 
         /// <summary>
@@ -877,30 +877,30 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void LoadP4期首資産(Data.青色申告決算書_一般用Page4 data)
         {
             // データをデータクラスに保存する
-            data.貸借金額_資産_01B = (decimal?)outputMgr.GetDouble(1550);
-            data.貸借金額_資産_02B = (decimal?)outputMgr.GetDouble(1551);
-            data.貸借金額_資産_03B = (decimal?)outputMgr.GetDouble(1552);
-            data.貸借金額_資産_04B = (decimal?)outputMgr.GetDouble(1553);
-            data.貸借金額_資産_05B = (decimal?)outputMgr.GetDouble(1554);
-            data.貸借金額_資産_06B = (decimal?)outputMgr.GetDouble(1555);
-            data.貸借金額_資産_07B = (decimal?)outputMgr.GetDouble(1556);
-            data.貸借金額_資産_08B = (decimal?)outputMgr.GetDouble(1557);
-            data.貸借金額_資産_09B = (decimal?)outputMgr.GetDouble(1558);
-            data.貸借金額_資産_10B = (decimal?)outputMgr.GetDouble(1559);
-            data.貸借金額_資産_11B = (decimal?)outputMgr.GetDouble(1560);
-            data.貸借金額_資産_12B = (decimal?)outputMgr.GetDouble(1561);
-            data.貸借金額_資産_13B = (decimal?)outputMgr.GetDouble(1562);
-            data.貸借金額_資産_14B = (decimal?)outputMgr.GetDouble(1563);
-            data.貸借金額_資産_15B = (decimal?)outputMgr.GetDouble(1564);
-            data.貸借金額_資産_16B = (decimal?)outputMgr.GetDouble(1565);
-            data.貸借金額_資産_17B = (decimal?)outputMgr.GetDouble(1566);
-            data.貸借金額_資産_18B = (decimal?)outputMgr.GetDouble(1567);
-            data.貸借金額_資産_19B = (decimal?)outputMgr.GetDouble(1568);
-            data.貸借金額_資産_20B = (decimal?)outputMgr.GetDouble(1569);
-            data.貸借金額_資産_21B = (decimal?)outputMgr.GetDouble(1570);
-            data.貸借金額_資産_22B = (decimal?)outputMgr.GetDouble(1571);
-            data.貸借金額_資産_23B = (decimal?)outputMgr.GetDouble(1572);
-            data.貸借金額_資産_合計B = (decimal?)outputMgr.GetDouble(1574);
+            data.貸借金額_資産_01B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_01);
+            data.貸借金額_資産_02B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_02);
+            data.貸借金額_資産_03B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_03);
+            data.貸借金額_資産_04B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_04);
+            data.貸借金額_資産_05B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_05);
+            data.貸借金額_資産_06B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_06);
+            data.貸借金額_資産_07B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_07);
+            data.貸借金額_資産_08B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_08);
+            data.貸借金額_資産_09B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_09);
+            data.貸借金額_資産_10B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_10);
+            data.貸借金額_資産_11B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_11);
+            data.貸借金額_資産_12B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_12);
+            data.貸借金額_資産_13B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_13);
+            data.貸借金額_資産_14B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_14);
+            data.貸借金額_資産_15B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_15);
+            data.貸借金額_資産_16B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_16);
+            data.貸借金額_資産_17B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_17);
+            data.貸借金額_資産_18B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_18);
+            data.貸借金額_資産_19B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_19);
+            data.貸借金額_資産_20B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_20);
+            data.貸借金額_資産_21B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_21);
+            data.貸借金額_資産_22B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_22);
+            data.貸借金額_資産_23B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_23);
+            data.貸借金額_資産_合計B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_StartAmount_Total);
         }
 
         /// <summary>
@@ -910,31 +910,31 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void LoadP4期末資産(Data.青色申告決算書_一般用Page4 data)
         {
             // データをデータクラスに保存する
-            data.貸借金額_資産_01E = (decimal?)outputMgr.GetDouble(1600);
-            data.貸借金額_資産_02E = (decimal?)outputMgr.GetDouble(1601);
-            data.貸借金額_資産_03E = (decimal?)outputMgr.GetDouble(1602);
-            data.貸借金額_資産_04E = (decimal?)outputMgr.GetDouble(1603);
-            data.貸借金額_資産_05E = (decimal?)outputMgr.GetDouble(1604);
-            data.貸借金額_資産_06E = (decimal?)outputMgr.GetDouble(1605);
-            data.貸借金額_資産_07E = (decimal?)outputMgr.GetDouble(1606);
-            data.貸借金額_資産_08E = (decimal?)outputMgr.GetDouble(1607);
-            data.貸借金額_資産_09E = (decimal?)outputMgr.GetDouble(1608);
-            data.貸借金額_資産_10E = (decimal?)outputMgr.GetDouble(1609);
-            data.貸借金額_資産_11E = (decimal?)outputMgr.GetDouble(1610);
-            data.貸借金額_資産_12E = (decimal?)outputMgr.GetDouble(1611);
-            data.貸借金額_資産_13E = (decimal?)outputMgr.GetDouble(1612);
-            data.貸借金額_資産_14E = (decimal?)outputMgr.GetDouble(1613);
-            data.貸借金額_資産_15E = (decimal?)outputMgr.GetDouble(1614);
-            data.貸借金額_資産_16E = (decimal?)outputMgr.GetDouble(1615);
-            data.貸借金額_資産_17E = (decimal?)outputMgr.GetDouble(1616);
-            data.貸借金額_資産_18E = (decimal?)outputMgr.GetDouble(1617);
-            data.貸借金額_資産_19E = (decimal?)outputMgr.GetDouble(1618);
-            data.貸借金額_資産_20E = (decimal?)outputMgr.GetDouble(1619);
-            data.貸借金額_資産_21E = (decimal?)outputMgr.GetDouble(1620);
-            data.貸借金額_資産_22E = (decimal?)outputMgr.GetDouble(1621);
-            data.貸借金額_資産_23E = (decimal?)outputMgr.GetDouble(1622);
-            data.貸借金額_資産_24E = (decimal?)outputMgr.GetDouble(1623);
-            data.貸借金額_資産_合計E = (decimal?)outputMgr.GetDouble(1624);
+            data.貸借金額_資産_01E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_01);
+            data.貸借金額_資産_02E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_02);
+            data.貸借金額_資産_03E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_03);
+            data.貸借金額_資産_04E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_04);
+            data.貸借金額_資産_05E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_05);
+            data.貸借金額_資産_06E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_06);
+            data.貸借金額_資産_07E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_07);
+            data.貸借金額_資産_08E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_08);
+            data.貸借金額_資産_09E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_09);
+            data.貸借金額_資産_10E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_10);
+            data.貸借金額_資産_11E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_11);
+            data.貸借金額_資産_12E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_12);
+            data.貸借金額_資産_13E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_13);
+            data.貸借金額_資産_14E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_14);
+            data.貸借金額_資産_15E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_15);
+            data.貸借金額_資産_16E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_16);
+            data.貸借金額_資産_17E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_17);
+            data.貸借金額_資産_18E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_18);
+            data.貸借金額_資産_19E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_19);
+            data.貸借金額_資産_20E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_20);
+            data.貸借金額_資産_21E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_21);
+            data.貸借金額_資産_22E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_22);
+            data.貸借金額_資産_23E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_23);
+            data.貸借金額_資産_24E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_24);
+            data.貸借金額_資産_合計E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Shisan_EndAmount_Total);
         }
 
         /// <summary>
@@ -944,20 +944,20 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void LoadP4負債資本項目名(Data.青色申告決算書_一般用Page4 data)
         {
             // データをデータクラスに保存する
-            data.貸借名称_負債資本_07.Value = outputMgr.GetString(1650);
-            data.貸借名称_負債資本_08.Value = outputMgr.GetString(1651);
-            data.貸借名称_負債資本_09.Value = outputMgr.GetString(1652);
-            data.貸借名称_負債資本_10.Value = outputMgr.GetString(1653);
-            data.貸借名称_負債資本_11.Value = outputMgr.GetString(1654);
-            data.貸借名称_負債資本_12.Value = outputMgr.GetString(1655);
-            data.貸借名称_負債資本_13.Value = outputMgr.GetString(1656);
-            data.貸借名称_負債資本_15.Value = outputMgr.GetString(1657);
-            data.貸借名称_負債資本_16.Value = outputMgr.GetString(1658);
-            data.貸借名称_負債資本_17.Value = outputMgr.GetString(1659);
-            data.貸借名称_負債資本_18.Value = outputMgr.GetString(1660);
-            data.貸借名称_負債資本_19.Value = outputMgr.GetString(1661);
-            data.貸借名称_負債資本_20.Value = outputMgr.GetString(1662);
-            data.貸借名称_負債資本_21.Value = outputMgr.GetString(1663);
+            data.貸借名称_負債資本_07.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_07);
+            data.貸借名称_負債資本_08.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_08);
+            data.貸借名称_負債資本_09.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_09);
+            data.貸借名称_負債資本_10.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_10);
+            data.貸借名称_負債資本_11.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_11);
+            data.貸借名称_負債資本_12.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_12);
+            data.貸借名称_負債資本_13.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_13);
+            data.貸借名称_負債資本_15.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_15);
+            data.貸借名称_負債資本_16.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_16);
+            data.貸借名称_負債資本_17.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_17);
+            data.貸借名称_負債資本_18.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_18);
+            data.貸借名称_負債資本_19.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_19);
+            data.貸借名称_負債資本_20.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_20);
+            data.貸借名称_負債資本_21.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Fusai_KamokuName_21);
         }
 
         /// <summary>
@@ -967,29 +967,29 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void LoadP4期首負債資本(Data.青色申告決算書_一般用Page4 data)
         {
             // データをデータクラスに保存する
-            data.貸借金額_負債資本_01B = (decimal?)outputMgr.GetDouble(1690);
-            data.貸借金額_負債資本_02B = (decimal?)outputMgr.GetDouble(1691);
-            data.貸借金額_負債資本_03B = (decimal?)outputMgr.GetDouble(1692);
-            data.貸借金額_負債資本_04B = (decimal?)outputMgr.GetDouble(1693);
-            data.貸借金額_負債資本_05B = (decimal?)outputMgr.GetDouble(1694);
-            data.貸借金額_負債資本_06B = (decimal?)outputMgr.GetDouble(1695);
-            data.貸借金額_負債資本_07B = (decimal?)outputMgr.GetDouble(1696);
-            data.貸借金額_負債資本_08B = (decimal?)outputMgr.GetDouble(1697);
-            data.貸借金額_負債資本_09B = (decimal?)outputMgr.GetDouble(1698);
-            data.貸借金額_負債資本_10B = (decimal?)outputMgr.GetDouble(1699);
-            data.貸借金額_負債資本_11B = (decimal?)outputMgr.GetDouble(1700);
-            data.貸借金額_負債資本_12B = (decimal?)outputMgr.GetDouble(1701);
-            data.貸借金額_負債資本_13B = (decimal?)outputMgr.GetDouble(1702);
-            data.貸借金額_負債資本_14B = (decimal?)outputMgr.GetDouble(1703);
-            data.貸借金額_負債資本_15B = (decimal?)outputMgr.GetDouble(1704);
-            data.貸借金額_負債資本_16B = (decimal?)outputMgr.GetDouble(1705);
-            data.貸借金額_負債資本_17B = (decimal?)outputMgr.GetDouble(1706);
-            data.貸借金額_負債資本_18B = (decimal?)outputMgr.GetDouble(1707);
-            data.貸借金額_負債資本_19B = (decimal?)outputMgr.GetDouble(1708);
-            data.貸借金額_負債資本_20B = (decimal?)outputMgr.GetDouble(1709);
-            data.貸借金額_負債資本_21B = (decimal?)outputMgr.GetDouble(1710);
-            data.貸借金額_負債資本_23B = (decimal?)outputMgr.GetDouble(1712);
-            data.貸借金額_負債資本_合計B = (decimal?)outputMgr.GetDouble(1714);
+            data.貸借金額_負債資本_01B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_01);
+            data.貸借金額_負債資本_02B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_02);
+            data.貸借金額_負債資本_03B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_03);
+            data.貸借金額_負債資本_04B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_04);
+            data.貸借金額_負債資本_05B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_05);
+            data.貸借金額_負債資本_06B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_06);
+            data.貸借金額_負債資本_07B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_07);
+            data.貸借金額_負債資本_08B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_08);
+            data.貸借金額_負債資本_09B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_09);
+            data.貸借金額_負債資本_10B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_10);
+            data.貸借金額_負債資本_11B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_11);
+            data.貸借金額_負債資本_12B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_12);
+            data.貸借金額_負債資本_13B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_13);
+            data.貸借金額_負債資本_14B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_14);
+            data.貸借金額_負債資本_15B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_15);
+            data.貸借金額_負債資本_16B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_16);
+            data.貸借金額_負債資本_17B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_17);
+            data.貸借金額_負債資本_18B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_18);
+            data.貸借金額_負債資本_19B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_19);
+            data.貸借金額_負債資本_20B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_20);
+            data.貸借金額_負債資本_21B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_21);
+            data.貸借金額_負債資本_23B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_23);
+            data.貸借金額_負債資本_合計B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_StartAmount_Total);
         }
 
         /// <summary>
@@ -999,31 +999,31 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void LoadP4期末負債資本(Data.青色申告決算書_一般用Page4 data)
         {
             // データをデータクラスに保存する
-            data.貸借金額_負債資本_01E = (decimal?)outputMgr.GetDouble(1730);
-            data.貸借金額_負債資本_02E = (decimal?)outputMgr.GetDouble(1731);
-            data.貸借金額_負債資本_03E = (decimal?)outputMgr.GetDouble(1732);
-            data.貸借金額_負債資本_04E = (decimal?)outputMgr.GetDouble(1733);
-            data.貸借金額_負債資本_05E = (decimal?)outputMgr.GetDouble(1734);
-            data.貸借金額_負債資本_06E = (decimal?)outputMgr.GetDouble(1735);
-            data.貸借金額_負債資本_07E = (decimal?)outputMgr.GetDouble(1736);
-            data.貸借金額_負債資本_08E = (decimal?)outputMgr.GetDouble(1737);
-            data.貸借金額_負債資本_09E = (decimal?)outputMgr.GetDouble(1738);
-            data.貸借金額_負債資本_10E = (decimal?)outputMgr.GetDouble(1739);
-            data.貸借金額_負債資本_11E = (decimal?)outputMgr.GetDouble(1740);
-            data.貸借金額_負債資本_12E = (decimal?)outputMgr.GetDouble(1741);
-            data.貸借金額_負債資本_13E = (decimal?)outputMgr.GetDouble(1742);
-            data.貸借金額_負債資本_14E = (decimal?)outputMgr.GetDouble(1743);
-            data.貸借金額_負債資本_15E = (decimal?)outputMgr.GetDouble(1744);
-            data.貸借金額_負債資本_16E = (decimal?)outputMgr.GetDouble(1745);
-            data.貸借金額_負債資本_17E = (decimal?)outputMgr.GetDouble(1746);
-            data.貸借金額_負債資本_18E = (decimal?)outputMgr.GetDouble(1747);
-            data.貸借金額_負債資本_19E = (decimal?)outputMgr.GetDouble(1748);
-            data.貸借金額_負債資本_20E = (decimal?)outputMgr.GetDouble(1749);
-            data.貸借金額_負債資本_21E = (decimal?)outputMgr.GetDouble(1750);
-            data.貸借金額_負債資本_22E = (decimal?)outputMgr.GetDouble(1751);
-            data.貸借金額_負債資本_23E = (decimal?)outputMgr.GetDouble(1752);
-            data.貸借金額_負債資本_24E = (decimal?)outputMgr.GetDouble(1753);
-            data.貸借金額_負債資本_合計E = (decimal?)outputMgr.GetDouble(1755);
+            data.貸借金額_負債資本_01E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_01);
+            data.貸借金額_負債資本_02E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_02);
+            data.貸借金額_負債資本_03E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_03);
+            data.貸借金額_負債資本_04E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_04);
+            data.貸借金額_負債資本_05E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_05);
+            data.貸借金額_負債資本_06E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_06);
+            data.貸借金額_負債資本_07E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_07);
+            data.貸借金額_負債資本_08E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_08);
+            data.貸借金額_負債資本_09E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_09);
+            data.貸借金額_負債資本_10E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_10);
+            data.貸借金額_負債資本_11E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_11);
+            data.貸借金額_負債資本_12E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_12);
+            data.貸借金額_負債資本_13E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_13);
+            data.貸借金額_負債資本_14E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_14);
+            data.貸借金額_負債資本_15E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_15);
+            data.貸借金額_負債資本_16E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_16);
+            data.貸借金額_負債資本_17E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_17);
+            data.貸借金額_負債資本_18E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_18);
+            data.貸借金額_負債資本_19E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_19);
+            data.貸借金額_負債資本_20E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_20);
+            data.貸借金額_負債資本_21E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_21);
+            data.貸借金額_負債資本_22E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_22);
+            data.貸借金額_負債資本_23E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_23);
+            data.貸借金額_負債資本_24E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_24);
+            data.貸借金額_負債資本_合計E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Fusai_EndAmount_Total);
         }
 
         /// <summary>
@@ -1033,14 +1033,14 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void LoadP4製造原価項目名(Data.青色申告決算書_一般用Page4 data)
         {
             // データをデータクラスに保存する
-            data.製造名称_12.Value = outputMgr.GetString(1812);
-            data.製造名称_13.Value = outputMgr.GetString(1813);
-            data.製造名称_14.Value = outputMgr.GetString(1814);
-            data.製造名称_15.Value = outputMgr.GetString(1815);
-            data.製造名称_16.Value = outputMgr.GetString(1816);
-            data.製造名称_17.Value = outputMgr.GetString(1817);
-            data.製造名称_18.Value = outputMgr.GetString(1818);
-            data.製造名称_19.Value = outputMgr.GetString(1819);
+            data.製造名称_12.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Genka_KamokuName_12);
+            data.製造名称_13.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Genka_KamokuName_13);
+            data.製造名称_14.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Genka_KamokuName_14);
+            data.製造名称_15.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Genka_KamokuName_15);
+            data.製造名称_16.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Genka_KamokuName_16);
+            data.製造名称_17.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Genka_KamokuName_17);
+            data.製造名称_18.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Genka_KamokuName_18);
+            data.製造名称_19.Value = outputMgr.GetString(PsDataIdDef.B_Ippan_Genka_KamokuName_19);
         }
 
         /// <summary>
@@ -1050,32 +1050,32 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void Load製造原価金額(Data.青色申告決算書_一般用Page4 data)
         {
             // データをデータクラスに保存する
-            data.製造金額_01 = (decimal?)outputMgr.GetDouble(1851);
-            data.製造金額_02 = (decimal?)outputMgr.GetDouble(1852);
-            data.製造金額_03 = (decimal?)outputMgr.GetDouble(1853);
-            data.製造金額_04 = (decimal?)outputMgr.GetDouble(1854);
-            data.製造金額_05 = (decimal?)outputMgr.GetDouble(1855);
-            data.製造金額_06 = (decimal?)outputMgr.GetDouble(1856);
-            data.製造金額_07 = (decimal?)outputMgr.GetDouble(1857);
-            data.製造金額_08 = (decimal?)outputMgr.GetDouble(1858);
-            data.製造金額_09 = (decimal?)outputMgr.GetDouble(1859);
-            data.製造金額_10 = (decimal?)outputMgr.GetDouble(1860);
-            data.製造金額_11 = (decimal?)outputMgr.GetDouble(1861);
-            data.製造金額_12 = (decimal?)outputMgr.GetDouble(1862);
-            data.製造金額_13 = (decimal?)outputMgr.GetDouble(1863);
-            data.製造金額_14 = (decimal?)outputMgr.GetDouble(1864);
-            data.製造金額_15 = (decimal?)outputMgr.GetDouble(1865);
-            data.製造金額_16 = (decimal?)outputMgr.GetDouble(1866);
-            data.製造金額_17 = (decimal?)outputMgr.GetDouble(1867);
-            data.製造金額_18 = (decimal?)outputMgr.GetDouble(1868);
-            data.製造金額_19 = (decimal?)outputMgr.GetDouble(1869);
-            data.製造金額_20 = (decimal?)outputMgr.GetDouble(1870);
-            data.製造金額_21 = (decimal?)outputMgr.GetDouble(1871);
-            data.製造金額_22 = (decimal?)outputMgr.GetDouble(1872);
-            data.製造金額_23 = (decimal?)outputMgr.GetDouble(1873);
-            data.製造金額_24 = (decimal?)outputMgr.GetDouble(1874);
-            data.製造金額_25 = (decimal?)outputMgr.GetDouble(1875);
-            data.製造金額_26 = (decimal?)outputMgr.GetDouble(1876);
+            data.製造金額_01 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_01);
+            data.製造金額_02 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_02);
+            data.製造金額_03 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_03);
+            data.製造金額_04 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_04);
+            data.製造金額_05 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_05);
+            data.製造金額_06 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_06);
+            data.製造金額_07 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_07);
+            data.製造金額_08 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_08);
+            data.製造金額_09 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_09);
+            data.製造金額_10 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_10);
+            data.製造金額_11 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_11);
+            data.製造金額_12 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_12);
+            data.製造金額_13 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_13);
+            data.製造金額_14 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_14);
+            data.製造金額_15 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_15);
+            data.製造金額_16 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_16);
+            data.製造金額_17 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_17);
+            data.製造金額_18 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_18);
+            data.製造金額_19 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_19);
+            data.製造金額_20 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_20);
+            data.製造金額_21 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_21);
+            data.製造金額_22 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_22);
+            data.製造金額_23 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_23);
+            data.製造金額_24 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_24);
+            data.製造金額_25 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_25);
+            data.製造金額_26 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Ippan_Genka_Amount_26);
         }
 
         /// <summary>
@@ -1132,21 +1132,21 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 {
                     if (data.給料賃金.Count > i)
                     {
-                        outputMgr.SetString(1210, data.給料賃金[i].氏名.Value, i);
-                        outputMgr.SetLong(1212, (int?)data.給料賃金[i].年齢, i);
-                        outputMgr.SetLong(1213, (int?)data.給料賃金[i].従事月数, i);
-                        outputMgr.SetDouble(1214, (double?)data.給料賃金[i].給料賃金, i);
-                        outputMgr.SetDouble(1215, (double?)data.給料賃金[i].賞与, i);
-                        outputMgr.SetDouble(1217, (double?)data.給料賃金[i].源泉徴収税額, i);
+                        outputMgr.SetString(PsDataIdDef.B_Ippan_Kyuryo_01_Name, data.給料賃金[i].氏名.Value, i);
+                        outputMgr.SetLong(PsDataIdDef.B_Ippan_Kyuryo_02, (int?)data.給料賃金[i].年齢, i);
+                        outputMgr.SetLong(PsDataIdDef.B_Ippan_Kyuryo_03, (int?)data.給料賃金[i].従事月数, i);
+                        outputMgr.SetDouble(PsDataIdDef.B_Ippan_Kyuryo_04, (double?)data.給料賃金[i].給料賃金, i);
+                        outputMgr.SetDouble(PsDataIdDef.B_Ippan_Kyuryo_05, (double?)data.給料賃金[i].賞与, i);
+                        outputMgr.SetDouble(PsDataIdDef.B_Ippan_Kyuryo_07, (double?)data.給料賃金[i].源泉徴収税額, i);
                     }
                 }
                 else
                 {
-                    outputMgr.SetLong(1211, (int?)data.給料賃金_その他人数);
-                    outputMgr.SetLong(1213, (int?)data.給料賃金_従事月数_その他, i);
-                    outputMgr.SetDouble(1214, (double?)data.給料賃金_給料賃金_その他, i);
-                    outputMgr.SetDouble(1215, (double?)data.給料賃金_賞与_その他, i);
-                    outputMgr.SetDouble(1217, (double?)data.給料賃金_源泉徴収税額_その他, i);
+                    outputMgr.SetLong(PsDataIdDef.B_Ippan_Kyuryo_01_Other, (int?)data.給料賃金_その他人数);
+                    outputMgr.SetLong(PsDataIdDef.B_Ippan_Kyuryo_03, (int?)data.給料賃金_従事月数_その他, i);
+                    outputMgr.SetDouble(PsDataIdDef.B_Ippan_Kyuryo_04, (double?)data.給料賃金_給料賃金_その他, i);
+                    outputMgr.SetDouble(PsDataIdDef.B_Ippan_Kyuryo_05, (double?)data.給料賃金_賞与_その他, i);
+                    outputMgr.SetDouble(PsDataIdDef.B_Ippan_Kyuryo_07, (double?)data.給料賃金_源泉徴収税額_その他, i);
                 }
             }
         }
@@ -1161,13 +1161,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             for (int i = 0; i < data.専従者給与.Count; i++)
             {
                 // データをデータクラスに保存する
-                outputMgr.SetString(1230, data.専従者給与[i].氏名.Value, i);
-                outputMgr.SetString(1231, data.専従者給与[i].続柄.Value, i);
-                outputMgr.SetLong(1232, (int?)data.専従者給与[i].年齢, i);
-                outputMgr.SetLong(1233, (int?)data.専従者給与[i].従事月数, i);
-                outputMgr.SetDouble(1234, (double?)data.専従者給与[i].専従者給与, i);
-                outputMgr.SetDouble(1235, (double?)data.専従者給与[i].賞与, i);
-                outputMgr.SetDouble(1237, (double?)data.専従者給与[i].源泉徴収税額, i);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_SenjuSha_01, data.専従者給与[i].氏名.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_SenjuSha_02, data.専従者給与[i].続柄.Value, i);
+                outputMgr.SetLong(PsDataIdDef.B_Ippan_SenjuSha_03, (int?)data.専従者給与[i].年齢, i);
+                outputMgr.SetLong(PsDataIdDef.B_Ippan_SenjuSha_04, (int?)data.専従者給与[i].従事月数, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_SenjuSha_05, (double?)data.専従者給与[i].専従者給与, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_SenjuSha_06, (double?)data.専従者給与[i].賞与, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_SenjuSha_08, (double?)data.専従者給与[i].源泉徴収税額, i);
             }
         }
 
@@ -1178,10 +1178,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void SaveP2貸倒引当金(Data.青色申告決算書_一般用Page2 data)
         {
             // データをデータクラスに保存する
-            outputMgr.SetDouble(1250, (double?)data.貸倒引当金繰入額の計算_1);
-            outputMgr.SetDouble(1251, (double?)data.貸倒引当金繰入額の計算_2);
-            outputMgr.SetDouble(1252, (double?)data.貸倒引当金繰入額の計算_3);
-            outputMgr.SetDouble(1253, (double?)data.貸倒引当金繰入額の計算_4);
+            outputMgr.SetDouble(PsDataIdDef.B_Ippan_Kashidaore_01, (double?)data.貸倒引当金繰入額の計算_1);
+            outputMgr.SetDouble(PsDataIdDef.B_Ippan_Kashidaore_02, (double?)data.貸倒引当金繰入額の計算_2);
+            outputMgr.SetDouble(PsDataIdDef.B_Ippan_Kashidaore_03, (double?)data.貸倒引当金繰入額の計算_3);
+            outputMgr.SetDouble(PsDataIdDef.B_Ippan_Kashidaore_04, (double?)data.貸倒引当金繰入額の計算_4);
 
         }
 
@@ -1222,14 +1222,14 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
             for (var index = 0; index < 4; index++)
             {
-                outputMgr.SetString(1420, data.AsV12().売上金額[index].売上先名.Value, index);
-                outputMgr.SetString(1421, data.AsV12().売上金額[index].所在地.Value, index);
-                outputMgr.SetString(1422, data.AsV12().売上金額[index].登録番号または法人番号, index);
-                outputMgr.SetDouble(1423, (double?)data.AsV12().売上金額[index].売上金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Uriage_01, data.AsV12().売上金額[index].売上先名.Value, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Uriage_02, data.AsV12().売上金額[index].所在地.Value, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Uriage_03, data.AsV12().売上金額[index].登録番号または法人番号, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_Uriage_04, (double?)data.AsV12().売上金額[index].売上金額, index);
             }
             // The remainder computed by the internal calculation is saved to slot 4 after the four
             // named rows, in the same layout the load uses.
-            outputMgr.SetDouble(1423, (double?)data.AsV12().売上金額_上記以外, 4);
+            outputMgr.SetDouble(PsDataIdDef.B_Ippan_Uriage_04, (double?)data.AsV12().売上金額_上記以外, 4);
         }
         /// <summary>
         /// 決算書一般用の印刷データ（P3仕入金額の明細）を更新する。
@@ -1250,12 +1250,12 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
             for (var index = 0; index < 4; index++)
             {
-                outputMgr.SetString(1430, data.AsV12().仕入金額[index].仕入先名.Value, index);
-                outputMgr.SetString(1431, data.AsV12().仕入金額[index].所在地.Value, index);
-                outputMgr.SetString(1432, data.AsV12().仕入金額[index].登録番号または法人番号, index);
-                outputMgr.SetDouble(1433, (double?)data.AsV12().仕入金額[index].仕入金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Shiire_01, data.AsV12().仕入金額[index].仕入先名.Value, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Shiire_02, data.AsV12().仕入金額[index].所在地.Value, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Shiire_03, data.AsV12().仕入金額[index].登録番号または法人番号, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_Shiire_04, (double?)data.AsV12().仕入金額[index].仕入金額, index);
             }
-            outputMgr.SetDouble(1433, (double?)data.AsV12().仕入金額_上記以外, 4);
+            outputMgr.SetDouble(PsDataIdDef.B_Ippan_Shiire_04, (double?)data.AsV12().仕入金額_上記以外, 4);
         }
 
         /// <summary>
@@ -1266,11 +1266,11 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             for (var index = 0; index < data.利子割引料.Count; index++)
             {
-                outputMgr.SetString(1360, data.利子割引料[index].住所.Value, index);
-                outputMgr.SetString(1361, data.利子割引料[index].氏名.Value, index);
-                outputMgr.SetDouble(1362, (double?)data.利子割引料[index].借入金等の金額, index);
-                outputMgr.SetDouble(1363, (double?)data.利子割引料[index].利子割引料, index);
-                outputMgr.SetDouble(1364, (double?)data.利子割引料[index].必要経費算入額, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Rishi_01_Address, data.利子割引料[index].住所.Value, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Rishi_01_Name, data.利子割引料[index].氏名.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_Rishi_02, (double?)data.利子割引料[index].借入金等の金額, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_Rishi_03, (double?)data.利子割引料[index].利子割引料, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_Rishi_04, (double?)data.利子割引料[index].必要経費算入額, index);
             }
         }
 
@@ -1282,13 +1282,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             for (var index = 0; index < data.地代家賃.Count; index++)
             {
-                outputMgr.SetString(1380, data.地代家賃[index].住所.Value, index);
-                outputMgr.SetString(1381, data.地代家賃[index].氏名.Value, index);
-                outputMgr.SetString(1382, data.地代家賃[index].賃借物件.Value, index);
-                outputMgr.SetKBN(1383, KessanshoLogicBase.TypeToKbn(data.地代家賃[index].権利金または更新料.種別), index);
-                outputMgr.SetDouble(1384, (double?)data.地代家賃[index].権利金または更新料.金額, index);
-                outputMgr.SetDouble(1385, (double?)data.地代家賃[index].賃借料, index);
-                outputMgr.SetDouble(1386, (double?)data.地代家賃[index].必要経費算入額, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Chidai_01_Address, data.地代家賃[index].住所.Value, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Chidai_01_Name, data.地代家賃[index].氏名.Value, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Chidai_02, data.地代家賃[index].賃借物件.Value, index);
+                outputMgr.SetKBN(PsDataIdDef.B_Ippan_Chidai_03_KBN, KessanshoLogicBase.TypeToKbn(data.地代家賃[index].権利金または更新料.種別), index);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_Chidai_03_Amount, (double?)data.地代家賃[index].権利金または更新料.金額, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_Chidai_03_ChinshakuAmount, (double?)data.地代家賃[index].賃借料, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_Chidai_04, (double?)data.地代家賃[index].必要経費算入額, index);
             }
         }
 
@@ -1300,11 +1300,11 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             for (var index = 0; index < data.税理士等の報酬.Count; index++)
             {
-                outputMgr.SetString(1400, data.税理士等の報酬[index].住所.Value, index);
-                outputMgr.SetString(1401, data.税理士等の報酬[index].氏名.Value, index);
-                outputMgr.SetDouble(1402, (double?)data.税理士等の報酬[index].報酬等の金額, index);
-                outputMgr.SetDouble(1403, (double?)data.税理士等の報酬[index].必要経費算入額, index);
-                outputMgr.SetDouble(1404, (double?)data.税理士等の報酬[index].源泉徴収税額, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Zeirishi_01_Address, data.税理士等の報酬[index].住所.Value, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Zeirishi_01_Name, data.税理士等の報酬[index].氏名.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_Zeirishi_02, (double?)data.税理士等の報酬[index].報酬等の金額, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_Zeirishi_03, (double?)data.税理士等の報酬[index].必要経費算入額, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Ippan_Zeirishi_04, (double?)data.税理士等の報酬[index].源泉徴収税額, index);
             }
         }
 
@@ -1323,13 +1323,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 }
                 for (var index = 0; index < 16; index++)
                 {
-                    outputMgr.SetString(1411, data.特殊事情[index].特殊事情.Value, index);
+                    outputMgr.SetString(PsDataIdDef.B_Ippan_NoteFromR5, data.特殊事情[index].特殊事情.Value, index);
                 }
                 return;
             }
             for (var index = 0; index < data.特殊事情.Count; index++)
             {
-                outputMgr.SetString(1410, data.特殊事情[index].特殊事情.Value, index);
+                outputMgr.SetString(PsDataIdDef.B_Ippan_Note, data.特殊事情[index].特殊事情.Value, index);
             }
         }
     }

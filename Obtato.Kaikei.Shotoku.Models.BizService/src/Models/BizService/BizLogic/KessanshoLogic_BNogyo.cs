@@ -70,66 +70,66 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             青色申告決算書_農業所得用Page2 p2 = data.青色申告決算書_農業所得用.Page2[0];
             // Each (decimal?) cast from the double value throws OverflowException if the stored
             // value is NaN, infinite or beyond the decimal range.
-            p2.耕作面積 = (decimal?)outputMgr.GetDouble(21220);
-            p2.農産物期首棚卸高_金額_計 = (decimal?)outputMgr.GetDouble(21221);
-            p2.販売金額 = (decimal?)outputMgr.GetDouble(21222);
-            p2.家事事業消費金額 = (decimal?)outputMgr.GetDouble(21223);
-            p2.農産物期末棚卸高_金額_計 = (decimal?)outputMgr.GetDouble(21224);
-            p2.販売金額_計 = (decimal?)outputMgr.GetDouble(21230);
-            p2.家事事業消費金額_計 = (decimal?)outputMgr.GetDouble(21231);
-            p2.雑収入_計 = (decimal?)outputMgr.GetDouble(21250);
-            p2.期首棚卸高_計 = (decimal?)outputMgr.GetDouble(21270);
-            p2.期末棚卸高_計 = (decimal?)outputMgr.GetDouble(21271);
+            p2.耕作面積 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_02_SubTotal);
+            p2.農産物期首棚卸高_金額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_05_SubTotal);
+            p2.販売金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_06_SubTotal);
+            p2.家事事業消費金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_07_SubTotal);
+            p2.農産物期末棚卸高_金額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_09_SubTotal);
+            p2.販売金額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_06_Total);
+            p2.家事事業消費金額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_07_Total);
+            p2.雑収入_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_ZatsuShunyu_02_Total);
+            p2.期首棚卸高_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_03_Total);
+            p2.期末棚卸高_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_05_Total);
 
             // Per-row totals (21295) are read here rather than in LoadP2雇人費の内訳. They are computed
             // values and Save_Page2 never writes them.
             for (int i = 0; i < p2.雇人費内訳.Count; i++)
             {
-                p2.雇人費内訳[i].支給額_合計 = (decimal?)outputMgr.GetDouble(21295, i);
+                p2.雇人費内訳[i].支給額_合計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_KoyoHi_05, i);
             }
             // The "other" employee row sits at index Count, one past the named rows. With 5 named
             // rows, it is read from index 5.
-            p2.雇人費内訳_その他_支給額_合計 = (decimal?)outputMgr.GetDouble(21295, p2.雇人費内訳.Count);
-            p2.雇人費内訳_日数_計 = (decimal?)outputMgr.GetLong(21310);
-            p2.雇人費内訳_支給額_現金_計 = (decimal?)outputMgr.GetDouble(21311);
-            p2.雇人費内訳_支給額_現物_計 = (decimal?)outputMgr.GetDouble(21312);
-            p2.雇人費内訳_支給額_合計_計 = (decimal?)outputMgr.GetDouble(21313);
-            p2.雇人費内訳_源泉徴収税額_計 = (decimal?)outputMgr.GetDouble(21314);
+            p2.雇人費内訳_その他_支給額_合計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_KoyoHi_05, p2.雇人費内訳.Count);
+            p2.雇人費内訳_日数_計 = (decimal?)outputMgr.GetLong(PsDataIdDef.B_Nogyo_KoyoHi_02_Total);
+            p2.雇人費内訳_支給額_現金_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_KoyoHi_03_Total);
+            p2.雇人費内訳_支給額_現物_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_KoyoHi_04_Total);
+            p2.雇人費内訳_支給額_合計_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_KoyoHi_05_Total);
+            p2.雇人費内訳_源泉徴収税額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_KoyoHi_06_Total);
             // Same pattern as the employee rows. 21336 is a computed per-row total that is never
             // saved.
             for (int i = 0; i < p2.専従者給与.Count; i++)
             {
-                p2.専従者給与[i].合計 = (decimal?)outputMgr.GetDouble(21336, i);
+                p2.専従者給与[i].合計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_SenjuSha_07, i);
             }
-            p2.専従者給与_延べ従事月数 = (decimal?)outputMgr.GetLong(21350);
-            p2.専従者給与_専従者給与_計 = (decimal?)outputMgr.GetDouble(21351);
-            p2.専従者給与_賞与_計 = (decimal?)outputMgr.GetDouble(21352);
-            p2.専従者給与_合計_計 = (decimal?)outputMgr.GetDouble(21353);
-            p2.専従者給与_源泉徴収税額_計 = (decimal?)outputMgr.GetDouble(21354);
+            p2.専従者給与_延べ従事月数 = (decimal?)outputMgr.GetLong(PsDataIdDef.B_Nogyo_SenjuSha_04_Total);
+            p2.専従者給与_専従者給与_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_SenjuSha_05_Total);
+            p2.専従者給与_賞与_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_SenjuSha_06_Total);
+            p2.専従者給与_合計_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_SenjuSha_07_Total);
+            p2.専従者給与_源泉徴収税額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_SenjuSha_08_Total);
 
             青色申告決算書_農業所得用Page3 p3 = data.青色申告決算書_農業所得用.Page3[0];
             // Items 21455, 21457 and 21459 are the derived columns of each rearing-cost row. They
             // are only filled here, and Save_Page3 skips them.
             for (int i = 0; i < p3.育成費用.Count; i++)
             {
-                p3.育成費用[i].育成費用明細_3 = (decimal?)outputMgr.GetDouble(21455, i);
-                p3.育成費用[i].育成費用明細_5 = (decimal?)outputMgr.GetDouble(21457, i);
-                p3.育成費用[i].翌年への繰越額 = (decimal?)outputMgr.GetDouble(21459, i);
+                p3.育成費用[i].育成費用明細_3 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_06, i);
+                p3.育成費用[i].育成費用明細_5 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_08, i);
+                p3.育成費用[i].翌年への繰越額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_10, i);
             }
-            p3.前年からの繰越額_計 = (decimal?)outputMgr.GetDouble(21470);
-            p3.育成費用明細_1_計 = (decimal?)outputMgr.GetDouble(21471);
-            p3.育成費用明細_2_計 = (decimal?)outputMgr.GetDouble(21472);
-            p3.育成費用明細_3_計 = (decimal?)outputMgr.GetDouble(21473);
-            p3.育成費用明細_4_計 = (decimal?)outputMgr.GetDouble(21474);
-            p3.育成費用明細_5_計 = (decimal?)outputMgr.GetDouble(21475);
-            p3.取得価額_計 = (decimal?)outputMgr.GetDouble(21476);
-            p3.翌年への繰越額_計 = (decimal?)outputMgr.GetDouble(21477);
+            p3.前年からの繰越額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_03_Total);
+            p3.育成費用明細_1_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_04_Total);
+            p3.育成費用明細_2_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_05_Total);
+            p3.育成費用明細_3_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_06_Total);
+            p3.育成費用明細_4_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_07_Total);
+            p3.育成費用明細_5_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_08_Total);
+            p3.取得価額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_09_Total);
+            p3.翌年への繰越額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_10_Total);
 
-            p3.地代家賃_計 = (decimal?)outputMgr.GetDouble(21495);
+            p3.地代家賃_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Chidai_04_Total);
 
             青色申告決算書_農業所得用Page4 p4 = data.青色申告決算書_農業所得用.Page4;
             // Item ホ is derived. Only イ through ニ are written back in Save_Page4.
-            p4.貸倒引当金繰入額_ホ = (decimal?)outputMgr.GetDouble(21604);
+            p4.貸倒引当金繰入額_ホ = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Kashidaore_05);
 
             return data;
         }
@@ -230,67 +230,67 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             ThrowIfDisposed();
 
-            data.損益名称_26.Value = outputMgr.GetString(21026);
-            data.損益名称_27.Value = outputMgr.GetString(21027);
-            data.損益名称_28.Value = outputMgr.GetString(21028);
-            data.損益名称_29.Value = outputMgr.GetString(21029);
-            data.損益名称_38.Value = outputMgr.GetString(21038);
-            data.損益名称_39.Value = outputMgr.GetString(21039);
-            data.損益名称_43.Value = outputMgr.GetString(21043);
-            data.損益名称_44.Value = outputMgr.GetString(21044);
+            data.損益名称_26.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Soneki_KamokuName_26);
+            data.損益名称_27.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Soneki_KamokuName_27);
+            data.損益名称_28.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Soneki_KamokuName_28);
+            data.損益名称_29.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Soneki_KamokuName_29);
+            data.損益名称_38.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Soneki_KamokuName_38);
+            data.損益名称_39.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Soneki_KamokuName_39);
+            data.損益名称_43.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Soneki_KamokuName_43);
+            data.損益名称_44.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Soneki_KamokuName_44);
 
-            data.損益金額_01 = (decimal?)outputMgr.GetDouble(21050);
-            data.損益金額_02 = (decimal?)outputMgr.GetDouble(21051);
-            data.損益金額_03 = (decimal?)outputMgr.GetDouble(21052);
-            data.損益金額_04 = (decimal?)outputMgr.GetDouble(21053);
-            data.損益金額_05 = (decimal?)outputMgr.GetDouble(21054);
-            data.損益金額_06 = (decimal?)outputMgr.GetDouble(21055);
-            data.損益金額_07 = (decimal?)outputMgr.GetDouble(21056);
-            data.損益金額_08 = (decimal?)outputMgr.GetDouble(21057);
-            data.損益金額_09 = (decimal?)outputMgr.GetDouble(21058);
-            data.損益金額_10 = (decimal?)outputMgr.GetDouble(21059);
-            data.損益金額_11 = (decimal?)outputMgr.GetDouble(21060);
-            data.損益金額_12 = (decimal?)outputMgr.GetDouble(21061);
-            data.損益金額_13 = (decimal?)outputMgr.GetDouble(21062);
-            data.損益金額_14 = (decimal?)outputMgr.GetDouble(21063);
-            data.損益金額_15 = (decimal?)outputMgr.GetDouble(21064);
-            data.損益金額_16 = (decimal?)outputMgr.GetDouble(21065);
-            data.損益金額_17 = (decimal?)outputMgr.GetDouble(21066);
-            data.損益金額_18 = (decimal?)outputMgr.GetDouble(21067);
-            data.損益金額_19 = (decimal?)outputMgr.GetDouble(21068);
-            data.損益金額_20 = (decimal?)outputMgr.GetDouble(21069);
-            data.損益金額_21 = (decimal?)outputMgr.GetDouble(21070);
-            data.損益金額_22 = (decimal?)outputMgr.GetDouble(21071);
-            data.損益金額_23 = (decimal?)outputMgr.GetDouble(21072);
-            data.損益金額_24 = (decimal?)outputMgr.GetDouble(21073);
-            data.損益金額_25 = (decimal?)outputMgr.GetDouble(21074);
-            data.損益金額_26 = (decimal?)outputMgr.GetDouble(21075);
-            data.損益金額_27 = (decimal?)outputMgr.GetDouble(21076);
-            data.損益金額_28 = (decimal?)outputMgr.GetDouble(21077);
-            data.損益金額_29 = (decimal?)outputMgr.GetDouble(21078);
-            data.損益金額_30 = (decimal?)outputMgr.GetDouble(21079);
-            data.損益金額_31 = (decimal?)outputMgr.GetDouble(21080);
-            data.損益金額_32 = (decimal?)outputMgr.GetDouble(21081);
-            data.損益金額_33 = (decimal?)outputMgr.GetDouble(21082);
-            data.損益金額_34 = (decimal?)outputMgr.GetDouble(21083);
-            data.損益金額_35 = (decimal?)outputMgr.GetDouble(21084);
-            data.損益金額_36 = (decimal?)outputMgr.GetDouble(21085);
-            data.損益金額_37 = (decimal?)outputMgr.GetDouble(21086);
-            data.損益金額_38 = (decimal?)outputMgr.GetDouble(21087);
-            data.損益金額_39 = (decimal?)outputMgr.GetDouble(21088);
-            data.損益金額_40 = (decimal?)outputMgr.GetDouble(21089);
-            data.損益金額_41 = (decimal?)outputMgr.GetDouble(21090);
-            data.損益金額_42 = (decimal?)outputMgr.GetDouble(21091);
-            data.損益金額_43 = (decimal?)outputMgr.GetDouble(21092);
-            data.損益金額_44 = (decimal?)outputMgr.GetDouble(21093);
-            data.損益金額_45 = (decimal?)outputMgr.GetDouble(21094);
-            data.損益金額_46 = (decimal?)outputMgr.GetDouble(21095);
+            data.損益金額_01 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_01);
+            data.損益金額_02 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_02);
+            data.損益金額_03 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_03);
+            data.損益金額_04 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_04);
+            data.損益金額_05 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_05);
+            data.損益金額_06 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_06);
+            data.損益金額_07 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_07);
+            data.損益金額_08 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_08);
+            data.損益金額_09 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_09);
+            data.損益金額_10 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_10);
+            data.損益金額_11 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_11);
+            data.損益金額_12 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_12);
+            data.損益金額_13 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_13);
+            data.損益金額_14 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_14);
+            data.損益金額_15 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_15);
+            data.損益金額_16 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_16);
+            data.損益金額_17 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_17);
+            data.損益金額_18 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_18);
+            data.損益金額_19 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_19);
+            data.損益金額_20 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_20);
+            data.損益金額_21 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_21);
+            data.損益金額_22 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_22);
+            data.損益金額_23 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_23);
+            data.損益金額_24 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_24);
+            data.損益金額_25 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_25);
+            data.損益金額_26 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_26);
+            data.損益金額_27 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_27);
+            data.損益金額_28 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_28);
+            data.損益金額_29 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_29);
+            data.損益金額_30 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_30);
+            data.損益金額_31 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_31);
+            data.損益金額_32 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_32);
+            data.損益金額_33 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_33);
+            data.損益金額_34 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_34);
+            data.損益金額_35 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_35);
+            data.損益金額_36 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_36);
+            data.損益金額_37 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_37);
+            data.損益金額_38 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_38);
+            data.損益金額_39 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_39);
+            data.損益金額_40 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_40);
+            data.損益金額_41 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_41);
+            data.損益金額_42 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_42);
+            data.損益金額_43 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_43);
+            data.損益金額_44 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_44);
+            data.損益金額_45 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_45);
+            data.損益金額_46 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_46);
             // Amount 47 comes from the deduction settings passed in, not from outputMgr, so id
             // 21096 is never read.
             data.損益金額_47 = koujoData.控除額;
-            data.損益金額_48 = (decimal?)outputMgr.GetDouble(21097);
+            data.損益金額_48 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Soneki_Amount_48);
             // Amount 49 uses id 21610. It is the only page 1 value that Save_Page1 writes back.
-            data.損益金額_49 = (decimal?)outputMgr.GetDouble(21610);
+            data.損益金額_49 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_NikuGyuTokurei);
 
             // 4.貸倒引当金の計算は、Page4にて出力
 
@@ -343,18 +343,18 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             {
                 foreach (var item in data.収入金額内訳_田畑)
                 {
-                    item.区分 = outputMgr.GetString(21200, index);
-                    item.作付面積 = (decimal?)outputMgr.GetDouble(21201, index);
+                    item.区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_01, index);
+                    item.作付面積 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_02, index);
                     // On the newer row type, quantities pass through ToDecimalString with a range
                     // and a number of decimals. Harvest uses 0 to 99999.9 with 1 decimal;
                     // inventory quantities use 0 to 9999.99 with 2 decimals.
-                    item.本年収穫量.Value = ToDecimalString(outputMgr.GetString(21202, index), 0, 99999.9M, 1);//本年収穫量（小数点１桁）
-                    item.農産物期首棚卸高_数量.Value = ToDecimalString(outputMgr.GetString(21203, index), 0, 9999.99M, 2);//期首棚卸高数量（小数点２桁）
-                    item.農産物期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(21204, index);
-                    item.販売金額 = (decimal?)outputMgr.GetDouble(21205, index);
-                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(21206, index);
-                    item.農産物期末棚卸高_数量.Value = ToDecimalString(outputMgr.GetString(21207, index), 0, 9999.99M, 2);//期末棚卸高数量（小数点２桁）
-                    item.農産物期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(21208, index);
+                    item.本年収穫量.Value = ToDecimalString(outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_03, index), 0, 99999.9M, 1);//本年収穫量（小数点１桁）
+                    item.農産物期首棚卸高_数量.Value = ToDecimalString(outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_04, index), 0, 9999.99M, 2);//期首棚卸高数量（小数点２桁）
+                    item.農産物期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_05, index);
+                    item.販売金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_06, index);
+                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_07, index);
+                    item.農産物期末棚卸高_数量.Value = ToDecimalString(outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_08, index), 0, 9999.99M, 2);//期末棚卸高数量（小数点２桁）
+                    item.農産物期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_09, index);
                     index += 1;
                 }
             }
@@ -364,15 +364,15 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 // limits.
                 foreach (var item in data.収入金額内訳_田畑)
                 {
-                    item.区分 = outputMgr.GetString(21200, index);
-                    item.作付面積 = (decimal?)outputMgr.GetDouble(21201, index);
-                    item.本年収穫量.Value = outputMgr.GetString(21202, index);
-                    item.農産物期首棚卸高_数量.Value = outputMgr.GetString(21203, index);
-                    item.農産物期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(21204, index);
-                    item.販売金額 = (decimal?)outputMgr.GetDouble(21205, index);
-                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(21206, index);
-                    item.農産物期末棚卸高_数量.Value = outputMgr.GetString(21207, index);
-                    item.農産物期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(21208, index);
+                    item.区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_01, index);
+                    item.作付面積 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_02, index);
+                    item.本年収穫量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_03, index);
+                    item.農産物期首棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_04, index);
+                    item.農産物期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_05, index);
+                    item.販売金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_06, index);
+                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_07, index);
+                    item.農産物期末棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_08, index);
+                    item.農産物期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_09, index);
                     index += 1;
                 }
             }
@@ -383,15 +383,15 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             {
                 foreach (var item in data.収入金額内訳_果樹)
                 {
-                    item.区分 = outputMgr.GetString(21200, index);
-                    item.作付面積 = (decimal?)outputMgr.GetDouble(21201, index);
-                    item.本年収穫量.Value = ToDecimalString(outputMgr.GetString(21202, index), 0, 99999.9M, 1);//本年収穫量（小数点１桁）
-                    item.農産物期首棚卸高_数量.Value = ToDecimalString(outputMgr.GetString(21203, index), 0, 9999.99M, 2);//期首棚卸高数量（小数点２桁）
-                    item.農産物期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(21204, index);
-                    item.販売金額 = (decimal?)outputMgr.GetDouble(21205, index);
-                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(21206, index);
-                    item.農産物期末棚卸高_数量.Value = ToDecimalString(outputMgr.GetString(21207, index), 0, 9999.99M, 2);//期末棚卸高数量（小数点２桁）
-                    item.農産物期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(21208, index);
+                    item.区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_01, index);
+                    item.作付面積 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_02, index);
+                    item.本年収穫量.Value = ToDecimalString(outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_03, index), 0, 99999.9M, 1);//本年収穫量（小数点１桁）
+                    item.農産物期首棚卸高_数量.Value = ToDecimalString(outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_04, index), 0, 9999.99M, 2);//期首棚卸高数量（小数点２桁）
+                    item.農産物期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_05, index);
+                    item.販売金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_06, index);
+                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_07, index);
+                    item.農産物期末棚卸高_数量.Value = ToDecimalString(outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_08, index), 0, 9999.99M, 2);//期末棚卸高数量（小数点２桁）
+                    item.農産物期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_09, index);
                     index += 1;
                 }
             }
@@ -399,15 +399,15 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             {
                 foreach (var item in data.収入金額内訳_果樹)
                 {
-                    item.区分 = outputMgr.GetString(21200, index);
-                    item.作付面積 = (decimal?)outputMgr.GetDouble(21201, index);
-                    item.本年収穫量.Value = outputMgr.GetString(21202, index);
-                    item.農産物期首棚卸高_数量.Value = outputMgr.GetString(21203, index);
-                    item.農産物期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(21204, index);
-                    item.販売金額 = (decimal?)outputMgr.GetDouble(21205, index);
-                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(21206, index);
-                    item.農産物期末棚卸高_数量.Value = outputMgr.GetString(21207, index);
-                    item.農産物期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(21208, index);
+                    item.区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_01, index);
+                    item.作付面積 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_02, index);
+                    item.本年収穫量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_03, index);
+                    item.農産物期首棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_04, index);
+                    item.農産物期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_05, index);
+                    item.販売金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_06, index);
+                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_07, index);
+                    item.農産物期末棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_08, index);
+                    item.農産物期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_09, index);
                     index += 1;
                 }
             }
@@ -418,15 +418,15 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             {
                 foreach (var item in data.収入金額内訳_特殊施設)
                 {
-                    item.区分 = outputMgr.GetString(21200, index);
-                    item.作付面積 = (decimal?)outputMgr.GetDouble(21201, index);
-                    item.本年収穫量.Value = ToDecimalString(outputMgr.GetString(21202, index), 0, 99999.9M, 1);//本年収穫量（小数点１桁）
-                    item.農産物期首棚卸高_数量.Value = ToDecimalString(outputMgr.GetString(21203, index), 0, 9999.99M, 2);//期首棚卸高数量（小数点２桁）
-                    item.農産物期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(21204, index);
-                    item.販売金額 = (decimal?)outputMgr.GetDouble(21205, index);
-                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(21206, index);
-                    item.農産物期末棚卸高_数量.Value = ToDecimalString(outputMgr.GetString(21207, index), 0, 9999.99M, 2);//期末棚卸高数量（小数点２桁）
-                    item.農産物期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(21208, index);
+                    item.区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_01, index);
+                    item.作付面積 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_02, index);
+                    item.本年収穫量.Value = ToDecimalString(outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_03, index), 0, 99999.9M, 1);//本年収穫量（小数点１桁）
+                    item.農産物期首棚卸高_数量.Value = ToDecimalString(outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_04, index), 0, 9999.99M, 2);//期首棚卸高数量（小数点２桁）
+                    item.農産物期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_05, index);
+                    item.販売金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_06, index);
+                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_07, index);
+                    item.農産物期末棚卸高_数量.Value = ToDecimalString(outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_08, index), 0, 9999.99M, 2);//期末棚卸高数量（小数点２桁）
+                    item.農産物期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_09, index);
                     index += 1;
                 }
             }
@@ -434,15 +434,15 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             {
                 foreach (var item in data.収入金額内訳_特殊施設)
                 {
-                    item.区分 = outputMgr.GetString(21200, index);
-                    item.作付面積 = (decimal?)outputMgr.GetDouble(21201, index);
-                    item.本年収穫量.Value = outputMgr.GetString(21202, index);
-                    item.農産物期首棚卸高_数量.Value = outputMgr.GetString(21203, index);
-                    item.農産物期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(21204, index);
-                    item.販売金額 = (decimal?)outputMgr.GetDouble(21205, index);
-                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(21206, index);
-                    item.農産物期末棚卸高_数量.Value = outputMgr.GetString(21207, index);
-                    item.農産物期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(21208, index);
+                    item.区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_01, index);
+                    item.作付面積 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_02, index);
+                    item.本年収穫量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_03, index);
+                    item.農産物期首棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_04, index);
+                    item.農産物期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_05, index);
+                    item.販売金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_06, index);
+                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_07, index);
+                    item.農産物期末棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_08, index);
+                    item.農産物期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_09, index);
                     index += 1;
                 }
             }
@@ -454,13 +454,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             {
                 foreach (var item in data.収入金額内訳_畜産物その他)
                 {
-                    item.区分 = outputMgr.GetString(21200, index);
+                    item.区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_01, index);
                     // Head count is limited to 0 to 999999 on the newer row type. Head produced is
                     // formatted with 0 decimals over the same range.
-                    item.飼育頭羽数 = ValidRange((decimal?)outputMgr.GetDouble(21201, index), 0, 999999M);
-                    item.生産頭羽数.Value = ToDecimalString(outputMgr.GetString(21202, index), 0, 999999M, 0);
-                    item.販売金額 = (decimal?)outputMgr.GetDouble(21205, index);
-                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(21206, index);
+                    item.飼育頭羽数 = ValidRange((decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_02, index), 0, 999999M);
+                    item.生産頭羽数.Value = ToDecimalString(outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_03, index), 0, 999999M, 0);
+                    item.販売金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_06, index);
+                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_07, index);
                     index += 1;
                 }
             }
@@ -468,11 +468,11 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             {
                 foreach (var item in data.収入金額内訳_畜産物その他)
                 {
-                    item.区分 = outputMgr.GetString(21200, index);
-                    item.飼育頭羽数 = (decimal?)outputMgr.GetDouble(21201, index);
-                    item.生産頭羽数.Value = outputMgr.GetString(21202, index);
-                    item.販売金額 = (decimal?)outputMgr.GetDouble(21205, index);
-                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(21206, index);
+                    item.区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_01, index);
+                    item.飼育頭羽数 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_02, index);
+                    item.生産頭羽数.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shunyu_03, index);
+                    item.販売金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_06, index);
+                    item.家事事業消費金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shunyu_07, index);
                     index += 1;
                 }
             }
@@ -483,8 +483,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             // running index.
             for (int i = 0; i < data.収入金額内訳_雑収入.Count; i++)
             {
-                data.収入金額内訳_雑収入[i].雑収入_区分 = outputMgr.GetString(21240, i);
-                data.収入金額内訳_雑収入[i].雑収入_金額 = (decimal?)outputMgr.GetDouble(21241, i);
+                data.収入金額内訳_雑収入[i].雑収入_区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_ZatsuShunyu_01, i);
+                data.収入金額内訳_雑収入[i].雑収入_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_ZatsuShunyu_02, i);
             }
             #endregion
         }
@@ -499,44 +499,44 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             #region 未収穫農産物
             foreach (var item in data.未収穫農産物)
             {
-                item.区分 = outputMgr.GetString(21260, index);
-                item.期首棚卸高_数量.Value = outputMgr.GetString(21261, index);
-                item.期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(21262, index);
-                item.期末棚卸高_数量.Value = outputMgr.GetString(21263, index);
-                item.期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(21264, index);
+                item.区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Tanaoroshi_01, index);
+                item.期首棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Tanaoroshi_02, index);
+                item.期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_03, index);
+                item.期末棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Tanaoroshi_04, index);
+                item.期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_05, index);
                 index += 1;
             }
             #endregion
             #region 販売用動物
             foreach (var item in data.販売用動物)
             {
-                item.区分 = outputMgr.GetString(21260, index);
-                item.期首棚卸高_数量.Value = outputMgr.GetString(21261, index);
-                item.期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(21262, index);
-                item.期末棚卸高_数量.Value = outputMgr.GetString(21263, index);
-                item.期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(21264, index);
+                item.区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Tanaoroshi_01, index);
+                item.期首棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Tanaoroshi_02, index);
+                item.期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_03, index);
+                item.期末棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Tanaoroshi_04, index);
+                item.期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_05, index);
                 index += 1;
             }
             #endregion
             #region 種苗飼肥料農薬諸材料
             foreach (var item in data.種苗飼肥料農薬諸材料)
             {
-                item.区分 = outputMgr.GetString(21260, index);
-                item.期首棚卸高_数量.Value = outputMgr.GetString(21261, index);
-                item.期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(21262, index);
-                item.期末棚卸高_数量.Value = outputMgr.GetString(21263, index);
-                item.期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(21264, index);
+                item.区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Tanaoroshi_01, index);
+                item.期首棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Tanaoroshi_02, index);
+                item.期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_03, index);
+                item.期末棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Tanaoroshi_04, index);
+                item.期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_05, index);
                 index += 1;
             }
             #endregion
             #region その他
             foreach (var item in data.その他)
             {
-                item.区分 = outputMgr.GetString(21260, index);
-                item.期首棚卸高_数量.Value = outputMgr.GetString(21261, index);
-                item.期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(21262, index);
-                item.期末棚卸高_数量.Value = outputMgr.GetString(21263, index);
-                item.期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(21264, index);
+                item.区分 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Tanaoroshi_01, index);
+                item.期首棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Tanaoroshi_02, index);
+                item.期首棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_03, index);
+                item.期末棚卸高_数量.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Tanaoroshi_04, index);
+                item.期末棚卸高_金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_05, index);
                 index += 1;
             }
             #endregion
@@ -551,19 +551,19 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             #region 雇人費の内訳
             for (int i = 0; i < data.雇人費内訳.Count; i++)
             {
-                data.雇人費内訳[i].名称.Value = outputMgr.GetString(21290, i);
-                data.雇人費内訳[i].日数 = (decimal?)outputMgr.GetLong(21292, i);
-                data.雇人費内訳[i].支給額_現金 = (decimal?)outputMgr.GetDouble(21293, i);
-                data.雇人費内訳[i].支給額_現物 = (decimal?)outputMgr.GetDouble(21294, i);
-                data.雇人費内訳[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(21296, i);
+                data.雇人費内訳[i].名称.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_KoyoHi_01, i);
+                data.雇人費内訳[i].日数 = (decimal?)outputMgr.GetLong(PsDataIdDef.B_Nogyo_KoyoHi_02, i);
+                data.雇人費内訳[i].支給額_現金 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_KoyoHi_03, i);
+                data.雇人費内訳[i].支給額_現物 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_KoyoHi_04, i);
+                data.雇人費内訳[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_KoyoHi_06, i);
             }
             // The "other" headcount (21297) is a single value with no index. Its remaining columns
             // use index Count, right after the named rows.
-            data.雇人費内訳_その他_人分 = (decimal?)outputMgr.GetLong(21297);
-            data.雇人費内訳_その他_日数 = (decimal?)outputMgr.GetLong(21292, data.雇人費内訳.Count);
-            data.雇人費内訳_その他_支給額_現金 = (decimal?)outputMgr.GetDouble(21293, data.雇人費内訳.Count);
-            data.雇人費内訳_その他_支給額_現物 = (decimal?)outputMgr.GetDouble(21294, data.雇人費内訳.Count);
-            data.雇人費内訳_その他_源泉徴収税額 = (decimal?)outputMgr.GetDouble(21296, data.雇人費内訳.Count);
+            data.雇人費内訳_その他_人分 = (decimal?)outputMgr.GetLong(PsDataIdDef.B_Nogyo_KoyoHi_01_Other);
+            data.雇人費内訳_その他_日数 = (decimal?)outputMgr.GetLong(PsDataIdDef.B_Nogyo_KoyoHi_02, data.雇人費内訳.Count);
+            data.雇人費内訳_その他_支給額_現金 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_KoyoHi_03, data.雇人費内訳.Count);
+            data.雇人費内訳_その他_支給額_現物 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_KoyoHi_04, data.雇人費内訳.Count);
+            data.雇人費内訳_その他_源泉徴収税額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_KoyoHi_06, data.雇人費内訳.Count);
             #endregion
         }
 
@@ -575,13 +575,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             #region 専従者給与の内訳
             for (int i = 0; i < data.専従者給与.Count; i++)
             {
-                data.専従者給与[i].氏名.Value = outputMgr.GetString(21330, i);
-                data.専従者給与[i].続柄.Value = outputMgr.GetString(21331, i);
-                data.専従者給与[i].年齢 = (decimal?)outputMgr.GetLong(21332, i);
-                data.専従者給与[i].従事月数 = (decimal?)outputMgr.GetLong(21333, i);
-                data.専従者給与[i].専従者給与 = (decimal?)outputMgr.GetDouble(21334, i);
-                data.専従者給与[i].賞与 = (decimal?)outputMgr.GetDouble(21335, i);
-                data.専従者給与[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(21337, i);
+                data.専従者給与[i].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_SenjuSha_01, i);
+                data.専従者給与[i].続柄.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_SenjuSha_02, i);
+                data.専従者給与[i].年齢 = (decimal?)outputMgr.GetLong(PsDataIdDef.B_Nogyo_SenjuSha_03, i);
+                data.専従者給与[i].従事月数 = (decimal?)outputMgr.GetLong(PsDataIdDef.B_Nogyo_SenjuSha_04, i);
+                data.専従者給与[i].専従者給与 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_SenjuSha_05, i);
+                data.専従者給与[i].賞与 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_SenjuSha_06, i);
+                data.専従者給与[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_SenjuSha_08, i);
             }
             #endregion
         }
@@ -685,19 +685,19 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             #region 育成費用
             for (int i = 0; i < data.育成費用.Count; i++)
             {
-                data.育成費用[i].名称 = outputMgr.GetString(21450, i);
-                data.育成費用[i].年月日 = outputMgr.GetDate(21451, i);
-                data.育成費用[i].前年からの繰越額 = (decimal?)outputMgr.GetDouble(21452, i);
-                data.育成費用[i].育成費用明細_1 = (decimal?)outputMgr.GetDouble(21453, i);
-                data.育成費用[i].育成費用明細_2 = (decimal?)outputMgr.GetDouble(21454, i);
-                data.育成費用[i].育成費用明細_4 = (decimal?)outputMgr.GetDouble(21456, i);
-                data.育成費用[i].取得価額 = (decimal?)outputMgr.GetDouble(21458, i);
+                data.育成費用[i].名称 = outputMgr.GetString(PsDataIdDef.B_Nogyo_GyuBa_01, i);
+                data.育成費用[i].年月日 = outputMgr.GetDate(PsDataIdDef.B_Nogyo_GyuBa_02, i);
+                data.育成費用[i].前年からの繰越額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_03, i);
+                data.育成費用[i].育成費用明細_1 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_04, i);
+                data.育成費用[i].育成費用明細_2 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_05, i);
+                data.育成費用[i].育成費用明細_4 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_07, i);
+                data.育成費用[i].取得価額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_GyuBa_09, i);
             }
             #endregion
             #region 計算方法
             for (int i = 0; i < data.計算方法.Count; i++)
             {
-                data.計算方法[i].計算方法.Value = outputMgr.GetString(21480, i);
+                data.計算方法[i].計算方法.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_GyuBa_CalcMethod, i);
             }
             #endregion
         }
@@ -713,22 +713,22 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             {
                 for (int i = 0; i < data.地代賃借.Count; i++)
                 {
-                    data.地代賃借[i].住所.Value = outputMgr.GetString(21490, i);
-                    data.地代賃借[i].氏名.Value = outputMgr.GetString(21491, i);
-                    data.地代賃借[i].小作賃耕等の別 = outputMgr.GetString(21492, i);
-                    data.地代賃借[i].面積数量 = ToDecimalString(outputMgr.GetString(21493, i), 0, 99999.9M, 1);//面積数量（小数点１桁）
-                    data.地代賃借[i].支払額 = (decimal?)outputMgr.GetDouble(21494, i);
+                    data.地代賃借[i].住所.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Chidai_01_Address, i);
+                    data.地代賃借[i].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Chidai_01_Name, i);
+                    data.地代賃借[i].小作賃耕等の別 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Chidai_02, i);
+                    data.地代賃借[i].面積数量 = ToDecimalString(outputMgr.GetString(PsDataIdDef.B_Nogyo_Chidai_03, i), 0, 99999.9M, 1);//面積数量（小数点１桁）
+                    data.地代賃借[i].支払額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Chidai_04, i);
                 }
             }
             else
             {
                 for (int i = 0; i < data.地代賃借.Count; i++)
                 {
-                    data.地代賃借[i].住所.Value = outputMgr.GetString(21490, i);
-                    data.地代賃借[i].氏名.Value = outputMgr.GetString(21491, i);
-                    data.地代賃借[i].小作賃耕等の別 = outputMgr.GetString(21492, i);
-                    data.地代賃借[i].面積数量 = outputMgr.GetString(21493, i);
-                    data.地代賃借[i].支払額 = (decimal?)outputMgr.GetDouble(21494, i);
+                    data.地代賃借[i].住所.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Chidai_01_Address, i);
+                    data.地代賃借[i].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Chidai_01_Name, i);
+                    data.地代賃借[i].小作賃耕等の別 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Chidai_02, i);
+                    data.地代賃借[i].面積数量 = outputMgr.GetString(PsDataIdDef.B_Nogyo_Chidai_03, i);
+                    data.地代賃借[i].支払額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Chidai_04, i);
                 }
             }
         }
@@ -737,11 +737,11 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             for (int i = 0; i < data.利子割引料.Count; i++)
             {
-                data.利子割引料[i].住所.Value = outputMgr.GetString(21510, i);
-                data.利子割引料[i].氏名.Value = outputMgr.GetString(21511, i);
-                data.利子割引料[i].借入金等の金額 = (decimal?)outputMgr.GetDouble(21512, i);
-                data.利子割引料[i].利子割引料 = (decimal?)outputMgr.GetDouble(21513, i);
-                data.利子割引料[i].必要経費算入額 = (decimal?)outputMgr.GetDouble(21514, i);
+                data.利子割引料[i].住所.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Rishi_01_Address, i);
+                data.利子割引料[i].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Rishi_01_Name, i);
+                data.利子割引料[i].借入金等の金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Rishi_02, i);
+                data.利子割引料[i].利子割引料 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Rishi_03, i);
+                data.利子割引料[i].必要経費算入額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Rishi_04, i);
             }
         }
 
@@ -749,11 +749,11 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             for (int i = 0; i < data.税理士等の報酬.Count; i++)
             {
-                data.税理士等の報酬[i].住所.Value = outputMgr.GetString(21530, i);
-                data.税理士等の報酬[i].氏名.Value = outputMgr.GetString(21531, i);
-                data.税理士等の報酬[i].報酬等の金額 = (decimal?)outputMgr.GetDouble(21532, i);
-                data.税理士等の報酬[i].必要経費算入額 = (decimal?)outputMgr.GetDouble(21533, i);
-                data.税理士等の報酬[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(21534, i);
+                data.税理士等の報酬[i].住所.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Zeirishi_01_Address, i);
+                data.税理士等の報酬[i].氏名.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Zeirishi_01_Name, i);
+                data.税理士等の報酬[i].報酬等の金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Zeirishi_02, i);
+                data.税理士等の報酬[i].必要経費算入額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Zeirishi_03, i);
+                data.税理士等の報酬[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Zeirishi_04, i);
             }
         }
 
@@ -788,28 +788,28 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
         private void LoadP4貸倒引当金(青色申告決算書_農業所得用Page4 data)
         {
-            data.貸倒引当金繰入額_イ = (decimal?)outputMgr.GetDouble(21600);
-            data.貸倒引当金繰入額_ロ = (decimal?)outputMgr.GetDouble(21601);
-            data.貸倒引当金繰入額_ハ = (decimal?)outputMgr.GetDouble(21602);
-            data.貸倒引当金繰入額_ニ = (decimal?)outputMgr.GetDouble(21603);
+            data.貸倒引当金繰入額_イ = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Kashidaore_01);
+            data.貸倒引当金繰入額_ロ = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Kashidaore_02);
+            data.貸倒引当金繰入額_ハ = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Kashidaore_03);
+            data.貸倒引当金繰入額_ニ = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Kashidaore_04);
         }
 
         private void LoadP4青色申告特別控除額(青色申告決算書_農業所得用Page4 data)
         {
             // ヘ is read from 21620, the same id used by SetCurrentFudosanAmount.
-            data.青色申告特別控除額_ヘ = (decimal?)outputMgr.GetDouble(21620);
-            data.青色申告特別控除額_ト = (decimal?)outputMgr.GetDouble(21621);
-            data.青色申告特別控除額_チ_65万の特別控除 = (decimal?)outputMgr.GetDouble(21622);
-            data.青色申告特別控除額_リ_65万の特別控除 = (decimal?)outputMgr.GetDouble(21623);
-            data.青色申告特別控除額_チ_上記以外 = (decimal?)outputMgr.GetDouble(21624);
-            data.青色申告特別控除額_リ_上記以外 = (decimal?)outputMgr.GetDouble(21625);
+            data.青色申告特別控除額_ヘ = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Kojo_01);
+            data.青色申告特別控除額_ト = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Kojo_02);
+            data.青色申告特別控除額_チ_65万の特別控除 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Kojo_03);
+            data.青色申告特別控除額_リ_65万の特別控除 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Kojo_04);
+            data.青色申告特別控除額_チ_上記以外 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Kojo_05);
+            data.青色申告特別控除額_リ_上記以外 = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Kojo_06);
         }
 
         private void LoadP4特殊事情(青色申告決算書_農業所得用Page4 data)
         {
             for (int i = 0; i < data.特殊事情.Count; i++)
             {
-                data.特殊事情[i].特殊事情.Value = outputMgr.GetString(21630, i);
+                data.特殊事情[i].特殊事情.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Note, i);
             }
         }
 
@@ -817,153 +817,153 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             // Only asset rows 19 to 23 carry user-named labels; the other rows have fixed
             // captions.
-            data.貸借名称_資産_19.Value = outputMgr.GetString(21719);
-            data.貸借名称_資産_20.Value = outputMgr.GetString(21720);
-            data.貸借名称_資産_21.Value = outputMgr.GetString(21721);
-            data.貸借名称_資産_22.Value = outputMgr.GetString(21722);
-            data.貸借名称_資産_23.Value = outputMgr.GetString(21723);
+            data.貸借名称_資産_19.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shisan_KamokuName_19);
+            data.貸借名称_資産_20.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shisan_KamokuName_20);
+            data.貸借名称_資産_21.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shisan_KamokuName_21);
+            data.貸借名称_資産_22.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shisan_KamokuName_22);
+            data.貸借名称_資産_23.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Shisan_KamokuName_23);
         }
 
         private void LoadP4貸借期首資産金額(青色申告決算書_農業所得用Page4 data)
         {
             // Opening asset amounts are id 21800 plus the row number, and the total is 21825.
             // There is no row 24 at the opening column, and 21824 is not read.
-            data.貸借金額_資産_01B = (decimal?)outputMgr.GetDouble(21801);
-            data.貸借金額_資産_02B = (decimal?)outputMgr.GetDouble(21802);
-            data.貸借金額_資産_03B = (decimal?)outputMgr.GetDouble(21803);
-            data.貸借金額_資産_04B = (decimal?)outputMgr.GetDouble(21804);
-            data.貸借金額_資産_05B = (decimal?)outputMgr.GetDouble(21805);
-            data.貸借金額_資産_06B = (decimal?)outputMgr.GetDouble(21806);
-            data.貸借金額_資産_07B = (decimal?)outputMgr.GetDouble(21807);
-            data.貸借金額_資産_08B = (decimal?)outputMgr.GetDouble(21808);
-            data.貸借金額_資産_09B = (decimal?)outputMgr.GetDouble(21809);
-            data.貸借金額_資産_10B = (decimal?)outputMgr.GetDouble(21810);
-            data.貸借金額_資産_11B = (decimal?)outputMgr.GetDouble(21811);
-            data.貸借金額_資産_12B = (decimal?)outputMgr.GetDouble(21812);
-            data.貸借金額_資産_13B = (decimal?)outputMgr.GetDouble(21813);
-            data.貸借金額_資産_14B = (decimal?)outputMgr.GetDouble(21814);
-            data.貸借金額_資産_15B = (decimal?)outputMgr.GetDouble(21815);
-            data.貸借金額_資産_16B = (decimal?)outputMgr.GetDouble(21816);
-            data.貸借金額_資産_17B = (decimal?)outputMgr.GetDouble(21817);
-            data.貸借金額_資産_18B = (decimal?)outputMgr.GetDouble(21818);
-            data.貸借金額_資産_19B = (decimal?)outputMgr.GetDouble(21819);
-            data.貸借金額_資産_20B = (decimal?)outputMgr.GetDouble(21820);
-            data.貸借金額_資産_21B = (decimal?)outputMgr.GetDouble(21821);
-            data.貸借金額_資産_22B = (decimal?)outputMgr.GetDouble(21822);
-            data.貸借金額_資産_23B = (decimal?)outputMgr.GetDouble(21823);
-            data.貸借金額_資産_合計B = (decimal?)outputMgr.GetDouble(21825);
+            data.貸借金額_資産_01B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_01);
+            data.貸借金額_資産_02B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_02);
+            data.貸借金額_資産_03B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_03);
+            data.貸借金額_資産_04B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_04);
+            data.貸借金額_資産_05B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_05);
+            data.貸借金額_資産_06B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_06);
+            data.貸借金額_資産_07B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_07);
+            data.貸借金額_資産_08B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_08);
+            data.貸借金額_資産_09B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_09);
+            data.貸借金額_資産_10B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_10);
+            data.貸借金額_資産_11B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_11);
+            data.貸借金額_資産_12B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_12);
+            data.貸借金額_資産_13B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_13);
+            data.貸借金額_資産_14B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_14);
+            data.貸借金額_資産_15B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_15);
+            data.貸借金額_資産_16B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_16);
+            data.貸借金額_資産_17B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_17);
+            data.貸借金額_資産_18B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_18);
+            data.貸借金額_資産_19B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_19);
+            data.貸借金額_資産_20B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_20);
+            data.貸借金額_資産_21B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_21);
+            data.貸借金額_資産_22B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_22);
+            data.貸借金額_資産_23B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_23);
+            data.貸借金額_資産_合計B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_StartAmount_Total);
         }
 
         private void LoadP4貸借期末資産金額(青色申告決算書_農業所得用Page4 data)
         {
             // Closing asset amounts are id 21850 plus the row number, including row 24, with the
             // total at 21875.
-            data.貸借金額_資産_01E = (decimal?)outputMgr.GetDouble(21851);
-            data.貸借金額_資産_02E = (decimal?)outputMgr.GetDouble(21852);
-            data.貸借金額_資産_03E = (decimal?)outputMgr.GetDouble(21853);
-            data.貸借金額_資産_04E = (decimal?)outputMgr.GetDouble(21854);
-            data.貸借金額_資産_05E = (decimal?)outputMgr.GetDouble(21855);
-            data.貸借金額_資産_06E = (decimal?)outputMgr.GetDouble(21856);
-            data.貸借金額_資産_07E = (decimal?)outputMgr.GetDouble(21857);
-            data.貸借金額_資産_08E = (decimal?)outputMgr.GetDouble(21858);
-            data.貸借金額_資産_09E = (decimal?)outputMgr.GetDouble(21859);
-            data.貸借金額_資産_10E = (decimal?)outputMgr.GetDouble(21860);
-            data.貸借金額_資産_11E = (decimal?)outputMgr.GetDouble(21861);
-            data.貸借金額_資産_12E = (decimal?)outputMgr.GetDouble(21862);
-            data.貸借金額_資産_13E = (decimal?)outputMgr.GetDouble(21863);
-            data.貸借金額_資産_14E = (decimal?)outputMgr.GetDouble(21864);
-            data.貸借金額_資産_15E = (decimal?)outputMgr.GetDouble(21865);
-            data.貸借金額_資産_16E = (decimal?)outputMgr.GetDouble(21866);
-            data.貸借金額_資産_17E = (decimal?)outputMgr.GetDouble(21867);
-            data.貸借金額_資産_18E = (decimal?)outputMgr.GetDouble(21868);
-            data.貸借金額_資産_19E = (decimal?)outputMgr.GetDouble(21869);
-            data.貸借金額_資産_20E = (decimal?)outputMgr.GetDouble(21870);
-            data.貸借金額_資産_21E = (decimal?)outputMgr.GetDouble(21871);
-            data.貸借金額_資産_22E = (decimal?)outputMgr.GetDouble(21872);
-            data.貸借金額_資産_23E = (decimal?)outputMgr.GetDouble(21873);
-            data.貸借金額_資産_24E = (decimal?)outputMgr.GetDouble(21874);
-            data.貸借金額_資産_合計E = (decimal?)outputMgr.GetDouble(21875);
+            data.貸借金額_資産_01E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_01);
+            data.貸借金額_資産_02E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_02);
+            data.貸借金額_資産_03E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_03);
+            data.貸借金額_資産_04E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_04);
+            data.貸借金額_資産_05E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_05);
+            data.貸借金額_資産_06E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_06);
+            data.貸借金額_資産_07E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_07);
+            data.貸借金額_資産_08E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_08);
+            data.貸借金額_資産_09E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_09);
+            data.貸借金額_資産_10E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_10);
+            data.貸借金額_資産_11E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_11);
+            data.貸借金額_資産_12E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_12);
+            data.貸借金額_資産_13E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_13);
+            data.貸借金額_資産_14E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_14);
+            data.貸借金額_資産_15E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_15);
+            data.貸借金額_資産_16E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_16);
+            data.貸借金額_資産_17E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_17);
+            data.貸借金額_資産_18E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_18);
+            data.貸借金額_資産_19E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_19);
+            data.貸借金額_資産_20E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_20);
+            data.貸借金額_資産_21E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_21);
+            data.貸借金額_資産_22E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_22);
+            data.貸借金額_資産_23E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_23);
+            data.貸借金額_資産_24E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_24);
+            data.貸借金額_資産_合計E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Shisan_EndAmount_Total);
         }
 
         private void LoadP4貸借負債資本項目名(青色申告決算書_農業所得用Page4 data)
         {
             // Liability and capital labels are id 21950 plus the row number. Row 14 is skipped, so
             // 21964 is not read.
-            data.貸借名称_負債資本_06.Value = outputMgr.GetString(21956);
-            data.貸借名称_負債資本_07.Value = outputMgr.GetString(21957);
-            data.貸借名称_負債資本_08.Value = outputMgr.GetString(21958);
-            data.貸借名称_負債資本_09.Value = outputMgr.GetString(21959);
-            data.貸借名称_負債資本_10.Value = outputMgr.GetString(21960);
-            data.貸借名称_負債資本_11.Value = outputMgr.GetString(21961);
-            data.貸借名称_負債資本_12.Value = outputMgr.GetString(21962);
-            data.貸借名称_負債資本_13.Value = outputMgr.GetString(21963);
-            data.貸借名称_負債資本_15.Value = outputMgr.GetString(21965);
-            data.貸借名称_負債資本_16.Value = outputMgr.GetString(21966);
-            data.貸借名称_負債資本_17.Value = outputMgr.GetString(21967);
-            data.貸借名称_負債資本_18.Value = outputMgr.GetString(21968);
-            data.貸借名称_負債資本_19.Value = outputMgr.GetString(21969);
-            data.貸借名称_負債資本_20.Value = outputMgr.GetString(21970);
-            data.貸借名称_負債資本_21.Value = outputMgr.GetString(21971);
+            data.貸借名称_負債資本_06.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_06);
+            data.貸借名称_負債資本_07.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_07);
+            data.貸借名称_負債資本_08.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_08);
+            data.貸借名称_負債資本_09.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_09);
+            data.貸借名称_負債資本_10.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_10);
+            data.貸借名称_負債資本_11.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_11);
+            data.貸借名称_負債資本_12.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_12);
+            data.貸借名称_負債資本_13.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_13);
+            data.貸借名称_負債資本_15.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_15);
+            data.貸借名称_負債資本_16.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_16);
+            data.貸借名称_負債資本_17.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_17);
+            data.貸借名称_負債資本_18.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_18);
+            data.貸借名称_負債資本_19.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_19);
+            data.貸借名称_負債資本_20.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_20);
+            data.貸借名称_負債資本_21.Value = outputMgr.GetString(PsDataIdDef.B_Nogyo_Fusai_KamokuName_21);
         }
 
         private void LoadP4貸借期首負債資本金額(青色申告決算書_農業所得用Page4 data)
         {
             // Opening liability and capital amounts skip rows 22 and 24, so 22022 and 22024 are
             // not read.
-            data.貸借金額_負債資本_01B = (decimal?)outputMgr.GetDouble(22001);
-            data.貸借金額_負債資本_02B = (decimal?)outputMgr.GetDouble(22002);
-            data.貸借金額_負債資本_03B = (decimal?)outputMgr.GetDouble(22003);
-            data.貸借金額_負債資本_04B = (decimal?)outputMgr.GetDouble(22004);
-            data.貸借金額_負債資本_05B = (decimal?)outputMgr.GetDouble(22005);
-            data.貸借金額_負債資本_06B = (decimal?)outputMgr.GetDouble(22006);
-            data.貸借金額_負債資本_07B = (decimal?)outputMgr.GetDouble(22007);
-            data.貸借金額_負債資本_08B = (decimal?)outputMgr.GetDouble(22008);
-            data.貸借金額_負債資本_09B = (decimal?)outputMgr.GetDouble(22009);
-            data.貸借金額_負債資本_10B = (decimal?)outputMgr.GetDouble(22010);
-            data.貸借金額_負債資本_11B = (decimal?)outputMgr.GetDouble(22011);
-            data.貸借金額_負債資本_12B = (decimal?)outputMgr.GetDouble(22012);
-            data.貸借金額_負債資本_13B = (decimal?)outputMgr.GetDouble(22013);
-            data.貸借金額_負債資本_14B = (decimal?)outputMgr.GetDouble(22014);
-            data.貸借金額_負債資本_15B = (decimal?)outputMgr.GetDouble(22015);
-            data.貸借金額_負債資本_16B = (decimal?)outputMgr.GetDouble(22016);
-            data.貸借金額_負債資本_17B = (decimal?)outputMgr.GetDouble(22017);
-            data.貸借金額_負債資本_18B = (decimal?)outputMgr.GetDouble(22018);
-            data.貸借金額_負債資本_19B = (decimal?)outputMgr.GetDouble(22019);
-            data.貸借金額_負債資本_20B = (decimal?)outputMgr.GetDouble(22020);
-            data.貸借金額_負債資本_21B = (decimal?)outputMgr.GetDouble(22021);
-            data.貸借金額_負債資本_23B = (decimal?)outputMgr.GetDouble(22023);
-            data.貸借金額_負債資本_合計B = (decimal?)outputMgr.GetDouble(22025);
+            data.貸借金額_負債資本_01B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_01);
+            data.貸借金額_負債資本_02B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_02);
+            data.貸借金額_負債資本_03B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_03);
+            data.貸借金額_負債資本_04B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_04);
+            data.貸借金額_負債資本_05B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_05);
+            data.貸借金額_負債資本_06B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_06);
+            data.貸借金額_負債資本_07B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_07);
+            data.貸借金額_負債資本_08B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_08);
+            data.貸借金額_負債資本_09B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_09);
+            data.貸借金額_負債資本_10B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_10);
+            data.貸借金額_負債資本_11B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_11);
+            data.貸借金額_負債資本_12B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_12);
+            data.貸借金額_負債資本_13B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_13);
+            data.貸借金額_負債資本_14B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_14);
+            data.貸借金額_負債資本_15B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_15);
+            data.貸借金額_負債資本_16B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_16);
+            data.貸借金額_負債資本_17B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_17);
+            data.貸借金額_負債資本_18B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_18);
+            data.貸借金額_負債資本_19B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_19);
+            data.貸借金額_負債資本_20B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_20);
+            data.貸借金額_負債資本_21B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_21);
+            data.貸借金額_負債資本_23B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_23);
+            data.貸借金額_負債資本_合計B = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_StartAmount_Total);
         }
 
         private void LoadP4貸借期末負債資本金額(青色申告決算書_農業所得用Page4 data)
         {
             // Closing amounts are id 22050 plus the row number, with every row from 01 to 24
             // present.
-            data.貸借金額_負債資本_01E = (decimal?)outputMgr.GetDouble(22051);
-            data.貸借金額_負債資本_02E = (decimal?)outputMgr.GetDouble(22052);
-            data.貸借金額_負債資本_03E = (decimal?)outputMgr.GetDouble(22053);
-            data.貸借金額_負債資本_04E = (decimal?)outputMgr.GetDouble(22054);
-            data.貸借金額_負債資本_05E = (decimal?)outputMgr.GetDouble(22055);
-            data.貸借金額_負債資本_06E = (decimal?)outputMgr.GetDouble(22056);
-            data.貸借金額_負債資本_07E = (decimal?)outputMgr.GetDouble(22057);
-            data.貸借金額_負債資本_08E = (decimal?)outputMgr.GetDouble(22058);
-            data.貸借金額_負債資本_09E = (decimal?)outputMgr.GetDouble(22059);
-            data.貸借金額_負債資本_10E = (decimal?)outputMgr.GetDouble(22060);
-            data.貸借金額_負債資本_11E = (decimal?)outputMgr.GetDouble(22061);
-            data.貸借金額_負債資本_12E = (decimal?)outputMgr.GetDouble(22062);
-            data.貸借金額_負債資本_13E = (decimal?)outputMgr.GetDouble(22063);
-            data.貸借金額_負債資本_14E = (decimal?)outputMgr.GetDouble(22064);
-            data.貸借金額_負債資本_15E = (decimal?)outputMgr.GetDouble(22065);
-            data.貸借金額_負債資本_16E = (decimal?)outputMgr.GetDouble(22066);
-            data.貸借金額_負債資本_17E = (decimal?)outputMgr.GetDouble(22067);
-            data.貸借金額_負債資本_18E = (decimal?)outputMgr.GetDouble(22068);
-            data.貸借金額_負債資本_19E = (decimal?)outputMgr.GetDouble(22069);
-            data.貸借金額_負債資本_20E = (decimal?)outputMgr.GetDouble(22070);
-            data.貸借金額_負債資本_21E = (decimal?)outputMgr.GetDouble(22071);
-            data.貸借金額_負債資本_22E = (decimal?)outputMgr.GetDouble(22072);
-            data.貸借金額_負債資本_23E = (decimal?)outputMgr.GetDouble(22073);
-            data.貸借金額_負債資本_24E = (decimal?)outputMgr.GetDouble(22074);
-            data.貸借金額_負債資本_合計E = (decimal?)outputMgr.GetDouble(22075);
+            data.貸借金額_負債資本_01E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_01);
+            data.貸借金額_負債資本_02E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_02);
+            data.貸借金額_負債資本_03E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_03);
+            data.貸借金額_負債資本_04E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_04);
+            data.貸借金額_負債資本_05E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_05);
+            data.貸借金額_負債資本_06E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_06);
+            data.貸借金額_負債資本_07E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_07);
+            data.貸借金額_負債資本_08E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_08);
+            data.貸借金額_負債資本_09E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_09);
+            data.貸借金額_負債資本_10E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_10);
+            data.貸借金額_負債資本_11E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_11);
+            data.貸借金額_負債資本_12E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_12);
+            data.貸借金額_負債資本_13E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_13);
+            data.貸借金額_負債資本_14E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_14);
+            data.貸借金額_負債資本_15E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_15);
+            data.貸借金額_負債資本_16E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_16);
+            data.貸借金額_負債資本_17E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_17);
+            data.貸借金額_負債資本_18E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_18);
+            data.貸借金額_負債資本_19E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_19);
+            data.貸借金額_負債資本_20E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_20);
+            data.貸借金額_負債資本_21E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_21);
+            data.貸借金額_負債資本_22E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_22);
+            data.貸借金額_負債資本_23E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_23);
+            data.貸借金額_負債資本_24E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_24);
+            data.貸借金額_負債資本_合計E = (decimal?)outputMgr.GetDouble(PsDataIdDef.B_Nogyo_Fusai_EndAmount_Total);
         }
 
         #endregion
@@ -990,7 +990,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             ThrowIfDisposed();
             // Amount 49 is the only editable page 1 value. The other amounts are computed or come
             // from the deduction settings.
-            outputMgr.SetDouble(21610, (double?)data.損益金額_49);
+            outputMgr.SetDouble(PsDataIdDef.B_Nogyo_NikuGyuTokurei, (double?)data.損益金額_49);
         }
         private void Save_Page2(青色申告決算書_農業所得用Page2 data)
         {
@@ -1002,30 +1002,30 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             #region 収入金額の内訳 - 田畑
             foreach (var item in data.収入金額内訳_田畑)
             {
-                outputMgr.SetString(21200, item.区分, index);
-                outputMgr.SetDouble(21201, (double?)item.作付面積, index);
-                outputMgr.SetString(21202, item.本年収穫量.Value, index);
-                outputMgr.SetString(21203, item.農産物期首棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21204, (double?)item.農産物期首棚卸高_金額, index);
-                outputMgr.SetDouble(21205, (double?)item.販売金額, index);
-                outputMgr.SetDouble(21206, (double?)item.家事事業消費金額, index);
-                outputMgr.SetString(21207, item.農産物期末棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21208, (double?)item.農産物期末棚卸高_金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_01, item.区分, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_02, (double?)item.作付面積, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_03, item.本年収穫量.Value, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_04, item.農産物期首棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_05, (double?)item.農産物期首棚卸高_金額, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_06, (double?)item.販売金額, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_07, (double?)item.家事事業消費金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_08, item.農産物期末棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_09, (double?)item.農産物期末棚卸高_金額, index);
                 index += 1;
             }
             #endregion
             #region 収入金額の内訳 - 果樹
             foreach (var item in data.収入金額内訳_果樹)
             {
-                outputMgr.SetString(21200, item.区分, index);
-                outputMgr.SetDouble(21201, (double?)item.作付面積, index);
-                outputMgr.SetString(21202, item.本年収穫量.Value, index);
-                outputMgr.SetString(21203, item.農産物期首棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21204, (double?)item.農産物期首棚卸高_金額, index);
-                outputMgr.SetDouble(21205, (double?)item.販売金額, index);
-                outputMgr.SetDouble(21206, (double?)item.家事事業消費金額, index);
-                outputMgr.SetString(21207, item.農産物期末棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21208, (double?)item.農産物期末棚卸高_金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_01, item.区分, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_02, (double?)item.作付面積, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_03, item.本年収穫量.Value, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_04, item.農産物期首棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_05, (double?)item.農産物期首棚卸高_金額, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_06, (double?)item.販売金額, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_07, (double?)item.家事事業消費金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_08, item.農産物期末棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_09, (double?)item.農産物期末棚卸高_金額, index);
                 index += 1;
             }
             #endregion
@@ -1033,15 +1033,15 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             #region 収入金額の内訳 - 特殊施設
             foreach (var item in data.収入金額内訳_特殊施設)
             {
-                outputMgr.SetString(21200, item.区分, index);
-                outputMgr.SetDouble(21201, (double?)item.作付面積, index);
-                outputMgr.SetString(21202, item.本年収穫量.Value, index);
-                outputMgr.SetString(21203, item.農産物期首棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21204, (double?)item.農産物期首棚卸高_金額, index);
-                outputMgr.SetDouble(21205, (double?)item.販売金額, index);
-                outputMgr.SetDouble(21206, (double?)item.家事事業消費金額, index);
-                outputMgr.SetString(21207, item.農産物期末棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21208, (double?)item.農産物期末棚卸高_金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_01, item.区分, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_02, (double?)item.作付面積, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_03, item.本年収穫量.Value, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_04, item.農産物期首棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_05, (double?)item.農産物期首棚卸高_金額, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_06, (double?)item.販売金額, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_07, (double?)item.家事事業消費金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_08, item.農産物期末棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_09, (double?)item.農産物期末棚卸高_金額, index);
                 index += 1;
             }
             #endregion
@@ -1051,11 +1051,11 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             // their earlier values.
             foreach (var item in data.収入金額内訳_畜産物その他)
             {
-                outputMgr.SetString(21200, item.区分, index);
-                outputMgr.SetDouble(21201, (double?)item.飼育頭羽数, index);
-                outputMgr.SetString(21202, item.生産頭羽数.Value, index);
-                outputMgr.SetDouble(21205, (double?)item.販売金額, index);
-                outputMgr.SetDouble(21206, (double?)item.家事事業消費金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_01, item.区分, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_02, (double?)item.飼育頭羽数, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Shunyu_03, item.生産頭羽数.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_06, (double?)item.販売金額, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Shunyu_07, (double?)item.家事事業消費金額, index);
                 index += 1;
             }
             #endregion
@@ -1063,8 +1063,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             #region 収入金額の内訳 - 雑収入
             for (int i = 0; i < data.収入金額内訳_雑収入.Count; i++)
             {
-                outputMgr.SetString(21240, data.収入金額内訳_雑収入[i].雑収入_区分, i);
-                outputMgr.SetDouble(21241, (double?)data.収入金額内訳_雑収入[i].雑収入_金額, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_ZatsuShunyu_01, data.収入金額内訳_雑収入[i].雑収入_区分, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_ZatsuShunyu_02, (double?)data.収入金額内訳_雑収入[i].雑収入_金額, i);
             }
             #endregion
             #region 農産物以外の棚卸高の内訳
@@ -1073,44 +1073,44 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             index = 0;
             foreach (var item in data.未収穫農産物)
             {
-                outputMgr.SetString(21260, item.区分, index);
-                outputMgr.SetString(21261, item.期首棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21262, (double?)item.期首棚卸高_金額, index);
-                outputMgr.SetString(21263, item.期末棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21264, (double?)item.期末棚卸高_金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Tanaoroshi_01, item.区分, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Tanaoroshi_02, item.期首棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_03, (double?)item.期首棚卸高_金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Tanaoroshi_04, item.期末棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_05, (double?)item.期末棚卸高_金額, index);
                 index += 1;
             }
             #endregion
             #region 販売用動物
             foreach (var item in data.販売用動物)
             {
-                outputMgr.SetString(21260, item.区分, index);
-                outputMgr.SetString(21261, item.期首棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21262, (double?)item.期首棚卸高_金額, index);
-                outputMgr.SetString(21263, item.期末棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21264, (double?)item.期末棚卸高_金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Tanaoroshi_01, item.区分, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Tanaoroshi_02, item.期首棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_03, (double?)item.期首棚卸高_金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Tanaoroshi_04, item.期末棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_05, (double?)item.期末棚卸高_金額, index);
                 index += 1;
             }
             #endregion
             #region 種苗飼肥料農薬諸材料
             foreach (var item in data.種苗飼肥料農薬諸材料)
             {
-                outputMgr.SetString(21260, item.区分, index);
-                outputMgr.SetString(21261, item.期首棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21262, (double?)item.期首棚卸高_金額, index);
-                outputMgr.SetString(21263, item.期末棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21264, (double?)item.期末棚卸高_金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Tanaoroshi_01, item.区分, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Tanaoroshi_02, item.期首棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_03, (double?)item.期首棚卸高_金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Tanaoroshi_04, item.期末棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_05, (double?)item.期末棚卸高_金額, index);
                 index += 1;
             }
             #endregion
             #region その他
             foreach (var item in data.その他)
             {
-                outputMgr.SetString(21260, item.区分, index);
-                outputMgr.SetString(21261, item.期首棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21262, (double?)item.期首棚卸高_金額, index);
-                outputMgr.SetString(21263, item.期末棚卸高_数量.Value, index);
-                outputMgr.SetDouble(21264, (double?)item.期末棚卸高_金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Tanaoroshi_01, item.区分, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Tanaoroshi_02, item.期首棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_03, (double?)item.期首棚卸高_金額, index);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Tanaoroshi_04, item.期末棚卸高_数量.Value, index);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Tanaoroshi_05, (double?)item.期末棚卸高_金額, index);
                 index += 1;
             }
             #endregion
@@ -1120,34 +1120,34 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             #region 雇人費の内訳
             for (int i = 0; i < data.雇人費内訳.Count; i++)
             {
-                outputMgr.SetString(21290, data.雇人費内訳[i].名称.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_KoyoHi_01, data.雇人費内訳[i].名称.Value, i);
                 // The explicit decimal-to-int cast drops any fraction and throws OverflowException
                 // when the value is outside the int range.
-                outputMgr.SetLong(21292, (int?)data.雇人費内訳[i].日数, i);
-                outputMgr.SetDouble(21293, (double?)data.雇人費内訳[i].支給額_現金, i);
-                outputMgr.SetDouble(21294, (double?)data.雇人費内訳[i].支給額_現物, i);
-                outputMgr.SetDouble(21296, (double?)data.雇人費内訳[i].源泉徴収税額, i);
+                outputMgr.SetLong(PsDataIdDef.B_Nogyo_KoyoHi_02, (int?)data.雇人費内訳[i].日数, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_KoyoHi_03, (double?)data.雇人費内訳[i].支給額_現金, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_KoyoHi_04, (double?)data.雇人費内訳[i].支給額_現物, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_KoyoHi_06, (double?)data.雇人費内訳[i].源泉徴収税額, i);
             }
             // Headcount is stored without an index. The other "other" columns go to index Count,
             // after the named rows.
-            outputMgr.SetLong(21297, (int?)data.雇人費内訳_その他_人分);
-            outputMgr.SetLong(21292, (int?)data.雇人費内訳_その他_日数, data.雇人費内訳.Count);
-            outputMgr.SetDouble(21293, (double?)data.雇人費内訳_その他_支給額_現金, data.雇人費内訳.Count);
-            outputMgr.SetDouble(21294, (double?)data.雇人費内訳_その他_支給額_現物, data.雇人費内訳.Count);
-            outputMgr.SetDouble(21296, (double?)data.雇人費内訳_その他_源泉徴収税額, data.雇人費内訳.Count);
+            outputMgr.SetLong(PsDataIdDef.B_Nogyo_KoyoHi_01_Other, (int?)data.雇人費内訳_その他_人分);
+            outputMgr.SetLong(PsDataIdDef.B_Nogyo_KoyoHi_02, (int?)data.雇人費内訳_その他_日数, data.雇人費内訳.Count);
+            outputMgr.SetDouble(PsDataIdDef.B_Nogyo_KoyoHi_03, (double?)data.雇人費内訳_その他_支給額_現金, data.雇人費内訳.Count);
+            outputMgr.SetDouble(PsDataIdDef.B_Nogyo_KoyoHi_04, (double?)data.雇人費内訳_その他_支給額_現物, data.雇人費内訳.Count);
+            outputMgr.SetDouble(PsDataIdDef.B_Nogyo_KoyoHi_06, (double?)data.雇人費内訳_その他_源泉徴収税額, data.雇人費内訳.Count);
             #endregion
             #endregion
 
             #region 専従者給与の内訳
             for (int i = 0; i < data.専従者給与.Count; i++)
             {
-                outputMgr.SetString(21330, data.専従者給与[i].氏名.Value, i);
-                outputMgr.SetString(21331, data.専従者給与[i].続柄.Value, i);
-                outputMgr.SetLong(21332, (int?)data.専従者給与[i].年齢, i);
-                outputMgr.SetLong(21333, (int?)data.専従者給与[i].従事月数, i);
-                outputMgr.SetDouble(21334, (double?)data.専従者給与[i].専従者給与, i);
-                outputMgr.SetDouble(21335, (double?)data.専従者給与[i].賞与, i);
-                outputMgr.SetDouble(21337, (double?)data.専従者給与[i].源泉徴収税額, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_SenjuSha_01, data.専従者給与[i].氏名.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_SenjuSha_02, data.専従者給与[i].続柄.Value, i);
+                outputMgr.SetLong(PsDataIdDef.B_Nogyo_SenjuSha_03, (int?)data.専従者給与[i].年齢, i);
+                outputMgr.SetLong(PsDataIdDef.B_Nogyo_SenjuSha_04, (int?)data.専従者給与[i].従事月数, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_SenjuSha_05, (double?)data.専従者給与[i].専従者給与, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_SenjuSha_06, (double?)data.専従者給与[i].賞与, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_SenjuSha_08, (double?)data.専従者給与[i].源泉徴収税額, i);
             }
             #endregion
         }
@@ -1162,19 +1162,19 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             // SumUpInternalKaikei reads them back after recalculation.
             for (int i = 0; i < data.育成費用.Count; i++)
             {
-                outputMgr.SetString(21450, data.育成費用[i].名称, i);
-                outputMgr.SetDate(21451, data.育成費用[i].年月日, i);
-                outputMgr.SetDouble(21452, (double?)data.育成費用[i].前年からの繰越額, i);
-                outputMgr.SetDouble(21453, (double?)data.育成費用[i].育成費用明細_1, i);
-                outputMgr.SetDouble(21454, (double?)data.育成費用[i].育成費用明細_2, i);
-                outputMgr.SetDouble(21456, (double?)data.育成費用[i].育成費用明細_4, i);
-                outputMgr.SetDouble(21458, (double?)data.育成費用[i].取得価額, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_GyuBa_01, data.育成費用[i].名称, i);
+                outputMgr.SetDate(PsDataIdDef.B_Nogyo_GyuBa_02, data.育成費用[i].年月日, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_GyuBa_03, (double?)data.育成費用[i].前年からの繰越額, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_GyuBa_04, (double?)data.育成費用[i].育成費用明細_1, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_GyuBa_05, (double?)data.育成費用[i].育成費用明細_2, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_GyuBa_07, (double?)data.育成費用[i].育成費用明細_4, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_GyuBa_09, (double?)data.育成費用[i].取得価額, i);
             }
             #endregion
             #region 計算方法
             for (int i = 0; i < data.計算方法.Count; i++)
             {
-                outputMgr.SetString(21480, data.計算方法[i].計算方法.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_GyuBa_CalcMethod, data.計算方法[i].計算方法.Value, i);
             }
             #endregion
             #endregion
@@ -1182,35 +1182,35 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             #region 地代賃借料の内訳
             for (int i = 0; i < data.地代賃借.Count; i++)
             {
-                outputMgr.SetString(21490, data.地代賃借[i].住所.Value, i);
-                outputMgr.SetString(21491, data.地代賃借[i].氏名.Value, i);
-                outputMgr.SetString(21492, data.地代賃借[i].小作賃耕等の別, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Chidai_01_Address, data.地代賃借[i].住所.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Chidai_01_Name, data.地代賃借[i].氏名.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Chidai_02, data.地代賃借[i].小作賃耕等の別, i);
                 // The area string is saved as held in the model; any formatting done on load
                 // carries over into storage.
-                outputMgr.SetString(21493, data.地代賃借[i].面積数量, i);
-                outputMgr.SetDouble(21494, (double?)data.地代賃借[i].支払額, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Chidai_03, data.地代賃借[i].面積数量, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Chidai_04, (double?)data.地代賃借[i].支払額, i);
             }
             #endregion
 
             #region 利子割引料の内訳
             for (int i = 0; i < data.利子割引料.Count; i++)
             {
-                outputMgr.SetString(21510, data.利子割引料[i].住所.Value, i);
-                outputMgr.SetString(21511, data.利子割引料[i].氏名.Value, i);
-                outputMgr.SetDouble(21512, (double?)data.利子割引料[i].借入金等の金額, i);
-                outputMgr.SetDouble(21513, (double?)data.利子割引料[i].利子割引料, i);
-                outputMgr.SetDouble(21514, (double?)data.利子割引料[i].必要経費算入額, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Rishi_01_Address, data.利子割引料[i].住所.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Rishi_01_Name, data.利子割引料[i].氏名.Value, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Rishi_02, (double?)data.利子割引料[i].借入金等の金額, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Rishi_03, (double?)data.利子割引料[i].利子割引料, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Rishi_04, (double?)data.利子割引料[i].必要経費算入額, i);
             }
             #endregion
 
             #region 税理士等の報酬
             for (int i = 0; i < data.税理士等の報酬.Count; i++)
             {
-                outputMgr.SetString(21530, data.税理士等の報酬[i].住所.Value, i);
-                outputMgr.SetString(21531, data.税理士等の報酬[i].氏名.Value, i);
-                outputMgr.SetDouble(21532, (double?)data.税理士等の報酬[i].報酬等の金額, i);
-                outputMgr.SetDouble(21533, (double?)data.税理士等の報酬[i].必要経費算入額, i);
-                outputMgr.SetDouble(21534, (double?)data.税理士等の報酬[i].源泉徴収税額, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Zeirishi_01_Address, data.税理士等の報酬[i].住所.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Zeirishi_01_Name, data.税理士等の報酬[i].氏名.Value, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Zeirishi_02, (double?)data.税理士等の報酬[i].報酬等の金額, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Zeirishi_03, (double?)data.税理士等の報酬[i].必要経費算入額, i);
+                outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Zeirishi_04, (double?)data.税理士等の報酬[i].源泉徴収税額, i);
             }
             #endregion
         }
@@ -1220,13 +1220,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             ThrowIfDisposed();
             // Only the entered allowance items イ through ニ are saved. ホ and the special deduction
             // values are derived.
-            outputMgr.SetDouble(21600, (double?)data.貸倒引当金繰入額_イ);
-            outputMgr.SetDouble(21601, (double?)data.貸倒引当金繰入額_ロ);
-            outputMgr.SetDouble(21602, (double?)data.貸倒引当金繰入額_ハ);
-            outputMgr.SetDouble(21603, (double?)data.貸倒引当金繰入額_ニ);
+            outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Kashidaore_01, (double?)data.貸倒引当金繰入額_イ);
+            outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Kashidaore_02, (double?)data.貸倒引当金繰入額_ロ);
+            outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Kashidaore_03, (double?)data.貸倒引当金繰入額_ハ);
+            outputMgr.SetDouble(PsDataIdDef.B_Nogyo_Kashidaore_04, (double?)data.貸倒引当金繰入額_ニ);
             for (int i = 0; i < data.特殊事情.Count; i++)
             {
-                outputMgr.SetString(21630, data.特殊事情[i].特殊事情.Value, i);
+                outputMgr.SetString(PsDataIdDef.B_Nogyo_Note, data.特殊事情[i].特殊事情.Value, i);
             }
         }
         #endregion

@@ -137,17 +137,17 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             var page2 = data.収支内訳書_不動産所得用.Page2[0];
             // Item 15136 holds two totals, the grand total at index 0 and the other total at index
             // 1.
-            page1.合計 = ToDecimal(this.outputMgr.GetDouble(15136, 0));
-            page1.その他_合計 = ToDecimal(this.outputMgr.GetDouble(15136, 1));
+            page1.合計 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kyuryo_04, 0));
+            page1.その他_合計 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kyuryo_04, 1));
 
-            page1.給料賃金_延べ従事月数 = ToDecimal(this.outputMgr.GetLong(15150));
-            page1.給料賃金_給料賃金_計 = ToDecimal(this.outputMgr.GetDouble(15151));
-            page1.給料賃金_賞与_計 = ToDecimal(this.outputMgr.GetDouble(15152));
-            page1.給料賃金_合計_計 = ToDecimal(this.outputMgr.GetDouble(15153));
-            page1.給料賃金_源泉徴収税額_計 = ToDecimal(this.outputMgr.GetDouble(15154));
+            page1.給料賃金_延べ従事月数 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Kyuryo_02_Total));
+            page1.給料賃金_給料賃金_計 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kyuryo_03_Payroll_Total));
+            page1.給料賃金_賞与_計 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kyuryo_03_Bonus_Total));
+            page1.給料賃金_合計_計 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kyuryo_04_Total));
+            page1.給料賃金_源泉徴収税額_計 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kyuryo_05_Total));
 
-            page1.事業専従者_延べ従事月数 = ToDecimal(this.outputMgr.GetLong(15174));            
-            page2.地代家賃_計 = ToDecimal(this.outputMgr.GetDouble(15317));
+            page1.事業専従者_延べ従事月数 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_SenjuSha_03_Total));            
+            page2.地代家賃_計 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Chidai_04_Total));
 
             return data;
         }
@@ -229,28 +229,28 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 data.依頼税理士等_電話番号_市内局番.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel2);
                 data.依頼税理士等_電話番号_加入者番号.Value = this.commonOutputMgr.GetString(PsDataIdDef.Common_Zeirishi_Tel3);
                 data.事業主番号 = this.commonOutputMgr.GetString(PsDataIdDef.Common_JigyoNushi_Bango);
-                data.損益名称_ニ.Value = this.outputMgr.GetString(15000);
-                data.損益金額_01 = ToDecimal(this.outputMgr.GetDouble(15050));
-                data.損益金額_02 = ToDecimal(this.outputMgr.GetDouble(15051));
-                data.損益金額_03 = ToDecimal(this.outputMgr.GetDouble(15052));
-                data.損益金額_04 = ToDecimal(this.outputMgr.GetDouble(15053));
-                data.損益金額_05 = ToDecimal(this.outputMgr.GetDouble(15054));
-                data.損益金額_06 = ToDecimal(this.outputMgr.GetDouble(15055));
-                data.損益金額_07 = ToDecimal(this.outputMgr.GetDouble(15056));
-                data.損益金額_08 = ToDecimal(this.outputMgr.GetDouble(15057));
-                data.損益金額_09 = ToDecimal(this.outputMgr.GetDouble(15058));
-                data.損益金額_10 = ToDecimal(this.outputMgr.GetDouble(15059));
-                data.損益金額_イ = ToDecimal(this.outputMgr.GetDouble(15060));
-                data.損益金額_ロ = ToDecimal(this.outputMgr.GetDouble(15061));
-                data.損益金額_11 = ToDecimal(this.outputMgr.GetDouble(15065));
-                data.損益金額_12 = ToDecimal(this.outputMgr.GetDouble(15066));
-                data.損益金額_13 = ToDecimal(this.outputMgr.GetDouble(15067));
-                data.損益金額_14 = ToDecimal(this.outputMgr.GetDouble(15068));
-                data.損益金額_15 = ToDecimal(this.outputMgr.GetDouble(15069));
-                data.損益金額_16 = ToDecimal(this.outputMgr.GetDouble(15300));
-                data.損益金額_ハ = ToDecimal(this.outputMgr.GetDouble(15062));
-                data.損益金額_ニ = ToDecimal(this.outputMgr.GetDouble(15063));
-                data.損益金額_ホ = ToDecimal(this.outputMgr.GetDouble(15064));
+                data.損益名称_ニ.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Soneki_KamokuName_Ni);
+                data.損益金額_01 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_01));
+                data.損益金額_02 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_02));
+                data.損益金額_03 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_03));
+                data.損益金額_04 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_04));
+                data.損益金額_05 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_05));
+                data.損益金額_06 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_06));
+                data.損益金額_07 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_07));
+                data.損益金額_08 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_08));
+                data.損益金額_09 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_09));
+                data.損益金額_10 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_10));
+                data.損益金額_イ = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_I));
+                data.損益金額_ロ = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_RO));
+                data.損益金額_11 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_11));
+                data.損益金額_12 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_12));
+                data.損益金額_13 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_13));
+                data.損益金額_14 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_14));
+                data.損益金額_15 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_15));
+                data.損益金額_16 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Chidai_FusaiRishiAmount));
+                data.損益金額_ハ = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_HA));
+                data.損益金額_ニ = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_NI));
+                data.損益金額_ホ = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Soneki_Amount_HO));
 
                 // The rent, key-money, other and deposit totals come from the adapter's Total
                 // record, not from outputMgr, so they cover every row and not just those on this
@@ -263,25 +263,25 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
                 // Wage items 15133 to 15137 use index 0 for the named employee and index 1 for the
                 // other-employees line; 15132 holds the headcount without an index.
-                data.氏名1.Value = this.outputMgr.GetString(15130, 0);
-                data.年齢 = ToDecimal(this.outputMgr.GetLong(15131, 0));
-                data.従事月数 = ToDecimal(this.outputMgr.GetLong(15133, 0));
-                data.給料賃金 = ToDecimal(this.outputMgr.GetDouble(15134, 0));
-                data.賞与 = ToDecimal(this.outputMgr.GetDouble(15135, 0));
-                data.源泉徴収税額 = ToDecimal(this.outputMgr.GetDouble(15137, 0));
-                data.人分 = ToDecimal(this.outputMgr.GetLong(15132));
-                data.その他_従事月数 = ToDecimal(this.outputMgr.GetLong(15133, 1));
-                data.その他_給料賃金 = ToDecimal(this.outputMgr.GetDouble(15134, 1));
-                data.その他_賞与 = ToDecimal(this.outputMgr.GetDouble(15135, 1));
-                data.その他_源泉徴収税額 = ToDecimal(this.outputMgr.GetDouble(15137, 1));
+                data.氏名1.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Kyuryo_01_Name, 0);
+                data.年齢 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Kyuryo_01_Age, 0));
+                data.従事月数 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Kyuryo_02, 0));
+                data.給料賃金 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kyuryo_03_Payroll, 0));
+                data.賞与 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kyuryo_03_Bonus, 0));
+                data.源泉徴収税額 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kyuryo_05, 0));
+                data.人分 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Kyuryo_01_Other));
+                data.その他_従事月数 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Kyuryo_02, 1));
+                data.その他_給料賃金 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kyuryo_03_Payroll, 1));
+                data.その他_賞与 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kyuryo_03_Bonus, 1));
+                data.その他_源泉徴収税額 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kyuryo_05, 1));
 
                 // 専従者の給与
                 for (Int32 i = 0; i < data.事業専従者.Count; i++)
                 {
-                    data.事業専従者[i].氏名.Value = this.outputMgr.GetString(15170, i);
-                    data.事業専従者[i].年齢 = ToDecimal(this.outputMgr.GetLong(15171, i));
-                    data.事業専従者[i].続柄.Value = this.outputMgr.GetString(15172, i);
-                    data.事業専従者[i].従事月数 = ToDecimal(this.outputMgr.GetLong(15173, i));
+                    data.事業専従者[i].氏名.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_SenjuSha_01_Name, i);
+                    data.事業専従者[i].年齢 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_SenjuSha_01_Age, i));
+                    data.事業専従者[i].続柄.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_SenjuSha_02, i);
+                    data.事業専従者[i].従事月数 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_SenjuSha_03, i));
                 }
             }
 
@@ -396,23 +396,23 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 // 借入金利子
                 for (Int32 i = 0; i < data.借入金利子.Count; i++)
                 {
-                    data.借入金利子[i].住所.Value = this.outputMgr.GetString(15250, i);
-                    data.借入金利子[i].氏名.Value = this.outputMgr.GetString(15251, i);
-                    data.借入金利子[i].借入金等の金額 = ToDecimal(this.outputMgr.GetDouble(15252, i));
-                    data.借入金利子[i].借入金利子 = ToDecimal(this.outputMgr.GetDouble(15253, i));
-                    data.借入金利子[i].必要経費算入額 = ToDecimal(this.outputMgr.GetDouble(15254, i));
+                    data.借入金利子[i].住所.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Kariire_01_Address, i);
+                    data.借入金利子[i].氏名.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Kariire_01_Name, i);
+                    data.借入金利子[i].借入金等の金額 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kariire_02, i));
+                    data.借入金利子[i].借入金利子 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kariire_03, i));
+                    data.借入金利子[i].必要経費算入額 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Kariire_04, i));
                 }
 
                 // 修繕費の内訳
                 data.修繕費_計 = 0;
                 for (Int32 i = 0; i < data.修繕費.Count; i++)
                 {
-                    data.修繕費[i].住所.Value = this.outputMgr.GetString(15270, i);
-                    data.修繕費[i].氏名.Value = this.outputMgr.GetString(15271, i);
-                    data.修繕費[i].工事資材品名 = this.outputMgr.GetString(15272, i);
-                    data.修繕費[i].年月日 = this.outputMgr.GetDate(15273, i);
-                    data.修繕費[i].金額 = ToDecimal(this.outputMgr.GetDouble(15274, i));
-                    data.修繕費[i].必要経費算入額 = ToDecimal(this.outputMgr.GetDouble(15275, i));
+                    data.修繕費[i].住所.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Shuzenhi_01_Address, i);
+                    data.修繕費[i].氏名.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Shuzenhi_01_Name, i);
+                    data.修繕費[i].工事資材品名 = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Shuzenhi_02, i);
+                    data.修繕費[i].年月日 = this.outputMgr.GetDate(PsDataIdDef.W_Fudosan_Shuzenhi_03_Date, i);
+                    data.修繕費[i].金額 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Shuzenhi_03_Amount, i));
+                    data.修繕費[i].必要経費算入額 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Shuzenhi_04, i));
 
                     // Sum adds each row's deductible amount; for example, 30000 and 12000 make
                     // 42000.
@@ -420,44 +420,44 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 }
 
                 // 地代家賃の内訳
-                data.住宅用_一戸建_数量 = ToDecimal(this.outputMgr.GetLong(15290));
-                data.住宅用_一戸建以外_数量 = ToDecimal(this.outputMgr.GetLong(15291));
-                data.住宅用_契約件数_数量 = ToDecimal(this.outputMgr.GetLong(15292));
-                data.住宅用_総面積_数量 = ToDecimal(this.outputMgr.GetDouble(15293));
-                data.住宅用以外_一戸建_数量 = ToDecimal(this.outputMgr.GetLong(15294));
-                data.住宅用以外_一戸建以外_数量 = ToDecimal(this.outputMgr.GetLong(15295));
-                data.住宅用以外_契約件数_数量 = ToDecimal(this.outputMgr.GetLong(15296));
-                data.住宅用以外_総面積_数量 = ToDecimal(this.outputMgr.GetDouble(15297));
-                data.駐車場_屋根付_数量 = ToDecimal(this.outputMgr.GetLong(15298));
-                data.駐車場_青空_数量 = ToDecimal(this.outputMgr.GetLong(15299));
+                data.住宅用_一戸建_数量 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Hoyu_Jutaku_Kodate));
+                data.住宅用_一戸建以外_数量 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Hoyu_Jutaku_KodateIgai));
+                data.住宅用_契約件数_数量 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Hoyu_Jutaku_KeiyakuSu));
+                data.住宅用_総面積_数量 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Hoyu_Jutaku_Menseki));
+                data.住宅用以外_一戸建_数量 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Hoyu_JutakuIgai_Kodate));
+                data.住宅用以外_一戸建以外_数量 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Hoyu_JutakuIgai_KodateIgai));
+                data.住宅用以外_契約件数_数量 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Hoyu_JutakuIgai_KeiyakuSu));
+                data.住宅用以外_総面積_数量 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Hoyu_JutakuIgai_Menseki));
+                data.駐車場_屋根付_数量 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Hoyu_Chushajo_Yane));
+                data.駐車場_青空_数量 = ToDecimal(this.outputMgr.GetLong(PsDataIdDef.W_Fudosan_Hoyu_Chushajo_Aozora));
 
                 for (Int32 i = 0; i < data.地代家賃.Count; i++)
                 {
-                    data.地代家賃[i].住所.Value = this.outputMgr.GetString(15310, i);
-                    data.地代家賃[i].氏名.Value = this.outputMgr.GetString(15311, i);
-                    data.地代家賃[i].賃借物件.Value = this.outputMgr.GetString(15312, i);
+                    data.地代家賃[i].住所.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Chidai_01_Address, i);
+                    data.地代家賃[i].氏名.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Chidai_01_Name, i);
+                    data.地代家賃[i].賃借物件.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Chidai_02, i);
                     // The rent kind comes back as a raw KBN, is cast to YachinKBN and then mapped
                     // to the form enum; SavePage2 does the reverse mapping.
-                    data.地代家賃[i].権利金または更新料.種別 = KessanshoLogicBase.YachinKBNToType<収支内訳書_不動産所得用Page2地代家賃権利金または更新料種別>((YachinKBN)this.outputMgr.GetKBN(15313, i));
-                    data.地代家賃[i].権利金または更新料.金額 = ToDecimal(this.outputMgr.GetDouble(15314, i));
-                    data.地代家賃[i].賃借料 = ToDecimal(this.outputMgr.GetDouble(15315, i));
-                    data.地代家賃[i].必要経費算入額 = ToDecimal(this.outputMgr.GetDouble(15316, i));
+                    data.地代家賃[i].権利金または更新料.種別 = KessanshoLogicBase.YachinKBNToType<収支内訳書_不動産所得用Page2地代家賃権利金または更新料種別>((YachinKBN)this.outputMgr.GetKBN(PsDataIdDef.W_Fudosan_Chidai_03_KBN, i));
+                    data.地代家賃[i].権利金または更新料.金額 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Chidai_03_KenriAmount, i));
+                    data.地代家賃[i].賃借料 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Chidai_03_YachinAmount, i));
+                    data.地代家賃[i].必要経費算入額 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Chidai_04, i));
                 }
 
                 // 税理士への報酬等の内訳
                 for (Int32 i = 0; i < data.税理士等の報酬.Count; i++)
                 {
-                    data.税理士等の報酬[i].住所.Value = this.outputMgr.GetString(15340, i);
-                    data.税理士等の報酬[i].氏名.Value = this.outputMgr.GetString(15341, i);
-                    data.税理士等の報酬[i].報酬等の金額 = ToDecimal(this.outputMgr.GetDouble(15342, i));
-                    data.税理士等の報酬[i].必要経費算入額 = ToDecimal(this.outputMgr.GetDouble(15343, i));
-                    data.税理士等の報酬[i].源泉徴収税額 = ToDecimal(this.outputMgr.GetDouble(15344, i));
+                    data.税理士等の報酬[i].住所.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Zeirishi_01_Address, i);
+                    data.税理士等の報酬[i].氏名.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Zeirishi_01_Name, i);
+                    data.税理士等の報酬[i].報酬等の金額 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Zeirishi_02, i));
+                    data.税理士等の報酬[i].必要経費算入額 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Zeirishi_03, i));
+                    data.税理士等の報酬[i].源泉徴収税額 = ToDecimal(this.outputMgr.GetDouble(PsDataIdDef.W_Fudosan_Zeirishi_04, i));
                 }
 
                 // 収入金額・必要経費等の内容のうち特別な事情があった場合は...
                 for (Int32 j = 0; j < data.特殊事情.Count; j++)
                 {
-                    data.特殊事情[j].特殊事情.Value = this.outputMgr.GetString(15350, j);
+                    data.特殊事情[j].特殊事情.Value = this.outputMgr.GetString(PsDataIdDef.W_Fudosan_Note, j);
                 }
             }
 
@@ -515,25 +515,25 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             this.ThrowIfDisposed();
             // Only 損益金額_16 among the income-and-loss amounts is written back; it is the one stored
             // under 15300 rather than in the 15050 series.
-            this.outputMgr.SetDouble(15300, ToDouble(data.損益金額_16));
-            this.outputMgr.SetString(15130, data.氏名1.Value, 0);
-            this.outputMgr.SetLong(15131, ToInt32(data.年齢), 0);
-            this.outputMgr.SetLong(15133, ToInt32(data.従事月数), 0);
-            this.outputMgr.SetDouble(15134, ToDouble(data.給料賃金), 0);
-            this.outputMgr.SetDouble(15135, ToDouble(data.賞与), 0);
-            this.outputMgr.SetDouble(15137, ToDouble(data.源泉徴収税額), 0);
-            this.outputMgr.SetLong(15132, ToInt32(data.人分));
-            this.outputMgr.SetLong(15133, ToInt32(data.その他_従事月数), 1);
-            this.outputMgr.SetDouble(15134, ToDouble(data.その他_給料賃金), 1);
-            this.outputMgr.SetDouble(15135, ToDouble(data.その他_賞与), 1);
-            this.outputMgr.SetDouble(15137, ToDouble(data.その他_源泉徴収税額), 1);
+            this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Chidai_FusaiRishiAmount, ToDouble(data.損益金額_16));
+            this.outputMgr.SetString(PsDataIdDef.W_Fudosan_Kyuryo_01_Name, data.氏名1.Value, 0);
+            this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_Kyuryo_01_Age, ToInt32(data.年齢), 0);
+            this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_Kyuryo_02, ToInt32(data.従事月数), 0);
+            this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Kyuryo_03_Payroll, ToDouble(data.給料賃金), 0);
+            this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Kyuryo_03_Bonus, ToDouble(data.賞与), 0);
+            this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Kyuryo_05, ToDouble(data.源泉徴収税額), 0);
+            this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_Kyuryo_01_Other, ToInt32(data.人分));
+            this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_Kyuryo_02, ToInt32(data.その他_従事月数), 1);
+            this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Kyuryo_03_Payroll, ToDouble(data.その他_給料賃金), 1);
+            this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Kyuryo_03_Bonus, ToDouble(data.その他_賞与), 1);
+            this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Kyuryo_05, ToDouble(data.その他_源泉徴収税額), 1);
 
             for (Int32 j = 0; j < data.事業専従者.Count; j++)
             {
-                this.outputMgr.SetString(15170, data.事業専従者[j].氏名.Value, j);
-                this.outputMgr.SetLong(15171, ToInt32(data.事業専従者[j].年齢), j);
-                this.outputMgr.SetString(15172, data.事業専従者[j].続柄.Value, j);
-                this.outputMgr.SetLong(15173, ToInt32(data.事業専従者[j].従事月数), j);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_SenjuSha_01_Name, data.事業専従者[j].氏名.Value, j);
+                this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_SenjuSha_01_Age, ToInt32(data.事業専従者[j].年齢), j);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_SenjuSha_02, data.事業専従者[j].続柄.Value, j);
+                this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_SenjuSha_03, ToInt32(data.事業専従者[j].従事月数), j);
             }
         }
 
@@ -546,57 +546,57 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             this.ThrowIfDisposed();
             for (Int32 j = 0; j < data.借入金利子.Count; j++)
             {
-                this.outputMgr.SetString(15250, data.借入金利子[j].住所.Value, j);
-                this.outputMgr.SetString(15251, data.借入金利子[j].氏名.Value, j);
-                this.outputMgr.SetDouble(15252, ToDouble(data.借入金利子[j].借入金等の金額), j);
-                this.outputMgr.SetDouble(15253, ToDouble(data.借入金利子[j].借入金利子), j);
-                this.outputMgr.SetDouble(15254, ToDouble(data.借入金利子[j].必要経費算入額), j);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_Kariire_01_Address, data.借入金利子[j].住所.Value, j);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_Kariire_01_Name, data.借入金利子[j].氏名.Value, j);
+                this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Kariire_02, ToDouble(data.借入金利子[j].借入金等の金額), j);
+                this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Kariire_03, ToDouble(data.借入金利子[j].借入金利子), j);
+                this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Kariire_04, ToDouble(data.借入金利子[j].必要経費算入額), j);
             }
 
             for (Int32 i = 0; i < data.修繕費.Count; i++)
             {
-                this.outputMgr.SetString(15270, data.修繕費[i].住所.Value, i);
-                this.outputMgr.SetString(15271, data.修繕費[i].氏名.Value, i);
-                this.outputMgr.SetString(15272, data.修繕費[i].工事資材品名, i);
-                this.outputMgr.SetDate(15273, data.修繕費[i].年月日, i);
-                this.outputMgr.SetDouble(15274, ToDouble(data.修繕費[i].金額), i);
-                this.outputMgr.SetDouble(15275, ToDouble(data.修繕費[i].必要経費算入額), i);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_Shuzenhi_01_Address, data.修繕費[i].住所.Value, i);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_Shuzenhi_01_Name, data.修繕費[i].氏名.Value, i);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_Shuzenhi_02, data.修繕費[i].工事資材品名, i);
+                this.outputMgr.SetDate(PsDataIdDef.W_Fudosan_Shuzenhi_03_Date, data.修繕費[i].年月日, i);
+                this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Shuzenhi_03_Amount, ToDouble(data.修繕費[i].金額), i);
+                this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Shuzenhi_04, ToDouble(data.修繕費[i].必要経費算入額), i);
             }
 
-            this.outputMgr.SetLong(15290, ToInt32(data.住宅用_一戸建_数量));
-            this.outputMgr.SetLong(15291, ToInt32(data.住宅用_一戸建以外_数量));
-            this.outputMgr.SetLong(15292, ToInt32(data.住宅用_契約件数_数量));
-            this.outputMgr.SetDouble(15293, ToDouble(data.住宅用_総面積_数量));
-            this.outputMgr.SetLong(15294, ToInt32(data.住宅用以外_一戸建_数量));
-            this.outputMgr.SetLong(15295, ToInt32(data.住宅用以外_一戸建以外_数量));
-            this.outputMgr.SetLong(15296, ToInt32(data.住宅用以外_契約件数_数量));
-            this.outputMgr.SetDouble(15297, ToDouble(data.住宅用以外_総面積_数量));
-            this.outputMgr.SetLong(15298, ToInt32(data.駐車場_屋根付_数量));
-            this.outputMgr.SetLong(15299, ToInt32(data.駐車場_青空_数量));
+            this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_Hoyu_Jutaku_Kodate, ToInt32(data.住宅用_一戸建_数量));
+            this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_Hoyu_Jutaku_KodateIgai, ToInt32(data.住宅用_一戸建以外_数量));
+            this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_Hoyu_Jutaku_KeiyakuSu, ToInt32(data.住宅用_契約件数_数量));
+            this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Hoyu_Jutaku_Menseki, ToDouble(data.住宅用_総面積_数量));
+            this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_Hoyu_JutakuIgai_Kodate, ToInt32(data.住宅用以外_一戸建_数量));
+            this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_Hoyu_JutakuIgai_KodateIgai, ToInt32(data.住宅用以外_一戸建以外_数量));
+            this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_Hoyu_JutakuIgai_KeiyakuSu, ToInt32(data.住宅用以外_契約件数_数量));
+            this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Hoyu_JutakuIgai_Menseki, ToDouble(data.住宅用以外_総面積_数量));
+            this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_Hoyu_Chushajo_Yane, ToInt32(data.駐車場_屋根付_数量));
+            this.outputMgr.SetLong(PsDataIdDef.W_Fudosan_Hoyu_Chushajo_Aozora, ToInt32(data.駐車場_青空_数量));
 
             for (Int32 i = 0; i < data.地代家賃.Count; i++)
             {
-                this.outputMgr.SetString(15310, data.地代家賃[i].住所.Value, i);
-                this.outputMgr.SetString(15311, data.地代家賃[i].氏名.Value, i);
-                this.outputMgr.SetString(15312, data.地代家賃[i].賃借物件.Value, i);
-                this.outputMgr.SetKBN(15313, KessanshoLogicBase.YachinKBNFromType<収支内訳書_不動産所得用Page2地代家賃権利金または更新料種別>(data.地代家賃[i].権利金または更新料.種別), i);
-                this.outputMgr.SetDouble(15314, ToDouble(data.地代家賃[i].権利金または更新料.金額), i);
-                this.outputMgr.SetDouble(15315, ToDouble(data.地代家賃[i].賃借料), i);
-                this.outputMgr.SetDouble(15316, ToDouble(data.地代家賃[i].必要経費算入額), i);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_Chidai_01_Address, data.地代家賃[i].住所.Value, i);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_Chidai_01_Name, data.地代家賃[i].氏名.Value, i);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_Chidai_02, data.地代家賃[i].賃借物件.Value, i);
+                this.outputMgr.SetKBN(PsDataIdDef.W_Fudosan_Chidai_03_KBN, KessanshoLogicBase.YachinKBNFromType<収支内訳書_不動産所得用Page2地代家賃権利金または更新料種別>(data.地代家賃[i].権利金または更新料.種別), i);
+                this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Chidai_03_KenriAmount, ToDouble(data.地代家賃[i].権利金または更新料.金額), i);
+                this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Chidai_03_YachinAmount, ToDouble(data.地代家賃[i].賃借料), i);
+                this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Chidai_04, ToDouble(data.地代家賃[i].必要経費算入額), i);
             }
 
             for (Int32 i = 0; i < data.税理士等の報酬.Count; i++)
             {
-                this.outputMgr.SetString(15340, data.税理士等の報酬[i].住所.Value, i);
-                this.outputMgr.SetString(15341, data.税理士等の報酬[i].氏名.Value, i);
-                this.outputMgr.SetDouble(15342, ToDouble(data.税理士等の報酬[i].報酬等の金額), i);
-                this.outputMgr.SetDouble(15343, ToDouble(data.税理士等の報酬[i].必要経費算入額), i);
-                this.outputMgr.SetDouble(15344, ToDouble(data.税理士等の報酬[i].源泉徴収税額), i);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_Zeirishi_01_Address, data.税理士等の報酬[i].住所.Value, i);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_Zeirishi_01_Name, data.税理士等の報酬[i].氏名.Value, i);
+                this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Zeirishi_02, ToDouble(data.税理士等の報酬[i].報酬等の金額), i);
+                this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Zeirishi_03, ToDouble(data.税理士等の報酬[i].必要経費算入額), i);
+                this.outputMgr.SetDouble(PsDataIdDef.W_Fudosan_Zeirishi_04, ToDouble(data.税理士等の報酬[i].源泉徴収税額), i);
             }
 
             for (Int32 j = 0; j < data.特殊事情.Count; j++)
             {
-                this.outputMgr.SetString(15350, data.特殊事情[j].特殊事情.Value, j);
+                this.outputMgr.SetString(PsDataIdDef.W_Fudosan_Note, data.特殊事情[j].特殊事情.Value, j);
             }
         }
         #endregion

@@ -53,18 +53,18 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
             // amounts entered on the form are left as the user set them.
             for (int i=0; i<収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines; ++i) { //行単位の合計を計算
                 収支内訳書_一般用Page1給料賃金 rec = page1.給料賃金[i];
-                rec.合計 = (decimal?)outputMgr.GetDouble(5106, i);
+                rec.合計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_04, i);
             }
             // The "other" row is stored at index Lines, one past the last detail row. For example,
             // with 3 detail lines, rows 0 to 2 are details and row 3 is the remainder.
-            page1.給料賃金_合計_その他 = (decimal?)outputMgr.GetDouble(5106, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
-            page1.給料賃金_延べ従事月数 = (decimal?)outputMgr.GetLong(5120);
-            page1.給料賃金_給料賃金_計 = (decimal?)outputMgr.GetDouble(5121);
-            page1.給料賃金_賞与_計 = (decimal?)outputMgr.GetDouble(5122);
-            page1.給料賃金_合計_計 = (decimal?)outputMgr.GetDouble(5123);
-            page1.給料賃金_源泉徴収税額_計 = (decimal?)outputMgr.GetDouble(5124);
+            page1.給料賃金_合計_その他 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_04, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
+            page1.給料賃金_延べ従事月数 = (decimal?)outputMgr.GetLong(PsDataIdDef.W_Ippan_Kyuryo_02_Total);
+            page1.給料賃金_給料賃金_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_03_Payroll_Total);
+            page1.給料賃金_賞与_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_03_Bonus_Total);
+            page1.給料賃金_合計_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_04_Total);
+            page1.給料賃金_源泉徴収税額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_05_Total);
 
-            page1.事業専従者_延べ従事月数 = (decimal?)outputMgr.GetLong(5164);
+            page1.事業専従者_延べ従事月数 = (decimal?)outputMgr.GetLong(PsDataIdDef.W_Ippan_SenjuSha_03_Total);
 
             // Page2
             decimal? sumPuchase = null;
@@ -90,7 +90,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
                     // recalculation adds no store write. object.Equals also treats null to null as
                     // unchanged.
                     if (!object.Equals(old, page2.仕入金額_上記以外)) {
-                        outputMgr.SetDouble(5202, (double?)page2.仕入金額_上記以外, 収支内訳書_一般用.収支内訳書_一般用Page2仕入金額Lines);
+                        outputMgr.SetDouble(PsDataIdDef.W_Ippan_Shiire_03, (double?)page2.仕入金額_上記以外, 収支内訳書_一般用.収支内訳書_一般用Page2仕入金額Lines);
                     }
                 }
                 else {
@@ -103,7 +103,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
                     var old = page2.売上金額_上記以外;
                     page2.売上金額_上記以外 = Sub(page2.売上金額_計, sumSales);
                     if (!object.Equals(old, page2.売上金額_上記以外)) {
-                        outputMgr.SetDouble(5182, (double?)page2.売上金額_上記以外, 収支内訳書_一般用.収支内訳書_一般用Page2売上金額Lines);
+                        outputMgr.SetDouble(PsDataIdDef.W_Ippan_Uriage_03, (double?)page2.売上金額_上記以外, 収支内訳書_一般用.収支内訳書_一般用Page2売上金額Lines);
                     }
                 }
                 else {
@@ -120,7 +120,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
             // after edits.
             Load減価償却費合計(page2);
 
-            page2.地代家賃_計 = (decimal?)outputMgr.GetDouble(5277);
+            page2.地代家賃_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Chidai_04_Total);
 
 
             return data;
@@ -211,100 +211,100 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
 
 
         private void Load損益計算書データ(収支内訳書_一般用Page1 data, Obtato.Kaikei.Shotoku.Data.申告設定.控除額設定 控除額設定) {
-            data.損益名称_ヲ.Value = outputMgr.GetString(5000);
-            data.損益名称_ワ.Value = outputMgr.GetString(5001);
-            data.損益名称_カ.Value = outputMgr.GetString(5002);
-            data.損益名称_ヨ.Value = outputMgr.GetString(5003);
-            data.損益名称_タ.Value = outputMgr.GetString(5004);
+            data.損益名称_ヲ.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Soneki_KamokuName_WO);
+            data.損益名称_ワ.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Soneki_KamokuName_WA);
+            data.損益名称_カ.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Soneki_KamokuName_KA);
+            data.損益名称_ヨ.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Soneki_KamokuName_YO);
+            data.損益名称_タ.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Soneki_KamokuName_TA);
 
-            data.損益金額_01 = (decimal?)outputMgr.GetDouble(5050);
-            data.損益金額_02 =(decimal?)outputMgr.GetDouble(5051);
-            data.損益金額_03 =(decimal?)outputMgr.GetDouble(5052);
-            data.損益金額_04 =(decimal?)outputMgr.GetDouble(5053);
-            data.損益金額_05 =(decimal?)outputMgr.GetDouble(5054);
-            data.損益金額_06 = (decimal?)outputMgr.GetDouble(5055);
-            data.損益金額_07 =(decimal?)outputMgr.GetDouble(5056);
-            data.損益金額_08 =(decimal?)outputMgr.GetDouble(5057);
-            data.損益金額_09 =(decimal?)outputMgr.GetDouble(5058);
-            data.損益金額_10 =(decimal?)outputMgr.GetDouble(5059);
-            data.損益金額_11 =(decimal?)outputMgr.GetDouble(5060);
-            data.損益金額_12 =(decimal?)outputMgr.GetDouble(5061);
-            data.損益金額_13 = (decimal?)outputMgr.GetDouble(5062);
-            data.損益金額_14 =(decimal?)outputMgr.GetDouble(5063);
-            data.損益金額_15 =(decimal?)outputMgr.GetDouble(5064);
-            data.損益金額_16 =(decimal?)outputMgr.GetDouble(5065);
-            data.損益金額_イ =(decimal?)outputMgr.GetDouble(5066);
-            data.損益金額_ロ =(decimal?)outputMgr.GetDouble(5067);
-            data.損益金額_ハ = (decimal?)outputMgr.GetDouble(5068);
-            data.損益金額_ニ =(decimal?)outputMgr.GetDouble(5069);
-            data.損益金額_ホ =(decimal?)outputMgr.GetDouble(5070);
-            data.損益金額_ヘ =(decimal?)outputMgr.GetDouble(5071);
-            data.損益金額_ト =(decimal?)outputMgr.GetDouble(5072);
-            data.損益金額_チ =(decimal?)outputMgr.GetDouble(5073);
-            data.損益金額_リ =(decimal?)outputMgr.GetDouble(5074);
-            data.損益金額_ヌ = (decimal?)outputMgr.GetDouble(5075);
-            data.損益金額_ル =(decimal?)outputMgr.GetDouble(5076);
-            data.損益金額_ヲ =(decimal?)outputMgr.GetDouble(5077);
-            data.損益金額_ワ =(decimal?)outputMgr.GetDouble(5078);
-            data.損益金額_カ =(decimal?)outputMgr.GetDouble(5079);
-            data.損益金額_ヨ =(decimal?)outputMgr.GetDouble(5080);
-            data.損益金額_タ =(decimal?)outputMgr.GetDouble(5081);
-            data.損益金額_レ = (decimal?)outputMgr.GetDouble(5082);
+            data.損益金額_01 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_01);
+            data.損益金額_02 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_02);
+            data.損益金額_03 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_03);
+            data.損益金額_04 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_04);
+            data.損益金額_05 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_05);
+            data.損益金額_06 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_06);
+            data.損益金額_07 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_07);
+            data.損益金額_08 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_08);
+            data.損益金額_09 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_09);
+            data.損益金額_10 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_10);
+            data.損益金額_11 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_11);
+            data.損益金額_12 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_12);
+            data.損益金額_13 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_13);
+            data.損益金額_14 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_14);
+            data.損益金額_15 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_15);
+            data.損益金額_16 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_16);
+            data.損益金額_イ =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_I);
+            data.損益金額_ロ =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_RO);
+            data.損益金額_ハ = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_HA);
+            data.損益金額_ニ =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_NI);
+            data.損益金額_ホ =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_HO);
+            data.損益金額_ヘ =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_HE);
+            data.損益金額_ト =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_TO);
+            data.損益金額_チ =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_CHI);
+            data.損益金額_リ =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_RI);
+            data.損益金額_ヌ = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_NU);
+            data.損益金額_ル =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_RU);
+            data.損益金額_ヲ =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_WO);
+            data.損益金額_ワ =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_WA);
+            data.損益金額_カ =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_KA);
+            data.損益金額_ヨ =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_YO);
+            data.損益金額_タ =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_TA);
+            data.損益金額_レ = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_RE);
 
-            data.損益金額_17 =(decimal?)outputMgr.GetDouble(5083);
-            data.損益金額_18 =(decimal?)outputMgr.GetDouble(5084);
-            data.損益金額_19 = (decimal?)outputMgr.GetDouble(5085);
+            data.損益金額_17 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_17);
+            data.損益金額_18 =(decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_18);
+            data.損益金額_19 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_19);
             // Row 20 is taken from the deduction settings, not from output item 5086. That is why
             // the sequence skips one item here.
             data.損益金額_20 = 控除額設定.控除額;
-            data.損益金額_21 = (decimal?)outputMgr.GetDouble(5087);
+            data.損益金額_21 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Soneki_Amount_21);
         }
 
         private void Load給与賃金の内訳(収支内訳書_一般用Page1 data) {
             for (int i = 0; i < 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines; ++i) {
-                data.給料賃金[i].氏名.Value = outputMgr.GetString(5100, i);
-                data.給料賃金[i].年齢 = (decimal?)outputMgr.GetLong(5101, i);
-                data.給料賃金[i].従事月数 = (decimal?)outputMgr.GetLong(5103, i);
-                data.給料賃金[i].給料賃金 = (decimal?)outputMgr.GetDouble(5104, i);
-                data.給料賃金[i].賞与 = (decimal?)outputMgr.GetDouble(5105, i);
-                data.給料賃金[i].合計 = (decimal?)outputMgr.GetDouble(5106, i);
-                data.給料賃金[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(5107, i);
+                data.給料賃金[i].氏名.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Kyuryo_01_Name, i);
+                data.給料賃金[i].年齢 = (decimal?)outputMgr.GetLong(PsDataIdDef.W_Ippan_Kyuryo_01_Age, i);
+                data.給料賃金[i].従事月数 = (decimal?)outputMgr.GetLong(PsDataIdDef.W_Ippan_Kyuryo_02, i);
+                data.給料賃金[i].給料賃金 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_03_Payroll, i);
+                data.給料賃金[i].賞与 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_03_Bonus, i);
+                data.給料賃金[i].合計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_04, i);
+                data.給料賃金[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_05, i);
             }
 
             // The count of other employees has no line index. The other "other" values sit at the
             // overflow row index Lines.
-            data.給料賃金_その他人数 = (decimal?)outputMgr.GetLong(5102);
-            data.給料賃金_従事月数_その他 = (decimal?)outputMgr.GetLong(5103, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
-            data.給料賃金_給料賃金_その他 = (decimal?)outputMgr.GetDouble(5104, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
-            data.給料賃金_賞与_その他 = (decimal?)outputMgr.GetDouble(5105, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
-            data.給料賃金_合計_その他 = (decimal?)outputMgr.GetDouble(5106, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
-            data.給料賃金_源泉徴収税額_その他 = (decimal?)outputMgr.GetDouble(5107, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
+            data.給料賃金_その他人数 = (decimal?)outputMgr.GetLong(PsDataIdDef.W_Ippan_Kyuryo_01_Other);
+            data.給料賃金_従事月数_その他 = (decimal?)outputMgr.GetLong(PsDataIdDef.W_Ippan_Kyuryo_02, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
+            data.給料賃金_給料賃金_その他 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_03_Payroll, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
+            data.給料賃金_賞与_その他 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_03_Bonus, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
+            data.給料賃金_合計_その他 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_04, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
+            data.給料賃金_源泉徴収税額_その他 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_05, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
 
-            data.給料賃金_延べ従事月数 = (decimal?)outputMgr.GetLong(5120);
-            data.給料賃金_給料賃金_計 = (decimal?)outputMgr.GetDouble(5121);
-            data.給料賃金_賞与_計 = (decimal?)outputMgr.GetDouble(5122);
-            data.給料賃金_合計_計 = (decimal?)outputMgr.GetDouble(5123);
-            data.給料賃金_源泉徴収税額_計 = (decimal?)outputMgr.GetDouble(5124);
+            data.給料賃金_延べ従事月数 = (decimal?)outputMgr.GetLong(PsDataIdDef.W_Ippan_Kyuryo_02_Total);
+            data.給料賃金_給料賃金_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_03_Payroll_Total);
+            data.給料賃金_賞与_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_03_Bonus_Total);
+            data.給料賃金_合計_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_04_Total);
+            data.給料賃金_源泉徴収税額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Kyuryo_05_Total);
         }
 
         private void Load税理士などの報酬(収支内訳書_一般用Page1 data) {
             for (int i = 0; i < 収支内訳書_一般用.収支内訳書_一般用Page1税理士等の報酬Lines; ++i) {
-                data.税理士等の報酬[i].住所.Value = outputMgr.GetString(5140, i);
-                data.税理士等の報酬[i].氏名.Value = outputMgr.GetString(5141, i);
-                data.税理士等の報酬[i].報酬等の金額 = (decimal?)outputMgr.GetDouble(5142, i);
-                data.税理士等の報酬[i].必要経費算入額 = (decimal?)outputMgr.GetDouble(5143, i);
-                data.税理士等の報酬[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(5144, i);
+                data.税理士等の報酬[i].住所.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Zeirishi_01_Address, i);
+                data.税理士等の報酬[i].氏名.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Zeirishi_01_Name, i);
+                data.税理士等の報酬[i].報酬等の金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Zeirishi_02, i);
+                data.税理士等の報酬[i].必要経費算入額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Zeirishi_03, i);
+                data.税理士等の報酬[i].源泉徴収税額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Zeirishi_04, i);
             }
         }
 
         private void Load事業専従者(収支内訳書_一般用Page1 data) {
             for (int i = 0; i < 収支内訳書_一般用.収支内訳書_一般用Page1事業専従者Lines; ++i) {
-                data.事業専従者[i].氏名.Value = outputMgr.GetString(5160, i);
-                data.事業専従者[i].年齢 = (decimal?)outputMgr.GetLong(5161, i);
-                data.事業専従者[i].続柄.Value = outputMgr.GetString(5162, i);
-                data.事業専従者[i].従事月数 = (decimal?)outputMgr.GetLong(5163, i);
+                data.事業専従者[i].氏名.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_SenjuSha_01_Name, i);
+                data.事業専従者[i].年齢 = (decimal?)outputMgr.GetLong(PsDataIdDef.W_Ippan_SenjuSha_01_Age, i);
+                data.事業専従者[i].続柄.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_SenjuSha_02, i);
+                data.事業専従者[i].従事月数 = (decimal?)outputMgr.GetLong(PsDataIdDef.W_Ippan_SenjuSha_03, i);
             }
-            data.事業専従者_延べ従事月数 = (decimal?)outputMgr.GetLong(5164);
+            data.事業専従者_延べ従事月数 = (decimal?)outputMgr.GetLong(PsDataIdDef.W_Ippan_SenjuSha_03_Total);
         }
         #endregion
 
@@ -373,22 +373,22 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
 
         private void Load売上_収入_金額の明細(収支内訳書_一般用Page2 data) {
             for (int i = 0; i < 収支内訳書_一般用.収支内訳書_一般用Page2売上金額Lines; ++i) {
-                data.売上金額[i].売上先名.Value = outputMgr.GetString(5180, i);
-                data.売上金額[i].所在地.Value = outputMgr.GetString(5181, i);
-                data.売上金額[i].売上金額 = (decimal?)outputMgr.GetDouble(5182, i);
+                data.売上金額[i].売上先名.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Uriage_01, i);
+                data.売上金額[i].所在地.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Uriage_02, i);
+                data.売上金額[i].売上金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Uriage_03, i);
             }
-            data.売上金額_上記以外 = (decimal?)outputMgr.GetDouble(5182, 収支内訳書_一般用.収支内訳書_一般用Page2売上金額Lines);
-            data.売上金額_計 = (decimal?)outputMgr.GetDouble(5184);
+            data.売上金額_上記以外 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Uriage_03, 収支内訳書_一般用.収支内訳書_一般用Page2売上金額Lines);
+            data.売上金額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Uriage_03_Total);
         }
 
         private void Load仕入金額の明細(収支内訳書_一般用Page2 data) {
             for (int i = 0; i < 収支内訳書_一般用.収支内訳書_一般用Page2仕入金額Lines; ++i) {
-                data.仕入金額[i].仕入先名.Value = outputMgr.GetString(5200, i);
-                data.仕入金額[i].所在地.Value = outputMgr.GetString(5201, i);
-                data.仕入金額[i].仕入金額 = (decimal?)outputMgr.GetDouble(5202, i);
+                data.仕入金額[i].仕入先名.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Shiire_01, i);
+                data.仕入金額[i].所在地.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Shiire_02, i);
+                data.仕入金額[i].仕入金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Shiire_03, i);
             }
-            data.仕入金額_上記以外 = (decimal?)outputMgr.GetDouble(5202, 収支内訳書_一般用.収支内訳書_一般用Page2仕入金額Lines);
-            data.仕入金額_計 = (decimal?)outputMgr.GetDouble(5204);
+            data.仕入金額_上記以外 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Shiire_03, 収支内訳書_一般用.収支内訳書_一般用Page2仕入金額Lines);
+            data.仕入金額_計 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Shiire_03_Total);
         }
 
         private void Load売上_仕入_うち軽減税率対象(収支内訳書_一般用Page2 data) {
@@ -410,8 +410,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
                     1 <= jigyoshoAdapter.KaikeiMinorVersion) ){
                     if (!jigyoshoAdapter.IsMenzei && !jigyoshoAdapter.IsKaniKazei) {
                         chk = true;
-                        salee = (decimal?)outputMgr.GetDouble(5185);
-                        purchase = (decimal?)outputMgr.GetDouble(5205);
+                        salee = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Uriage_03_Keigen);
+                        purchase = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Shiire_03_Keigen);
                     }
                 }
                 data.AsV80().売上仕入金額_軽減税率対象_表示チェック = chk;
@@ -434,35 +434,35 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
             data.AsV12().会計24_v30_2_以降起動_Bizチェック = new bool?(true);
 
             for (int i = 0; i < 収支内訳書_一般用.収支内訳書_一般用Page2売上金額Lines; ++i) {
-                data.売上金額[i].AsV12().登録番号または法人番号 = outputMgr.GetString(5186, i);
+                data.売上金額[i].AsV12().登録番号または法人番号 = outputMgr.GetString(PsDataIdDef.W_Ippan_Uriage_04, i);
             }
 
             for (int i = 0; i < 収支内訳書_一般用.収支内訳書_一般用Page2仕入金額Lines; ++i) {
-                data.仕入金額[i].AsV12().登録番号または法人番号 = outputMgr.GetString(5206, i);
+                data.仕入金額[i].AsV12().登録番号または法人番号 = outputMgr.GetString(PsDataIdDef.W_Ippan_Shiire_04, i);
             }
         }
 
         private void Load地代家賃(収支内訳書_一般用Page2 data) {
             for (int i = 0; i < 収支内訳書_一般用.収支内訳書_一般用Page2地代家賃Lines; ++i) {
-                data.地代家賃[i].住所.Value = outputMgr.GetString(5270, i);
-                data.地代家賃[i].氏名.Value = outputMgr.GetString(5271, i);
-                data.地代家賃[i].賃借物件.Value = outputMgr.GetString(5272, i);
+                data.地代家賃[i].住所.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Chidai_01_Address, i);
+                data.地代家賃[i].氏名.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Chidai_01_Name, i);
+                data.地代家賃[i].賃借物件.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Chidai_02, i);
                 // The stored category code is converted into the form's enum type. Save converts
                 // it back with TypeToKbn, so the two mappings must stay matched.
-                data.地代家賃[i].権利金または更新料.種別 = YachinKBNToType<収支内訳書_一般用Page2地代家賃権利金または更新料種別>((KessanshoDef.YachinKBN)outputMgr.GetKBN(5273, i));
-                data.地代家賃[i].権利金または更新料.金額 = (decimal?)outputMgr.GetDouble(5274, i);
-                data.地代家賃[i].賃借料 = (decimal?)outputMgr.GetDouble(5275, i);
-                data.地代家賃[i].必要経費算入額 = (decimal?)outputMgr.GetDouble(5276, i);
+                data.地代家賃[i].権利金または更新料.種別 = YachinKBNToType<収支内訳書_一般用Page2地代家賃権利金または更新料種別>((KessanshoDef.YachinKBN)outputMgr.GetKBN(PsDataIdDef.W_Ippan_Chidai_03_KBN, i));
+                data.地代家賃[i].権利金または更新料.金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Chidai_03_Amount, i);
+                data.地代家賃[i].賃借料 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Chidai_03_ChinshakuAmount, i);
+                data.地代家賃[i].必要経費算入額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Chidai_04, i);
             }
         }
 
         private void Load利子割引率(収支内訳書_一般用Page2 data) {
             for (int i = 0; i < 収支内訳書_一般用.収支内訳書_一般用Page2利子割引料Lines; ++i) {
-                data.利子割引料[i].住所.Value = outputMgr.GetString(5290, i);
-                data.利子割引料[i].氏名.Value = outputMgr.GetString(5291, i);
-                data.利子割引料[i].借入金等の金額 = (decimal?)outputMgr.GetDouble(5292, i);
-                data.利子割引料[i].利子割引料 = (decimal?)outputMgr.GetDouble(5293, i);
-                data.利子割引料[i].必要経費算入額 = (decimal?)outputMgr.GetDouble(5294, i);
+                data.利子割引料[i].住所.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Rishi_01_Address, i);
+                data.利子割引料[i].氏名.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Rishi_01_Name, i);
+                data.利子割引料[i].借入金等の金額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Rishi_02, i);
+                data.利子割引料[i].利子割引料 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Rishi_03, i);
+                data.利子割引料[i].必要経費算入額 = (decimal?)outputMgr.GetDouble(PsDataIdDef.W_Ippan_Rishi_04, i);
             }
         }
 
@@ -475,12 +475,12 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
                     return;
                 }
                 for (int i = 0; i < 16; ++i) {
-                    data.特殊事情[i].特殊事情.Value = outputMgr.GetString(5301, i);
+                    data.特殊事情[i].特殊事情.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_NoteFromR5, i);
                 }
             }
             else {
                 for (int i = 0; i < 収支内訳書_一般用.収支内訳書_一般用Page2特殊事情Lines; ++i) {
-                    data.特殊事情[i].特殊事情.Value = outputMgr.GetString(5300, i);
+                    data.特殊事情[i].特殊事情.Value = outputMgr.GetString(PsDataIdDef.W_Ippan_Note, i);
                 }
             }
         }
@@ -511,30 +511,30 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
         private void Save給与賃金(収支内訳書_一般用Page1 data) {
             int lines = 0;
             foreach (var rec in data.給料賃金) {
-                outputMgr.SetString(5100, rec.氏名.Value, lines);
-                outputMgr.SetLong(5101, (int?)rec.年齢, lines);
-                outputMgr.SetLong(5103, (int?)rec.従事月数, lines);
-                outputMgr.SetDouble(5104, (double?)rec.給料賃金, lines);
-                outputMgr.SetDouble(5105, (double?)rec.賞与, lines);
-                outputMgr.SetDouble(5107, (double?)rec.源泉徴収税額, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Kyuryo_01_Name, rec.氏名.Value, lines);
+                outputMgr.SetLong(PsDataIdDef.W_Ippan_Kyuryo_01_Age, (int?)rec.年齢, lines);
+                outputMgr.SetLong(PsDataIdDef.W_Ippan_Kyuryo_02, (int?)rec.従事月数, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Kyuryo_03_Payroll, (double?)rec.給料賃金, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Kyuryo_03_Bonus, (double?)rec.賞与, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Kyuryo_05, (double?)rec.源泉徴収税額, lines);
                 ++lines;
             }
 
-            outputMgr.SetLong(5102, (int?)data.給料賃金_その他人数);
-            outputMgr.SetLong(5103, (int?)data.給料賃金_従事月数_その他, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
-            outputMgr.SetDouble(5104, (double?)data.給料賃金_給料賃金_その他, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
-            outputMgr.SetDouble(5105, (double?)data.給料賃金_賞与_その他, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
-            outputMgr.SetDouble(5107, (double?)data.給料賃金_源泉徴収税額_その他, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
+            outputMgr.SetLong(PsDataIdDef.W_Ippan_Kyuryo_01_Other, (int?)data.給料賃金_その他人数);
+            outputMgr.SetLong(PsDataIdDef.W_Ippan_Kyuryo_02, (int?)data.給料賃金_従事月数_その他, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
+            outputMgr.SetDouble(PsDataIdDef.W_Ippan_Kyuryo_03_Payroll, (double?)data.給料賃金_給料賃金_その他, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
+            outputMgr.SetDouble(PsDataIdDef.W_Ippan_Kyuryo_03_Bonus, (double?)data.給料賃金_賞与_その他, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
+            outputMgr.SetDouble(PsDataIdDef.W_Ippan_Kyuryo_05, (double?)data.給料賃金_源泉徴収税額_その他, 収支内訳書_一般用.収支内訳書_一般用Page1給料賃金Lines);
         }
 
         private void Save税理士_弁護士等の報酬_料金の内訳(収支内訳書_一般用Page1 data) {
             int lines = 0;
             foreach (var rec in data.税理士等の報酬) {
-                outputMgr.SetString(5140, rec.住所.Value, lines);
-                outputMgr.SetString(5141, rec.氏名.Value, lines);
-                outputMgr.SetDouble(5142, (double?)rec.報酬等の金額, lines);
-                outputMgr.SetDouble(5143, (double?)rec.必要経費算入額, lines);
-                outputMgr.SetDouble(5144, (double?)rec.源泉徴収税額, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Zeirishi_01_Address, rec.住所.Value, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Zeirishi_01_Name, rec.氏名.Value, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Zeirishi_02, (double?)rec.報酬等の金額, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Zeirishi_03, (double?)rec.必要経費算入額, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Zeirishi_04, (double?)rec.源泉徴収税額, lines);
                 ++lines;
             }
         }
@@ -542,10 +542,10 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
         private void Save事業専従者の氏名等(収支内訳書_一般用Page1 data) {
             int lines = 0;
             foreach (var rec in data.事業専従者) {
-                outputMgr.SetString(5160, rec.氏名.Value, lines);
-                outputMgr.SetLong(5161, (int?)rec.年齢, lines);
-                outputMgr.SetString(5162, rec.続柄.Value, lines);
-                outputMgr.SetLong(5163, (int?)rec.従事月数, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_SenjuSha_01_Name, rec.氏名.Value, lines);
+                outputMgr.SetLong(PsDataIdDef.W_Ippan_SenjuSha_01_Age, (int?)rec.年齢, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_SenjuSha_02, rec.続柄.Value, lines);
+                outputMgr.SetLong(PsDataIdDef.W_Ippan_SenjuSha_03, (int?)rec.従事月数, lines);
                 ++lines;
             }
         }
@@ -563,24 +563,24 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
         private void Save売上_収入_金額の明細(収支内訳書_一般用Page2 data) {
             int lines = 0;
             foreach (var rec in data.売上金額) {
-                outputMgr.SetString(5180, rec.売上先名.Value, lines);
-                outputMgr.SetString(5181, rec.所在地.Value, lines);
-                outputMgr.SetDouble(5182, (double?)rec.売上金額, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Uriage_01, rec.売上先名.Value, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Uriage_02, rec.所在地.Value, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Uriage_03, (double?)rec.売上金額, lines);
                 ++lines;
             }
             // The remainder row goes to index Lines, matching the slot Load reads it from.
-            outputMgr.SetDouble(5182, (double?)data.売上金額_上記以外, 収支内訳書_一般用.収支内訳書_一般用Page2売上金額Lines);
+            outputMgr.SetDouble(PsDataIdDef.W_Ippan_Uriage_03, (double?)data.売上金額_上記以外, 収支内訳書_一般用.収支内訳書_一般用Page2売上金額Lines);
         }
 
         private void Save仕入金額の明細(収支内訳書_一般用Page2 data) {
             int lines = 0;
             foreach (var rec in data.仕入金額) {
-                outputMgr.SetString(5200, rec.仕入先名.Value, lines);
-                outputMgr.SetString(5201, rec.所在地.Value, lines);
-                outputMgr.SetDouble(5202, (double?)rec.仕入金額, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Shiire_01, rec.仕入先名.Value, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Shiire_02, rec.所在地.Value, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Shiire_03, (double?)rec.仕入金額, lines);
                 ++lines;
             }
-            outputMgr.SetDouble(5202, (double?)data.仕入金額_上記以外, 収支内訳書_一般用.収支内訳書_一般用Page2仕入金額Lines);
+            outputMgr.SetDouble(PsDataIdDef.W_Ippan_Shiire_03, (double?)data.仕入金額_上記以外, 収支内訳書_一般用.収支内訳書_一般用Page2仕入金額Lines);
         }
 
         private void Save売上_仕入_うち軽減税率対象(収支内訳書_一般用Page2 data) {
@@ -590,8 +590,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
             // setups.
             if (data is 収支内訳書_一般用Page2_V8_0 && data.AsV80().売上仕入金額_軽減税率対象_表示チェック) {
 
-                outputMgr.SetDouble(5185, (double?)data.AsV80().売上金額_軽減税率対象);
-                outputMgr.SetDouble(5205, (double?)data.AsV80().仕入金額_軽減税率対象);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Uriage_03_Keigen, (double?)data.AsV80().売上金額_軽減税率対象);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Shiire_03_Keigen, (double?)data.AsV80().仕入金額_軽減税率対象);
             }
         }
 
@@ -606,13 +606,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
 
             int i = 0;
             foreach (var rec in data.売上金額) {
-                outputMgr.SetString(5186, rec.AsV12().登録番号または法人番号, i);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Uriage_04, rec.AsV12().登録番号または法人番号, i);
                 ++i;
             }
 
             i = 0;
             foreach (var rec in data.仕入金額) {
-                outputMgr.SetString(5206, rec.AsV12().登録番号または法人番号, i);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Shiire_04, rec.AsV12().登録番号または法人番号, i);
                 ++i;
             }
         }
@@ -621,13 +621,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
         private void Save地代家賃の内訳(収支内訳書_一般用Page2 data) {
             int lines = 0;
             foreach (var rec in data.地代家賃) {
-                outputMgr.SetString(5270, rec.住所.Value, lines);
-                outputMgr.SetString(5271, rec.氏名.Value, lines);
-                outputMgr.SetString(5272, rec.賃借物件.Value, lines);
-                outputMgr.SetKBN(5273, TypeToKbn(rec.権利金または更新料.種別), lines);
-                outputMgr.SetDouble(5274, (double?)rec.権利金または更新料.金額, lines);
-                outputMgr.SetDouble(5275, (double?)rec.賃借料, lines);
-                outputMgr.SetDouble(5276, (double?)rec.必要経費算入額, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Chidai_01_Address, rec.住所.Value, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Chidai_01_Name, rec.氏名.Value, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Chidai_02, rec.賃借物件.Value, lines);
+                outputMgr.SetKBN(PsDataIdDef.W_Ippan_Chidai_03_KBN, TypeToKbn(rec.権利金または更新料.種別), lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Chidai_03_Amount, (double?)rec.権利金または更新料.金額, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Chidai_03_ChinshakuAmount, (double?)rec.賃借料, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Chidai_04, (double?)rec.必要経費算入額, lines);
                 ++lines;
             }
         }
@@ -635,11 +635,11 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
         private void Save利子割引料の内訳(収支内訳書_一般用Page2 data) {
             int lines = 0;
             foreach (var rec in data.利子割引料) {
-                outputMgr.SetString(5290, rec.住所.Value, lines);
-                outputMgr.SetString(5291, rec.氏名.Value, lines);
-                outputMgr.SetDouble(5292, (double?)rec.借入金等の金額, lines);
-                outputMgr.SetDouble(5293, (double?)rec.利子割引料, lines);
-                outputMgr.SetDouble(5294, (double?)rec.必要経費算入額, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Rishi_01_Address, rec.住所.Value, lines);
+                outputMgr.SetString(PsDataIdDef.W_Ippan_Rishi_01_Name, rec.氏名.Value, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Rishi_02, (double?)rec.借入金等の金額, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Rishi_03, (double?)rec.利子割引料, lines);
+                outputMgr.SetDouble(PsDataIdDef.W_Ippan_Rishi_04, (double?)rec.必要経費算入額, lines);
                 ++lines;
             }
         }
@@ -653,13 +653,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic {
                     return;
                 }
                 foreach (var rec in data.特殊事情) {
-                    outputMgr.SetString(5301, rec.特殊事情.Value, lines);
+                    outputMgr.SetString(PsDataIdDef.W_Ippan_NoteFromR5, rec.特殊事情.Value, lines);
                     ++lines;
                 }
             }
             else {
                 foreach (var rec in data.特殊事情) {
-                    outputMgr.SetString(5300, rec.特殊事情.Value, lines);
+                    outputMgr.SetString(PsDataIdDef.W_Ippan_Note, rec.特殊事情.Value, lines);
                     ++lines;
                 }
             }

@@ -639,7 +639,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 if (this.jigyoshoAdapter.IsFudosanKengyo)
                 {
                     // A missing value on the secondary side is copied as 0, not null.
-                    double? s値 = (this.outputMgrSub.GetDouble(11070));
+                    double? s値 = (this.outputMgrSub.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_21));
                     if (s値 == null) s値 = 0.0;
                     outputMgrMain.SetDouble(専従者給与x, s値);
 
