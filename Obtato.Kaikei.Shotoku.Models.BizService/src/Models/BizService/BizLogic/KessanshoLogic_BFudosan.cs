@@ -855,15 +855,15 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void LoadP4_貸借資本科目名(青色申告決算書_不動産所得用Page4 data, Obtato.Kaikei.Shotoku.Data.申告設定.表示設定 表示設定)
         {
             // y454 (2頁目)貸借名称_19
-            data.貸借名称_資産_19.Value = GetStringIfVisible(11519,表示設定);
+            data.貸借名称_資産_19.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Shisan_KamokuName_19,表示設定);
             // y455 (2頁目)貸借名称_20
-            data.貸借名称_資産_20.Value = GetStringIfVisible(11520, 表示設定);
+            data.貸借名称_資産_20.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Shisan_KamokuName_20, 表示設定);
             // y456 (2頁目)貸借名称_21
-            data.貸借名称_資産_21.Value = GetStringIfVisible(11521, 表示設定);
+            data.貸借名称_資産_21.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Shisan_KamokuName_21, 表示設定);
             // y457 (2頁目)貸借名称_22
-            data.貸借名称_資産_22.Value = GetStringIfVisible(11522, 表示設定);
+            data.貸借名称_資産_22.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Shisan_KamokuName_22, 表示設定);
             // y458 (2頁目)貸借名称_23
-            data.貸借名称_資産_23.Value = GetStringIfVisible(11523, 表示設定);
+            data.貸借名称_資産_23.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Shisan_KamokuName_23, 表示設定);
         }
 
         /// <summary>
@@ -873,41 +873,41 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         private void LoadP4_貸借負債資本科目名(青色申告決算書_不動産所得用Page4 data, Obtato.Kaikei.Shotoku.Data.申告設定.表示設定 表示設定)
         {
             // y589 (2頁目)貸借名称_4
-            data.貸借名称_負債資本_04.Value = GetStringIfVisible(11654, 表示設定);
+            data.貸借名称_負債資本_04.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_04, 表示設定);
             // y590 (2頁目)貸借名称_5
-            data.貸借名称_負債資本_05.Value = GetStringIfVisible(11655, 表示設定);
+            data.貸借名称_負債資本_05.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_05, 表示設定);
             // y591 (2頁目)貸借名称_6
-            data.貸借名称_負債資本_06.Value = GetStringIfVisible(11656, 表示設定);
+            data.貸借名称_負債資本_06.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_06, 表示設定);
             // y592 (2頁目)貸借名称_7
-            data.貸借名称_負債資本_07.Value = GetStringIfVisible(11657, 表示設定);
+            data.貸借名称_負債資本_07.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_07, 表示設定);
             // y593 (2頁目)貸借名称_8
-            data.貸借名称_負債資本_08.Value = GetStringIfVisible(11658, 表示設定);
+            data.貸借名称_負債資本_08.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_08, 表示設定);
             // y594 (2頁目)貸借名称_9
-            data.貸借名称_負債資本_09.Value = GetStringIfVisible(11659, 表示設定);
+            data.貸借名称_負債資本_09.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_09, 表示設定);
             // y595 (2頁目)貸借名称_10
-            data.貸借名称_負債資本_10.Value = GetStringIfVisible(11660, 表示設定);
+            data.貸借名称_負債資本_10.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_10, 表示設定);
             // y596 (2頁目)貸借名称_11
-            data.貸借名称_負債資本_11.Value = GetStringIfVisible(11661, 表示設定);
+            data.貸借名称_負債資本_11.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_11, 表示設定);
             // y597 (2頁目)貸借名称_12
-            data.貸借名称_負債資本_12.Value = GetStringIfVisible(11662, 表示設定);
+            data.貸借名称_負債資本_12.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_12, 表示設定);
             // y598 (2頁目)貸借名称_13
-            data.貸借名称_負債資本_13.Value = GetStringIfVisible(11663, 表示設定);
+            data.貸借名称_負債資本_13.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_13, 表示設定);
             // y599 (2頁目)貸借名称_14
-            data.貸借名称_負債資本_14.Value = GetStringIfVisible(11664, 表示設定);
+            data.貸借名称_負債資本_14.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_14, 表示設定);
             // y600 (2頁目)貸借名称_15
-            data.貸借名称_負債資本_15.Value = GetStringIfVisible(11665, 表示設定);
+            data.貸借名称_負債資本_15.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_15, 表示設定);
             // y601 (2頁目)貸借名称_16
-            data.貸借名称_負債資本_16.Value = GetStringIfVisible(11666, 表示設定);
+            data.貸借名称_負債資本_16.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_16, 表示設定);
             // y602 (2頁目)貸借名称_17
-            data.貸借名称_負債資本_17.Value = GetStringIfVisible(11667, 表示設定);
+            data.貸借名称_負債資本_17.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_17, 表示設定);
             // y603 (2頁目)貸借名称_18
-            data.貸借名称_負債資本_18.Value = GetStringIfVisible(11668, 表示設定);
+            data.貸借名称_負債資本_18.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_18, 表示設定);
             // y604 (2頁目)貸借名称_19
-            data.貸借名称_負債資本_19.Value = GetStringIfVisible(11669, 表示設定);
+            data.貸借名称_負債資本_19.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_19, 表示設定);
             // y605 (2頁目)貸借名称_20
-            data.貸借名称_負債資本_20.Value = GetStringIfVisible(11670, 表示設定);
+            data.貸借名称_負債資本_20.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_20, 表示設定);
             // y606 (2頁目)貸借名称_21
-            data.貸借名称_負債資本_21.Value = GetStringIfVisible(11671, 表示設定);
+            data.貸借名称_負債資本_21.Value = GetStringIfVisible(PsDataIdDef.B_Fudosan_Fusai_KamokuName_21, 表示設定);
         }
 
         /// <summary>
@@ -1016,76 +1016,76 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
 
 
             // y464 貸借金額_資産_01B
-            data.貸借金額_資産_01B = GetDecimalIfVisible(11540,表示設定);
+            data.貸借金額_資産_01B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_01,表示設定);
 
             // y466 貸借金額_資産_02B
-            data.貸借金額_資産_02B = GetDecimalIfVisible(11541, 表示設定);
+            data.貸借金額_資産_02B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_02, 表示設定);
 
             // y468 貸借金額_資産_03B
-            data.貸借金額_資産_03B = GetDecimalIfVisible(11542, 表示設定);
+            data.貸借金額_資産_03B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_03, 表示設定);
 
             // y470 貸借金額_資産_04B
-            data.貸借金額_資産_04B = GetDecimalIfVisible(11543, 表示設定);
+            data.貸借金額_資産_04B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_04, 表示設定);
 
             // y472 貸借金額_資産_05B
-            data.貸借金額_資産_05B = GetDecimalIfVisible(11544, 表示設定);
+            data.貸借金額_資産_05B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_05, 表示設定);
 
             // y474 貸借金額_資産_06B
-            data.貸借金額_資産_06B = GetDecimalIfVisible(11545, 表示設定);
+            data.貸借金額_資産_06B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_06, 表示設定);
 
             // y476 貸借金額_資産_07B
-            data.貸借金額_資産_07B = GetDecimalIfVisible(11546, 表示設定);
+            data.貸借金額_資産_07B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_07, 表示設定);
 
             // y478 貸借金額_資産_08B
-            data.貸借金額_資産_08B = GetDecimalIfVisible(11547, 表示設定);
+            data.貸借金額_資産_08B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_08, 表示設定);
 
             // y480 貸借金額_資産_09B
-            data.貸借金額_資産_09B = GetDecimalIfVisible(11548, 表示設定);
+            data.貸借金額_資産_09B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_09, 表示設定);
 
             // y482 貸借金額_資産_10B
-            data.貸借金額_資産_10B = GetDecimalIfVisible(11549, 表示設定);
+            data.貸借金額_資産_10B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_10, 表示設定);
 
             // y484 貸借金額_資産_11B
-            data.貸借金額_資産_11B = GetDecimalIfVisible(11550, 表示設定);
+            data.貸借金額_資産_11B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_11, 表示設定);
 
             // y486 貸借金額_資産_12B
-            data.貸借金額_資産_12B = GetDecimalIfVisible(11551, 表示設定);
+            data.貸借金額_資産_12B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_12, 表示設定);
 
             // y488 貸借金額_資産_13B
-            data.貸借金額_資産_13B = GetDecimalIfVisible(11552, 表示設定);
+            data.貸借金額_資産_13B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_13, 表示設定);
 
             // y490 貸借金額_資産_14B
-            data.貸借金額_資産_14B = GetDecimalIfVisible(11553, 表示設定);
+            data.貸借金額_資産_14B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_14, 表示設定);
 
             // y492 貸借金額_資産_15B
-            data.貸借金額_資産_15B = GetDecimalIfVisible(11554, 表示設定);
+            data.貸借金額_資産_15B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_15, 表示設定);
 
             // y494 貸借金額_資産_16B
-            data.貸借金額_資産_16B = GetDecimalIfVisible(11555, 表示設定);
+            data.貸借金額_資産_16B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_16, 表示設定);
 
             // y496 貸借金額_資産_17B
-            data.貸借金額_資産_17B = GetDecimalIfVisible(11556, 表示設定);
+            data.貸借金額_資産_17B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_17, 表示設定);
 
             // y498 貸借金額_資産_18B
-            data.貸借金額_資産_18B = GetDecimalIfVisible(11557, 表示設定);
+            data.貸借金額_資産_18B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_18, 表示設定);
 
             // y500 貸借金額_資産_19B
-            data.貸借金額_資産_19B = GetDecimalIfVisible(11558, 表示設定);
+            data.貸借金額_資産_19B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_19, 表示設定);
 
             // y502 貸借金額_資産_20B
-            data.貸借金額_資産_20B = GetDecimalIfVisible(11559, 表示設定);
+            data.貸借金額_資産_20B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_20, 表示設定);
 
             // y504 貸借金額_資産_21B
-            data.貸借金額_資産_21B = GetDecimalIfVisible(11560, 表示設定);
+            data.貸借金額_資産_21B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_21, 表示設定);
 
             // y506 貸借金額_資産_22B
-            data.貸借金額_資産_22B = GetDecimalIfVisible(11561, 表示設定);
+            data.貸借金額_資産_22B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_22, 表示設定);
 
             // y508 貸借金額_資産_23B
-            data.貸借金額_資産_23B = GetDecimalIfVisible(11562, 表示設定);
+            data.貸借金額_資産_23B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_23, 表示設定);
 
             // y510 貸借金額_資産_合計B
-            data.貸借金額_資産_合計B = GetDecimalIfVisible(11564, 表示設定);
+            data.貸借金額_資産_合計B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_StartAmount_Total, 表示設定);
         }
 
         /// <summary>
@@ -1192,79 +1192,79 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             //y10940 【期末】年末(4)                                               貸借金額_資産_段目合計右   金額/右
             //発行元 株式会社日本デジタル研究所「令和2年分所得税の確定申告書の送信要領」4ページより
             // y597 貸借金額_資産_01E
-            data.貸借金額_資産_01E = GetDecimalIfVisible(11580, 表示設定);
+            data.貸借金額_資産_01E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_01, 表示設定);
 
             // y598 貸借金額_資産_02E
-            data.貸借金額_資産_02E = GetDecimalIfVisible(11581, 表示設定);
+            data.貸借金額_資産_02E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_02, 表示設定);
 
             // y599 貸借金額_資産_03E
-            data.貸借金額_資産_03E = GetDecimalIfVisible(11582, 表示設定);
+            data.貸借金額_資産_03E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_03, 表示設定);
 
             // y600 貸借金額_資産_04E
-            data.貸借金額_資産_04E = GetDecimalIfVisible(11583, 表示設定);
+            data.貸借金額_資産_04E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_04, 表示設定);
 
             // y601 貸借金額_資産_05E
-            data.貸借金額_資産_05E = GetDecimalIfVisible(11584, 表示設定);
+            data.貸借金額_資産_05E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_05, 表示設定);
 
             // y602 貸借金額_資産_06E
-            data.貸借金額_資産_06E = GetDecimalIfVisible(11585, 表示設定);
+            data.貸借金額_資産_06E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_06, 表示設定);
 
             // y603 貸借金額_資産_07E
-            data.貸借金額_資産_07E = GetDecimalIfVisible(11586, 表示設定);
+            data.貸借金額_資産_07E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_07, 表示設定);
 
             // y604 貸借金額_資産_08E
-            data.貸借金額_資産_08E = GetDecimalIfVisible(11587, 表示設定);
+            data.貸借金額_資産_08E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_08, 表示設定);
 
             // y605 貸借金額_資産_09E
-            data.貸借金額_資産_09E = GetDecimalIfVisible(11588, 表示設定);
+            data.貸借金額_資産_09E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_09, 表示設定);
 
             // y606 貸借金額_資産_10E
-            data.貸借金額_資産_10E = GetDecimalIfVisible(11589, 表示設定);
+            data.貸借金額_資産_10E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_10, 表示設定);
 
             // y607 貸借金額_資産_11E
-            data.貸借金額_資産_11E = GetDecimalIfVisible(11590, 表示設定);
+            data.貸借金額_資産_11E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_11, 表示設定);
 
             // y608 貸借金額_資産_12E
-            data.貸借金額_資産_12E = GetDecimalIfVisible(11591, 表示設定);
+            data.貸借金額_資産_12E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_12, 表示設定);
 
             // y609 貸借金額_資産_13E
-            data.貸借金額_資産_13E = GetDecimalIfVisible(11592, 表示設定);
+            data.貸借金額_資産_13E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_13, 表示設定);
 
             // y610 貸借金額_資産_14E
-            data.貸借金額_資産_14E = GetDecimalIfVisible(11593, 表示設定);
+            data.貸借金額_資産_14E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_14, 表示設定);
 
             // y611 貸借金額_資産_15E
-            data.貸借金額_資産_15E = GetDecimalIfVisible(11594, 表示設定);
+            data.貸借金額_資産_15E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_15, 表示設定);
 
             // y612 貸借金額_資産_16E
-            data.貸借金額_資産_16E = GetDecimalIfVisible(11595, 表示設定);
+            data.貸借金額_資産_16E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_16, 表示設定);
 
             // y613 貸借金額_資産_17E
-            data.貸借金額_資産_17E = GetDecimalIfVisible(11596, 表示設定);
+            data.貸借金額_資産_17E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_17, 表示設定);
 
             // y614 貸借金額_資産_18E
-            data.貸借金額_資産_18E = GetDecimalIfVisible(11597, 表示設定);
+            data.貸借金額_資産_18E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_18, 表示設定);
 
             // y615 貸借金額_資産_19E
-            data.貸借金額_資産_19E = GetDecimalIfVisible(11598, 表示設定);
+            data.貸借金額_資産_19E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_19, 表示設定);
 
             // y616 貸借金額_資産_20E
-            data.貸借金額_資産_20E = GetDecimalIfVisible(11599, 表示設定);
+            data.貸借金額_資産_20E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_20, 表示設定);
 
             // y617 貸借金額_資産_21E
-            data.貸借金額_資産_21E = GetDecimalIfVisible(11600, 表示設定);
+            data.貸借金額_資産_21E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_21, 表示設定);
 
             // y618 貸借金額_資産_22E
-            data.貸借金額_資産_22E = GetDecimalIfVisible(11601, 表示設定);
+            data.貸借金額_資産_22E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_22, 表示設定);
 
             // y619 貸借金額_資産_23E
-            data.貸借金額_資産_23E = GetDecimalIfVisible(11602, 表示設定);
+            data.貸借金額_資産_23E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_23, 表示設定);
 
             // y620 貸借金額_資産_24E
-            data.貸借金額_資産_24E = GetDecimalIfVisible(11603, 表示設定);
+            data.貸借金額_資産_24E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_24, 表示設定);
 
             // y622 貸借金額_資産_合計E
-            data.貸借金額_資産_合計E = GetDecimalIfVisible(11604, 表示設定);
+            data.貸借金額_資産_合計E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Shisan_EndAmount_Total, 表示設定);
         }
         /// <summary>
         /// 貸借金額_資産
@@ -1327,73 +1327,73 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             //発行元 株式会社日本デジタル研究所「令和2年分所得税の確定申告書の送信要領」4ページより
 
             // y622 貸借金額_負債資本_01B
-            data.貸借金額_負債資本_01B = GetDecimalIfVisible(11690,表示設定);
+            data.貸借金額_負債資本_01B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_01,表示設定);
 
             // y624 貸借金額_負債資本_02B
-            data.貸借金額_負債資本_02B = GetDecimalIfVisible(11691, 表示設定);
+            data.貸借金額_負債資本_02B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_02, 表示設定);
 
             // y626 貸借金額_負債資本_03B
-            data.貸借金額_負債資本_03B = GetDecimalIfVisible(11692, 表示設定);
+            data.貸借金額_負債資本_03B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_03, 表示設定);
 
             // y628 貸借金額_負債資本_04B
-            data.貸借金額_負債資本_04B = GetDecimalIfVisible(11693, 表示設定);
+            data.貸借金額_負債資本_04B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_04, 表示設定);
 
             // y630 貸借金額_負債資本_05B
-            data.貸借金額_負債資本_05B = GetDecimalIfVisible(11694, 表示設定);
+            data.貸借金額_負債資本_05B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_05, 表示設定);
 
             // y632 貸借金額_負債資本_06B
-            data.貸借金額_負債資本_06B = GetDecimalIfVisible(11695, 表示設定);
+            data.貸借金額_負債資本_06B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_06, 表示設定);
 
             // y634 貸借金額_負債資本_07B
-            data.貸借金額_負債資本_07B = GetDecimalIfVisible(11696, 表示設定);
+            data.貸借金額_負債資本_07B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_07, 表示設定);
 
             // y636 貸借金額_負債資本_08B
-            data.貸借金額_負債資本_08B = GetDecimalIfVisible(11697, 表示設定);
+            data.貸借金額_負債資本_08B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_08, 表示設定);
 
             // y638 貸借金額_負債資本_09B
-            data.貸借金額_負債資本_09B = GetDecimalIfVisible(11698, 表示設定);
+            data.貸借金額_負債資本_09B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_09, 表示設定);
 
             // y640 貸借金額_負債資本_10B
-            data.貸借金額_負債資本_10B = GetDecimalIfVisible(11699, 表示設定);
+            data.貸借金額_負債資本_10B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_10, 表示設定);
 
             // y642 貸借金額_負債資本_11B
-            data.貸借金額_負債資本_11B = GetDecimalIfVisible(11700, 表示設定);
+            data.貸借金額_負債資本_11B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_11, 表示設定);
 
             // y644 貸借金額_負債資本_12B
-            data.貸借金額_負債資本_12B = GetDecimalIfVisible(11701, 表示設定);
+            data.貸借金額_負債資本_12B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_12, 表示設定);
 
             // y646 貸借金額_負債資本_13B
-            data.貸借金額_負債資本_13B = GetDecimalIfVisible(11702, 表示設定);
+            data.貸借金額_負債資本_13B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_13, 表示設定);
 
             // y648 貸借金額_負債資本_14B
-            data.貸借金額_負債資本_14B = GetDecimalIfVisible(11703, 表示設定);
+            data.貸借金額_負債資本_14B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_14, 表示設定);
 
             // y650 貸借金額_負債資本_15B
-            data.貸借金額_負債資本_15B = GetDecimalIfVisible(11704, 表示設定);
+            data.貸借金額_負債資本_15B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_15, 表示設定);
 
             // y652 貸借金額_負債資本_16B
-            data.貸借金額_負債資本_16B = GetDecimalIfVisible(11705, 表示設定);
+            data.貸借金額_負債資本_16B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_16, 表示設定);
 
             // y654 貸借金額_負債資本_17B
-            data.貸借金額_負債資本_17B = GetDecimalIfVisible(11706, 表示設定);
+            data.貸借金額_負債資本_17B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_17, 表示設定);
 
             // y656 貸借金額_負債資本_18B
-            data.貸借金額_負債資本_18B = GetDecimalIfVisible(11707, 表示設定);
+            data.貸借金額_負債資本_18B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_18, 表示設定);
 
             // y658 貸借金額_負債資本_19B
-            data.貸借金額_負債資本_19B = GetDecimalIfVisible(11708, 表示設定);
+            data.貸借金額_負債資本_19B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_19, 表示設定);
 
             // y660 貸借金額_負債資本_20B
-            data.貸借金額_負債資本_20B = GetDecimalIfVisible(11709, 表示設定);
+            data.貸借金額_負債資本_20B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_20, 表示設定);
 
             // y662 貸借金額_負債資本_21B
-            data.貸借金額_負債資本_21B = GetDecimalIfVisible(11710, 表示設定);
+            data.貸借金額_負債資本_21B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_21, 表示設定);
 
             // y664 貸借金額_負債資本_23B
-            data.貸借金額_負債資本_23B = GetDecimalIfVisible(11711, 表示設定);
+            data.貸借金額_負債資本_23B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_23, 表示設定);
 
             // y666 貸借金額_負債資本_合計B
-            data.貸借金額_負債資本_合計B = GetDecimalIfVisible(11713, 表示設定);
+            data.貸借金額_負債資本_合計B = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_StartAmount_Total, 表示設定);
         }
 
         /// <summary>
@@ -1457,79 +1457,79 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             //発行元 株式会社日本デジタル研究所「令和2年分所得税の確定申告書の送信要領」4ページより
 
             // y682 貸借金額_負債資本_01E
-            data.貸借金額_負債資本_01E = GetDecimalIfVisible(11730, 表示設定);
+            data.貸借金額_負債資本_01E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_01, 表示設定);
 
             // y684 貸借金額_負債資本_02E
-            data.貸借金額_負債資本_02E = GetDecimalIfVisible(11731, 表示設定);
+            data.貸借金額_負債資本_02E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_02, 表示設定);
 
             // y686 貸借金額_負債資本_03E
-            data.貸借金額_負債資本_03E = GetDecimalIfVisible(11732, 表示設定);
+            data.貸借金額_負債資本_03E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_03, 表示設定);
 
             // y688 貸借金額_負債資本_04E
-            data.貸借金額_負債資本_04E = GetDecimalIfVisible(11733, 表示設定);
+            data.貸借金額_負債資本_04E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_04, 表示設定);
 
             // y690 貸借金額_負債資本_05E
-            data.貸借金額_負債資本_05E = GetDecimalIfVisible(11734, 表示設定);
+            data.貸借金額_負債資本_05E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_05, 表示設定);
 
             // y692 貸借金額_負債資本_06E
-            data.貸借金額_負債資本_06E = GetDecimalIfVisible(11735, 表示設定);
+            data.貸借金額_負債資本_06E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_06, 表示設定);
 
             // y694 貸借金額_負債資本_07E
-            data.貸借金額_負債資本_07E = GetDecimalIfVisible(11736, 表示設定);
+            data.貸借金額_負債資本_07E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_07, 表示設定);
 
             // y696 貸借金額_負債資本_08E
-            data.貸借金額_負債資本_08E = GetDecimalIfVisible(11737, 表示設定);
+            data.貸借金額_負債資本_08E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_08, 表示設定);
 
             // y698 貸借金額_負債資本_09E
-            data.貸借金額_負債資本_09E = GetDecimalIfVisible(11738, 表示設定);
+            data.貸借金額_負債資本_09E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_09, 表示設定);
 
             // y700 貸借金額_負債資本_10E
-            data.貸借金額_負債資本_10E = GetDecimalIfVisible(11739, 表示設定);
+            data.貸借金額_負債資本_10E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_10, 表示設定);
 
             // y702 貸借金額_負債資本_11E
-            data.貸借金額_負債資本_11E = GetDecimalIfVisible(11740, 表示設定);
+            data.貸借金額_負債資本_11E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_11, 表示設定);
 
             // y704 貸借金額_負債資本_12E
-            data.貸借金額_負債資本_12E = GetDecimalIfVisible(11741, 表示設定);
+            data.貸借金額_負債資本_12E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_12, 表示設定);
 
             // y706 貸借金額_負債資本_13E
-            data.貸借金額_負債資本_13E = GetDecimalIfVisible(11742, 表示設定);
+            data.貸借金額_負債資本_13E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_13, 表示設定);
 
             // y708 貸借金額_負債資本_14E
-            data.貸借金額_負債資本_14E = GetDecimalIfVisible(11743, 表示設定);
+            data.貸借金額_負債資本_14E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_14, 表示設定);
 
             // y710 貸借金額_負債資本_15E
-            data.貸借金額_負債資本_15E = GetDecimalIfVisible(11744, 表示設定);
+            data.貸借金額_負債資本_15E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_15, 表示設定);
 
             // y712 貸借金額_負債資本_16E
-            data.貸借金額_負債資本_16E = GetDecimalIfVisible(11745, 表示設定);
+            data.貸借金額_負債資本_16E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_16, 表示設定);
 
             // y714 貸借金額_負債資本_17E
-            data.貸借金額_負債資本_17E = GetDecimalIfVisible(11746, 表示設定);
+            data.貸借金額_負債資本_17E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_17, 表示設定);
 
             // y716 貸借金額_負債資本_18E
-            data.貸借金額_負債資本_18E = GetDecimalIfVisible(11747, 表示設定);
+            data.貸借金額_負債資本_18E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_18, 表示設定);
 
             // y718 貸借金額_負債資本_19E
-            data.貸借金額_負債資本_19E = GetDecimalIfVisible(11748, 表示設定);
+            data.貸借金額_負債資本_19E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_19, 表示設定);
 
             // y720 貸借金額_負債資本_20E
-            data.貸借金額_負債資本_20E = GetDecimalIfVisible(11749, 表示設定);
+            data.貸借金額_負債資本_20E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_20, 表示設定);
 
             // y722 貸借金額_負債資本_21E
-            data.貸借金額_負債資本_21E = GetDecimalIfVisible(11750, 表示設定);
+            data.貸借金額_負債資本_21E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_21, 表示設定);
 
             // y724 貸借金額_負債資本_22E
-            data.貸借金額_負債資本_22E = GetDecimalIfVisible(11751, 表示設定);
+            data.貸借金額_負債資本_22E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_22, 表示設定);
 
             // y726 貸借金額_負債資本_23E
-            data.貸借金額_負債資本_23E = GetDecimalIfVisible(11752, 表示設定);
+            data.貸借金額_負債資本_23E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_23, 表示設定);
 
             // y728 貸借金額_負債資本_24E
-            data.貸借金額_負債資本_24E = GetDecimalIfVisible(11753, 表示設定);
+            data.貸借金額_負債資本_24E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_24, 表示設定);
 
             // y730 貸借金額_負債資本_合計E
-            data.貸借金額_負債資本_合計E = GetDecimalIfVisible(11754, 表示設定);
+            data.貸借金額_負債資本_合計E = GetDecimalIfVisible(PsDataIdDef.B_Fudosan_Fusai_EndAmount_Total, 表示設定);
         }
 
 

@@ -222,7 +222,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             ThrowIfDisposed();
             // 1266 is the item number passed to the base implementation for this form.
-            SetTokubetsuKanjoFlg(1266);
+            SetTokubetsuKanjoFlg(PsDataIdDef.B_Ippan_UseSPKojo);
         }
         /// <summary>
         /// 現在の不動産の額を取得し、設定します。
@@ -231,7 +231,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             ThrowIfDisposed();
             // 1260 is the item the special-deduction calculation reads first for line 6 on page 2.
-            SetCurrentFudosanAmount(1260);
+            SetCurrentFudosanAmount(PsDataIdDef.B_Ippan_Kojo_01);
         }
         #region LoadData
         /// <summary>

@@ -142,7 +142,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             ThrowIfDisposed();
             // 21626 is the item id handed to the base implementation for this statement type.
-            SetTokubetsuKanjoFlg(21626);
+            SetTokubetsuKanjoFlg(PsDataIdDef.B_Nogyo_UseSPKojo);
         }
 
         #endregion
@@ -153,7 +153,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         {
             ThrowIfDisposed();
             // 21620 is the same id that LoadP4青色申告特別控除額 reads into 青色申告特別控除額_ヘ.
-            SetCurrentFudosanAmount(21620);
+            SetCurrentFudosanAmount(PsDataIdDef.B_Nogyo_Kojo_01);
         }
 
         #endregion

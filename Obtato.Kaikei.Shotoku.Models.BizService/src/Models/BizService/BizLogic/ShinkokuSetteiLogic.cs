@@ -623,13 +623,13 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
             {
                 if (this.jigyoshoAdapter.IsIppan)
                 {
-                    専従者給与y = 1266;
-                    専従者給与x = 1260;
+                    専従者給与y = PsDataIdDef.B_Ippan_UseSPKojo;
+                    専従者給与x = PsDataIdDef.B_Ippan_Kojo_01;
                 }
                 else if (this.jigyoshoAdapter.IsNogyo)
                 {
-                    専従者給与y = 21626;
-                    専従者給与x = 21620;
+                    専従者給与y = PsDataIdDef.B_Nogyo_UseSPKojo;
+                    専従者給与x = PsDataIdDef.B_Nogyo_Kojo_01;
                 }
 
 
