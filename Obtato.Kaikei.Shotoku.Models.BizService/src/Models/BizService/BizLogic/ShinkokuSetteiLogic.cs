@@ -603,8 +603,8 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
         /// <param name="控除額設定"></param>
         public void saveOutputMgr(控除額設定 控除額設定)
         {
-            int 専従者給与x = 0;
-            int 専従者給与y = 0;
+            int 不動産所得金額ID = 0;
+            int 特別控除適用ID = 0;
             this.outputMgrMain.SetKojoAmount(
                 (double?)控除額設定.控除額,
                 (double?)控除額設定.不動産兼業時控除額);
@@ -615,38 +615,38 @@ namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
                 this.outputMgrSub.SetKojoAmount((double?)控除額設定.不動産兼業時控除額, 0);
             }
 
-            // The dedicated-family-employee keys are set only for a final return by a
-            // non-real-estate office, with one key pair for general business and another for
-            // agriculture.
+            // The keys for the real-estate income and the special-deduction choice are set only for
+            // a final return by a non-real-estate office, with one key pair for general business and
+            // another for agriculture.
             if (this.jigyoshoAdapter.ShinkokuKind == CommonDef.ShinkokuKind.確定申告 &&
                 !this.jigyoshoAdapter.IsFudosan)
             {
                 if (this.jigyoshoAdapter.IsIppan)
                 {
-                    専従者給与y = PsDataIdDef.B_Ippan_UseSPKojo;
-                    専従者給与x = PsDataIdDef.B_Ippan_Kojo_01;
+                    特別控除適用ID = PsDataIdDef.B_Ippan_UseSPKojo;
+                    不動産所得金額ID = PsDataIdDef.B_Ippan_Kojo_01;
                 }
                 else if (this.jigyoshoAdapter.IsNogyo)
                 {
-                    専従者給与y = PsDataIdDef.B_Nogyo_UseSPKojo;
-                    専従者給与x = PsDataIdDef.B_Nogyo_Kojo_01;
+                    特別控除適用ID = PsDataIdDef.B_Nogyo_UseSPKojo;
+                    不動産所得金額ID = PsDataIdDef.B_Nogyo_Kojo_01;
                 }
 
 
 
                 // If IsFudosanKengyo holds but the office is neither general nor agriculture,
-                // 専従者給与x stays 0 and the value goes to key 0.
+                // 不動産所得金額ID stays 0 and the value goes to key 0.
                 if (this.jigyoshoAdapter.IsFudosanKengyo)
                 {
                     // A missing value on the secondary side is copied as 0, not null.
                     double? s値 = (this.outputMgrSub.GetDouble(PsDataIdDef.B_Fudosan_Soneki_Amount_21));
                     if (s値 == null) s値 = 0.0;
-                    outputMgrMain.SetDouble(専従者給与x, s値);
+                    outputMgrMain.SetDouble(不動産所得金額ID, s値);
 
                 }
 
                 this.outputMgrMain.SetBoolean(
-                    専従者給与y,
+                    特別控除適用ID,
                     控除額設定.青色申告特別控除_65万円の == 青色申告特別控除._65万円の青色申告特別控除を受ける);
             }
 
