@@ -1,3 +1,0 @@
-namespace Obtato.Kaikei.Shotoku.Models.BizService.BizLogic
-{
-}
