@@ -45,13 +45,13 @@ namespace Obtato.Tests
         public static string Last() { return "last"; }
     }
 
-    public class PartCLIAdapterTests
+    public class Part025_CLIAdapterTests
     {
         private const string Module = "Obtato.Tests.dll";
         private const string TypeName = "Obtato.Tests.Part025_Target";
 
         // The loader looks beside its own file; the test runner may shadow-copy each assembly apart.
-        public PartCLIAdapterTests()
+        public Part025_CLIAdapterTests()
         {
             var beside = Path.Combine(Path.GetDirectoryName(typeof(CAssemblyLoaderUtil).Assembly.Location), Module);
             if (!File.Exists(beside))
