@@ -214,7 +214,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
                 {
                     // Native code builds this text from the whole record rather than reading a
                     // fixed offset.
-                    return new string(NativeModule.GetRateStr(pContent));
+                    return new string((sbyte*)NativeModule.GetRateStr(pContent));
                 }
             }
 

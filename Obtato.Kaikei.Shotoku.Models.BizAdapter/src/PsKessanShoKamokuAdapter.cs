@@ -123,7 +123,7 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
     public class PsKessanShoKamokuAdapter_Ippan : PsKessanShoKamokuAdapter
     {
         public unsafe PsKessanShoKamokuAdapter_Ippan(CommonDef.ShinkokuKind kind)
-            : base(kind, Module1.CreateKessanShoKamokuAdapter_Ippan())
+            : base(kind, (CPsKessanShoKamokuAdapter*)Module1.CreateKessanShoKamokuAdapter_Ippan())
         {
         }
     }
@@ -131,14 +131,14 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
     public class PsKessanShoKamokuAdapter_Nogyo : PsKessanShoKamokuAdapter
     {
         public unsafe PsKessanShoKamokuAdapter_Nogyo(CommonDef.ShinkokuKind kind)
-            : base(kind, Module1.CreateKessanShoKamokuAdapter_Nogyo())
+            : base(kind, (CPsKessanShoKamokuAdapter*)Module1.CreateKessanShoKamokuAdapter_Nogyo())
         {
         }
     }
     public class PsKessanShoKamokuAdapter_Fudosan : PsKessanShoKamokuAdapter
     {
         public unsafe PsKessanShoKamokuAdapter_Fudosan(CommonDef.ShinkokuKind kind)
-            : base(kind, Module1.CreateKessanShoKamokuAdapter_Fudosan())
+            : base(kind, (CPsKessanShoKamokuAdapter*)Module1.CreateKessanShoKamokuAdapter_Fudosan())
         {
         }
     }

@@ -214,21 +214,21 @@ namespace Obtato.Kaikei.Shotoku.Models.BizAdapter
     public class PsKessanShoOutputManager_Ippan : PsKessanShoOutputManager
     {
         public unsafe PsKessanShoOutputManager_Ippan(CommonDef.ShinkokuKind kind)
-            : base(kind, Module1.CreateKessanShoOutputManager_Ippan())
+            : base(kind, (CPsKessanShoOutputManager*)Module1.CreateKessanShoOutputManager_Ippan())
         { }
     }
 
     public class PsKessanShoOutputManager_Fudosan : PsKessanShoOutputManager
     {
         public unsafe PsKessanShoOutputManager_Fudosan(CommonDef.ShinkokuKind kind)
-            : base(kind, Module1.CreateKessanShoOutputManager_Fudosan())
+            : base(kind, (CPsKessanShoOutputManager*)Module1.CreateKessanShoOutputManager_Fudosan())
         { }
     }
 
     public class PsKessanShoOutputManager_Nogyo : PsKessanShoOutputManager
     {
         public unsafe PsKessanShoOutputManager_Nogyo(CommonDef.ShinkokuKind kind)
-            : base(kind, Module1.CreateKessanShoOutputManager_Nogyo())
+            : base(kind, (CPsKessanShoOutputManager*)Module1.CreateKessanShoOutputManager_Nogyo())
         { }
     }
 }
