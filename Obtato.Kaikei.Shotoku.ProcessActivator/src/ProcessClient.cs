@@ -87,7 +87,7 @@ namespace Obtato.Kaikei.Shotoku.ProcessActivator
                     throw new StartProcessFailedException("プロセスを起動できませんでした。", e);
                 }
 
-                if (named && !WaitForConnection((NamedPipeServerStream)ps, 1000 * 15))
+                if (named && !((NamedPipeServerStream)ps).WaitForConnectionAsync().Wait(1000 * 15))
                 {
                     throw new StartProcessFailedException("プロセスの起動情報の受け渡しに失敗しました。");
                 }
@@ -98,28 +98,6 @@ namespace Obtato.Kaikei.Shotoku.ProcessActivator
 
             var uri = new RemotingURI<ProcessHost>(ActivatorName).ObjectURI;
             return (IProcess)System.Activator.GetObject(typeof(ProcessHost), uri);
-        }
-
-        /// <summary>
-        /// Waits for the host to connect on a thread of its own: Mono completes an asynchronous
-        /// accept on a thread-pool thread, which a busy pool can hold back past the timeout. On a
-        /// timeout, disposing the pipe ends the wait.
-        /// </summary>
-        private static bool WaitForConnection(NamedPipeServerStream ps, int millisecondsTimeout)
-        {
-            var accept = new Thread(() =>
-            {
-                try
-                {
-                    ps.WaitForConnection();
-                }
-                catch (Exception e)
-                {
-                    log.Debug(e);
-                }
-            }) { IsBackground = true };
-            accept.Start();
-            return accept.Join(millisecondsTimeout);
         }
 
         private void SetProcessExitEvent(Process process)
