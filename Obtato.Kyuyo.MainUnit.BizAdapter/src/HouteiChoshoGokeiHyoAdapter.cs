@@ -67,30 +67,23 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
         // The cast from double to decimal throws OverflowException for NaN, infinity, or a
         // magnitude beyond decimal's range. Any amount in the record that is not finite therefore
         // aborts the whole fill.
-        decimal 俸給_給与_賞与等の総額_支払金額 = (decimal)from->鑑賞GK;
-        to.俸給_給与_賞与等の総額_支払金額 = 俸給_給与_賞与等の総額_支払金額;
+        to.俸給_給与_賞与等の総額_支払金額 = (decimal)from->鑑賞GK;
         
-        decimal 俸給_給与_賞与等の総額_源泉徴収税額 = (decimal)from->鑑賞GS;
-        to.俸給_給与_賞与等の総額_源泉徴収税額 = 俸給_給与_賞与等の総額_源泉徴収税額;
+        to.俸給_給与_賞与等の総額_源泉徴収税額 = (decimal)from->鑑賞GS;
         
-        decimal 丙欄適用の日雇労働者の賃金_支払金額 = (decimal)from->日雇GK;
-        to.丙欄適用の日雇労働者の賃金_支払金額 = 丙欄適用の日雇労働者の賃金_支払金額;
+        to.丙欄適用の日雇労働者の賃金_支払金額 = (decimal)from->日雇GK;
         
-        decimal 丙欄適用の日雇労働者の賃金_源泉徴収税額 = (decimal)from->日雇GS;
-        to.丙欄適用の日雇労働者の賃金_源泉徴収税額 = 丙欄適用の日雇労働者の賃金_源泉徴収税額;
+        to.丙欄適用の日雇労働者の賃金_源泉徴収税額 = (decimal)from->日雇GS;
         
         to.源泉徴収票を提出するもの_人員 = from->支払い人GK;
         
-        decimal 源泉徴収票を提出するもの_支払金額 = (decimal)from->支払い金GK;
-        to.源泉徴収票を提出するもの_支払金額 = 源泉徴収票を提出するもの_支払金額;
+        to.源泉徴収票を提出するもの_支払金額 = (decimal)from->支払い金GK;
         
-        decimal 源泉徴収票を提出するもの_源泉徴収税額 = (decimal)from->支払い金GS;
-        to.源泉徴収票を提出するもの_源泉徴収税額 = 源泉徴収票を提出するもの_源泉徴収税額;
+        to.源泉徴収票を提出するもの_源泉徴収税額 = (decimal)from->支払い金GS;
         
         to.災害減免法により徴収猶予したもの_人員 = from->支払い人CG;
         
-        decimal 災害減免法により徴収猶予したもの_猶予税額 = (decimal)from->支払い金CG;
-        to.災害減免法により徴収猶予したもの_猶予税額 = 災害減免法により徴収猶予したもの_猶予税額;
+        to.災害減免法により徴収猶予したもの_猶予税額 = (decimal)from->支払い金CG;
         // The remarks string is built from a char pointer, so it reads up to the first null char.
         // The native buffer must be terminated, or the read runs past it.
         to.摘要 = new string(from->摘要);
@@ -108,19 +101,15 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
     {
         to.退職手当等の総額_人員 = from->鑑賞人TK;
         
-        decimal 退職手当等の総額_支払金額 = (decimal)from->鑑賞TK;
-        to.退職手当等の総額_支払金額 = 退職手当等の総額_支払金額;
+        to.退職手当等の総額_支払金額 = (decimal)from->鑑賞TK;
         
-        decimal 退職手当等の総額_源泉徴収税額 = (decimal)from->鑑賞TS;
-        to.退職手当等の総額_源泉徴収税額 = 退職手当等の総額_源泉徴収税額;
+        to.退職手当等の総額_源泉徴収税額 = (decimal)from->鑑賞TS;
         
         to.源泉徴収票を提出するもの_人員 = from->支払い人TK;
         
-        decimal 源泉徴収票を提出するもの_支払金額 = (decimal)from->支払い金TK;
-        to.源泉徴収票を提出するもの_支払金額 = 源泉徴収票を提出するもの_支払金額;
+        to.源泉徴収票を提出するもの_支払金額 = (decimal)from->支払い金TK;
         
-        decimal 源泉徴収票を提出するもの_源泉徴収税額 = (decimal)from->支払い金TS;
-        to.源泉徴収票を提出するもの_源泉徴収税額 = 源泉徴収票を提出するもの_源泉徴収税額;
+        to.源泉徴収票を提出するもの_源泉徴収税額 = (decimal)from->支払い金TS;
         to.摘要 = new string(from->摘要);
         return;
     }
@@ -139,81 +128,65 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
         
         to.原稿料_講演料等の報酬又は料金_１号該当_人員_個人以外 = from->支払い人_HK;
         
-        decimal 原稿料_講演料等の報酬又は料金_１号該当_支払金額 = (decimal)from->支払い金HK0;
-        to.原稿料_講演料等の報酬又は料金_１号該当_支払金額 = 原稿料_講演料等の報酬又は料金_１号該当_支払金額;
+        to.原稿料_講演料等の報酬又は料金_１号該当_支払金額 = (decimal)from->支払い金HK0;
         
-        decimal 原稿料_講演料等の報酬又は料金_１号該当_源泉徴収税額 = (decimal)from->支払い金HK1;
-        to.原稿料_講演料等の報酬又は料金_１号該当_源泉徴収税額 = 原稿料_講演料等の報酬又は料金_１号該当_源泉徴収税額;
+        to.原稿料_講演料等の報酬又は料金_１号該当_源泉徴収税額 = (decimal)from->支払い金HK1;
         
         to.弁護士_税理士等の報酬又は料金_２号該当_人員_個人 = from->支払い人BG;
         
         to.弁護士_税理士等の報酬又は料金_２号該当_人員_個人以外 = from->支払い人_BG;
         
-        decimal 弁護士_税理士等の報酬又は料金_２号該当_支払金額 = (decimal)from->支払い金BG0;
-        to.弁護士_税理士等の報酬又は料金_２号該当_支払金額 = 弁護士_税理士等の報酬又は料金_２号該当_支払金額;
+        to.弁護士_税理士等の報酬又は料金_２号該当_支払金額 = (decimal)from->支払い金BG0;
         
-        decimal 弁護士_税理士等の報酬又は料金_２号該当_源泉徴収税額 = (decimal)from->支払い金BG1;
-        to.弁護士_税理士等の報酬又は料金_２号該当_源泉徴収税額 = 弁護士_税理士等の報酬又は料金_２号該当_源泉徴収税額;
+        to.弁護士_税理士等の報酬又は料金_２号該当_源泉徴収税額 = (decimal)from->支払い金BG1;
         
         to.診療報酬_３号該当_人員_個人 = from->支払い人SG;
         
         to.診療報酬_３号該当_人員_個人以外 = from->支払い人_SG;
         
-        decimal 診療報酬_３号該当_支払金額 = (decimal)from->支払い金SG0;
-        to.診療報酬_３号該当_支払金額 = 診療報酬_３号該当_支払金額;
+        to.診療報酬_３号該当_支払金額 = (decimal)from->支払い金SG0;
         
-        decimal 診療報酬_３号該当_源泉徴収税額 = (decimal)from->支払い金SG1;
-        to.診療報酬_３号該当_源泉徴収税額 = 診療報酬_３号該当_源泉徴収税額;
+        to.診療報酬_３号該当_源泉徴収税額 = (decimal)from->支払い金SG1;
         
         to.職業野球選手_騎手_外交員等の報酬又は料金_４号該当_人員_個人 = from->支払い人YG;
         
         to.職業野球選手_騎手_外交員等の報酬又は料金_４号該当_人員_個人以外 = from->支払い人_YG;
         
-        decimal 職業野球選手_騎手_外交員等の報酬又は料金_４号該当_支払金額 = (decimal)from->支払い金YG0;
-        to.職業野球選手_騎手_外交員等の報酬又は料金_４号該当_支払金額 = 職業野球選手_騎手_外交員等の報酬又は料金_４号該当_支払金額;
+        to.職業野球選手_騎手_外交員等の報酬又は料金_４号該当_支払金額 = (decimal)from->支払い金YG0;
         
-        decimal 職業野球選手_騎手_外交員等の報酬又は料金_４号該当_源泉徴収税額 = (decimal)from->支払い金YG1;
-        to.職業野球選手_騎手_外交員等の報酬又は料金_４号該当_源泉徴収税額 = 職業野球選手_騎手_外交員等の報酬又は料金_４号該当_源泉徴収税額;
+        to.職業野球選手_騎手_外交員等の報酬又は料金_４号該当_源泉徴収税額 = (decimal)from->支払い金YG1;
         
         to.芸能等に係る出演_演出等の報酬又は料金_５号該当_人員_個人 = from->支払い人HH;
         
         to.芸能等に係る出演_演出等の報酬又は料金_５号該当_人員_個人以外 = from->支払い人_HH;
         
-        decimal 芸能等に係る出演_演出等の報酬又は料金_５号該当_支払金額 = (decimal)from->支払い金HH0;
-        to.芸能等に係る出演_演出等の報酬又は料金_５号該当_支払金額 = 芸能等に係る出演_演出等の報酬又は料金_５号該当_支払金額;
+        to.芸能等に係る出演_演出等の報酬又は料金_５号該当_支払金額 = (decimal)from->支払い金HH0;
         
-        decimal 芸能等に係る出演_演出等の報酬又は料金_５号該当_源泉徴収税額 = (decimal)from->支払い金HH1;
-        to.芸能等に係る出演_演出等の報酬又は料金_５号該当_源泉徴収税額 = 芸能等に係る出演_演出等の報酬又は料金_５号該当_源泉徴収税額;
+        to.芸能等に係る出演_演出等の報酬又は料金_５号該当_源泉徴収税額 = (decimal)from->支払い金HH1;
         
         to.ホステス等の報酬又は料金_６号該当_人員_個人 = from->支払い人HT;
         
         to.ホステス等の報酬又は料金_６号該当_人員_個人以外 = from->支払い人_HT;
         
-        decimal ホステス等の報酬又は料金_６号該当_支払金額 = (decimal)from->支払い金HT0;
-        to.ホステス等の報酬又は料金_６号該当_支払金額 = ホステス等の報酬又は料金_６号該当_支払金額;
+        to.ホステス等の報酬又は料金_６号該当_支払金額 = (decimal)from->支払い金HT0;
         
-        decimal ホステス等の報酬又は料金_６号該当_源泉徴収税額 = (decimal)from->支払い金HT1;
-        to.ホステス等の報酬又は料金_６号該当_源泉徴収税額 = ホステス等の報酬又は料金_６号該当_源泉徴収税額;
+        to.ホステス等の報酬又は料金_６号該当_源泉徴収税額 = (decimal)from->支払い金HT1;
         
         to.契約金_７号該当_人員_個人 = from->支払い人KY;
         
         to.契約金_７号該当_人員_個人以外 = from->支払い人_KY;
         
-        decimal 契約金_７号該当_支払金額 = (decimal)from->支払い金KY0;
-        to.契約金_７号該当_支払金額 = 契約金_７号該当_支払金額;
+        to.契約金_７号該当_支払金額 = (decimal)from->支払い金KY0;
         
-        decimal 契約金_７号該当_源泉徴収税額 = (decimal)from->支払い金KY1;
-        to.契約金_７号該当_源泉徴収税額 = 契約金_７号該当_源泉徴収税額;
+        to.契約金_７号該当_源泉徴収税額 = (decimal)from->支払い金KY1;
         
         to.賞金_８号該当_人員_個人 = from->支払い人SY;
         
         to.賞金_８号該当_人員_個人以外 = from->支払い人_SY;
         
-        decimal 賞金_８号該当_支払金額 = (decimal)from->支払い金SY0;
-        to.賞金_８号該当_支払金額 = 賞金_８号該当_支払金額;
+        to.賞金_８号該当_支払金額 = (decimal)from->支払い金SY0;
         
-        decimal 賞金_８号該当_源泉徴収税額 = (decimal)from->支払い金SY1;
-        to.賞金_８号該当_源泉徴収税額 = 賞金_８号該当_源泉徴収税額;
+        to.賞金_８号該当_源泉徴収税額 = (decimal)from->支払い金SY1;
         
         // The total row carries only head counts, and nothing is summed here. The totals are
         // copied as stored, so they can disagree with the per-item rows if the record does.
@@ -225,26 +198,21 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
         
         to.支払調書を提出するもの_人員_個人以外 = from->支払い人_TS;
         
-        decimal 支払調書を提出するもの_支払金額 = (decimal)from->支払い金TS0;
-        to.支払調書を提出するもの_支払金額 = 支払調書を提出するもの_支払金額;
+        to.支払調書を提出するもの_支払金額 = (decimal)from->支払い金TS0;
         
-        decimal 支払調書を提出するもの_源泉徴収税額 = (decimal)from->支払い金TS1;
-        to.支払調書を提出するもの_源泉徴収税額 = 支払調書を提出するもの_源泉徴収税額;
+        to.支払調書を提出するもの_源泉徴収税額 = (decimal)from->支払い金TS1;
         
         // This row holds a number of cases, not persons, even though it reads a 支払い人 field like
         // the person counts.
         to.所得税法第174条第10号に規定する内国法人に対する賞金_件数 = from->支払い人TR;
         
-        decimal 所得税法第174条第10号に規定する内国法人に対する賞金_支払金額 = (decimal)from->支払い金TR0;
-        to.所得税法第174条第10号に規定する内国法人に対する賞金_支払金額 = 所得税法第174条第10号に規定する内国法人に対する賞金_支払金額;
+        to.所得税法第174条第10号に規定する内国法人に対する賞金_支払金額 = (decimal)from->支払い金TR0;
         
-        decimal 所得税法第174条第10号に規定する内国法人に対する賞金_源泉徴収税額 = (decimal)from->支払い金TR1;
-        to.所得税法第174条第10号に規定する内国法人に対する賞金_源泉徴収税額 = 所得税法第174条第10号に規定する内国法人に対する賞金_源泉徴収税額;
+        to.所得税法第174条第10号に規定する内国法人に対する賞金_源泉徴収税額 = (decimal)from->支払い金TR1;
         
         to.災害減免法により徴収猶予したもの_人員 = from->支払い人KG;
         
-        decimal 災害減免法により徴収猶予したもの_猶予税額 = (decimal)from->支払い金KG;
-        to.災害減免法により徴収猶予したもの_猶予税額 = 災害減免法により徴収猶予したもの_猶予税額;
+        to.災害減免法により徴収猶予したもの_猶予税額 = (decimal)from->支払い金KG;
         // Each Fill method writes the same remarks buffer into its own form. After a round trip,
         // the form whose Update runs last decides what the shared remarks hold.
         to.摘要 = new string(from->摘要);
@@ -262,13 +230,11 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
     {
         to.使用料等の総額_人員 = from->鑑賞人FK;
         
-        decimal 使用料等の総額_支払金額 = (decimal)from->鑑賞FK;
-        to.使用料等の総額_支払金額 = 使用料等の総額_支払金額;
+        to.使用料等の総額_支払金額 = (decimal)from->鑑賞FK;
         
         to.支払調書を提出するもの_人員 = from->支払い人FK;
         
-        decimal 支払調書を提出するもの_支払金額 = (decimal)from->支払い金FK;
-        to.支払調書を提出するもの_支払金額 = 支払調書を提出するもの_支払金額;
+        to.支払調書を提出するもの_支払金額 = (decimal)from->支払い金FK;
         to.摘要 = new string(from->摘要);
         return;
     }
@@ -280,13 +246,11 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
     {
         to.譲受けの対価の総額_人員 = from->鑑賞人WK;
         
-        decimal 譲受けの対価の総額_支払金額 = (decimal)from->鑑賞WK;
-        to.譲受けの対価の総額_支払金額 = 譲受けの対価の総額_支払金額;
+        to.譲受けの対価の総額_支払金額 = (decimal)from->鑑賞WK;
         
         to.支払調書を提出するもの_人員 = from->支払い人WK;
         
-        decimal 支払調書を提出するもの_支払金額 = (decimal)from->支払い金WK;
-        to.支払調書を提出するもの_支払金額 = 支払調書を提出するもの_支払金額;
+        to.支払調書を提出するもの_支払金額 = (decimal)from->支払い金WK;
         to.摘要 = new string(from->摘要);
         return;
     }
@@ -298,13 +262,11 @@ public static unsafe partial class HouteiChoshoGokeiHyoAdapter
     {
         to.あっせん手数料の総額_人員 = from->鑑賞人TE;
         
-        decimal あっせん手数料の総額_支払金額 = (decimal)from->鑑賞TE;
-        to.あっせん手数料の総額_支払金額 = あっせん手数料の総額_支払金額;
+        to.あっせん手数料の総額_支払金額 = (decimal)from->鑑賞TE;
         
         to.支払調書を提出するもの_人員 = from->支払い人TE;
         
-        decimal 支払調書を提出するもの_支払金額 = (decimal)from->支払い金TE;
-        to.支払調書を提出するもの_支払金額 = 支払調書を提出するもの_支払金額;
+        to.支払調書を提出するもの_支払金額 = (decimal)from->支払い金TE;
         to.摘要 = new string(from->摘要);
         return;
     }
