@@ -74,7 +74,6 @@ namespace Obtato.Kaikei.Shotoku.ShellProxy
                     catch (Exception e)
                     {
                         log.Error(e);
-                        throw;
                     }
                     finally
                     {

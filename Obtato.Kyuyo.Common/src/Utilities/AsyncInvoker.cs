@@ -61,14 +61,13 @@ namespace Obtato.Kyuyo.Common.Utilities
                         finally
                         {
                             // EndInvoke runs after onCompleted and rethrows any exception from
-                            // blockingOperation, which is then logged and thrown again.
+                            // blockingOperation, which is then logged.
                             operation.EndInvoke(ar);
                         }
                     }
                     catch (Exception ex)
                     {
                         log.Error(ex);
-                        throw;
                     }
                     finally
                     {
