@@ -164,6 +164,7 @@ namespace Obtato.Tests
             public GensenChoshuboKintaiModel Kintai;
             public GensenChoshuboZenshokuModel Zenshoku;
             public GensenChoshuboTotalModel Total;
+            public GensenChoshuboEmployeeModel Employee;
         }
 
         private static Ledger Open(int year, long id)
@@ -194,6 +195,8 @@ namespace Obtato.Tests
             ledger.Kintai = new GensenChoshuboKintaiModel(wages.従業員ID, employee, wages.給与手当等支給明細リスト, attendance.勤怠集計情報リスト, master, items);
             ledger.Zenshoku = new GensenChoshuboZenshokuModel(employee, master);
             ledger.Total = new GensenChoshuboTotalModel(ledger.Salary, ledger.Bonus, ledger.Zenshoku);
+            ledger.Employee = new GensenChoshuboEmployeeModel(year, employee.EmployeeBasicInfoData, employee.ShinkokushoEmployeeInfoContainerData.EmployeeShinokushoBaseInfo,
+                employee.FuyoKojoShinkokushoContainerData, new DepartmentModel(new CommonMasterContainerData.DepartmentInfoData(), null, 0), true);
             return ledger;
         }
 
@@ -240,6 +243,12 @@ namespace Obtato.Tests
             Assert.Equal("160.00", taro.Kintai.所定内労働時間_月区分1);
             Assert.Equal("1920.00", taro.Kintai.所定内労働時間_計);
             Assert.Equal("240.00", taro.Kintai.所定労働日数_計);
+
+            // He is taxed in the 甲 column: the ledger marks that column, as its official-use column does.
+            Assert.Equal("***", taro.Employee.税額表_甲欄_官庁用);
+            Assert.Equal("*", taro.Employee.税額表_甲欄_ヒサゴ用);
+            Assert.Equal("", taro.Employee.税額表_乙欄_ヒサゴ用);
+            Assert.True(taro.Employee.申告の有無_有);
 
             // Employee 2: paid from July, the previous employer on the first row's second line and
             // in the totals, no adjustment yet.

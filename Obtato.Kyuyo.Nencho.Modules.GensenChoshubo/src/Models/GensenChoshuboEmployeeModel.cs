@@ -109,13 +109,13 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshubo.Models
             #region 【源泉徴収簿】
             if (this._employeeBasicInfoData.税区分 == EmployeeBasicInfoData.従業員税区分.甲)
             {
-                this._税額表_乙欄 = true;
-                this._税額表_甲欄 = false;
+                this._税額表_乙欄 = false;
+                this._税額表_甲欄 = true;
             }
             else if (this._employeeBasicInfoData.税区分 == EmployeeBasicInfoData.従業員税区分.乙)
             {
-                this._税額表_乙欄 = false;
-                this._税額表_甲欄 = true;
+                this._税額表_乙欄 = true;
+                this._税額表_甲欄 = false;
             }
 
 
