@@ -11,6 +11,7 @@ using Obtato.Kyuyo.MainUnit.BizAdapter;
 using Obtato.Kyuyo.Nencho.BizService.Communication;
 using Obtato.Kyuyo.Nencho.BizService.Events;
 using Obtato.Kyuyo.Nencho.BizService.Models;
+using Obtato.Kyuyo.Nencho.BizService.Models.BizLogics;
 using Obtato.Kyuyo.Nencho.BizService.Models.Employee;
 using Obtato.Kyuyo.Nencho.Modules.KihaishoKojo.KihaishoKojoView;
 using Obtato.Kyuyo.Nencho.Modules.KihaishoKojo.KihaishoKojoView.Models;
@@ -206,6 +207,27 @@ namespace Obtato.Tests
             presenter.KihaishoViewModel.KihaishoKojoShinkokusho.基配所控除.あなたの給与所得_収入金額等 = 4500000m;
             changed.Publish(new WithoutHaigushaKojoChangedEventArg("KihaishoKojoView", true));
             Assert.Equal(4000000m, Stored().input.あなた_所得入力.給与所得_収入);
+        }
+
+        [Fact]
+        public void WithoutDependantDeductionTheAdjustmentSectionNamesTheAdjustmentDependantNotAListedOne()
+        {
+            // Dependant deduction is off, so the listed dependant does not count; the person entered
+            // for the adjustment alone qualifies, and it is he whom the section names.
+            EmployeeModel employee = Employee(Master());
+            FuyoKojoShinkokushoContainerData fuyo = employee.FuyoKojoShinkokushoContainerData;
+            fuyo.PersonalInfo.DoDependDeductConfig = false;
+            fuyo.Dependants = new List<FuyoKojoShinkokushoContainerData.DependantInfoData>
+            {
+                new FuyoKojoShinkokushoContainerData.DependantInfoData { Name = "見本 一郎", IncomeAmountAdjustment = true,
+                    DisabilityType = FuyoKojoShinkokushoContainerData.DisabilityPersonType.Special },
+            };
+            fuyo.IaaDependentInfo = new FuyoKojoShinkokushoContainerData.IaaDependentInfoData { Name = "見本 次郎", IncomeAmountAdjustment = true,
+                DisabilityType = FuyoKojoShinkokushoContainerData.DisabilityPersonType.Special };
+
+            var section = new KihaishoKojoManagedBiz().Get所得金額調整(employee, Year);
+            Assert.True(section.扶養親族が特別障害者);
+            Assert.Equal("見本 次郎", section.氏名);
         }
     }
 }

@@ -49,7 +49,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
 
         private FuyoKojoShinkokushoContainerData.DependantInfoData QuerySpecialDisabilityPerson(EmployeeModel employeeModel)
         {
-            return employeeModel.FuyoKojoShinkokushoContainerData.Dependants.Find(d =>
+            return employeeModel.FuyoKojoShinkokushoContainerData.Dependants.Find(d => employeeModel.FuyoKojoShinkokushoContainerData.PersonalInfo.DoDependDeductConfig &&
             d.IncomeAmountAdjustment && d.DisabilityType == FuyoKojoShinkokushoContainerData.DisabilityPersonType.Special);
         }
 
@@ -73,7 +73,7 @@ namespace Obtato.Kyuyo.Nencho.BizService.Models.BizLogics
         {
             // Dependants without IncomeAmountAdjustment never count, whatever their age. Find
             // returns the first match, or default when none match.
-            return employeeModel.FuyoKojoShinkokushoContainerData.Dependants.Find(d =>
+            return employeeModel.FuyoKojoShinkokushoContainerData.Dependants.Find(d => employeeModel.FuyoKojoShinkokushoContainerData.PersonalInfo.DoDependDeductConfig &&
             d.IncomeAmountAdjustment ? fuyobizLogic.Is23歳未満扶養親族By生年月日(d, nenchoYear) : false);
         }
 
