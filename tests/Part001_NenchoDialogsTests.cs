@@ -89,6 +89,9 @@ namespace Obtato.Tests
         public void ADependantEnteredInTheDialogIsStoredWithTheCategoryOfItsBirthDate()
         {
             Dialog dialog = OpenDialog();
+            // Loading leaves the employee's own disability as stored (none) and the dialog unchanged.
+            Assert.Equal(Fuyo.DisabilityPersonType.None, dialog.本人_障害者区分);
+            Assert.False(dialog.IsDirty);
             dialog.扶養親族等の詳細設定を行う = true;
             dialog.AddDependent();
             DependantModel child = dialog.Dependants.Single();
@@ -108,6 +111,7 @@ namespace Obtato.Tests
             Assert.Equal(new DateTime(2004, 5, 10), saved.Birthday);
             Assert.Equal(Fuyo.DependType.Specific, saved.DependType);
             Assert.Equal(1L, stored.DependentNumOnTaxCalculation);
+            Assert.Equal(Fuyo.DisabilityPersonType.None, stored.PersonalInfo.ShogaishaType);
 
             // Opened again, the dialog shows the stored dependant.
             Assert.Equal("見本 一郎", OpenDialog().Dependants.Single().Name);

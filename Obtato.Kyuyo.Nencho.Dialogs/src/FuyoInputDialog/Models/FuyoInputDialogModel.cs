@@ -878,13 +878,6 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.FuyoInputDialog.Models
         {
             this.FuyoKojoShinkokushoModel = new FuyoKojoShinkokushoModel(this.EmployeeModel);
             this.FuyoKojoShinkokushoModel.Load();
-            // An employee loaded with NonDisability is moved to NormalDisability before the
-            // baseline is taken, so this substitution is never reported as a change by
-            // CheckNenzeigakuChangeOperation.
-            if (本人_障害者区分 == DisabilityPersonType.None)
-            {
-                本人_障害者区分 = DisabilityPersonType.General;
-            }
             this.EmployeeModel.LoadShinkokushoEmployeeInfo();
             this.CopyToDependants();
             this.CopyToDepRetirements();
