@@ -78,7 +78,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Util
         /// </summary>
         public struct COPYDATASTRUCT
         {
-            public int dwData;
+            public IntPtr dwData;
             public int cbData;
             public IntPtr lpData;
         }

@@ -30,7 +30,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Util {
 		[StructLayout(LayoutKind.Sequential)]
 		public struct COPYDATASTRUCT
 		{
-			public int dwData;
+			public IntPtr dwData;
 			public int cbData;
 			public IntPtr lpData;
 		}

@@ -29,7 +29,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.SendMessage
                 var hwnd = this.QueryMainWindowHandle(p);
                 var cds = new NativeMethods.COPYDATASTRUCT();
                 cds.lpData = IntPtr.Zero;
-                cds.dwData = 0;
+                cds.dwData = IntPtr.Zero;
                 cds.cbData = jsonStr.Length * 2;
 
                 try
@@ -59,7 +59,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.Communicate.SendMessage
 
                 var hwnd = this.QueryMainWindowHandle(p);
                 var cds = new NativeMethods.COPYDATASTRUCT();
-                cds.dwData = 0;
+                cds.dwData = IntPtr.Zero;
                 cds.cbData = 0;
                 cds.lpData = IntPtr.Zero;
 

@@ -55,7 +55,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Biz
             // the length.
             byte[] sarData = Encoding.UTF8.GetBytes(message);
 
-            data.dwData = dwData;
+            data.dwData = (IntPtr)dwData;
             data.cbData = sarData.Length;
             data.lpData = IntPtr.Zero;
             try
@@ -189,7 +189,7 @@ namespace Obtato.CommonApp.CCProxy.Communication.DTSmart.Biz
         public struct COPYDATASTRUCT
         {
             /// <summary>dwData=WPARAM</summary>
-            public int dwData;
+            public IntPtr dwData;
             /// <summary>cbData=データのバイト数</summary>
             public int cbData;
             /// <summary>lpData=データへのポインタ</summary>

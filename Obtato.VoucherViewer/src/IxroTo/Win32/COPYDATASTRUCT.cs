@@ -13,7 +13,7 @@ namespace Obtato.IxroTo.Win32
         /// The field layout must match the Win32 structure. Only fields of the same size may be
         /// reordered or changed.
         /// </summary>
-        public int dwData;
+        public IntPtr dwData;
         public int cbData;
         /// <summary>
         /// The string is marshalled as an ANSI pointer, so cbData should count the ANSI bytes
