@@ -1,4 +1,5 @@
 using System;
+using Obtato.Kyuyo.Common;
 using Obtato.Kyuyo.Nencho.BizService.PresentationCommon;
 using Obtato.Kyuyo.Nencho.Dialogs.HaigushaGokeiShotokuInputDialog.Models;
 
@@ -40,11 +41,13 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.HaigushaGokeiShotokuInputDialog
                 Model.SetLabelSL115();
                 Model.SetLabelSL116();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any exception from saving or label setting ends the whole process here; the
-                // return below is never reached, so callers only ever observe true from this
-                // method.
+                Logger.Instance.Error(ex.Message, ex);
+                MessageUtil.Instance.MSG910("配偶者合計所得金額入力");
+                // Any exception from saving or label setting ends the whole process here, after
+                // logging and a message; the return below is never reached, so callers only ever
+                // observe true from this method.
                 Environment.Exit(0);
                 return false;
             }

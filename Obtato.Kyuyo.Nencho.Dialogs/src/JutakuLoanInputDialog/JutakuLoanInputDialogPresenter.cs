@@ -47,6 +47,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.JutakuLoanInputDialog
             catch (Exception ex)
             {
                 Logger.Instance.Error(ex.Message, ex);
+                MessageUtil.Instance.MSG910("住宅借入金等特別控除情報入力");
                 System.Environment.Exit(0);
                 return false;
             }

@@ -27,7 +27,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.ZenshokuInputDialog
         public bool Save()
         {
             // Every path that returns gives true, so OK always closes the dialog as accepted. An
-            // exception is logged and then ends the process.
+            // exception is logged and shown, and then ends the process.
             try
             {
                 Model.Save();
@@ -37,6 +37,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.ZenshokuInputDialog
             catch (Exception ex)
             {
                 Logger.Instance.Error(ex.Message, ex);
+                MessageUtil.Instance.MSG910("前職情報入力");
                 Environment.Exit(0);
             }
             return true;
