@@ -46,6 +46,7 @@ namespace Obtato.Kyuyo.Nencho.Dialogs.ZenshokuInputDialog
 
         private void CancelButton_Click(object sender, RoutedEventArgs e)
         {
+            presenter.Cancel();
             DialogResult = false;
         }
 
