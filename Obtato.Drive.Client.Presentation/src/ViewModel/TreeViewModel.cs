@@ -424,9 +424,9 @@ namespace Obtato.Drive.Client.Presentation.ViewModel
             // Common roots, the recycle bin and null entries are skipped, and the first remaining
             // root by file name is chosen; when none remains, FindRoot(-1) is tried instead.
             var root = AppModel.ObtatoDrive.RootCollection
-                .OrderBy(item => item.FileName)
                 .Where(item => item != null && item as CommonRootModel == null 
                     && item as RecycleModel == null)
+                .OrderBy(item => item.FileName)
                 .FirstOrDefault();
             if (root == null)
             {
