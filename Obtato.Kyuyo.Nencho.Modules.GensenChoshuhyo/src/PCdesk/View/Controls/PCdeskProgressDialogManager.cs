@@ -55,7 +55,8 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PCdesk.View.Controls
                     GC.SuppressFinalize(this);
                 }
 
-                if (_wDialog != null)
+                // The finalizer thread does not own the window, so only an explicit Dispose closes it.
+                if (disposing && _wDialog != null)
                 {
                     this.CloseImpl();
                 }
