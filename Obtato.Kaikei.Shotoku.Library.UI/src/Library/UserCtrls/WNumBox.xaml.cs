@@ -20,9 +20,9 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
             get { return (Decimal?)GetValue(Num1Property); }
             set
             {
-                // The CLR setter ignores writes while the current value is null. Bindings and XAML
-                // go through SetValue directly and are not blocked.
-                if (this.Num1 != null)
+                // The CLR setter skips a write of the value already held. Bindings and XAML go
+                // through SetValue directly.
+                if (this.Num1 != value)
                     SetValue(Num1Property, value);
             }
         }
@@ -35,7 +35,7 @@ namespace Obtato.Kaikei.Shotoku.Library.UserCtrls
             get { return (Decimal?)GetValue(Num2Property); }
             set
             {
-                if (this.Num2 != null)
+                if (this.Num2 != value)
                     SetValue(Num2Property, value);
             }
         }
