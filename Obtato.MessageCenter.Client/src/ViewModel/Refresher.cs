@@ -230,8 +230,8 @@ namespace Obtato.MessageCenter.Client.ViewModel
                         {
                             bool isReflesh = false;
                             // Up to five attempts with a 2000 ms pause after each unsuccessful
-                            // one, the last included, so up to 10 s of waiting inside the
-                            // dispatcher call.
+                            // one but the last, so up to 8 s of waiting inside the dispatcher
+                            // call.
                             for (int times = 0; times < 5; times++)
                             {
                                 Logger.Instance.Info(new MaintenanceCode(80000, 10), "マイポータル更新処理 再認証：" + (times + 1) + "回目", null);
@@ -285,7 +285,7 @@ namespace Obtato.MessageCenter.Client.ViewModel
                                         break;
                                     }
                                 }
-                                System.Threading.Thread.Sleep(2000);
+                                if (times < 4) System.Threading.Thread.Sleep(2000);
                             }
                         }
 

@@ -284,7 +284,8 @@ namespace Obtato.MessageCenter.Client.ViewModel
                         if (_atExpireCheckBiz.ExpirationDate(appModel.LoginInfo.AccessTokenInfo))
                         {
                             // There are up to five attempts, 2 seconds apart. A success breaks
-                            // before the sleep, so five failures wait 10 seconds in total.
+                            // before the sleep, and the last failure does not wait, so five
+                            // failures wait 8 seconds in total.
                             for (int i = 0; i < 5; i++)
                             {
                                 Logger.Instance.Info(new MaintenanceCode(80000, 11), string.Format("マイポータル更新処理 アクセストークン有効期限チェック：{0}回目", (i + 1)), null);
@@ -309,7 +310,7 @@ namespace Obtato.MessageCenter.Client.ViewModel
                                 {
                                     apiResult = WebApiErrorUtil.GetWAStatusCode(executeResult.ErrorType);
                                 }
-                                System.Threading.Thread.Sleep(2000);
+                                if (i < 4) System.Threading.Thread.Sleep(2000);
                             }
                         }
 
@@ -368,9 +369,9 @@ namespace Obtato.MessageCenter.Client.ViewModel
 
                                 }
                                 
-                                // This is reached after every failed attempt, so five failures add
-                                // 10 seconds of waiting.
-                                System.Threading.Thread.Sleep(2000);
+                                // This is reached after every failed attempt but the last, so five
+                                // failures add 8 seconds of waiting.
+                                if (retry < 4) System.Threading.Thread.Sleep(2000);
                             }
                         }
 
