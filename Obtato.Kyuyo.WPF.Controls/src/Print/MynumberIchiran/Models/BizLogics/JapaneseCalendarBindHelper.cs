@@ -62,8 +62,8 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Models.BizLogics
         {
             get
             {
-                // Four flags for the four eras, so a date in an era after 平成 sets none of them; a
-                // date before 明治 makes GetEra throw ArgumentOutOfRangeException.
+                // One flag for each era; a date before 明治 makes GetEra throw
+                // ArgumentOutOfRangeException.
                 return (this.japaneseCalendar.GetEra(this.TargetDate) == 1);
             }
         }
@@ -95,6 +95,16 @@ namespace Obtato.Kyuyo.WPF.Controls.Print.MynumberIchiran.Models.BizLogics
             get
             {
                 return (this.japaneseCalendar.GetEra(this.TargetDate) == 4);
+            }
+        }
+        /// <summary>
+        /// 令和
+        /// </summary>
+        public virtual bool 令和
+        {
+            get
+            {
+                return (this.japaneseCalendar.GetEra(this.TargetDate) == 5);
             }
         }
         #endregion
