@@ -84,6 +84,22 @@ namespace Obtato.Tests
         }
 
         [Fact]
+        public void SaveFailsWhenTheSpoolSubfolderCannotBeMade()
+        {
+            File.WriteAllText(spool, "not a folder");
+            try
+            {
+                var logger = Obtato.Kaikei.Logger.Logger.GetLogger();
+                var input = new ShohizeiSetteiParser(logger).Parse(new[] { Guid, NameHex, "Shohizei.xml", Year1 });
+                Assert.False(new Exporter(logger).Save(input));
+            }
+            finally
+            {
+                File.Delete(spool);
+            }
+        }
+
+        [Fact]
         public void MainMergesAnExistingFileAndDropsItWhenTheYearsNoLongerFollowOn()
         {
             Run(Guid, NameHex, "Shohizei.xml", Year1);

@@ -184,12 +184,13 @@ namespace Obtato.Kaikei.ShohizeiExport
         private bool CreateNew(string path, ObtatoKaikeiShohizeiConfig inputData)
         {
             _logger.Info(Resources.LogMsg_FileNewCreate);
-            // CreateDirectory does nothing if the folder already exists.
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
 
             FileStream fileStream;
             try
             {
+                // CreateDirectory does nothing if the folder already exists; a folder that can't be
+                // made fails like the file.
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
                 // FileMode.Create truncates an existing file.
                 fileStream = new FileStream(path, FileMode.Create, FileAccess.Write);
             }
