@@ -25,15 +25,15 @@ namespace Obtato.Kaikei.Plugin
         public event EtaxOutputCompletedDelegate EtaxOutputCompleted;
 
         /// <summary>
-        /// Handlers receive true for success, meaning no error; the module lock is dropped
-        /// afterwards only if this proxy took it rather than finding it already held.
+        /// Handlers receive true for success, meaning no error and output made; the module lock
+        /// is dropped afterwards only if this proxy took it rather than finding it already held.
         /// </summary>
-        private void RaiseEtaxOutputCompleted(EtaxOutputException e)
+        private void RaiseEtaxOutputCompleted(EtaxOutputException e, bool outputMade = true)
         {
             var ev = EtaxOutputCompleted;
             if (ev != null)
             {
-                ev(e == null);
+                ev(e == null && outputMade);
             }
 
             if (_lockedEtaxFuncByMe)
@@ -65,12 +65,12 @@ namespace Obtato.Kaikei.Plugin
 
                 bool alreadyLock;
                 // If another process holds the module, the user is told and completion is still
-                // raised so listeners are not left waiting.
+                // raised, as a failure, so listeners are not left waiting.
                 if (ShotokuMutexManager.LockShotokuModule(out alreadyLock) == false)
                 {
                     Win32MessageBox.Show(IntPtr.Zero);
 
-                    RaiseEtaxOutputCompleted(null);
+                    RaiseEtaxOutputCompleted(null, false);
 
                     return false;
                 }
@@ -144,7 +144,7 @@ namespace Obtato.Kaikei.Plugin
             {
                 Win32MessageBox.Show(IntPtr.Zero);
 
-                RaiseEtaxOutputCompleted(null);
+                RaiseEtaxOutputCompleted(null, false);
                 return IntPtr.Zero;
             }
             _lockedEtaxFuncByMe = !alreadyLock;
@@ -177,7 +177,7 @@ namespace Obtato.Kaikei.Plugin
             {
                 Win32MessageBox.Show(hParent);
 
-                RaiseEtaxOutputCompleted(null);
+                RaiseEtaxOutputCompleted(null, false);
                 return false;
             }
             _lockedEtaxFuncByMe = !alreadyLock;
