@@ -58,12 +58,12 @@ namespace Obtato.Drive.Client.Presentation.Command
             new ExecuteBackground(
                 new DelegateCommand(() =>
                 {
-                    // One server delete request per item, in selection order; an exception stops
-                    // the remaining items.
+                    // One server delete request per item, in selection order; a failed request
+                    // shows its error and stops the remaining items.
                     foreach (var models in del)
                     {
                         //棚からフォルダ消す場合 親セッションだけではエラーとなるのでサーバアクセス
-                        var req = new ServerRequest(new ApiDeleteFile(ExecModeType.Remove, models));
+                        var req = new ServerRequest(new ApiDeleteFile(ExecModeType.Remove, models), true);
                         req.Execute();
                     }
                 }),

@@ -46,8 +46,8 @@ namespace Obtato.Drive.Client.Presentation.Command
                         try
                         {
                             // Each selected version is deleted with its own request; the first
-                            // business error silently stops the rest.
-                            var request = new ServerRequest(new ApiDeleteFile(Bussiness.Entity.Ex.EnumType.ExecModeType.Delete, model));
+                            // business error is shown and stops the rest.
+                            var request = new ServerRequest(new ApiDeleteFile(Bussiness.Entity.Ex.EnumType.ExecModeType.Delete, model), true);
                             request.Execute();
                         }
                         catch (Bussiness.Entity.Ex.Exception.BussinessExceptionBase)
