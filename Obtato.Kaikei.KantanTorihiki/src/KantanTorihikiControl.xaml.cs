@@ -27,11 +27,12 @@ namespace Obtato.Kaikei.KantanTorihiki
         {
             InitializeComponent();
             
-            // This handler adds new PropertyChanged handlers each time the DataContext changes,
-            // and a DataContext that is not a KantanTorihikiViewModel gives a null ViewModel here.
+            // This handler adds new PropertyChanged handlers each time the DataContext changes; a
+            // DataContext that is not a KantanTorihikiViewModel leaves ViewModel null and adds none.
             DataContextChanged += (sender, e) =>
                 {
                     this.ViewModel = e.NewValue as KantanTorihikiViewModel;
+                    if (ViewModel == null) return;
                     ViewModel.PropertyChanged += (sender2, e2) =>
                         {
                             if (e2.PropertyName == "取引辞書リスト")
