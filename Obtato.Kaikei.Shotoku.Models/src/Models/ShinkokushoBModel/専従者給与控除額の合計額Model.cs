@@ -33,8 +33,9 @@ public class 専従者給与控除額の合計額Model : ShinkokushoBSumUpModelB
 	}
 	private void Get事業専従者の内訳(外部データ_Model_Base kessanData, 申告書B_ダイアログ事業専従者_V3_0 dialog)
 	{
-		// Every row is first blanked from an empty source, then filled from the statement rows.
-		if (dialog.決算書から転記)
+		// Every row is first blanked from an empty source, then filled from the statement rows. A
+		// dialog older than 3.0 (dialog null) has no carry-over and keeps its rows.
+		if (dialog != null && dialog.決算書から転記)
 		{
 			List<申告書B_ダイアログ事業専従者専従者給与内訳> list = kessanData.Get専従者給与内訳();
 			foreach (申告書B_ダイアログ事業専従者専従者給与内訳 内訳 in dialog.専従者給与内訳)
