@@ -33,6 +33,7 @@ namespace Obtato.Drive.Client.Presentation.Command
             : base()
         {
             TargetModel = model;
+            RootModel = model.Root;
             FilePath = path;
         }
 
