@@ -39,7 +39,7 @@ namespace Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.A4H25
             page.PrintPage.PaperStretchHeight = presenter.ScaleControl.Scale;
             page.PrintPage.PaperStretchWidth = presenter.ScaleControl.Scale;
 
-            var model = new A4H25PrintFormModel(useSpcificTextColor: false);
+            var model = new A4H25PrintFormModel(isColor: false);
             page.FormLayer.DataContext = model;
             ((Obtato.Kyuyo.Nencho.Modules.GensenChoshuhyo.PrintForm.A4H25.StaticLayer)page.StaticLayer).SetPrintColor(model);
 
